@@ -1,0 +1,466 @@
+using pl = DocumentFormat.OpenXml.Drawing;
+
+using System;
+using System.Runtime;
+using System.Runtime.CompilerServices;
+using System.Security.Policy;
+using System.Drawing.Imaging;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization;
+using System.Windows.Forms.DataVisualization.Charting;
+using System.Management;
+using System.Xml.XPath;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.Drawing;
+using ICSharpCode.SharpZipLib.Zip;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Wordprocessing;
+using DocumentFormat.OpenXml.Office.Drawing;
+using DocumentFormat.OpenXml.Drawing;
+using DocumentFormat.OpenXml.Spreadsheet;
+namespace GalneRa
+{
+    partial class ClassExcelXML
+    {
+        #region 单元格字体样式 - Spreadsheet  NCCheckType1
+
+        /// <summary>
+        /// 验证单元格设置字体样式（字体名称）
+        /// </summary>
+        /// <param name="sd"></param>
+        /// <param name="r"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private float Danyuange_Zit(SpreadsheetDocument sd, Excel_ScorePoint r)
+        {
+            bool isWin = false;
+            string sheet = "";
+            try
+            {
+                if (r == null)
+                {
+                    WriteError((string)strBackError, (string)strError);
+                    return 0f;
+                }
+
+                getruler(r);//获取验证条件
+                string[] sheetArrayCell = ((string)strSheet).Split('|');
+                for (int i = 0; i < sheetArrayCell.Length; i++)
+                {
+                    if (FindSheet(sd, sheetArrayCell[i]) != null)
+                    {
+                        sheet = sheetArrayCell[i];
+                        break;
+                    }
+                }
+
+                if ("".Equals(sheet))
+                {
+                    isWin = false;
+                }
+                else
+                {
+                    string[] srta = ((string)strStar).Split('|');
+                    for (int j = 0; j < srta.Length; j++)
+                    {
+                        DocumentFormat.OpenXml.Spreadsheet.Font pClassFont1 = (DocumentFormat.OpenXml.Spreadsheet.Font)FindCellFont(sd, sheet, srta[j]);
+                        if (pClassFont1 == null || GetFontName(pClassFont1) == null)
+                        {
+                            isWin = false;
+                            break;
+                        }
+
+                        string strFontName = ((DocumentFormat.OpenXml.OpenXmlComparableSimpleReference<string>)GetFontNameValue(GetFontName(pClassFont1))).Value;
+                        int kind = Convert.ToInt32(strOld);
+                        if (kind == 0)//字体为指定字体
+                        {
+                            if (strFontName == (string)strNew1)
+                            {
+                                isWin = true;
+                            }
+                            else
+                            {
+                                isWin = false;
+                                break;
+                            }
+                        }
+                        else if (kind == 5)//字体不是指定字体
+                        {
+                            if (strFontName != (string)strNew1)
+                            {
+                                isWin = true;
+                            }
+                            else
+                            {
+                                isWin = false;
+                                break;
+                            }
+                        }
+                    }
+                }
+            }
+            catch
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0f;
+            }
+
+            if (isWin)
+            {
+                return fltScor;
+            }
+            WriteError((string)strBackError, (string)strError);
+            return 0f;
+        }
+
+        /// <summary>
+        /// 验证指定单元格（行列）设置为指定类型的边框
+        /// </summary>
+        /// <param name="sd">Excel文档</param>
+        /// <param name="r">Excel的验证点类中给我们封装的具体的详细的验证信息</param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public float CheckAppointedRangeCellIsSetAppointedKindBorder(SpreadsheetDocument sd, Excel_ScorePoint r)
+        {
+            bool isWin = false;
+            string sheet = "";
+            try
+            {
+                if (r == null)
+                {
+                    WriteError((string)strBackError, (string)strError);
+                    return 0f;
+                }
+
+                getruler(r);//获取验证条件
+                string[] sheetArrayCell = ((string)strSheet).Split('|');
+                strArrayCell = ((string)strNew1).Split('|');
+                for (int i = 0; i < sheetArrayCell.Length; i++)
+                {
+                    if (FindSheet(sd, sheetArrayCell[i]) != null)
+                    {
+                        sheet = sheetArrayCell[i];
+                        break;
+                    }
+                }
+
+                if ("".Equals(sheet))
+                {
+                    isWin = false;
+                }
+                else
+                {
+                    string[] cells = (string[])strArrayCell;
+                    for (int i = 0; i < cells.Length; i++)
+                    {
+                        isWin = CheckCellBorderKindSet(sd, sheet, cells[i], strNew2, strNew3, ParseBool(strOld));
+                        if (!isWin)
+                        {
+                            break;
+                        }
+                    }
+                }
+            }
+            catch
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0f;
+            }
+
+            if (isWin)
+            {
+                return fltScor;
+            }
+            WriteError((string)strBackError, (string)strError);
+            return 0f;
+        }
+
+        #endregion
+
+        #region 文字数据 - Spreadsheet  NCCheckType2
+        /// <summary>
+        /// 单元格设置文字
+        /// </summary>
+        /// <param name="sd"></param>
+        /// <param name="r"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private float Biaoge_wenzi(SpreadsheetDocument sd, Excel_ScorePoint r)
+        {
+            bool isWin = true;
+            try
+            {
+                if (r == null)
+                {
+                    WriteError((string)strBackError, (string)strError);
+                    return 0f;
+                }
+
+                getruler(r);
+                strArrayCell = ((string)strNew1).Split('|');
+                strArrayValue = ((string)strNew2).Split('|');
+                strArrayPos = ((string)strNew3).Split('|');
+
+                int iSite = 0;
+                int iSiteVal = 0;
+
+                try
+                {
+                    string sheet = "";
+                    string[] sheetArrayCell = ((string)strSheet).Split('|');
+                    for (int i = 0; i < sheetArrayCell.Length; i++)
+                    {
+                        if (FindSheet(sd, sheetArrayCell[i]) != null)
+                        {
+                            sheet = sheetArrayCell[i];
+                            break;
+                        }
+                    }
+
+                    if ("".Equals(sheet))
+                    {
+                        isWin = false;
+                    }
+                    else
+                    {
+                        string[] cells = (string[])strArrayCell;
+                        for (int j = 0; j < cells.Length; j++)
+                        {
+                            if (!CheckCellDataIsRight(sd, sheet, cells[j], ((string[])strArrayValue)[iSiteVal++], ((string[])strArrayPos)[iSite++], ParseBool(strStar), Convert.ToInt32(strOld)))
+                            {
+                                isWin = false;
+                                break;
+                            }
+                        }
+                    }
+                }
+                catch
+                { }
+            }
+            catch
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0f;
+            }
+
+            if (isWin)
+            {
+                return fltScor;
+            }
+            WriteError((string)strBackError, (string)strError);
+            return 0f;
+        }
+
+        /// <summary>
+        /// 验证多个单元格中任一单元格的文字数据
+        /// </summary>
+        /// <param name="sd"></param>
+        /// <param name="r"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private float Biaoge_DifferentCellWenzi(SpreadsheetDocument sd, Excel_ScorePoint r)
+        {
+            bool isWin = false;
+            try
+            {
+                if (r == null)
+                {
+                    WriteError((string)strBackError, (string)strError);
+                    return 0f;
+                }
+
+                getruler(r);
+                strArrayCell = ((string)strNew1).Split('|');
+
+                try
+                {
+                    string sheet = "";
+                    string[] sheetArrayCell = ((string)strSheet).Split('|');
+                    for (int iSite = 0; iSite < sheetArrayCell.Length; iSite++)
+                    {
+                        if (FindSheet(sd, sheetArrayCell[iSite]) != null)
+                        {
+                            sheet = sheetArrayCell[iSite];
+                            break;
+                        }
+                    }
+
+                    if ("".Equals(sheet))
+                    {
+                        isWin = false;
+                    }
+                    else
+                    {
+                        string[] cells = (string[])strArrayCell;
+                        for (int j = 0; j < cells.Length; j++)
+                        {
+                            if (CheckCellDataIsRight(sd, sheet, cells[j], strNew2, strNew3, ParseBool(strStar), Convert.ToInt32(strOld)))
+                            {
+                                isWin = true;
+                                break;
+                            }
+                        }
+                    }
+                }
+                catch { }
+            }
+            catch
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0f;
+            }
+
+            if (isWin)
+            {
+                return fltScor;
+            }
+            WriteError((string)strBackError, (string)strError);
+            return 0f;
+        }
+
+        /// <summary>
+        /// 删除指定文字数据
+        /// </summary>
+        /// <param name="sd"></param>
+        /// <param name="r"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private float Biaoge_DeleteWenzi(SpreadsheetDocument sd, Excel_ScorePoint r)
+        {
+            bool isWin = true;
+            try
+            {
+                if (r == null)
+                {
+                    WriteError((string)strBackError, (string)strError);
+                    return 0f;
+                }
+
+                getruler(r);
+                strArrayCell = ((string)strNew1).Split('|');
+                strArrayValue = ((string)strNew2).Split('|');
+                strArrayPos = ((string)strNew3).Split('|');
+                try
+                {
+                    int iSite = 0;
+                    int iSiteVal = 0;
+                    string sheet = "";
+                    string[] sheetArrayCell = ((string)strSheet).Split('|');
+                    for (int i = 0; i < sheetArrayCell.Length; i++)
+                    {
+                        if (FindSheet(sd, sheetArrayCell[i]) != null)
+                        {
+                            sheet = sheetArrayCell[i];
+                            break;
+                        }
+                    }
+
+                    if ("".Equals(sheet))
+                    {
+                        isWin = false;
+                    }
+                    else
+                    {
+                        string[] cells = (string[])strArrayCell;
+                        for (int j = 0; j < cells.Length; j++)
+                        {
+                            if (!CheckCellDeleteDataIsRight(sd, sheet, cells[j], ((string[])strArrayValue)[iSiteVal++], ((string[])strArrayPos)[iSite++], ParseBool(strStar), Convert.ToInt32(strOld)))
+                            {
+                                isWin = false;
+                                break;
+                            }
+                        }
+                    }
+                }
+                catch { }
+            }
+            catch
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0f;
+            }
+
+            if (isWin)
+            {
+                return fltScor;
+            }
+            WriteError((string)strBackError, (string)strError);
+            return 0f;
+        }
+
+        /// <summary>
+        /// 数据统一验证单元格或者单元格区域里面的数据  用来验证文本数据验证NCCheckTypeText和数字数据验证NCCheckTypeNum
+        /// </summary>
+        /// <param name="sd">Excel文档</param>
+        /// <param name="sheetName">工作簿名称</param>
+        /// <param name="cellIndex">具体的操作的在工作簿中的行列单元格或单元格区域</param>
+        /// <param name="cellData">具体要和 单元格行列 中的值做比较的数据</param>
+        /// <param name="cellData2">具体要和 单元格行列 中的值做比较的第二个数据（为空时只比较cellData）</param>
+        /// <param name="isDouble">为true时按双精度数值（包括整型和小数型的数值）比较，否则按字符串比较</param>
+        /// <param name="precision">保留的精确的位数</param>
+        /// <returns></returns>
+        public static bool CheckAppointedCellDataIsRight(Object sd, Object sheetName, Object cellIndex, Object cellData, Object cellData2, bool isDouble, int precision)
+        {
+            bool isWin = false;
+            try
+            {
+                string cellVal = (string)FindCellData(sd, sheetName, cellIndex);
+                if (cellVal != null)
+                {
+                    if (isDouble)//是浮点数双精度数值（包括整型和小数型的数值）
+                    {
+                        //精确计算，防止小数点后面的有效数字位数太多或科学计数法影响精度
+                        try
+                        {
+                            if ((string)cellData2 == "")
+                            {
+                                double a = RoundWithMode(ParseDouble(cellData), precision, MidpointRounding.AwayFromZero);
+                                double b = RoundWithMode(ParseDouble(cellVal), precision, MidpointRounding.AwayFromZero);
+                                if (AbsoluteValue(a - b) < 0.00001)
+                                {
+                                    isWin = true;
+                                }
+                            }
+                            else
+                            {
+                                double a = RoundWithMode(ParseDouble(cellData), precision, MidpointRounding.AwayFromZero);
+                                double e = RoundWithMode(ParseDouble(cellData2), precision, MidpointRounding.AwayFromZero);
+                                double f = RoundWithMode(ParseDouble(cellVal), precision, MidpointRounding.AwayFromZero);
+                                if (AbsoluteValue(a - f) < 0.00001 || AbsoluteValue(e - f) < 0.00001)
+                                {
+                                    isWin = true;
+                                }
+                            }
+                        }
+                        catch (Exception)
+                        {
+                            isWin = false;
+                        }
+
+                    }
+                    else
+                    {
+                        if ((string)cellData2 != "")//字符串类型有cellData2
+                        {
+                            if (ContainsText(NormalizeText(ReplaceText(cellVal, Localization.Messages.e8Z2cyNK3(630), "")), NormalizeText(ReplaceText(cellData, Localization.Messages.e8Z2cyNK3(630), ""))) || ContainsText(NormalizeText(ReplaceText(cellVal, Localization.Messages.e8Z2cyNK3(630), "")), NormalizeText(ReplaceText(cellData2, Localization.Messages.e8Z2cyNK3(630), ""))))
+                            {
+                                isWin = true;
+                            }
+                        }
+                        else//字符串类型只有一个单元格的时候
+                        {
+                            if (ContainsText(NormalizeText(ReplaceText(cellVal, Localization.Messages.e8Z2cyNK3(630), "")), NormalizeText(ReplaceText(cellData, Localization.Messages.e8Z2cyNK3(630), ""))))
+                            {
+                                isWin = true;
+                            }
+                        }
+                    }
+                }
+            }
+            catch { }
+            return isWin;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,225 @@
+using DocumentFormat.OpenXml.Packaging;
+using System;
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Presentation;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using P = DocumentFormat.OpenXml.Presentation;
+
+namespace GalneRa
+{
+    partial class ClassPPTXML
+    {
+        [MethodImplAttribute(MethodImplOptions.NoInlining)]
+        float Huandengpian_TextDirection(PresentationDocument pd, PPT_ScorePoint r)
+        {
+            bool StrChk = false;
+            if (r == null)
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0;
+            }
+            getruler(r);
+            try
+            {
+                string sldXXXml = string.Empty;
+                bool shapeFound = false;
+                //获得当前幻灯片
+
+                SlideMasterPart smPart = (SlideMasterPart)GetSlideMasterPart(pd, strSlider);
+
+                SlidePart ppf = (SlidePart)GetSlidePart(pd, strSlider);
+                if (ppf != null)
+                {
+                    var currentSlide = (Slide)ppf.Slide;
+                    if (currentSlide != null)
+                    {
+                        var slideCommonSlideData = (P.CommonSlideData)currentSlide.CommonSlideData;
+                        if (slideCommonSlideData != null)
+                        {
+                            var slideShapeTree = (P.ShapeTree)slideCommonSlideData.ShapeTree;
+                            if (slideShapeTree != null)
+                            {
+                                var shapes = slideShapeTree.Elements<P.Shape>();
+                                if (shapes != null && shapes.Count() > 0)
+                                {
+                                    foreach (P.Shape shape in shapes)
+                                    {
+                                        if (!ContainsText(ReplaceText(ToLowerCase(GetInnerText(shape).ToString()), Localization.Messages.e8Z2cyNK3(630), ""), strNew1))
+                                        {
+                                            continue;
+                                        }
+                                        if (AreStringsEqual(strNew2, Localization.Messages.e8Z2cyNK3(22796)))
+                                        {
+                                            StrChk = ContainsText(ReplaceText(ToLowerCase(GetInnerXml(shape).ToString()), Localization.Messages.e8Z2cyNK3(630), ""), Localization.Messages.e8Z2cyNK3(22804));
+                                        }
+                                        else
+                                        {
+                                            StrChk = ContainsText(ReplaceText(ToLowerCase(GetInnerXml(shape).ToString()), Localization.Messages.e8Z2cyNK3(630), ""), Localization.Messages.e8Z2cyNK3(22828));
+                                        }
+                                        shapeFound = true;
+                                        break;
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+
+                if (!shapeFound && smPart != null)
+                {
+                    var master = (SlideMaster)smPart.SlideMaster;
+                    if (master != null)
+                    {
+                        var masterCommonSlideData = (P.CommonSlideData)master.CommonSlideData;
+                        if (masterCommonSlideData != null)
+                        {
+                            var masterShapeTree = (P.ShapeTree)masterCommonSlideData.ShapeTree;
+                            if (masterShapeTree != null)
+                            {
+                                var shapes = masterShapeTree.Elements<P.Shape>();
+                                if (shapes != null && shapes.Count() > 0)
+                                {
+                                    foreach (P.Shape shape in shapes)
+                                    {
+                                        if (!ContainsText(ReplaceText(ToLowerCase(GetInnerText(shape).ToString()), Localization.Messages.e8Z2cyNK3(630), ""), strNew1))
+                                        {
+                                            continue;
+                                        }
+                                        if (AreStringsEqual(strNew2, Localization.Messages.e8Z2cyNK3(22796)))
+                                        {
+                                            StrChk = ContainsText(ReplaceText(ToLowerCase(GetInnerXml(shape).ToString()), Localization.Messages.e8Z2cyNK3(630), ""), Localization.Messages.e8Z2cyNK3(22804));
+                                        }
+                                        else
+                                        {
+                                            StrChk = ContainsText(ReplaceText(ToLowerCase(GetInnerXml(shape).ToString()), Localization.Messages.e8Z2cyNK3(630), ""), Localization.Messages.e8Z2cyNK3(22828));
+                                        }
+                                        shapeFound = true;
+                                        break;
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+
+                if (!shapeFound)
+                {
+                    switch (ParseInt(strOld))
+                    {
+                        case 0:
+                            if (FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)) > 0)
+                            {
+                                string oldvalue = (string)GetSubstring(strNew2, 0, FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)));
+                                strNew2 = GetSubstring(strNew2, FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)) + 1, GetStringLength2(strNew2) - FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)) - 1);
+                                if (AreStringsEqual(sldXXXml, strNew2) || AreStringsEqual(sldXXXml, oldvalue))
+                                {
+                                    StrChk = true;
+                                }
+                            }
+                            else
+                            {
+                                if (AreStringsEqual(sldXXXml, strNew2))
+                                {
+                                    StrChk = true;
+                                }
+                            }
+                            break;
+                        case 5:
+                            if (FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)) > 0)
+                            {
+                                string oldvalue = (string)GetSubstring(strNew2, 0, FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)));
+                                strNew2 = GetSubstring(strNew2, FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)) + 1, GetStringLength2(strNew2) - FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)) - 1);
+                                if (AreStringsDifferent(sldXXXml, strNew2) && AreStringsDifferent(sldXXXml, oldvalue))
+                                {
+                                    StrChk = true;
+                                }
+                            }
+                            else
+                            {
+                                if (AreStringsDifferent(sldXXXml, strNew2))
+                                {
+                                    StrChk = true;
+                                }
+                            }
+                            break;
+                    }
+                }
+            }
+            catch
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0;
+            }
+
+            if (StrChk)
+            {
+                return fltScor;
+            }
+            else
+            {
+                WriteError((string)strBackError, (string)strError);
+            }
+            return 0;
+        }
+
+        [MethodImplAttribute(MethodImplOptions.NoInlining)]
+        float Huandengpian_Qieh(PresentationDocument pd, PPT_ScorePoint r)
+        {
+            bool StrChk = false;
+            if (r != null)
+            {
+                getruler(r);
+                try
+                {
+                    string transitionStyle = (string)ResolveSlideTransitionStyle(pd, strSlider);
+                    if (transitionStyle != null)
+                    {
+                        if (ConvertStringToBool(strOld))
+                        {
+                            StrChk = AreStringsEqual(ToLowerCase(transitionStyle), ToLowerCase(strNew1));
+                        }
+                        else
+                        {
+                            StrChk = false;
+                        }
+                    }
+
+                    if (AreStringsDifferent(strNew2, ""))
+                    {
+                        string transitionSound = (string)ResolveSlideTransitionSound(pd, strSlider);
+                        if (transitionSound != null)
+                        {
+                            if (ConvertStringToBool(strOld))
+                            {
+                                StrChk = ContainsText(ToLowerCase(transitionSound), ToLowerCase(strNew2));
+                            }
+                            else
+                            {
+                                StrChk = false;
+                            }
+                        }
+                    }
+                }
+                catch
+                {
+                    WriteError((string)strBackError, (string)strError);
+                    return 0;
+                }
+                if (StrChk)
+                {
+                    return fltScor;
+                }
+                else
+                {
+                    WriteError((string)strBackError, (string)strError);
+                }
+            }
+            else
+            {
+                WriteError((string)strBackError, (string)strError);
+            }
+            return 0;
+        }
+    }
+}

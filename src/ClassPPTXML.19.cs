@@ -1,0 +1,339 @@
+/*
+ * Scores three kinds of slide check (a hyperlink jump, bold text and text colour) from a
+ * candidate's PresentationDocument against the fields of a PPT_ScorePoint. Each method follows the
+ * same path: it fails a null score point at once, calls getruler(r), and only then reads the
+ * shared rule fields strSlider, strOld, strNew1 to strNew3 and fltScor. The helper lookups find
+ * the slide, diagram points, paragraph or run properties. Each method sets a single pass flag and
+ * returns fltScor when it is set. A missing element, a failed comparison or any exception leads to
+ * WriteError and a score of zero.
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Packaging;
+
+namespace GalneRa
+{
+    internal partial class ClassPPTXML
+    {
+        #region 幻灯片管理
+        /// <summary>
+        /// 幻灯片管理_超链接
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private float Huandengpian_ChaoLianJie(PresentationDocument pd, PPT_ScorePoint r)
+        {
+            // Starts false and is only ever set to true, so any one match makes the whole check
+            // pass.
+            bool blnTab = false;
+            // A null score point is rejected before getruler, because the rule fields would
+            // otherwise hold nothing for this point.
+            if (r == null)
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0;
+            }
+            // Must run before any of the rule fields are read below.
+            getruler(r);
+            try
+            {
+                // When the slide is not found, blnTab stays false and the method falls through to
+                // the logged error and zero.
+                SlidePart sp_Current = (SlidePart)GetAppointedOpenXmlPart(pd, strSlider);
+                if (sp_Current != null)
+                {
+                    string g_SlideId;
+                    OpenXmlPart p_SlideId = null;
+                    // strOld selects the mode: "#11" searches the slide's diagram points, and any
+                    // other value searches a text paragraph on the slide.
+                    if ((string)strOld == "#11")//超链接
+                    {
+                        IEnumerable<DocumentFormat.OpenXml.Drawing.Diagrams.Point> document_rsids_Exist = GetAppointedSlidePartSmartArtPointCollection(pd, strSlider);
+                        // An empty or null collection leaves blnTab false.
+                        if (document_rsids_Exist != null && document_rsids_Exist.Count() >= 1)
+                        {
+                            foreach (DocumentFormat.OpenXml.Drawing.Diagrams.Point r_Exist in document_rsids_Exist)
+                            {
+                                // Only the point whose ModelId equals strNew1 is examined; every
+                                // other point is skipped.
+                                if (r_Exist.ModelId == null || r_Exist.ModelId.Value != (string)strNew1)
+                                {
+                                    continue;
+                                }
+                                List<OpenXmlElement> elementList_Exist = new List<OpenXmlElement>();
+                                DocumentFormat.OpenXml.Drawing.HyperlinkOnClick run_Exist_Hy = new DocumentFormat.OpenXml.Drawing.HyperlinkOnClick();
+                                GetAppointedSlidePartElementListHyperLink(r_Exist, ref elementList_Exist, run_Exist_Hy);
+
+                                // If the matching point has no hyperlink, the loop stops instead
+                                // of trying later points.
+                                if (elementList_Exist.Count < 1)
+                                {
+                                    break;
+                                }
+                                string hyid;
+                                string urlid;
+                                // Only the first collected element is checked, and it is cast to
+                                // HyperlinkOnClick; an element of another type throws, which the
+                                // catch turns into zero.
+                                run_Exist_Hy = (DocumentFormat.OpenXml.Drawing.HyperlinkOnClick)elementList_Exist.FirstOrDefault();
+                                if (run_Exist_Hy.Action == null || run_Exist_Hy.Id == null)
+                                {
+                                    continue;
+                                }
+                                hyid = run_Exist_Hy.Id;
+                                urlid = run_Exist_Hy.Action;
+
+                                // The link's Action must equal strNew3 exactly, a case-sensitive
+                                // comparison.
+                                if (urlid != (string)strNew3)
+                                {
+                                    continue;
+                                }
+                                // The hyperlink Id is a relationship id, so it is resolved against
+                                // the current slide's relationships to reach the target part.
+                                p_SlideId = (OpenXmlPart)sp_Current.GetPartById(hyid);
+                                if (p_SlideId == null || p_SlideId.Uri == null)
+                                {
+                                    continue;
+                                }
+                                g_SlideId = p_SlideId.Uri.ToString();
+                                string slide = "slide";
+                                // For "/ppt/slides/slide3.xml" the last slash is at 11 and the dot
+                                // at 18, so the substring starts at 11+5+1=17 with length 1 and
+                                // gives "3".
+                                int slidestart = g_SlideId.LastIndexOf('/');
+                                int slideend = g_SlideId.LastIndexOf('.');
+                                if (slidestart < 0 || slideend < 0 || slideend < slidestart)
+                                {
+                                    break;
+                                }
+                                // The slide number taken from the target file name must equal
+                                // strNew2. A file name shorter than "slide" makes Substring throw,
+                                // and the catch scores that as zero.
+                                if (g_SlideId.Substring(slidestart + slide.Length + 1, slideend - (slidestart + slide.Length + 1)) == (string)strNew2)
+                                {
+                                    blnTab = true;
+                                }
+                            }
+                        }
+                    }
+                    else
+                    {
+                        // The paragraph is chosen by its text strNew1 on slide strSlider, and the
+                        // same hyperlink checks run on it once with no loop.
+                        DocumentFormat.OpenXml.Drawing.Paragraph p = (DocumentFormat.OpenXml.Drawing.Paragraph)GetParagraphFromTextBodyByText(pd, strSlider, strNew1);
+                        if (p != null)
+                        {
+                            List<OpenXmlElement> elementList_Exist = new List<OpenXmlElement>();
+                            DocumentFormat.OpenXml.Drawing.HyperlinkOnClick run_Exist_Hy = new DocumentFormat.OpenXml.Drawing.HyperlinkOnClick();
+                            GetAppointedSlidePartElementListHyperLink(p, ref elementList_Exist, run_Exist_Hy);
+                            if (elementList_Exist.Count >= 1)
+                            {
+                                string hyid;
+                                string urlid;
+                                run_Exist_Hy = (DocumentFormat.OpenXml.Drawing.HyperlinkOnClick)elementList_Exist.FirstOrDefault();
+                                if (run_Exist_Hy.Action != null && run_Exist_Hy.Id != null)
+                                {
+                                    hyid = run_Exist_Hy.Id;
+                                    urlid = run_Exist_Hy.Action;
+                                    if (urlid == (string)strNew3)
+                                    {
+                                        p_SlideId = (OpenXmlPart)sp_Current.GetPartById(hyid);
+                                        if (p_SlideId != null)
+                                        {
+                                            if (p_SlideId.Uri != null)
+                                            {
+                                                string slideid;
+                                                string slide = "slide";
+                                                slideid = p_SlideId.Uri.ToString();
+                                                int lastSlashIndex = slideid.LastIndexOf('/');
+                                                int lastDotIndex = slideid.LastIndexOf('.');
+                                                // This is the same slash and dot check as the
+                                                // diagram branch, but here a failed check simply
+                                                // leaves blnTab false.
+                                                if (lastSlashIndex >= 0 && lastDotIndex >= 0 && lastDotIndex >= lastSlashIndex)
+                                                {
+                                                    if (slideid.Substring(lastSlashIndex + slide.Length + 1, lastDotIndex - (lastSlashIndex + slide.Length + 1)) == (string)strNew2)
+                                                    {
+                                                        blnTab = true;
+                                                    }
+                                                }
+                                            }
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            catch
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0;
+            }
+            // The full fltScor is awarded or nothing at all; there is no partial credit.
+            if (blnTab == true)
+            {
+                return fltScor;
+            }
+            WriteError((string)strBackError, (string)strError);
+            return 0;
+        }
+
+        /// <summary>
+        /// 幻灯片管理_字形
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private float Huandengpian_Zixing(PresentationDocument pd, PPT_ScorePoint r)
+        {
+            bool blnTab = false;
+            string strTab;
+            if (r == null)
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0;
+            }
+            getruler(r);
+            try
+            {
+                // The run properties are found by slide strSlider and text strNew1; when none are
+                // found, the check fails.
+                DocumentFormat.OpenXml.Drawing.RunProperties r_Exist_Rp = (DocumentFormat.OpenXml.Drawing.RunProperties)GetAppointedSlidePartHomepageMainPptRunProperties(pd, strSlider, strNew1);
+
+                if ((object)(r_Exist_Rp) != null)
+                {
+                    strTab = Convert.ToString(strNew3);
+                    // Only the case where strNew3 is "#0" is scored; any other value leaves blnTab
+                    // false.
+                    if (strTab == "#0")
+                    {
+                        // strNew2 is read as a Boolean, and text that cannot be converted throws
+                        // and scores zero.
+                        if (Convert.ToBoolean(strNew2))
+                        {
+                            if (r_Exist_Rp.Bold != null && r_Exist_Rp.Bold.Value)
+                            {
+                                blnTab = true;
+                            }
+                        }
+                        else
+                        {
+                            // Expecting "not bold" still needs an explicit Bold attribute set to
+                            // false; a run with no Bold attribute fails both cases.
+                            if (r_Exist_Rp.Bold != null && !r_Exist_Rp.Bold.Value)
+                            {
+                                blnTab = true;
+                            }
+                        }
+                    }
+                }
+            }
+            catch
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0;
+            }
+            if (blnTab == true)
+            {
+                return fltScor;
+            }
+            WriteError((string)strBackError, (string)strError);
+            return 0;
+        }
+
+        /// <summary>
+        /// 幻灯片管理_文字颜色
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private float Huandengpian_Wenzys(PresentationDocument pd, PPT_ScorePoint r)
+        {
+            bool blnTab = false;
+            DocumentFormat.OpenXml.Drawing.SolidFill r_Exist_Rp_Sf;
+            DocumentFormat.OpenXml.Drawing.RgbColorModelHex r_Exist_Rp_Sf_RHex;
+            DocumentFormat.OpenXml.Drawing.SchemeColor r_Exist_Rp_Sf_SColor;
+            DocumentFormat.OpenXml.Drawing.SchemeColorValues r_Exist_Rp_Sf_SValue;
+            int idx;
+            if (r == null)
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0;
+            }
+            getruler(r);
+            try
+            {
+                // The two arrays are paired by index, so the entry at tmpcolorname[i] is replaced
+                // by tmpcolornamebefore[i].
+                string[] tmpcolorname = { "#2820", "#2834", "#2849", "#2862", "#2878", "#2893", "#2909", "#2925", "#2941", "#2961", "#2975", "#2992", "#3008", "#3024", "#3040", "#2820ppt_tx1", "#2820ppt_tx2", "#2820ppt_bg1", "#2820ppt_bg2", "#2978", "#2993", "#3009", "#3024", "#3040", "#2634" };
+                string[] tmpcolornamebefore = { "text1", "text2", "background1", "background2", "accent1", "accent2", "accent3", "accent4", "accent4", "accent5", "accent6", "hlink", "folHlink", "tx1", "tx2", "Black", "Blue", "Brown", "DarkBlue", "DarkCyan", "DarkGray", "DarkGreen", "DarkKhaki", "DarkMagenta", "DarkOliveGreen" };
+                for (idx = 0; idx < 25; idx += 1)
+                {
+                    // The first match wins, so a code listed twice, such as "#3024" at indexes 13
+                    // and 22, maps to the earlier name, "tx1". A value with no match leaves
+                    // strNew2 unchanged.
+                    if (Convert.ToString(strNew2) == tmpcolorname[idx])
+                    {
+                        // This overwrites the shared field strNew2, so every later comparison in
+                        // this call uses the mapped name.
+                        strNew2 = tmpcolornamebefore[idx];
+                        break;
+                    }
+                }
+                DocumentFormat.OpenXml.Drawing.RunProperties r_Exist_Rp = (DocumentFormat.OpenXml.Drawing.RunProperties)GetAppointedSlidePartHomepageMainPptRunProperties(pd, strSlider, strNew1);
+                if ((object)(r_Exist_Rp) != null)
+                {
+                    // Only the first SolidFill of the run is considered; a run without one fails.
+                    r_Exist_Rp_Sf = r_Exist_Rp.Elements<DocumentFormat.OpenXml.Drawing.SolidFill>().FirstOrDefault();
+                    if ((r_Exist_Rp_Sf != null))
+                    {
+                        // An RGB child takes precedence, so the scheme colour is checked only when
+                        // no RgbColorModelHex is present.
+                        r_Exist_Rp_Sf_RHex = r_Exist_Rp_Sf.Elements<DocumentFormat.OpenXml.Drawing.RgbColorModelHex>().FirstOrDefault();
+
+                        if (r_Exist_Rp_Sf_RHex != null)
+                        {
+                            string rgbValue = r_Exist_Rp_Sf_RHex.Val.ToString();
+                            // The comparison ignores case, so a stored value of "FF0000" matches
+                            // an expected "ff0000".
+                            if (rgbValue?.ToLower() == ((string)strNew2).ToLower())
+                            {
+                                blnTab = true;
+                            }
+                        }
+                        else
+                        {
+                            // The enum value's member name is compared in lower case; for example
+                            // SchemeColorValues.Accent1 becomes "accent1" and matches an expected
+                            // "accent1" or "Accent1".
+                            r_Exist_Rp_Sf_SColor = r_Exist_Rp_Sf.Elements<DocumentFormat.OpenXml.Drawing.SchemeColor>().FirstOrDefault();
+                            if ((object)(r_Exist_Rp_Sf_SColor) != null)
+                            {
+                                // A SchemeColor with no Val attribute throws here, and the catch
+                                // scores it as zero.
+                                r_Exist_Rp_Sf_SValue = r_Exist_Rp_Sf_SColor.Val.Value;
+                                if (r_Exist_Rp_Sf_SValue.ToString().ToLower() == ((string)strNew2).ToLower())
+                                {
+                                    blnTab = true;
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            catch
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0;
+            }
+            if (blnTab == true)
+            {
+                return fltScor;
+            }
+            WriteError((string)strBackError, (string)strError);
+            return 0;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,6 @@
+namespace GalneRa
+{
+  internal partial class ClassWord
+  {
+  }
+}

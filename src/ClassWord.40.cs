@@ -1,0 +1,1 @@
+namespace GalneRa{internal partial class ClassWord{}}

@@ -1,0 +1,261 @@
+/*
+ * Scores two checks on an open word-processing package against the expected values of a
+ * Word_ScorePoint. Each check returns fltScor when it is met, and otherwise calls WriteError and
+ * returns zero. Both methods call getruler(r) first and only then read shared instance fields such
+ * as strNew1, strNew2, strNew3, strOld and the split arrays. The first method counts expected
+ * strings in the markup of the body's first content control. The second finds a section's footer
+ * through its reference id and matches its text, using RemoveFooterMarks to strip fixed strings
+ * before the containment tests.
+ */
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Wordprocessing;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace GalneRa
+{
+    partial class ClassWordXML
+    {
+        /// <summary>
+        /// Returns fltScor only when the count n equals the number of value items. A null point
+        /// returns zero without recording an error, while every other miss or exception calls
+        /// WriteError first.
+        /// </summary>
+        public float CheckAppointedCoverIsContainAppointedObject(DocumentFormat.OpenXml.Packaging.WordprocessingDocument wd, Word_ScorePoint r)
+        {
+            bool bFind = false;
+
+            try
+            {
+                if (r == null)
+                    return 0;
+
+                // Runs before any of the fields below is read, because the splits and all the
+                // comparisons depend on them.
+                this.getruler(r);
+
+                // Entries are pipe separated, so "A|B" gives two items that are searched for
+                // separately.
+                if (strNew1 != null)
+                    strArrayPos = ((string)strNew1).Split('|');
+
+                if (strNew2 != null)
+                    strArrayValue = ((string)strNew2).Split('|');
+
+                MainDocumentPart mainPart = wd.MainDocumentPart as MainDocumentPart;
+                if (null != mainPart)
+                {
+                    Document document = mainPart.Document as Document;
+                    if (null != document)
+                    {
+                        Body body = document.Body as Body;
+                        if (null != body)
+                        {
+                            int n = 0;
+                            IEnumerable<SdtBlock> sdtBlockf = body.Elements<SdtBlock>();
+                            // Only the first block-level content control directly under the body
+                            // is examined, because Elements does not return controls nested inside
+                            // paragraphs or tables.
+                            if (sdtBlockf != null && sdtBlockf.Count() > 0)
+                            {
+
+                                SdtBlock first = sdtBlockf.FirstOrDefault();
+
+                                IEnumerable<Table> tables = first.SdtContentBlock.Elements<Table>();
+                                if (tables != null && tables.Count() > 0)
+                                {
+                                    foreach (Table table in tables)
+                                    {
+                                        // Counts add up across every table, so an item found in
+                                        // two tables adds two to n.
+                                        if (strNew1 != null && (string)strNew1 != "")
+                                        {
+                                            string[] PosArr = (string[])strArrayPos;
+                                            for (int i = 0; i < PosArr.Length; i++)
+                                            {
+                                                string item1 = PosArr[i];
+                                                // The search runs over raw markup, so text split
+                                                // across runs may not match, while tag or attribute
+                                                // text can.
+                                                if (table.InnerXml.Contains(item1))
+                                                {
+                                                    n++;
+                                                }
+                                            }
+                                        }
+
+                                        if (strNew2 == null || (string)strNew2 == "")
+                                            continue;
+
+                                        string[] ValueArr = (string[])strArrayValue;
+                                        for (int i = 0; i < ValueArr.Length; i++)
+                                        {
+                                            string item2 = ValueArr[i];
+                                            if (table.InnerXml.Contains(item2))
+                                            {
+                                                n++;
+                                            }
+                                        }
+                                    }
+                                }
+                                else
+                                {
+                                    // When there are no direct tables, only the value items are
+                                    // searched, over the markup of the whole control.
+                                    string[] ValueArr = (string[])strArrayValue;
+                                    for (int i = 0; i < ValueArr.Length; i++)
+                                    {
+                                        string item = ValueArr[i];
+                                        if (first.InnerXml.Contains(item))
+                                        {
+                                            n++;
+                                        }
+                                    }
+                                }
+
+                                // Example: with strNew1 empty and strNew2 "x|y" in a single table
+                                // that holds both, n is 2, which equals the two value items, so
+                                // the point is met.
+                                if (n == ((IEnumerable<string>)strArrayValue).Count())
+                                {
+                                    bFind = true;
+                                }
+
+                            }
+
+                        }
+
+                    }
+
+                }
+
+            }
+            catch
+            {
+                // Any exception scores zero and records the same error as a miss.
+                this.WriteError((string)strBackError, (string)strError);
+                return 0;
+            }
+
+            if (bFind)
+                return fltScor;
+
+            this.WriteError((string)strBackError, (string)strError);
+            return 0;
+        }
+
+        /// <summary>
+        /// Finds the footer reference chosen by section number strNew1 and type strNew2. It then
+        /// compares the footer's text or markup with strOld and strNew3.
+        /// </summary>
+        public float CheckAppointedSectionFooterReferenceIsShowPageNum(DocumentFormat.OpenXml.Packaging.WordprocessingDocument wd, Word_ScorePoint r)
+        {
+            bool bFind = false;
+
+            List<SectionProperties> sectionProperies = null;
+            MainDocumentPart mainPart = null;
+            DocumentSettingsPart settingsPart = null;
+            Settings settings = null;
+            bool bFirstPage_NextPage = false;
+
+            FooterReference footReferencePart = null;
+            DocumentFormat.OpenXml.Wordprocessing.Footer footer = null;
+
+            IEnumerable<EvenAndOddHeaders> evenAndOddHeaders = null;
+
+            try
+            {
+                if (r == null)
+                    return 0;
+
+                this.getruler(r);
+
+                sectionProperies = GetSectionPropertiesCollectionInDoc(wd);
+                // strNew1 is a section number. With three sections, "2" goes on and "4" skips
+                // every check, so the point scores zero. Non-numeric text throws and ends in the
+                // catch.
+                if (sectionProperies.Count >= Convert.ToInt32(strNew1))
+                {
+                    mainPart = wd.MainDocumentPart as MainDocumentPart;
+                    if (mainPart != null)
+                    {
+                        settingsPart = mainPart.DocumentSettingsPart;
+                        if (settingsPart != null)
+                        {
+                            settings = settingsPart.Settings as Settings;
+                            if (settings != null)
+                            {
+                                bFirstPage_NextPage = false;
+                                // An EvenAndOddHeaders element in the settings sets the flag
+                                // passed to the reference lookup, whatever the element's value.
+                                evenAndOddHeaders = settings.Elements<EvenAndOddHeaders>();
+                                if (evenAndOddHeaders != null && evenAndOddHeaders.Count() > 0)
+                                    bFirstPage_NextPage = true;
+
+                                footReferencePart = GetAppointedTypeFooterReferenceInAppointedSection(sectionProperies, Convert.ToInt32(strNew1), strNew2, bFirstPage_NextPage);
+
+                                if (footReferencePart != null && footReferencePart.Id != null)
+                                {
+                                    string iRefId = footReferencePart.Id.Value;
+
+                                    // When the reference id equals this resource string, an empty
+                                    // Footer is used instead of a part lookup, so the checks run
+                                    // against no content.
+                                    if (iRefId == StringResources.Texts.e8Z2cyNK3(3590))
+                                        footer = new DocumentFormat.OpenXml.Wordprocessing.Footer();
+                                    else
+                                        footer = (mainPart.GetPartById(iRefId) as FooterPart).Footer;
+
+                                    if (footer != null)
+                                    {
+                                        // When strOld equals that resource string, the footer text
+                                        // with one resource string removed must equal strNew3
+                                        // exactly. Otherwise it is enough for strOld or strNew3 to
+                                        // appear in the stripped markup or text.
+                                        if ((string)strOld == StringResources.Texts.e8Z2cyNK3(3590))
+                                        {
+                                            string footerText = footer.InnerText.Replace(StringResources.Texts.e8Z2cyNK3(630), "");
+                                            if (footerText == (string)strNew3)
+                                                bFind = true;
+                                        }
+                                        else if (RemoveFooterMarks(footer.InnerXml).Contains((string)strOld)
+                                            || RemoveFooterMarks(footer.InnerXml).Contains((string)strNew3)
+                                            || RemoveFooterMarks(footer.InnerText).Contains((string)strOld)
+                                            || RemoveFooterMarks(footer.InnerText).Contains((string)strNew3))
+                                        {
+                                            bFind = true;
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            catch
+            {
+            }
+
+            // bFind is set only as the last step of the try, so an exception always leads to the
+            // error path here.
+            if (bFind)
+                return fltScor;
+
+            this.WriteError((string)strBackError, (string)strError);
+            return 0;
+        }
+
+        /// <summary>
+        /// Removes each listed resource string in array order. Because the replacements run one
+        /// after another, removing one string can join characters that a later entry then matches.
+        /// </summary>
+        private static string RemoveFooterMarks(string text)
+        {
+            int[] codes = { 630, 8796, 8884, 44486, 8830, 8836, 4084, 20486, 20492, 3596, 3590 };
+            foreach (int code in codes)
+                text = text.Replace(StringResources.Texts.e8Z2cyNK3(code), "");
+            return text;
+        }
+    }
+}

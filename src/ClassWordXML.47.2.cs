@@ -1,0 +1,203 @@
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Wordprocessing;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Drawing.Wordprocessing;
+using DocumentFormat.OpenXml.Office2010.Word;
+using System.Linq;
+using System.Text;
+using System.Runtime.CompilerServices;
+using System.Xml.Linq;
+using System.Windows.Forms;
+namespace GalneRa
+{
+    internal partial class ClassWordXML
+    {
+        object strOld;
+        object strNew1;
+        object strNew2;
+        object strNew3;
+        object strError;
+        object strBackError;
+        float fltScor;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public float CheckDocIsContainAppPicArtisticEffect(WordprocessingDocument wd ,Word_ScorePoint r)
+        {
+            bool bDone = false;
+            if (r == null)
+            {
+                return 0;
+            }
+            else
+            {
+                getruler(r);
+            }
+            try
+            {
+                Drawing drawtmp = (Drawing)FindDrawingByIndex(wd, ParseInt(strNew1));
+                if (drawtmp != null)
+                {
+                    Anchor anc = (Anchor)GetDrawingAnchor(drawtmp);
+                    if (anc != null)
+                    {
+                        if (StringEquals(strNew1, StringResources.Literals.GetString(5362)))
+                        {
+                            strNew1 = StringResources.Literals.GetString(58352);
+                        }
+                        string sOld = (string)strOld;
+                        if (StringEquals(sOld, StringResources.Literals.GetString(5320)))
+                        {
+                            object sXml = ReplaceText(ToLowerText(GetXmlText(anc)), StringResources.Literals.GetString(630), "");
+                            if (ContainsText(sXml, ReplaceText(ToLowerText(strNew2), StringResources.Literals.GetString(630), "")))
+                            {
+                                if (ContainsText(sXml, StringResources.Literals.GetString(27122)))
+                                {
+                                    bDone = true;
+                                }
+                            }
+                        }
+                        else if (StringEquals(sOld, StringResources.Literals.GetString(5708)))
+                        {
+                            object sXml = ReplaceText(ToLowerText(GetXmlText(anc)), StringResources.Literals.GetString(630), "");
+                            if (!ContainsText(sXml, ReplaceText(ToLowerText(strNew2), StringResources.Literals.GetString(630), "")))
+                            {
+                                bDone = true;
+                            }
+                            else if (!ContainsText(sXml, StringResources.Literals.GetString(27122)))
+                            {
+                                bDone = true;
+                            }
+                        }
+                    }
+                }
+            }
+            catch
+            {
+                WriteError((string)strBackError, (string)strError);
+            }
+           
+            if (bDone)
+            {
+                return fltScor;
+            }
+            else
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public  float CheckAppointedTextPresetWrap(WordprocessingDocument wd, Word_ScorePoint r)
+        {
+            bool bDone = false;
+            if (r == null)
+            { return 0; }
+            else
+            { getruler(r); };
+
+            try
+            {
+                Run run = (Run)FindRunByText(wd, strNew1, ParseInt(strNew2));
+                string sName;
+
+                if (run!=null)
+                {
+                    RunProperties pr;
+                    FillTextEffect fte;
+                    pr = run.Elements<RunProperties>().FirstOrDefault();
+                    if (pr != null)
+                    {
+                        fte = pr.Elements<FillTextEffect>().FirstOrDefault();
+                        if (fte != null)
+                        {
+                            sName = (string)strNew3;
+                            if (StringEquals(sName, StringResources.Literals.GetString(24680)))
+                            {
+                                object sEffect = ReplaceText(ToLowerText(GetXmlText(fte).ToString()), StringResources.Literals.GetString(630), "");
+                                if (ContainsText(sEffect, StringResources.Literals.GetString(58430))
+                                    && ContainsText(sEffect, StringResources.Literals.GetString(58486))
+                                    && ContainsText(sEffect, StringResources.Literals.GetString(58530))
+                                    && ContainsText(sEffect, StringResources.Literals.GetString(58574))
+                                    && ContainsText(sEffect, StringResources.Literals.GetString(58630)))
+                                {
+                                    bDone = true;
+                                }
+                            }
+                            else if (StringEquals(sName, StringResources.Literals.GetString(58374)))
+                            {
+                                object sEffect = ReplaceText(ToLowerText(GetXmlText(fte).ToString()), StringResources.Literals.GetString(630), "");
+                                if (ContainsText(sEffect, StringResources.Literals.GetString(58680))
+                                    && ContainsText(sEffect, StringResources.Literals.GetString(58736)))
+                                {
+                                    bDone = true;
+                                }
+                            }
+                            else if (StringEquals(sName, StringResources.Literals.GetString(58402)))
+                            {
+                                object sEffect = ReplaceText(ToLowerText(GetXmlText(fte).ToString()), StringResources.Literals.GetString(630), "");
+                                if (ContainsText(sEffect, StringResources.Literals.GetString(58766))
+                                    && ContainsText(sEffect, StringResources.Literals.GetString(58736)))
+                                {
+                                    bDone = true;
+                                }
+                            }
+                        }
+                    }
+                }
+
+                if (!bDone)
+                {
+                    sName = (string)strNew3;
+                    if (StringEquals(sName, StringResources.Literals.GetString(24680)))
+                    {
+                        object sRun = ReplaceText(ToLowerText(GetXmlText(run).ToString()), StringResources.Literals.GetString(630), "");
+                        if (ContainsText(sRun, StringResources.Literals.GetString(58430))
+                            && ContainsText(sRun, StringResources.Literals.GetString(58486))
+                            && ContainsText(sRun, StringResources.Literals.GetString(58530))
+                            && ContainsText(sRun, StringResources.Literals.GetString(58574))
+                            && ContainsText(sRun, StringResources.Literals.GetString(58630)))
+                        {
+                            bDone = true;
+                        }
+                    }
+                    else if (StringEquals(sName, StringResources.Literals.GetString(58374)))
+                    {
+                        object sRun = ReplaceText(ToLowerText(GetXmlText(run).ToString()), StringResources.Literals.GetString(630), "");
+                        if (ContainsText(sRun, StringResources.Literals.GetString(58820))
+                            && ContainsText(sRun, StringResources.Literals.GetString(58860)))
+                        {
+                            bDone = true;
+                        }
+                    }
+                    else if (StringEquals(sName, StringResources.Literals.GetString(58402)))
+                    {
+                        object sRun = ReplaceText(ToLowerText(GetXmlText(run).ToString()), StringResources.Literals.GetString(630), "");
+                        if (ContainsText(sRun, StringResources.Literals.GetString(58766))
+                            && ContainsText(sRun, StringResources.Literals.GetString(58736)))
+                        {
+                            bDone = true;
+                        }
+                    }
+                }
+            }
+
+            catch
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0;
+            }          
+          
+            if (bDone)
+            {
+                return fltScor;
+            }
+            else
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0;
+            }
+        }
+
+    }
+}

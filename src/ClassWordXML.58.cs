@@ -1,0 +1,289 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
+
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Wordprocessing;
+
+namespace GalneRa
+{
+    internal partial class ClassWordXML
+    {
+        /// <summary>
+        /// 检查指定节的页眉内容
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private float Yemian_BanShiymyj(WordprocessingDocument wd, Word_ScorePoint r)
+        {
+            bool RuleFlag = false;
+            MainDocumentPart mainDocumentPart;
+            DocumentSettingsPart documentSettingsPart;
+            DocumentFormat.OpenXml.Wordprocessing.Settings documentSettings;
+            bool FirstPageFlag = false;
+            IEnumerable<DocumentFormat.OpenXml.Wordprocessing.EvenAndOddHeaders> sectionsWithEvenAndOddHeaders;
+            DocumentFormat.OpenXml.Wordprocessing.HeaderReference headerReference;
+            Header header;
+            string headerId;
+
+            if (r == null)
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0;
+            }
+            getruler(r);//获取规则
+
+            try
+            {
+                List<SectionProperties> sectionProperties = GetSectionPropertiesCollectionInDoc(wd);
+
+                if (sectionProperties.Count >= ParseInt(strNew1))
+                {
+                    mainDocumentPart = wd.MainDocumentPart;
+
+                    if (mainDocumentPart != null)
+                    {
+                        documentSettingsPart = mainDocumentPart.DocumentSettingsPart;
+
+                        if (documentSettingsPart != null)
+                        {
+                            documentSettings = documentSettingsPart.Settings;
+
+                            if (documentSettings != null)
+                            {
+                                sectionsWithEvenAndOddHeaders = documentSettings.Elements<DocumentFormat.OpenXml.Wordprocessing.EvenAndOddHeaders>();
+
+                                if (sectionsWithEvenAndOddHeaders != null && sectionsWithEvenAndOddHeaders.Count() > 0)//奇偶页不同
+                                    FirstPageFlag = true;
+
+                                headerReference = GetAppointedTypeHeaderReferenceInAppointedSection(sectionProperties, ParseInt(strNew1), strNew2, FirstPageFlag);
+
+                                if (headerReference != null && headerReference.Id != null)
+                                {
+                                    if ((string)headerReference.Id != StringTable.Strings.Get(5320))
+                                    {
+                                        headerId = headerReference.Id.Value;
+                                        header = (mainDocumentPart.GetPartById(headerId) as HeaderPart).Header;
+                                    }
+                                    else
+                                    {
+                                        header = new Header();
+                                    }
+
+                                    if (header != null)
+                                    {
+                                        if ((string)strEnd == StringTable.Strings.Get(59072) || (string)strEnd == StringTable.Strings.Get(59106))
+                                        {
+                                            if (header.InnerText != null && header.InnerText.ToLower().Replace(StringTable.Strings.Get(630), "").Contains(StringTable.Strings.Get(59086)))
+                                            {
+                                                RuleFlag = true;
+                                            }
+                                        }
+
+                                        if ((string)strNew3 != "")//取要求页眉文本
+                                        {
+                                            if (header.InnerText.ToLower().Replace(StringTable.Strings.Get(630), "").Contains((string)strNew3))
+                                            {
+                                                RuleFlag = true;
+                                            }
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            catch
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0;
+            }
+
+            if (RuleFlag == true)
+                return fltScor;
+            else
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0;
+            }
+        }
+
+        /// <summary>
+        /// 检查指定文字的突出显示颜色
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private float WenBen_WenziTuChu(WordprocessingDocument wd, Word_ScorePoint r)
+        {
+            string[] arrColors;
+            string[] arrColorValues;
+            DocumentFormat.OpenXml.Wordprocessing.RunProperties runProperties;
+            int intCount;
+            string strOldBackup;
+            DocumentFormat.OpenXml.Wordprocessing.HighlightColorValues highlightColor;
+
+            if (r == null)
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0;
+            }
+            getruler(r);
+            try
+            {
+                arrColorValues = new string[] { StringTable.Strings.Get(43410), StringTable.Strings.Get(43032), StringTable.Strings.Get(59118), StringTable.Strings.Get(59130), StringTable.Strings.Get(43426), StringTable.Strings.Get(59148), StringTable.Strings.Get(43712), StringTable.Strings.Get(59158), StringTable.Strings.Get(42924), StringTable.Strings.Get(59178), StringTable.Strings.Get(42946), StringTable.Strings.Get(42984), StringTable.Strings.Get(59204), StringTable.Strings.Get(59224), StringTable.Strings.Get(42850) };
+                arrColors = new string[] { StringTable.Strings.Get(6112), StringTable.Strings.Get(6096), StringTable.Strings.Get(6128), StringTable.Strings.Get(6120), StringTable.Strings.Get(6104), StringTable.Strings.Get(6088), StringTable.Strings.Get(6152), StringTable.Strings.Get(6176), StringTable.Strings.Get(6144), StringTable.Strings.Get(59246), StringTable.Strings.Get(6136), StringTable.Strings.Get(6160), StringTable.Strings.Get(59256), StringTable.Strings.Get(59270), StringTable.Strings.Get(6072) };
+
+                for (intCount = 0; intCount < 15; intCount++)
+                {
+                    if (arrColors[intCount] == ((string)strNew2).Trim())
+                    {
+                        strNew2 = arrColorValues[intCount];
+                        break;
+                    }
+                }
+
+                runProperties = (DocumentFormat.OpenXml.Wordprocessing.RunProperties)FindRunPropertiesByText(wd, strNew1, ParseInt(strNew3));
+                strOldBackup = (string)strOld;
+
+                if (strOldBackup == StringTable.Strings.Get(5320))
+                {
+                    if (runProperties.Highlight == null || runProperties.Highlight.Val == null)
+                    {
+                        WriteError((string)strBackError, (string)strError);
+                        return 0;
+                    }
+                    highlightColor = runProperties.Highlight.Val.Value;
+                    if (highlightColor.ToString() != (string)strNew2)
+                    {
+                        WriteError((string)strBackError, (string)strError);
+                        return 0;
+                    }
+                    return fltScor;
+                }
+                else if (strOldBackup == StringTable.Strings.Get(5708))
+                {
+                    if (runProperties.Highlight == null || runProperties.Highlight.Val == null)
+                    {
+                        WriteError((string)strBackError, (string)strError);
+                        return 0;
+                    }
+                    highlightColor = runProperties.Highlight.Val.Value;
+                    if (highlightColor.ToString() == (string)strNew2)
+                    {
+                        WriteError((string)strBackError, (string)strError);
+                        return 0;
+                    }
+                    return fltScor;
+                }
+                else if (strOldBackup == StringTable.Strings.Get(10866))
+                {
+                    if (runProperties.Highlight == null)
+                        return fltScor;
+
+                    WriteError((string)strBackError, (string)strError);
+                    return 0;
+                }
+            }
+            catch
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0;
+            }
+
+            return fltScor;
+        }
+
+        /// <summary> 
+        /// 检查文档中指定文本是否有且符合规则                                       
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public float CheckDocumentIsContainAppointedText(WordprocessingDocument wd, Word_ScorePoint r)
+        {
+            bool RuleFlag = false;
+            int intCount = 0;
+            int intNumber;
+            string strOldBackup;
+
+            if (r == null)
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0;
+            }
+            getruler(r);
+            try
+            {
+                Paragraph[] p = (Paragraph[])GetDocParagraphs(wd);
+
+                if (p == null || p.Length < 1)
+                {
+                    WriteError((string)strBackError, (string)strError);
+                    return 0;
+                }
+
+                for (int j = 0; j < p.Length; j++)
+                {
+                    Paragraph pg = p[j];
+                    if (pg.InnerText != null && pg.InnerText.Contains((string)strNew1))
+                    {
+                        if (pg.InnerText.ToString().CompareTo(StringTable.Strings.Get(630)) >= 0)
+                        {
+                            intCount += 1;
+                        }
+                        break;
+                    }
+                }
+
+                strOldBackup = (string)strOld;
+                intNumber = ParseInt(strNew2);
+
+                if (strOldBackup == StringTable.Strings.Get(5708))
+                {
+                    if (intCount == intNumber)
+                        RuleFlag = true;
+                }
+                else if (strOldBackup == StringTable.Strings.Get(10866))
+                {
+                    if (intCount > intNumber)
+                        RuleFlag = true;
+                }
+                else if (strOldBackup == StringTable.Strings.Get(22524))
+                {
+                    if (intCount >= intNumber)
+                        RuleFlag = true;
+                }
+                else if (strOldBackup == StringTable.Strings.Get(10812))
+                {
+                    if (intCount < intNumber)
+                        RuleFlag = true;
+                }
+                else if (strOldBackup == StringTable.Strings.Get(10818))
+                {
+                    if (intCount <= intNumber)
+                        RuleFlag = true;
+                }
+                else
+                {
+                    if (intCount != intNumber)
+                        RuleFlag = true;
+                }
+            }
+            catch
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0;
+            }
+
+            if (RuleFlag == true)
+            {
+                return fltScor;
+            }
+            else
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0;
+            }
+        }
+
+    }
+}

@@ -1,0 +1,193 @@
+using System;
+using System.Windows.Forms;
+
+namespace GalneRa
+{
+    public partial class FrmPelteTiaMain : Form
+    {
+        private void listViewChoose_DoubleClick(object sender, EventArgs e)
+        {
+            int i; //循环变量
+            if (MessageBox.Show("确定要退出练习吗?", "提示", MessageBoxButtons.YesNo) !=
+                DialogResult.Yes)
+            {
+                PublicCls.QuestBool = false;
+                return;
+            }
+
+            PublicCls.SearQuestNumb = 0;
+            for (i = 0; i < listViewChoose.Items.Count; i++)
+            {
+                if (!listViewChoose.Items[i].Selected) continue;
+                PublicCls.SearQuestNumb = Convert.ToInt32(listViewChoose.Items[i].SubItems[0].Text) -
+                                          1; //得到题号；
+                break;
+            }
+
+            PublicCls.QuestBool = true;
+            new FrmChapterPractice(this).Show();
+        }
+
+        private void buttOP_Click(object sender, EventArgs e)
+        {
+            int i; //循环变量
+            listViewOp.Show();
+            listViewChoose.Hide();
+            lv_examChoose.Hide();
+            listViewOp.Items.Clear(); //清空列表内容重新加载
+            i = 0;
+            System.Xml.Linq.XDocument orderDoc = System.Xml.Linq.XDocument.Load(AppDomain.CurrentDomain.BaseDirectory + @"Xml\OptQuestion.xml");
+            foreach (System.Xml.Linq.XElement order in orderDoc.Element("ColBank").Elements())
+            {
+                if (!order.Value.ToLower().Contains(texSearch.Text.ToLower())) continue;
+
+                string separator = Localization.Messages.Get(86772);
+                string name = order.Name.ToString();
+                string number = name.Substring(name.IndexOf(separator) + 4,
+                    name.Length - name.IndexOf(separator) - 4);
+                string type = name.Substring(0, name.IndexOf(separator));
+
+                if (type == Localization.Messages.Get(105752))
+                    type = Localization.Messages.Get(100482);
+                else if (type == Localization.Messages.Get(96992))
+                    type = Localization.Messages.Get(100536);
+                else if (type == Localization.Messages.Get(98762))
+                    type = Localization.Messages.Get(100494);
+                else if (type == Localization.Messages.Get(98814))
+                    type = Localization.Messages.Get(100508);
+                else if (type == Localization.Messages.Get(98870))
+                    type = Localization.Messages.Get(100522);
+
+                listViewOp.Items.Add((i + 1).ToString());
+                listViewOp.Items[i].SubItems.Add(type + Localization.Messages.Get(105764) + number +
+                                                 Localization.Messages.Get(105774));
+                listViewOp.Items[i].SubItems.Add(order.Value);
+                i++;
+            }
+        }
+
+        private void listViewOp_Click(object sender, EventArgs e)
+        {
+            toolTip = new ToolTip();
+            for (var Indx = 0; Indx < listViewOp.Items.Count; Indx++)
+            {
+                if (!listViewOp.Items[Indx].Selected) continue;
+                toolTip.SetToolTip(listViewOp, listViewOp.Items[Indx].SubItems[2].Text);
+                toolTip.IsBalloon = true;
+                return;
+            }
+        }
+
+        private void listViewOp_DoubleClick(object sender, EventArgs e)
+        {
+            int i; //循环变量
+            if (MessageBox.Show("确定要退出练习吗?", "提示", MessageBoxButtons.YesNo) !=
+                DialogResult.Yes)
+            {
+                PublicCls.QuestBool = false;
+                return;
+            }
+
+            for (i = 0; i < listViewOp.Items.Count; i++)
+            {
+                if (!listViewOp.Items[i].Selected) continue;
+                string sLoad;
+                sLoad = listViewOp.Items[i].SubItems[1].Text;
+//设序号.题号
+                PublicCls.SearQuestType = sLoad.Substring(0, sLoad.IndexOf("."));
+                sLoad = sLoad.Substring(sLoad.IndexOf(".") + 1,
+                    sLoad.Length - sLoad.IndexOf(".") - 1);
+                sLoad = sLoad.Replace(Localization.Messages.Get(105774), "");
+//加载该题型题号（题型序号题号）
+                PublicCls.SearQuestNumb = Convert.ToInt32(sLoad);
+                break;
+            }
+
+            PublicCls.QuestBool = true;
+            PublicCls.IndividualTraining = true;
+            PublicCls.PubSubID = 2;
+            PublicCls.FrmKSTBoole = true;
+            PublicCls.EndInt = 0;
+            PublicCls.BoolJXZT = false;
+            PublicCls.NoteExeBoTwo = false;
+            PublicCls.BianHuan = false;
+            new TrainingForm(this).Show();
+            Hide();
+        }
+
+        private void OpeQueSea_MouseEnter(object sender, EventArgs e)
+        {
+            OpeQueSea.Image = GetOpeQueSeaImageTwo();
+        }
+
+        private void OpeQueSea_MouseLeave(object sender, EventArgs e)
+        {
+            OpeQueSea.Image = GetOpeQueSeaImageOne();
+        }
+
+        private void PicOperation_Click(object sender, EventArgs e)
+        {
+            if (PublicCls.UserID == Localization.Messages.Get(103338))
+            {
+                if (MessageBox.Show(this, Localization.Messages.Get(103946), Localization.Messages.Get(104006),
+                        MessageBoxButtons.YesNo) != DialogResult.Yes) return;
+                new FrmLoding(this).ShowDialog();
+                return;
+            }
+
+            if (!PublicCls.XTTRJZC)
+            {
+                if (MessageBox.Show(this, Localization.Messages.Get(104022), Localization.Messages.Get(104076),
+                        MessageBoxButtons.YesNo) != DialogResult.Yes) return;
+                new FrmSign(this).ShowDialog();
+                return;
+            }
+
+            PublicCls.IndividualTraining = true;
+            PublicCls.PubSubID = 2;
+            PublicCls.FrmKSTBoole = true;
+            PublicCls.EndInt = 0;
+            PublicCls.BoolJXZT = false;
+            PublicCls.NoteExeBoTwo = false;
+            PublicCls.BianHuan = false;
+            PublicCls.QuestBool = false;
+            BackgroundImage = GetMainMainImage();
+            labSearch.Visible = false;
+            texSearch.Visible = false;
+            butChoose.Visible = false;
+            buttOP.Visible = false;
+            listViewOp.Visible = false;
+            listViewChoose.Visible = false;
+            lv_examChoose.Visible = false;
+            LabB.Visible = true;
+            LabI.Visible = true;
+            LabW.Visible = true;
+            LabE.Visible = true;
+            LabP.Visible = true;
+            LiViSpeciTrain.Visible = true;
+            LabB_Click(sender, e);
+            LabB.BackColor = System.Drawing.Color.DodgerBlue;
+            LabB.ForeColor = System.Drawing.Color.White;
+            picStart.Visible = false;
+            webServiceHall.Visible = false;
+            PublicCls.ClickStatus_F = false;
+            ButGDCT.Left = picServiceInfo.Left + picServiceInfo.Width + 4;
+            pb_chapterPractice.Left = ButGDCT.Left + ButGDCT.Width + 4;
+            PicOperation.Left = pb_chapterPractice.Left + pb_chapterPractice.Width + 4;
+            PicLogin.Left = PicOperation.Left + PicOperation.Width + 4;
+            Picswf.Left = PicLogin.Left + PicLogin.Width + 4;
+            pb_scoreAnalysis.Left = Picswf.Left + Picswf.Width + 4;
+            pb_userNote.Left = pb_scoreAnalysis.Left + pb_scoreAnalysis.Width + 4;
+            OpeQueSea.Left = pb_userNote.Left + pb_userNote.Width + 4;
+            OpeQueSea.Image = GetOpeQueSeaImageOne();
+            picServiceInfo.Image = GetServiceInfoImage();
+            ButGDCT.Image = GetGdctImage();
+            pb_chapterPractice.Image = GetChapterPracticeImage();
+            PicOperation.Image = GetOperationTrainImageTwo();
+            PicLogin.Image = GetPicExamImage();
+            Picswf.Image = GetSwfImage();
+            pb_scoreAnalysis.Image = GetScoreAnalysisImage();
+            pb_userNote.Image = GetUserNoteImage();
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Runtime.CompilerServices;
+
+namespace Initialization
+{
+    internal partial class InitializerStub
+    {
+        private static bool initialized;
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void DoNothing() 
+        {
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public InitializerStub()
+        {
+            gJBATvcf2N8R7FILs8CV(this);
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static InitializerStub()
+        {
+        }
+    }
+}
