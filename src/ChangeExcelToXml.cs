@@ -1,7 +1,7 @@
 /*
  * Converts a grading-rule table into an XML list of spreadsheet scoring points and saves it beside
  * the application. The output name is built from the source file name and the current task number.
- * Each kept row becomes a ScorePointExcel, and the whole list is serialized in one pass.
+ * Each kept row becomes a Excel_ScorePoint, and the whole list is serialized in one pass.
  */
 using System;
 using System.IO;
@@ -16,7 +16,7 @@ namespace GalneRa
     {
         public static void changeData(object dt,object sourceFileName)
         {
-            List<ScorePointExcel> ScoreList = new List<ScorePointExcel>();
+            List<Excel_ScorePoint> ScoreList = new List<Excel_ScorePoint>();
             XmlSerializer xmlSerializer;
             int nIndex;
             int nBracket;
@@ -35,7 +35,7 @@ namespace GalneRa
                 {
                     continue;
                 }
-                ScorePointExcel node = new ScorePointExcel();
+                Excel_ScorePoint node = new Excel_ScorePoint();
                 // The table needs at least 11 columns, or the row indexer throws.
                 for (int index = 0; index < 11; index++)
                 {
@@ -44,7 +44,7 @@ namespace GalneRa
                 ScoreList.Add(node);
             }
 
-            xmlSerializer = new XmlSerializer(typeof(List<ScorePointExcel>));
+            xmlSerializer = new XmlSerializer(typeof(List<Excel_ScorePoint>));
 
             XmlSerializerNamespaces namespaces = new XmlSerializerNamespaces();
             namespaces.Add("", "");

@@ -1,7 +1,7 @@
 /*
  * Converts a grading-rule table into an XML list of slide-show scoring points saved beside the
  * application. It uses the same naming and serialization steps as the spreadsheet converter, but
- * builds ScorePointPPT rows of 10 columns.
+ * builds PPT_ScorePoint rows of 10 columns.
  */
 using System.IO;
 using System.Xml.Serialization;
@@ -16,7 +16,7 @@ namespace GalneRa
     {
         public static void changeData(object dt, object sourceFileName)
         {
-            List<ScorePointPPT> ScoreList = new List<ScorePointPPT>();
+            List<PPT_ScorePoint> ScoreList = new List<PPT_ScorePoint>();
             XmlSerializer xmlSerializer;
             int nIndex;
             int nBracket;
@@ -35,7 +35,7 @@ namespace GalneRa
                 {
                     continue;
                 }
-                ScorePointPPT node = new ScorePointPPT();
+                PPT_ScorePoint node = new PPT_ScorePoint();
                 // Only the first 10 columns are copied, each trimmed, and a table with fewer
                 // columns makes the indexer throw.
                 for (int index = 0; index < 10; index++)
@@ -45,7 +45,7 @@ namespace GalneRa
                 ScoreList.Add(node);
             }
 
-            xmlSerializer = new XmlSerializer(typeof(List<ScorePointPPT>));
+            xmlSerializer = new XmlSerializer(typeof(List<PPT_ScorePoint>));
 
             XmlSerializerNamespaces namespaces = new XmlSerializerNamespaces();
             namespaces.Add("", "");

@@ -9,7 +9,7 @@ using System;
 
 namespace GalneRa
 {
-    public class ScorePointExcel
+    public class Excel_ScorePoint : ScorePoint
     {
         // 字段
         private string _Name;          // 竞赛活动逻辑名称
@@ -31,7 +31,7 @@ namespace GalneRa
         /// The index order matches the field order. A new field needs a case with the same number
         /// in both the get and the set switch, or indexed reads and writes will not match.
         /// </summary>
-        public string this[int index] //插入扣分所需要的属性
+        public override string this[int index] //插入扣分所需要的属性
         {
             get
             {
@@ -114,7 +114,7 @@ namespace GalneRa
         }
 
         // 构造函数
-        public ScorePointExcel()
+        public Excel_ScorePoint()
         {
 
         }

@@ -7,7 +7,7 @@ using System;
 using System.Management;
 namespace GalneRa
 {
-    public class ScorePointPPT
+    public class PPT_ScorePoint : ScorePoint
     {
         public string Name { get; set; }
 
@@ -40,7 +40,7 @@ namespace GalneRa
         /// other as well. For example, index 4 reads and writes Content_1, and index 7 reads and
         /// writes ScoreValue.
         /// </summary>
-        public string this[int index]
+        public override string this[int index]
         {
             get
             {
