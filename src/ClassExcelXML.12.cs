@@ -62,7 +62,7 @@ namespace GalneRa {
         }
 
         /// <summary>------------获取含有所有单元格格式的数组------------</summary>
-        internal static object GetCellFormats(object source) {
+        internal static CellFormat[] GetCellFormats(object source) {
             // Forwards to GetCellFormatArray; a StyleIndex from GetCellStyleIndex is counted
             // against its result.
             return GetCellFormatArray(source);
@@ -170,9 +170,9 @@ namespace GalneRa {
         /// <param name="col">Excel的列号</param>
         /// <param name="data">比较的值</param>
         /// <returns></returns>
-        internal static bool CheckCellDataColor(object source, object sheetData, object row, object col, object data, bool isDouble, int precision) {
+        internal static bool CheckCellDataColor(object source, object sheetData, object row, object col, object data, bool isDouble, object Strtheme, int precision) {
             // Forwards to CheckAppointedCellDataColor with every argument unchanged.
-            return CheckAppointedCellDataColor(source, sheetData, row, col, data, isDouble, precision);
+            return CheckAppointedCellDataColor(source, sheetData, row, col, data, isDouble, Strtheme, precision);
         }
 
         internal static object GetFontColor(object font) {

@@ -64,19 +64,19 @@ namespace GalneRa
                                     if (colorStyleParts != null)
                                     {
                                         ChartColorStylePart colorStylePart = colorStyleParts.FirstOrDefault();
-                                        if (colorStylePart != null && GetColorStyle(colorStylePart) != null)
+                                        if (colorStylePart != null && GetChartColorStyle(colorStylePart) != null)
                                         {
                                             string strCompare = (string)strOld;
                                             uint styleId;
                                             if (strCompare == Localization.Messages.e8Z2cyNK3(5320))
                                             {
-                                                styleId = ((OpenXmlSimpleValue<uint>)GetColorStyleId(GetColorStyle(colorStylePart))).Value;
+                                                styleId = ((OpenXmlSimpleValue<uint>)GetColorStyleId(GetChartColorStyle(colorStylePart))).Value;
                                                 if (styleId.ToString() == (string)strNew1)
                                                     flag = true;
                                             }
                                             else if (strCompare == Localization.Messages.e8Z2cyNK3(6004))
                                             {
-                                                styleId = ((OpenXmlSimpleValue<uint>)GetColorStyleId(GetColorStyle(colorStylePart))).Value;
+                                                styleId = ((OpenXmlSimpleValue<uint>)GetColorStyleId(GetChartColorStyle(colorStylePart))).Value;
                                                 if (ContainsText(styleId.ToString(), strNew1))
                                                     flag = true;
                                             }

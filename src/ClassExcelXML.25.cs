@@ -45,7 +45,7 @@ namespace GalneRa
                     Worksheet worksheetSheet = null;
                     if (p1 is WorksheetPart)
                     {
-                        worksheetSheet = getWorksheet((WorksheetPart)p1);
+                        worksheetSheet = (Worksheet)GetWorksheet((WorksheetPart)p1);
                     }
 
                     AutoFilter autoFilter = null;

@@ -22,10 +22,8 @@ using DocumentFormat.OpenXml.Spreadsheet;
 using System.Linq;
 using System.Xml.Linq;
 using ICSharpCode.SharpZipLib.Zip;
-using N_CREOneHelperTools;
 using System.Runtime.CompilerServices;
 using System.Runtime;
-using AxAPlayer3Lib;
 using DocumentFormat.OpenXml.InkML;
 
 namespace GalneRa

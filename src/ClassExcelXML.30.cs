@@ -13,65 +13,6 @@ namespace GalneRa
     partial class ClassExcelXML
     {
         /// <summary>
-        /// 获取给出工作表名称所在xml文件路径
-        /// </summary>
-        /// <param name="sd">工作簿xssfworkbook对象</param>
-        /// <param name="sheetName">工作表名称</param>
-        /// <returns>XML文件"/xl/worksheets/sheet1.xml"</returns>
-        private static OpenXmlPart GetAppointedOpenXmlPartBySheetName(object sd, object sheetName)
-        {
-            OpenXmlPart result = null;
-            try
-            {
-                Sheet[] newRows = (Sheet[])sd.GetType().InvokeMember("Sheets", System.Reflection.BindingFlags.GetProperty, null, sd, null);
-
-                if (newRows != null)
-                {
-                    String xmlName = "";
-
-                    for (int i = 0; i < newRows.Length; i++)
-                    {
-                        Sheet sheets = newRows[i];
-                        if (sheets.Name != null)
-                        {
-                            if (sheets.Name.Value.Equals(sheetName) && sheets.Id != null)
-                            {
-                                xmlName = sheets.Id.Value;
-                            }
-                        }
-                    }
-
-                    if (xmlName.Equals(string.Empty))
-                    {
-                        for (int j = 0; j < newRows.Length; j++)
-                        {
-                            Sheet sheet = newRows[j];
-                            if (sheet.Name != null)
-                            {
-                                if (ContainsText(sheet.Name.Value, sheetName) && sheet.Id != null)
-                                {
-                                    xmlName = sheet.Id.Value;
-                                }
-                            }
-                        }
-                    }
-
-                    if (!xmlName.Equals(string.Empty))
-                    {
-                        WorkbookPart wOpenXmlPart = (WorkbookPart)sd.GetType().InvokeMember("WorkbookPart", System.Reflection.BindingFlags.GetProperty, null, sd, null);
-                        if (wOpenXmlPart != null)
-                        {
-                            result = (OpenXmlPart)wOpenXmlPart.GetType().InvokeMember("GetPartById", System.Reflection.BindingFlags.InvokeMethod, null, wOpenXmlPart, new object[] { xmlName });
-                        }
-                    }
-                }
-            }
-            catch { }
-            return result;
-        }
-
-
-        /// <summary>
         /// 指定工作表名称适用指定格式
         /// </summary>
         /// <param name="sd">工作簿</param>
@@ -110,9 +51,9 @@ namespace GalneRa
                                             {
                                                 if (type.Equals(CommonConst.CONDITIONALFORMATTID))
                                                 {
-                                                    if (conditionalFormattingRule.DifferentialFormatId != null)
+                                                    if (conditionalFormattingRule.FormatId != null)
                                                     {
-                                                        dxfId=(int) conditionalFormattingRule.DifferentialFormatId
+                                                        dxfId=(int) conditionalFormattingRule.FormatId
                                                                                              .Value;
                                                     }
                                                     result = true;
@@ -124,9 +65,9 @@ namespace GalneRa
                                                 {
                                                     continue;
                                                 }
-                                                if (conditionalFormattingRule.DifferentialFormatId != null)
+                                                if (conditionalFormattingRule.FormatId != null)
                                                 {
-                                                    dxfId = (int)conditionalFormattingRule.DifferentialFormatId
+                                                    dxfId = (int)conditionalFormattingRule.FormatId
                                                                                              .Value;
                                                 }
                                                 IEnumerable<Formula> formulas =

@@ -13,22 +13,6 @@ namespace GalneRa
 {
     internal partial class ClassExcelXML
     {
-        public ClassExcelXML()
-        {
-            strSheet = "";
-            strStar = "";
-            strEnd = "";
-            strOld = "";
-            strNew1 = "";
-            strNew2 = "";
-            strNew3 = "";
-            strfen = "";
-            strError = "";
-            strBackError = "";
-            strDescrErr = "";
-            KindCode = 2;
-        }
-
         private static Border[] GetBorderArray(SpreadsheetDocument sd)
         {
             Border[] brdr = null;
@@ -68,7 +52,7 @@ namespace GalneRa
             {
                 if (cellData != null && cellData != "")
                 {
-                    Font ft = FindCellFont(sd, sheetName, cellIndex);
+                    Font ft = GetAppointedCellFont(sd, sheetName, cellIndex);
                     if (ft == null) return false;
 
                     if (ft.Color != null && ft.Color.Rgb != null)
@@ -129,7 +113,7 @@ namespace GalneRa
 
                 if (cellFill != null && cellFill != "")
                 {
-                    Fill fl = FindCellFill(sd, sheetName, cellIndex);
+                    Fill fl = GetAppointedCellFill(sd, sheetName, cellIndex);
                     if (fl == null) return bret;
 
                     if (fl.PatternFill != null && fl.PatternFill.ForegroundColor != null && fl.PatternFill.ForegroundColor.Rgb != null)

@@ -7,106 +7,6 @@ namespace GalneRa
 {
     partial class ClassExcelXML
     {
-        private float CheckAppointedSheetPivotTableLocation(DocumentFormat.OpenXml.Packaging.SpreadsheetDocument sd, Excel_ScorePoint r)
-        {
-            bool boolResult = false;
-            string strWorkSheetPart = "";
-            string[] strSplit;
-
-            if (r == null)
-            {
-                WriteError((string)strBackError, (string)strError);
-                return 0;
-            }
-            getruler(r);
-
-            try
-            {
-                strSplit = strSheet.ToString().Split(new char[] { '|' });
-                for (int i = 0; i < strSplit.Length; i++) 
-                {
-                    if (FindSheetPart(sd, strSplit[i]) != null)
-                    {
-                        strWorkSheetPart = strSplit[i];
-                        break;
-                    }
-                }
-
-                if (strWorkSheetPart == "") 
-                {
-                    WriteError((string)strBackError, (string)strError);
-                    return 0.0f;
-                }
-
-                var sts = FindSheetPart(sd, strWorkSheetPart);
-                if (sts != null)
-                {
-                    var sp = sts.PivotTableParts;
-                    if (sp != null && sp.Count() >= 1)
-                    {
-                        var s = sp.FirstOrDefault();
-                        var st = s.PivotTableDefinition;
-                        if (st != null)
-                        {
-                            DocumentFormat.OpenXml.Spreadsheet.Location loc = st.Location;
-
-                            if (loc != null && loc.Reference != null)
-                            {
-                                string strLocation = loc.Reference.Value;
-                                int nPos = strLocation.IndexOf(':');
-
-                                if (nPos >= 0)
-                                {
-                                    string strWorkSheet = strLocation.Substring(0, nPos);
-                                    string strRange = strLocation.Substring(nPos + 1, strLocation.Length - nPos - 1);
-                                    int nCompare = Convert.ToInt32(strOld);
-
-                                    if (nCompare == 0)
-                                    {
-                                        if (strNew2.ToString() != "")
-                                        {
-                                            if (strWorkSheet == strNew1.ToString() &&
-                                                strRange == strNew2.ToString())
-                                            {
-                                                boolResult = true;
-                                            }
-                                        }
-                                        else if (strWorkSheet == strNew1.ToString())
-                                        {
-                                            boolResult = true;
-                                        }
-                                    }
-                                    else if (nCompare == 6)
-                                    {
-                                        if (strWorkSheet.Contains(strNew1.ToString()))
-                                        {
-                                            boolResult = true;
-                                        }
-                                    }
-                                }
-                            }
-                        }
-                    }
-                }
-            }
-            catch
-            {
-                WriteError((string)strBackError, (string)strError);
-
-                return 0.0f;
-            }
-
-
-            if (boolResult == true)
-            {
-                return fltScor;
-            }
-            else
-            {
-                WriteError((string)strBackError, (string)strError);
-                return 0.0f;
-            }
-        }
 
         public float CheckAppointedCellArrayDatasColor(DocumentFormat.OpenXml.Packaging.SpreadsheetDocument sd, Excel_ScorePoint r)
         {
@@ -214,7 +114,7 @@ namespace GalneRa
 
                 if (strSearchWorkSheet != "")
                 {
-                    classFont = FindCellFont(sd, strSearchWorkSheet, strStar.ToString());
+                    classFont = GetAppointedCellFont(sd, strSearchWorkSheet, strStar.ToString());
 
                     if (classFont != null && classFont.FontName != null)
                     {

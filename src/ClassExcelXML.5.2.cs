@@ -46,7 +46,7 @@ namespace GalneRa
 
                 if (strSheetName != "")
                 {
-                    xlsSheet = (Worksheet)CloseFile.SheetById(sd, strSheetName);
+                    xlsSheet = ((WorksheetPart)CloseFile.SheetById(sd, strSheetName)).Worksheet;
                     if (xlsSheet != null)
                     {
                         pgMargin = xlsSheet.Elements<PageMargins>();
@@ -244,92 +244,6 @@ namespace GalneRa
             }
         }
 
-        /// <summary>
-        /// 检查指定工作表中指定的行是否已隐藏
-        /// </summary>
-        float Biaoge_GJShaix(SpreadsheetDocument sd, Excel_ScorePoint r)
-        {
-            Boolean bform = false;
-            if (r == null)
-            {
-                WriteError((string)strBackError, (string)strError);
-                return 0;
-            }
-            getruler((Excel_ScorePoint)r);
-            try
-            {
-                IEnumerable<Row> xlsRow1;
-                IEnumerator<Row> xlsRow1IE;
-                Row xlsRow1Tmp;
-                Boolean bStop = false;
-                strArrayCell = strNew1.ToString().Split('|');
-                string strShtName = "";
-                foreach (string strShtTmp in strSheet.ToString().Split('|'))
-                {
-                    if (CloseFile.SheetById(sd, strShtTmp) != null)
-                    {
-                        strShtName = strShtTmp;
-                        break;
-                    }
-                }
-                if (strShtName == "")
-                {
-                    bform = false;
-                }
-                else
-                {
-                    xlsRow1 = ((Worksheet)CloseFile.SheetById(sd, strShtName)).Elements<Row>();
-                    if (xlsRow1 != null)
-                    {
-                        foreach (string strTmp in (string[])strArrayCell)
-                        {
-                            using (xlsRow1IE = xlsRow1.GetEnumerator())
-                            {
-                                while (xlsRow1IE.MoveNext())
-                                {
-                                    xlsRow1Tmp = xlsRow1IE.Current;
-                                    if (xlsRow1Tmp.RowIndex != null)
-                                    {
-                                        if ((long)((ulong)((DocumentFormat.OpenXml.OpenXmlSimpleValue<UInt32>)(xlsRow1Tmp.RowIndex)).Value) == Convert.ToInt64(strTmp))
-                                        {
-                                            if (((DocumentFormat.OpenXml.OpenXmlSimpleValue<bool>)(xlsRow1Tmp.Hidden)).Value)
-                                            {
-                                                bform = true;
-                                                break;
-                                            }
-                                            else
-                                            {
-                                                bform = false;
-                                                bStop = true;
-                                                break;
-                                            }
-                                        }
-                                    }
-                                }
-                            }
-                            if (bStop == true)
-                            {
-                                break;
-                            }
-                        }
-                    }
-                }
-            }
-            catch (Exception e)
-            {
-                WriteError((string)strBackError, (string)strError);
-                return 0;
-            }
-            if (bform == true)
-            {
-                return fltScor;
-            }
-            else
-            {
-                WriteError((string)strBackError, (string)strError);
-                return 0;
-            }
-        }
 
     }
 }

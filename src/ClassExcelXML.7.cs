@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using DocumentFormat.OpenXml.Spreadsheet;
 using System.Linq;
 using GalneRa;
-using OpenXmlPowerTools;
 
 namespace GalneRa
 {
@@ -74,7 +73,7 @@ namespace GalneRa
         private static Fill[] GetFillArray(object sd)
         {
             Fill[] fillArray = null;
-            WorkbookPart workbookPart = GetWorkbookPart(sd);
+            WorkbookPart workbookPart = (WorkbookPart)GetWorkbookPart(sd);
             if (workbookPart == null)
             {
                 return fillArray;
@@ -117,7 +116,7 @@ namespace GalneRa
             functionText = string.Empty;
             bool isSharedFunctionResult = false;
 
-            Cell cel = GetCellByIndex(sd, sheetName, cellIndex);
+            Cell cel = (Cell)GetCellByIndex(sd, sheetName, cellIndex);
 
             if (cel == null)
             {
@@ -127,7 +126,7 @@ namespace GalneRa
             {
                 return isSharedFunctionResult;
             }
-            functionText = GetLeafText(cel.CellFormula);
+            functionText = (string)GetLeafText(cel.CellFormula);
             // Only a shared formula with an empty text of its own falls back to the sheet-wide
             // search by shared index.
             if (functionText == string.Empty
@@ -191,7 +190,7 @@ namespace GalneRa
                         continue;
                     }
 
-                    functionText = GetLeafText(cell.CellFormula);
+                    functionText = (string)GetLeafText(cell.CellFormula);
                     // setCheck carries the inner break out to the row loop, so the scan stops at
                     // the first match.
                     setCheck = true;

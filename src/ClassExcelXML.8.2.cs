@@ -11,7 +11,7 @@ namespace GalneRa
             bool isRight = false;
             try
             {
-                String reuslt = (string)FindCellData(sd, sheetName, cellIndex);
+                String reuslt = (string)GetCellData(sd, sheetName, cellIndex);
                 if (reuslt == null)
                 {
                     isRight = true;   //读取不到时，说明原数据就没有这一项
@@ -82,7 +82,7 @@ namespace GalneRa
             {
                 if (cellData != null && !Equals(cellData, ""))
                 {
-                    Font f = (Font)FindCellFont(sd, sheetName, cellIndex);
+                    Font f = (Font)GetAppointedCellFont(sd, sheetName, cellIndex);
                     if (f == null)
                         return isRight;
                     if (f.Color == null || f.Color.Rgb == null)
@@ -126,7 +126,7 @@ namespace GalneRa
                 }
                 if (cellFill != null && !Equals(cellFill, ""))
                 {
-                    Fill tempFill_pro = (Fill)FindCellFill(sd, sheetName, cellIndex);
+                    Fill tempFill_pro = (Fill)GetAppointedCellFill(sd, sheetName, cellIndex);
                     if (tempFill_pro == null)
                         return isRight;
                     if (tempFill_pro.PatternFill == null || tempFill_pro.PatternFill.ForegroundColor == null || tempFill_pro.PatternFill.ForegroundColor.Rgb == null)
@@ -203,7 +203,7 @@ namespace GalneRa
                 {
                     foreach (string temp3 in index_cell)
                     {
-                        Font tem = (Font)FindCellFont(sd, temp1, temp3);
+                        Font tem = (Font)GetAppointedCellFont(sd, temp1, temp3);
                         if (tem == null || tem.FontSize == null || tem.FontSize.Val == null)
                         {
                             break;

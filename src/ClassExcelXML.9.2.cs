@@ -132,7 +132,7 @@ namespace GalneRa
                 }
                 if (!isCorrect)
                 {
-                    var fill = (Fill)FindCellFill(sd, sheetName, strNew3);
+                    var fill = (Fill)GetAppointedCellFill(sd, sheetName, strNew3);
                     if (fill != null && fill.PatternFill != null && fill.PatternFill.ForegroundColor != null)
                     {
                         var color = fill.PatternFill.ForegroundColor;

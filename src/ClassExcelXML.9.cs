@@ -78,9 +78,9 @@ namespace GalneRa
                                     // dxfId.
                                     if (type.ToString() == ConditionalFormatValues.Top10.ToString())
                                     {
-                                        if (rule.DifferentialFormatId != null)
+                                        if (rule.FormatId != null)
                                         {
-                                            dxfId = (int)rule.DifferentialFormatId.Value;
+                                            dxfId = (int)rule.FormatId.Value;
                                         }
 
                                         matchResult = true;
@@ -94,9 +94,9 @@ namespace GalneRa
                                         // dxfId is taken before the formulas are checked. The
                                         // method can therefore return false while dxfId still
                                         // holds the last rule whose type and operator matched.
-                                        if (rule.DifferentialFormatId != null)
+                                        if (rule.FormatId != null)
                                         {
-                                            dxfId = (int)rule.DifferentialFormatId.Value;
+                                            dxfId = (int)rule.FormatId.Value;
                                         }
 
                                         var formulaObject = rule.Elements<Formula>();
@@ -385,7 +385,7 @@ namespace GalneRa
                         {
                             // The array length comes from the dxfs count attribute, not from
                             // counting the child elements.
-                            differentialFormats = new DifferentialFormat[(int)dfs.Count];
+                            differentialFormats = new DifferentialFormat[(int)dfs.Count.Value];
 
                             int index = 0;
                             foreach (DifferentialFormat item in dfs)

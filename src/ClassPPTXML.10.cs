@@ -16,7 +16,6 @@ using DocumentFormat.OpenXml.Presentation;
 using System.Collections;
 using System.Runtime.CompilerServices;
 using DocumentFormat.OpenXml;
-using OpenXmlPowerTools;
 using DocumentFormat.OpenXml.Wordprocessing;
 using Drawing = DocumentFormat.OpenXml.Drawing;
 using DocumentFormat.OpenXml.Office2013.PowerPoint;
@@ -56,7 +55,7 @@ namespace GalneRa
             try
             {
                 //取得该形状的列表
-                Drawing.Table test = (Drawing.Table)GetTableFromSlidePartIfExists(pd, strSlider);
+                Drawing.Table test = (Drawing.Table)ResolveTableIfExists(pd, strSlider);
 
                 // A slide with no table throws nothing; result simply stays false and control
                 // falls through to the error at the end.
@@ -127,7 +126,7 @@ namespace GalneRa
             //常规
             try
             {
-                Drawing.Table test = (Drawing.Table)GetTableFromSlidePartIfExists(pd, strSlider);
+                Drawing.Table test = (Drawing.Table)ResolveTableIfExists(pd, strSlider);
                 if (test != null)
                 {
 
@@ -214,7 +213,7 @@ namespace GalneRa
             //常规
             try
             {
-                Drawing.Table test = (Drawing.Table)GetTableFromSlidePartIfExists(pd, strSlider);
+                Drawing.Table test = (Drawing.Table)ResolveTableIfExists(pd, strSlider);
                 if (test != null)
                 {
 
@@ -305,7 +304,7 @@ namespace GalneRa
                 string sjty = string.Empty;
 
                 //取得该形状的列表
-                Drawing.Table test = (Drawing.Table)GetSlidePartTableIfExists(pd, strSlider);
+                Drawing.Table test = (Drawing.Table)ResolveSlideTableIfExists(pd, strSlider);
                 if (test != null)
                 {
                     //检查表样式
@@ -328,7 +327,7 @@ namespace GalneRa
                     if (sjty != string.Empty)
                     {
                         //表格样式遍历
-                        Drawing.TableStyleEntry style1 = (Drawing.TableStyleEntry)GetTableStyleEntryByStyleId(pd, sjty);
+                        Drawing.TableStyleEntry style1 = (Drawing.TableStyleEntry)ResolveTableStyleEntryByStyleId(pd, sjty);
                         {
                             // Without a found entry that has a style name, result stays false.
                             // Otherwise both names have every '{' removed and are then compared
@@ -390,7 +389,7 @@ namespace GalneRa
             //常规
             try
             {
-                string obj = (string)this.GetTableCellDataFromSlidePart(pd, strSlider, Convert.ToInt32(strNew1), Convert.ToInt32(strNew2));
+                string obj = (string)ResolveTableCellData(pd, strSlider, Convert.ToInt32(strNew1), Convert.ToInt32(strNew2));
                 // A null result (no such cell, or no text) leaves result false.
                 if (obj != null)
                 {
@@ -452,7 +451,7 @@ namespace GalneRa
             try
             {
                 //对齐方式判断
-                Drawing.Paragraph pa = (Drawing.Paragraph)GetParagraphInTableCellByText(pd, strSlider, Convert.ToInt32(strNew1), Convert.ToInt32(strNew2), strNew3);
+                Drawing.Paragraph pa = (Drawing.Paragraph)ResolveParagraphInTableCellByText(pd, strSlider, Convert.ToInt32(strNew1), Convert.ToInt32(strNew2), strNew3);
 
                 // A paragraph without an explicit alignment attribute fails here, since there is
                 // no value to compare.

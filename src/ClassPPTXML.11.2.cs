@@ -4,7 +4,6 @@ using System.Linq;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Presentation;
-using AutoAssessment;
 using Drawing = DocumentFormat.OpenXml.Drawing;
 using P = DocumentFormat.OpenXml.Presentation;
 
@@ -271,7 +270,7 @@ namespace GalneRa
                 foreach (var str in checkshape)
                 {
                     //指定スライドにある図形を取得
-                    P.Shape shape = (P.Shape)GetShapeByText(pd, strSlider, str);
+                    P.Shape shape = (P.Shape)ResolveShapeByText(pd, strSlider, str);
                     if (shape != null)
                     {
                         ShapeProperties shapeProp = shape.ShapeProperties;

@@ -5,7 +5,6 @@
  */
 using System;
 using GalneRa;
-using GalneRa.NComponents;
 namespace GalneRa
 {
     partial class ClassPPTXML
@@ -32,7 +31,7 @@ namespace GalneRa
                     // strNew1 and strNew2 are converted to integers as the cell coordinates.
                     // Non-numeric text throws, which the empty catch swallows, leaving blnFind
                     // false so the check below logs and returns 0.
-                    global::DocumentFormat.OpenXml.Drawing.TableCell oKey = (DocumentFormat.OpenXml.Drawing.TableCell)GetTableCellFromSlidePart(pd, strSlider, Convert.ToInt32(strNew1), Convert.ToInt32(strNew2));
+                    global::DocumentFormat.OpenXml.Drawing.TableCell oKey = (DocumentFormat.OpenXml.Drawing.TableCell)ResolveTableCell(pd, strSlider, Convert.ToInt32(strNew1), Convert.ToInt32(strNew2));
                     if (oKey == null)
                     {
                         WriteError(strBackError.ToString(), strError.ToString());

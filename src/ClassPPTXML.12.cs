@@ -52,7 +52,7 @@ namespace GalneRa
                 // The explicit cast throws if the part found is not a `SlidePart`, and the catch
                 // below turns that into an error and zero. A null part simply skips the scan and
                 // ends on the no-match path.
-                SlidePart sldPart2 = (SlidePart)GetPartById(pd, strSlider);
+                SlidePart sldPart2 = (SlidePart)GetSlidePart(pd, strSlider);
                 if (sldPart2 != null)
                 {
                     // Each missing level (slide, common data, shape tree) skips the whole scan,

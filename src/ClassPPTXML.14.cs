@@ -47,7 +47,7 @@ namespace GalneRa
 
                 if (slidePart != null)
                 {
-                    Slide slide = (Slide)getslide(slidePart);
+                    Slide slide = (Slide)GetSlide(slidePart);
                     if (slide != null)
                     {
                         DocumentFormat.OpenXml.Presentation.CommonSlideData slideData = (DocumentFormat.OpenXml.Presentation.CommonSlideData)slide.CommonSlideData;
@@ -150,11 +150,11 @@ namespace GalneRa
                 SlidePart slidePart = (SlidePart)DF.getInstance().pubGetPartById(pd, strSlider);
                 if (slidePart != null)
                 {
-                    Slide slide = (Slide)getslide(slidePart);
+                    Slide slide = (Slide)GetSlide(slidePart);
                     if (slide != null)
                     {
 
-                        uint shapeId = GetSlideElementId(pd, strSlider, strNew2, tStr);//获取ruler信息找到对应的Id
+                        uint shapeId = ResolveSlideElementId(pd, strSlider, strNew2, tStr);//获取ruler信息找到对应的Id
                         // Only an id other than 10000u goes on to the timing search; the id is
                         // later compared as text with each target's shape id.
                         if (shapeId != 10000u)
@@ -189,7 +189,7 @@ namespace GalneRa
 
                                     // The node type is read from the CommonTimeNode ancestor
                                     // returned for the target, not from the target itself.
-                                    animateElement = (OpenXmlElement)FindAncestorElementOfType(targetElement, typeof(CommonTimeNode));
+                                    animateElement = (OpenXmlElement)ResolveAncestorElementByType(targetElement, typeof(CommonTimeNode));
 
                                     if (animateElement == null)
                                         continue;

@@ -49,7 +49,7 @@ namespace GalneRa
 
                 // Each missing level from slide part down to shape tree ends the check with a zero
                 // score.
-                var slidePart = pd.GetAppointedSlidePartElementAnimationSettings(strSlider);
+                var slidePart = GetSlidePart(pd, strSlider);
                 if (slidePart == null)
                     return GetScoreResult(flagValue);
                 var slide = slidePart.Slide;
@@ -92,8 +92,8 @@ namespace GalneRa
                     nonVisualGraphicFrames = shapeTree.Elements<Shape>();
                     foreach (Shape oneShape in nonVisualGraphicFrames)
                     {
-                        if (oneShape.GetNonVisualDrawingProperties() == null) continue;
-                        if (Equals(oneShape.GetNonVisualDrawingProperties(), strShape))
+                        if (GetNonVisualDrawingProperties2(GetNonVisualShapeProperties(oneShape)) == null) continue;
+                        if (Equals(GetNonVisualDrawingProperties2(GetNonVisualShapeProperties(oneShape)), strShape))
                         {
                             shape = oneShape;
                             break;

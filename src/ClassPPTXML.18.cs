@@ -150,78 +150,6 @@ namespace GalneRa
         }
         #endregion
 
-        #region CheckAppointedPresentationFormat
-        /// <summary>
-        /// Reads the presentation format text from the package's extended file properties
-        /// (docProps/app.xml) and compares it with strNew1 as exact, case-sensitive ordinal text.
-        /// </summary>
-        public float CheckAppointedPresentationFormat(PresentationDocument pd, PPT_ScorePoint r)
-        {
-            bool checkValue = false;
-            try
-            {
-                if (r == null)
-                {
-                    WriteError((string)strBackError, (string)strError);
-                    return 0.0f;
-                }
-                else
-                {
-                    getruler(r);
-                    // A package without an extended properties part, or without a
-                    // PresentationFormat element, leaves checkValue false and so scores zero.
-                    ExtendedFilePropertiesPart extendedFilePropertiesPart = pd.ExtendedFilePropertiesPart;
-
-                    if (extendedFilePropertiesPart != null && extendedFilePropertiesPart.Properties != null)
-                    {
-                        var presentationFormat = extendedFilePropertiesPart.Properties.PresentationFormat;
-                        if (presentationFormat != null)
-                        {
-                            // Codes 0, 1 and 2 all perform an exact text match; any other code
-                            // leaves checkValue false.
-                            switch (Convert.ToInt32(strOld))
-                            {
-                                case 0:
-                                    if (presentationFormat.InnerText == strNew1.ToString())
-                                    {
-                                        checkValue = true;
-                                    }
-                                    break;
-                                case 1:
-                                    if (presentationFormat.InnerText.Equals(strNew1.ToString()))
-                                    {
-                                        checkValue = true;
-                                    }
-                                    break;
-                                case 2:
-                                    if (presentationFormat.InnerText.Equals(strNew1.ToString()))
-                                    {
-                                        checkValue = true;
-                                    }
-                                    break;
-                            }
-                        }
-                    }
-                }
-            }
-            catch
-            {
-                // Reached when strOld is not an integer or a part of the package cannot be read.
-                WriteError((string)strBackError, (string)strError);
-                return 0.0f;
-            }
-
-            if (checkValue)
-            {
-                return fltScor;
-            }
-            else
-            {
-                WriteError((string)strBackError, (string)strError);
-                return 0.0f;
-            }
-        }
-        #endregion
 
         #region Huandengpian_WordArtDuiQi
         /// <summary>
@@ -245,7 +173,7 @@ namespace GalneRa
                 // The cast throws if the object found is not a presentation shape; the outer catch
                 // turns that into an error and zero.
                 PresentationP.Shape wz_1 =
-                    (PresentationP.Shape) GetShapeFromSlidePartByText(pd, strSlider, strNew1);
+                    (PresentationP.Shape) ResolveShapeByText(pd, strSlider, strNew1);
                 if (wz_1 != null)
                 {
                     // A shape with no spPr or no transform leaves flag false and scores zero.
@@ -352,7 +280,7 @@ namespace GalneRa
             {
                 // Both shapes are found by their text on the same slide; text2 is looked up only
                 // after the text1 shape is found with a transform.
-                var shape = (PresentationP.Shape)GetShapeFromSlidePartByText(pd, slidePartIndex, text1);
+                var shape = (PresentationP.Shape)ResolveShapeByText(pd, slidePartIndex, text1);
 
                 if (shape != null)
                 {
@@ -364,7 +292,7 @@ namespace GalneRa
                         {
                             var offset = transform2D.Offset;
 
-                            var shape2 = (PresentationP.Shape)GetShapeFromSlidePartByText(pd, slidePartIndex, text2);
+                            var shape2 = (PresentationP.Shape)ResolveShapeByText(pd, slidePartIndex, text2);
 
                             if (shape2 != null)
                             {

@@ -1,5 +1,6 @@
 /*
- * Scores three kinds of slide check (a hyperlink jump, bold text and text colour) from a
+ * Scores a hyperlink-jump slide check (bold text and text colour are in ClassPPTXML.40.cs and
+ * ClassPPTXml.41.2.cs) from a
  * candidate's PresentationDocument against the fields of a PPT_ScorePoint. Each method follows the
  * same path: it fails a null score point at once, calls getruler(r), and only then reads the
  * shared rule fields strSlider, strOld, strNew1 to strNew3 and fltScor. The helper lookups find
@@ -41,7 +42,7 @@ namespace GalneRa
             {
                 // When the slide is not found, blnTab stays false and the method falls through to
                 // the logged error and zero.
-                SlidePart sp_Current = (SlidePart)GetAppointedOpenXmlPart(pd, strSlider);
+                SlidePart sp_Current = (SlidePart)GetSlidePart(pd, strSlider);
                 if (sp_Current != null)
                 {
                     string g_SlideId;
@@ -123,7 +124,7 @@ namespace GalneRa
                     {
                         // The paragraph is chosen by its text strNew1 on slide strSlider, and the
                         // same hyperlink checks run on it once with no loop.
-                        DocumentFormat.OpenXml.Drawing.Paragraph p = (DocumentFormat.OpenXml.Drawing.Paragraph)GetParagraphFromTextBodyByText(pd, strSlider, strNew1);
+                        DocumentFormat.OpenXml.Drawing.Paragraph p = (DocumentFormat.OpenXml.Drawing.Paragraph)ResolveTextBodyParagraphByText(pd, strSlider, strNew1);
                         if (p != null)
                         {
                             List<OpenXmlElement> elementList_Exist = new List<OpenXmlElement>();
@@ -183,157 +184,7 @@ namespace GalneRa
             return 0;
         }
 
-        /// <summary>
-        /// 幻灯片管理_字形
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private float Huandengpian_Zixing(PresentationDocument pd, PPT_ScorePoint r)
-        {
-            bool blnTab = false;
-            string strTab;
-            if (r == null)
-            {
-                WriteError((string)strBackError, (string)strError);
-                return 0;
-            }
-            getruler(r);
-            try
-            {
-                // The run properties are found by slide strSlider and text strNew1; when none are
-                // found, the check fails.
-                DocumentFormat.OpenXml.Drawing.RunProperties r_Exist_Rp = (DocumentFormat.OpenXml.Drawing.RunProperties)GetAppointedSlidePartHomepageMainPptRunProperties(pd, strSlider, strNew1);
 
-                if ((object)(r_Exist_Rp) != null)
-                {
-                    strTab = Convert.ToString(strNew3);
-                    // Only the case where strNew3 is "#0" is scored; any other value leaves blnTab
-                    // false.
-                    if (strTab == "#0")
-                    {
-                        // strNew2 is read as a Boolean, and text that cannot be converted throws
-                        // and scores zero.
-                        if (Convert.ToBoolean(strNew2))
-                        {
-                            if (r_Exist_Rp.Bold != null && r_Exist_Rp.Bold.Value)
-                            {
-                                blnTab = true;
-                            }
-                        }
-                        else
-                        {
-                            // Expecting "not bold" still needs an explicit Bold attribute set to
-                            // false; a run with no Bold attribute fails both cases.
-                            if (r_Exist_Rp.Bold != null && !r_Exist_Rp.Bold.Value)
-                            {
-                                blnTab = true;
-                            }
-                        }
-                    }
-                }
-            }
-            catch
-            {
-                WriteError((string)strBackError, (string)strError);
-                return 0;
-            }
-            if (blnTab == true)
-            {
-                return fltScor;
-            }
-            WriteError((string)strBackError, (string)strError);
-            return 0;
-        }
-
-        /// <summary>
-        /// 幻灯片管理_文字颜色
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private float Huandengpian_Wenzys(PresentationDocument pd, PPT_ScorePoint r)
-        {
-            bool blnTab = false;
-            DocumentFormat.OpenXml.Drawing.SolidFill r_Exist_Rp_Sf;
-            DocumentFormat.OpenXml.Drawing.RgbColorModelHex r_Exist_Rp_Sf_RHex;
-            DocumentFormat.OpenXml.Drawing.SchemeColor r_Exist_Rp_Sf_SColor;
-            DocumentFormat.OpenXml.Drawing.SchemeColorValues r_Exist_Rp_Sf_SValue;
-            int idx;
-            if (r == null)
-            {
-                WriteError((string)strBackError, (string)strError);
-                return 0;
-            }
-            getruler(r);
-            try
-            {
-                // The two arrays are paired by index, so the entry at tmpcolorname[i] is replaced
-                // by tmpcolornamebefore[i].
-                string[] tmpcolorname = { "#2820", "#2834", "#2849", "#2862", "#2878", "#2893", "#2909", "#2925", "#2941", "#2961", "#2975", "#2992", "#3008", "#3024", "#3040", "#2820ppt_tx1", "#2820ppt_tx2", "#2820ppt_bg1", "#2820ppt_bg2", "#2978", "#2993", "#3009", "#3024", "#3040", "#2634" };
-                string[] tmpcolornamebefore = { "text1", "text2", "background1", "background2", "accent1", "accent2", "accent3", "accent4", "accent4", "accent5", "accent6", "hlink", "folHlink", "tx1", "tx2", "Black", "Blue", "Brown", "DarkBlue", "DarkCyan", "DarkGray", "DarkGreen", "DarkKhaki", "DarkMagenta", "DarkOliveGreen" };
-                for (idx = 0; idx < 25; idx += 1)
-                {
-                    // The first match wins, so a code listed twice, such as "#3024" at indexes 13
-                    // and 22, maps to the earlier name, "tx1". A value with no match leaves
-                    // strNew2 unchanged.
-                    if (Convert.ToString(strNew2) == tmpcolorname[idx])
-                    {
-                        // This overwrites the shared field strNew2, so every later comparison in
-                        // this call uses the mapped name.
-                        strNew2 = tmpcolornamebefore[idx];
-                        break;
-                    }
-                }
-                DocumentFormat.OpenXml.Drawing.RunProperties r_Exist_Rp = (DocumentFormat.OpenXml.Drawing.RunProperties)GetAppointedSlidePartHomepageMainPptRunProperties(pd, strSlider, strNew1);
-                if ((object)(r_Exist_Rp) != null)
-                {
-                    // Only the first SolidFill of the run is considered; a run without one fails.
-                    r_Exist_Rp_Sf = r_Exist_Rp.Elements<DocumentFormat.OpenXml.Drawing.SolidFill>().FirstOrDefault();
-                    if ((r_Exist_Rp_Sf != null))
-                    {
-                        // An RGB child takes precedence, so the scheme colour is checked only when
-                        // no RgbColorModelHex is present.
-                        r_Exist_Rp_Sf_RHex = r_Exist_Rp_Sf.Elements<DocumentFormat.OpenXml.Drawing.RgbColorModelHex>().FirstOrDefault();
-
-                        if (r_Exist_Rp_Sf_RHex != null)
-                        {
-                            string rgbValue = r_Exist_Rp_Sf_RHex.Val.ToString();
-                            // The comparison ignores case, so a stored value of "FF0000" matches
-                            // an expected "ff0000".
-                            if (rgbValue?.ToLower() == ((string)strNew2).ToLower())
-                            {
-                                blnTab = true;
-                            }
-                        }
-                        else
-                        {
-                            // The enum value's member name is compared in lower case; for example
-                            // SchemeColorValues.Accent1 becomes "accent1" and matches an expected
-                            // "accent1" or "Accent1".
-                            r_Exist_Rp_Sf_SColor = r_Exist_Rp_Sf.Elements<DocumentFormat.OpenXml.Drawing.SchemeColor>().FirstOrDefault();
-                            if ((object)(r_Exist_Rp_Sf_SColor) != null)
-                            {
-                                // A SchemeColor with no Val attribute throws here, and the catch
-                                // scores it as zero.
-                                r_Exist_Rp_Sf_SValue = r_Exist_Rp_Sf_SColor.Val.Value;
-                                if (r_Exist_Rp_Sf_SValue.ToString().ToLower() == ((string)strNew2).ToLower())
-                                {
-                                    blnTab = true;
-                                }
-                            }
-                        }
-                    }
-                }
-            }
-            catch
-            {
-                WriteError((string)strBackError, (string)strError);
-                return 0;
-            }
-            if (blnTab == true)
-            {
-                return fltScor;
-            }
-            WriteError((string)strBackError, (string)strError);
-            return 0;
-        }
         #endregion
     }
 }

@@ -2,7 +2,7 @@
  * Scores PowerPoint checks for one exam point by reading OpenXML values from a slide and comparing
  * them with expected numbers. Each check calls getruler with the score point, which runs before
  * any of the shared fields are read. It then locates the slide or shape through GetSlidePart or
- * GetShapeByTextInSlidePart and reads one value: a paragraph's SpacingPercent, or a picture's
+ * ResolveShapeByText and reads one value: a paragraph's SpacingPercent, or a picture's
  * Transform2D Extents or Offset. A match returns fltScor; a miss, a missing element or an
  * exception calls WriteError with strBackError and strError and returns zero.
  */
@@ -25,17 +25,17 @@ namespace GalneRa
         /// <summary>
         /// Shared per-call state read after getruler runs. strSlider is passed to the slide
         /// lookups, strNew1 is either search text or a mode string, and strNew2 is parsed as the
-        /// expected number. All are held as object and cast to string where used.
+        /// expected number. All are held as strings.
         /// </summary>
-        private object strSlider;
-        private object strNew1;
-        private object strNew2;
+        private string strSlider;
+        private string strNew1;
+        private string strNew2;
         /// <summary>
         /// strBackError and strError are always passed together to WriteError on every failure path
         /// of every check.
         /// </summary>
-        private object strError;
-        private object strBackError;
+        private string strError;
+        private string strBackError;
         /// <summary>
         /// Returned unchanged as the score when a check matches; every other path returns 0.
         /// </summary>
@@ -72,7 +72,7 @@ namespace GalneRa
                 #endregion
 
                 #region Logic Implementation
-                Shape shape = GetShapeByTextInSlidePart(pd, (string)strSlider, (string)strNew1) as Shape;
+                Shape shape = ResolveShapeByText(pd, (string)strSlider, (string)strNew1) as Shape;
                 if (shape != null)
                 {
                     TextBody textBody = shape.TextBody;

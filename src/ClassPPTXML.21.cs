@@ -56,7 +56,7 @@ namespace GalneRa
 
                 // A slide that cannot be found leaves boolResult false, which ends in the logged
                 // error and 0 below.
-                SlidePart slsSlide = (SlidePart)GetAppointedSlidePart(pd, strSlider);
+                SlidePart slsSlide = (SlidePart)GetSlidePart(pd, strSlider);
                 if (slsSlide != null)
                     {
                     CommonSlideData csdSlide = slsSlide.Slide.CommonSlideData;
@@ -175,7 +175,7 @@ namespace GalneRa
                 // strNew1 and strNew2 are parsed as the two integer positions passed to
                 // GetTableCellFontSize, and a non-numeric value throws into the catch. A null cell
                 // skips the comparison and leaves boolResult false.
-                DocumentFormat.OpenXml.Drawing.TableCell celTableCell = (DocumentFormat.OpenXml.Drawing.TableCell)GetTableCellFontSize(pd, strSlider, Convert.ToInt32(strNew1), Convert.ToInt32(strNew2));
+                DocumentFormat.OpenXml.Drawing.TableCell celTableCell = (DocumentFormat.OpenXml.Drawing.TableCell)ResolveTableCell(pd, strSlider, Convert.ToInt32(strNew1), Convert.ToInt32(strNew2));
                 if (celTableCell != null)
                 {
                     // Stays 0 when the cell has no paragraph, run or run properties. A type 1
@@ -292,7 +292,7 @@ namespace GalneRa
             {
                 // A null slide part makes the property access below throw, which the catch turns
                 // into a logged 0.
-                SlidePart slsSlide = (SlidePart)GetAppointedSlidePart(pd, strSlider);
+                SlidePart slsSlide = (SlidePart)GetSlidePart(pd, strSlider);
 
                 IEnumerable<DiagramLayoutDefinitionPart> dpiagDiagramLayoutDefinitionPart = slsSlide.DiagramLayoutDefinitionParts;
 
@@ -412,7 +412,7 @@ namespace GalneRa
 
             try
             {
-                SlidePart slsSlide = (SlidePart)GetAppointedSlidePart(pd, strSlider);
+                SlidePart slsSlide = (SlidePart)GetSlidePart(pd, strSlider);
 
                 // As in the layout check, only the first diagram style part of the slide is
                 // examined, and a null slide part ends in the catch.
@@ -528,8 +528,8 @@ namespace GalneRa
                     {
                         // Points without a type attribute are skipped, and the first point whose
                         // type equals strNew1 decides success.
-                        if (poi.PointType != null)
-                            if (String.Equals(poi.PointType, strNew1))
+                        if (poi.Type != null)
+                            if (String.Equals(poi.Type.InnerText, strNew1))
                             {
                                 booResult = true;
 

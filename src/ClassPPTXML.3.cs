@@ -209,7 +209,7 @@ namespace GalneRa
                 // empty.
                 if (text == string.Empty)
                 {
-                    text = (string)GetSlideFontName(pd, strSlider, strNew3);
+                    text = (string)ResolveMajorFontBySlidePartIndex(pd, strSlider, strNew3);
                 }
                 // strNew2 may hold two accepted names joined by this separator. The code below
                 // skips exactly one character after the separator's index.
@@ -310,7 +310,7 @@ namespace GalneRa
                     // and the check fails.
                     for (int i = 1; i <= slideParts.Count<SlidePart>(); i++)
                     {
-                        string setting = (string)GetSlideTransitionSetting(pd, i.ToString());
+                        string setting = (string)ResolveSlideTransitionStyle(pd, i.ToString());
                         // Convert.ToBoolean(strOld) picks the mode. True requires the setting to
                         // equal strNew1 after trimming; false requires GetSlideTransitionSetting
                         // to return null. Text other than true or false throws into the catch.
@@ -368,7 +368,7 @@ namespace GalneRa
                 else
                 {
                     // Single-slide path: strSlider is passed unchanged as the slide identifier.
-                    string setting2 = (string)GetSlideTransitionSetting(pd, strSlider);
+                    string setting2 = (string)ResolveSlideTransitionStyle(pd, strSlider);
                     if (Convert.ToBoolean(strOld))
                     {
                         flag = setting2.Trim() == strNew1.ToString().Trim();

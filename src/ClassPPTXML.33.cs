@@ -53,7 +53,7 @@ namespace GalneRa
                     return 0;
                 }
 
-                string slidecomment = ResolveSlideElementIdArray(pd, strSlider, strNew2, compare);
+                string slidecomment = (string)ResolveSlideElementIdArray(pd, strSlider, strNew2, compare);
 
                 //채점이 안된 경우
                 if (slidecomment == "")
@@ -97,7 +97,7 @@ namespace GalneRa
                         if (s.ShapeTarget.ShapeId.Value != cp[i].ToString())
                             continue;
 
-                        OpenXmlElement childElement = ResolveAncestorElementByType(s, typeof(P.CommonTimeNode));
+                        OpenXmlElement childElement = (OpenXmlElement)ResolveAncestorElementByType(s, typeof(P.CommonTimeNode));
                         if (childElement == null)
                             continue;
 

@@ -163,7 +163,7 @@ namespace GalneRa
                 getruler(r);
                 try
                 {
-                    Shape shape = (Shape)GetShapeByText(pd, strSlider, strNew1);
+                    Shape shape = (Shape)ResolveShapeByText(pd, strSlider, strNew1);
                     if (shape != null)
                     {
                         ShapeProperties sp = shape.ShapeProperties;
@@ -231,7 +231,7 @@ namespace GalneRa
                 getruler(r);
                 try
                 {
-                    Shape shape = (Shape)GetShapeByText(pd, strSlider, strNew1);
+                    Shape shape = (Shape)ResolveShapeByText(pd, strSlider, strNew1);
                     if (shape != null)
                     {
                         ShapeProperties sp = shape.ShapeProperties;

@@ -1,10 +1,8 @@
 /*
- * Three scoring checks share one pattern. Each loads the rule into the class's fields through
- * getruler and inspects the slide that strSlider selects. It returns fltScor when its condition
- * holds; otherwise it passes strBackError and strError to WriteError and returns 0.
- * Huandengpian_Dongh searches the slide's timing tree for a parallel time node whose preset id,
- * class and subtype equal the rule values. Huandengpian_Bofang compares shape texts, in the order
- * the shape-id list gives, against a '|'-separated list of expected texts. The third check looks
+ * One scoring check (Huandengpian_Dongh and Huandengpian_Bofang are in ClassPPTXML.18.2.cs and
+ * ClassPPTXML.19.2.cs). It loads the rule into the class's fields through getruler and inspects
+ * the slide that strSlider selects. It returns fltScor when its condition holds; otherwise it
+ * passes strBackError and strError to WriteError and returns 0. The check looks
  * for a shape, matched by name or by placeholder type, whose text equals strNew2, and strOld can
  * invert its result. Any exception is scored as a failed check and is never rethrown.
  */
@@ -20,213 +18,7 @@ namespace GalneRa
 {
     internal partial class ClassPPTXML
     {
-        //在演示文稿的幻灯片上做动画
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private float Huandengpian_Dongh(PresentationDocument pd, PPT_ScorePoint r)
-        {
-            // flag records whether a matching animation was found; it starts false, so every path
-            // that never sets it ends in the error branch at the bottom.
-            bool flag = false;
-            string str;
-            int presetSubtype;
-            // A null r is scored as a failure at once, before getruler runs.
-            if (r == null)
-            {
-                WriteError((string)strBackError, (string)strError);
-                return 0f;
-            }
-            // getruler is called before any of the shared fields read below (strSlider, strNew1,
-            // strNew2, strNew3, fltScor), so it must stay ahead of the try block.
-            getruler(r);
-            // Everything that can throw, including the number conversions of the rule values, sits
-            // inside this try, so a bad rule or a malformed slide yields 0 and an error entry.
-            try
-            {
-                // A missing slide part, slide, timing or time node list leaves flag false, which
-                // reaches the error branch instead of throwing.
-                SlidePart slidePart = GetAppointedSlidePart(pd, strSlider);
-                if (slidePart != null)
-                {
-                    Slide slide = slidePart.Slide;
-                    if (slide != null)
-                    {
-                        Timing timing = slide.Timing;
-                        if (timing != null)
-                        {
-                            TimeNodeList timeNodeList = timing.TimeNodeList;
-                            if (timeNodeList != null)
-                            {
-                                // The new ParallelTimeNode only tells the helper which element
-                                // type to collect; the helper fills value with the matching
-                                // elements found under the time node list.
-                                ParallelTimeNode elementTyped = new ParallelTimeNode();
-                                List<OpenXmlElement> value = new List<OpenXmlElement>();
-                                GetAppointedSlidePartElementListAnimation(timeNodeList, ref value, elementTyped);
-                                if (value.Count >= 1)
-                                {
-                                    foreach (OpenXmlElement item in value)
-                                    {
-                                        // Each collected item is cast to ParallelTimeNode; a node
-                                        // without a CommonTimeNode stops the whole search, not
-                                        // just this item.
-                                        CommonTimeNode commonTimeNode = ((ParallelTimeNode)item).CommonTimeNode;
-                                        if (commonTimeNode == null)
-                                        {
-                                            break;
-                                        }
-                                        // Nodes that lack any of the three preset attributes are
-                                        // skipped, because all three must be compared.
-                                        if (commonTimeNode.PresetId == null)
-                                        {
-                                            continue;
-                                        }
-                                        if (commonTimeNode.PresetClass == null)
-                                        {
-                                            continue;
-                                        }
-                                        if (commonTimeNode.PresetSubtype == null)
-                                        {
-                                            continue;
-                                        }
-                                        int presetId = commonTimeNode.PresetId.Value;
-                                        // PresetClass is compared by its enum member name, so
-                                        // strNew1 must spell the class exactly as the enum member
-                                        // does, case included.
-                                        str = commonTimeNode.PresetClass.Value.ToString();
-                                        presetSubtype = commonTimeNode.PresetSubtype.Value;
-                                        // strNew2 and strNew3 are converted with Convert.ToInt32
-                                        // for each candidate, and a non-numeric value throws and
-                                        // is caught below. Example: strNew1 "Entrance", strNew2
-                                        // "10" and strNew3 "0" match only a node with preset id
-                                        // 10, class Entrance and subtype 0.
-                                        if (presetId != Convert.ToInt32(strNew2))
-                                        {
-                                            continue;
-                                        }
-                                        if (!str.Equals(strNew1))
-                                        {
-                                            continue;
-                                        }
-                                        if (presetSubtype != Convert.ToInt32(strNew3))
-                                        {
-                                            continue;
-                                        }
-                                        // The first node that matches all three values ends the
-                                        // search.
-                                        flag = true;
-                                        break;
-                                    }
-                                }
-                            }
-                        }
-                    }
-                }
-            }
-            catch
-            {
-                WriteError((string)strBackError, (string)strError);
-                return 0f;
-            }
-            // Success returns the configured score; an empty list or no matching node falls
-            // through to the error entry and 0.
-            if (flag)
-            {
-                return fltScor;
-            }
-            WriteError((string)strBackError, (string)strError);
-            return 0f;
-        }
 
-        //播放幻灯片
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private float Huandengpian_Bofang(PresentationDocument pd, PPT_ScorePoint r)
-        {
-            // flag is set only when every expected text has been matched.
-            bool flag = false;
-            string expected = null;
-            string alternative = null;
-            if (r == null)
-            {
-                WriteError((string)strBackError, (string)strError);
-                return 0f;
-            }
-            getruler(r);
-            try
-            {
-                // strNew1 holds the expected texts separated by '|'; strArrayValue is a class
-                // field, so this check overwrites whatever an earlier check stored there.
-                strArrayValue = strNew1.ToString().Split(new char[] { '|' });
-                // The order of the returned shape ids decides which expected text each shape is
-                // compared with.
-                List<string> shapeIds = GetAppointedSlidePartDifferentTargetElementShapeIdList(pd, strSlider);
-                string shapeText = null;
-                // num is both the count of matches and the index of the next expected text; it
-                // advances only on a match.
-                int num = 0;
-                foreach (string shapeId in shapeIds)
-                {
-                    // Re-read on every pass so it follows num, and a shape that does not match is
-                    // skipped while the next shape meets the same expected text. Example: expected
-                    // "A|B" with shape texts "X", "A", "B": X fails with num 0, A matches and num
-                    // becomes 1, B matches and num becomes 2, which equals the two expected
-                    // entries.
-                    expected = (string)((object[])strArrayValue)[num];
-                    shapeText = GetAppointedSlidePartShapeText(pd, strSlider, shapeId);
-                    // An expected entry may hold two accepted texts joined by the separator from
-                    // string resource 608: the part before it becomes the alternative and the part
-                    // after it the main expected value.
-                    string separator = StringResources.Texts.GetString(608);
-                    int index = expected.IndexOf(separator);
-                    // The split applies only when the separator sits past the first character; at
-                    // position 0 the entry is compared whole.
-                    if (index > 0)
-                    {
-                        alternative = expected.Substring(0, index);
-                        expected = expected.Substring(index + 1, expected.Length - index - 1);
-                        // Shapes without text are skipped and leave num unchanged.
-                        if (shapeText == null)
-                        {
-                            continue;
-                        }
-                        // Either text is accepted, compared with ordinal string equality.
-                        if (Equals(shapeText, alternative) || Equals(shapeText, expected))
-                        {
-                            num++;
-                        }
-                    }
-                    else
-                    {
-                        if (shapeText == null)
-                        {
-                            continue;
-                        }
-                        if (Equals(shapeText, expected))
-                        {
-                            num++;
-                        }
-                    }
-                }
-                // Passing needs exactly as many matches as expected entries; Split always yields
-                // at least one entry, so an empty shape list always fails.
-                if (num == ((Array)strArrayValue).Length)
-                {
-                    flag = true;
-                }
-            }
-            catch
-            {
-                // Any exception here scores 0 and writes the error entry.
-                WriteError((string)strBackError, (string)strError);
-                return 0f;
-            }
-            // Only a full match returns fltScor; every other outcome writes the error entry.
-            if (flag)
-            {
-                return fltScor;
-            }
-            WriteError((string)strBackError, (string)strError);
-            return 0f;
-        }
 
         /// <summary>
         /// Scores whether the chosen slide has a shape whose text equals strNew2. The shape is
@@ -250,7 +42,7 @@ namespace GalneRa
             {
                 // A missing slide part, slide, common slide data or shape tree leaves flag false
                 // and the check fails, whatever strOld says.
-                SlidePart slidePart = GetAppointedSlidePart(pd, strSlider);
+                SlidePart slidePart = GetSlidePart(pd, strSlider);
                 if (slidePart != null)
                 {
                     Slide slide = slidePart.Slide;

@@ -10,50 +10,6 @@ namespace GalneRa
     partial class ClassPPTXML
     {
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public float CheckAppointedSlidePartSmartArtPointType(PresentationDocument pd, PPT_ScorePoint r)
-        {
-            if (r == null)
-            {
-                WriteError((string)strBackError, (string)strError);
-                return 0;
-            }
-            else
-            {
-                getruler(r);
-            }
-
-            Boolean flag = false;
-            try
-            {
-                IEnumerable<DocumentFormat.OpenXml.Drawing.Diagrams.Point> points = GetAppointedSlidePartSmartArtPointCollection(pd, strSlider);
-                if (points != null && points.Count() > 0)
-                {
-                    foreach (DocumentFormat.OpenXml.Drawing.Diagrams.Point point in points)
-                    {
-                        if (GetInnerText(point) != null)
-                        {
-                            if (ContainsText(GetInnerText(point), strNew1))
-                            {
-                                flag = true;
-                                break;
-                            }
-                        }
-                    }
-                }
-                if (flag != true)
-                {
-                    WriteError((string)strBackError, (string)strError);
-                    return 0;
-                }
-            }
-            catch
-            {
-                WriteError((string)strBackError, (string)strError);
-                return 0;
-            }
-            return fltScor;
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public float CheckAppointedSlidePartSmartArtColor(PresentationDocument pd, PPT_ScorePoint r)

@@ -224,31 +224,31 @@ namespace GalneRa
                             switch (levelIndex)
                             {
                                 case 0:
-                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.ListStyleLevel1TextParagraphProperties;
+                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.Level1ParagraphProperties;
                                     break;
                                 case 1:
-                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.ListStyleLevel2TextParagraphProperties;
+                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.Level2ParagraphProperties;
                                     break;
                                 case 2:
-                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.ListStyleLevel3TextParagraphProperties;
+                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.Level3ParagraphProperties;
                                     break;
                                 case 3:
-                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.ListStyleLevel4TextParagraphProperties;
+                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.Level4ParagraphProperties;
                                     break;
                                 case 4:
-                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.ListStyleLevel5TextParagraphProperties;
+                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.Level5ParagraphProperties;
                                     break;
                                 case 5:
-                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.ListStyleLevel6TextParagraphProperties;
+                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.Level6ParagraphProperties;
                                     break;
                                 case 6:
-                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.ListStyleLevel7TextParagraphProperties;
+                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.Level7ParagraphProperties;
                                     break;
                                 case 7:
-                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.ListStyleLevel8TextParagraphProperties;
+                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.Level8ParagraphProperties;
                                     break;
                                 case 8:
-                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.ListStyleLevel9TextParagraphProperties;
+                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.Level9ParagraphProperties;
                                     break;
                                 default:
                                     paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.DefaultParagraphProperties;

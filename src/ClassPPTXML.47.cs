@@ -101,7 +101,7 @@ internal partial class ClassPPTXML
                         if (shapeTree != null)
                         {
 							List<OpenXmlElement> elementList = new List<OpenXmlElement>();
-							ClassPPTXML.GetAppointedSlidePartElementList(shapeTree, ref elementList, ClassPPTXML.GetTypeFromHandle(ClassPPTXML.ResolveTypeHandle(16777640)));
+							ClassPPTXML.GetAppointedSlidePartElementList(shapeTree, ref elementList, typeof(Drawing.Table));
                             if (ClassPPTXML.CountOpenXmlElements(elementList) >= 1)
                             {
 								table = (Drawing.Table)elementList.FirstOrDefault();

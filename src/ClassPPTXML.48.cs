@@ -26,7 +26,7 @@ namespace GalneRa
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ResolveMajorFontBySlidePartIndex(object path, object index,object me)
         {
-            return GetMajorFontInAppointedSlideMasterPartBySlidePartIndex(path, index, me);
+            return GetMajorFontInAppointedSlideMasterPartBySlidePartIndex((PresentationDocument)path, Convert.ToInt32(index), (string)me);
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace GalneRa
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ResolveSlideTransitionStyle(object path, object index)
         {
-            return GetAppointedSlidePartTransitionStyle(path, index);
+            return GetAppointedSlidePartTransitionStyle((PresentationDocument)path, Convert.ToInt32(index));
         }
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace GalneRa
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ResolveShapeByText(object path, object index, object text)
         {
-            return GetAppointedShapeByTextInAppointedSlidePart(path, index, text);
+            return GetAppointedShapeByTextInAppointedSlidePart((PresentationDocument)path, Convert.ToInt32(index), (string)text);
         }
 
         /// <summary>

@@ -38,13 +38,13 @@ namespace GalneRa
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetTextParagraphLevel(object first, object second, object third)
         {
-            return GetAppointedTextParagraphLevelInAppointedSlidePart(first, second, third);
+            return GetAppointedTextParagraphLevelInAppointedSlidePart((PresentationDocument)first, Convert.ToInt32(second), (string)third);
         }
                 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetFontSizeByPlaceholderAndLevel(object first, object second, object third, uint placeholderIndex, int levelIndex)
         {
-            return GetAppointedFontSizeInAppointedSlidePartByPlaceholderIndexAndLevelIndex(first, second, third, placeholderIndex, levelIndex);
+            return GetAppointedFontSizeInAppointedSlidePartByPlaceholderIndexAndLevelIndex((PresentationDocument)first, Convert.ToInt32(second), (string)third, placeholderIndex, levelIndex);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -56,7 +56,7 @@ namespace GalneRa
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetShapeTree(object first, object second)
         {
-            return GetAppointedShapeTreeInAppointedSlidePart(first, second);
+            return GetAppointedShapeTreeInAppointedSlidePart((PresentationDocument)first, Convert.ToInt32(second));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

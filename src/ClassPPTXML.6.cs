@@ -8,7 +8,6 @@
  * 0.
  */
 using DocumentFormat.OpenXml.Presentation;
-using GalneRa.Class自訂函數;
 using System;
 using System.Linq;
 using System.Text;
@@ -46,7 +45,7 @@ namespace GalneRa
                 // This is a hard cast, so a value that is not a SlidePart throws
                 // InvalidCastException and the catch returns 0. A null result falls through every
                 // check below and ends in the 0 path at the bottom.
-                var sl = (SlidePart)pd.GetDynamicValue(strSlider);
+                var sl = (SlidePart)GetSlidePart(pd, strSlider);
                 if (sl != null)
                 {
                     var sld = sl.Slide;

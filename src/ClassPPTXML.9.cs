@@ -49,13 +49,13 @@ namespace GalneRa
 						list = new List<OpenXmlElement>();
 						// The list is filled through the ref argument. Only its first element is
 						// examined, so further pictures on the same slide are never checked.
-						this.GetAppointedSlidePartElementList(slide, ref list, typeof(Picture));
+						GetAppointedSlidePartElementList(slide, ref list, typeof(Picture));
 						if (list.Count >= 1)
 						{
 							picture = list.FirstOrDefault<OpenXmlElement>() as Picture;
 							if (picture != null)
 							{
-								shapeProperties = (ShapeProperties)this.GetPictureShapeProperties(picture);
+								shapeProperties = (ShapeProperties)GetPictureShapeProperties(picture);
 								if (shapeProperties != null)
 								{
 									// strNew1 holds alternatives separated by '|'. For example,

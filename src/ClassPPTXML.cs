@@ -1,9 +1,8 @@
 /*
  * Scores one checkpoint against an Open XML presentation, returning the weight fltScor on a pass
- * and zero otherwise. Both methods first reject a null rule, then call getruler, and only after
- * that read the rule fields strOld, strNew1 and strNew2. The slide-count check reads the Slides
- * value from the extended file properties and compares it with one or two thresholds, using the
- * operator code in strOld. The theme check passes a slide master's theme name through
+ * and zero otherwise. The method first rejects a null rule, then calls getruler, and only after
+ * that reads the rule fields strOld, strNew1 and strNew2. The theme check passes a slide master's
+ * theme name through
  * ClsAppLibray.SplitStringContentByChineseOrEnglishBrackets and tests it against strNew2 for
  * equality (code 0) or inequality (code 5). Every failing path, including caught exceptions, calls
  * WriteError before returning zero.
@@ -29,145 +28,6 @@ namespace GalneRa
 {
     partial class ClassPPTXML
     {
-        /// <summary>
-        /// 2018.1.27.最新：检验演示文稿 是否 包含 指定数量的幻灯片 
-        /// </summary>
-        /// <param name="pd"></param>
-        /// <param name="r"></param>
-        /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public float CheckAppointedPPTIsContainAppointedCountSlides(PresentationDocument pd, PPT_ScorePoint r)
-        {
-            // flag turns true only when a comparison passes, so an operator code outside 0 to 3
-            // falls through the switch and scores zero.
-            bool flag = false;
-
-            #region ===情况0：评分规则对象为空！那么得分是0===
-            // A null rule fails before getruler runs, so WriteError gets whatever strBackError and
-            // strError the instance already holds.
-            if (r == null)
-            {
-                this.WriteError((string)strBackError, (string)strError);
-                return 0f;
-            }
-            #endregion
-
-            // This call must come before every read of strOld, strNew1, strNew2 and fltScor below.
-            getruler(r);
-
-            try
-            {
-                //以下代码检查ExtendedFilePropertiesPart是否为null
-                ExtendedFilePropertiesPart eProps = pd.ExtendedFilePropertiesPart;
-                // Without extended properties there is no recorded slide count, so the question
-                // fails at once.
-                if (eProps == null)
-                {
-                    this.WriteError((string)strBackError, (string)strError);
-                    return 0f;
-                }
-                else
-                {
-                    //以下代码从文件的扩展属性部分获取Properties对象
-                    AP.Properties i = (AP.Properties)eProps.Properties;
-                    //以下代码检查Properties.Slides是否不为null
-                    if (i.Slides != null)
-                    {
-                        //以下代码获取PPT中Slides的个数
-                        AP.Slides m = (AP.Slides)i.Slides;
-
-                        // The count is the text of the Slides property, not a count of slide
-                        // parts; text that is not a number throws and ends in the catch with zero.
-                        int intPPT_Slides_Count = int.Parse(m.InnerText);//以下代码获取演示文档中的幻灯片数
-
-                        // strOld holds the operator code: 0 is equal, 1 is greater, 2 is greater
-                        // or equal and 3 is less, as the case comments mark.
-                        int intCompareType = int.Parse(strOld.ToString());
-                        #region ---其他情况1，2，3---
-                        switch (intCompareType)
-                        {
-                            case 0://"等于"
-                                // strNew2 is an optional second threshold that is skipped when
-                                // empty, and either threshold can satisfy the operator. For
-                                // example, count 5 with strNew1 "4" and strNew2 "5" fails the
-                                // first test, passes the second and sets flag.
-                                if (intPPT_Slides_Count == int.Parse(strNew1.ToString()))
-                                {
-                                    flag = true;
-                                }
-                                else if ((string)strNew2 != "" && intPPT_Slides_Count == int.Parse(strNew2.ToString()))
-                                {
-                                    flag = true;
-                                }
-                                break;
-                            case 1://"大于"
-                                // With two thresholds, greater-than in effect tests against the
-                                // smaller one: count 3 with strNew1 "5" and strNew2 "2" fails 3>5,
-                                // passes 3>2, and scores.
-                                if (intPPT_Slides_Count > int.Parse(strNew1.ToString()))
-                                {
-                                    flag = true;
-                                }
-                                else if ((string)strNew2 != "" && intPPT_Slides_Count > int.Parse(strNew2.ToString()))
-                                {
-                                    flag = true;
-                                }
-                                break;
-                            case 2://"大于或等于"
-                                if (intPPT_Slides_Count >= int.Parse(strNew1.ToString()))
-                                {
-                                    flag = true;
-                                }
-                                else if ((string)strNew2 != "" && intPPT_Slides_Count >= int.Parse(strNew2.ToString()))
-                                {
-                                    flag = true;
-                                }
-                                break;
-                            case 3://"小于"
-                                // With two thresholds, less-than in effect tests against the
-                                // larger one: count 4 with thresholds "3" and "6" passes through
-                                // the second test.
-                                if (intPPT_Slides_Count < int.Parse(strNew1.ToString()))
-                                {
-                                    flag = true;
-                                }
-                                else if ((string)strNew2 != "" && intPPT_Slides_Count < int.Parse(strNew2.ToString()))
-                                {
-                                    flag = true;
-                                }
-                                break;
-                        }
-                        #endregion
-
-                        // This is the single scoring exit for a successful read; a count that
-                        // fails the comparison logs the rule's error text.
-                        if (flag)
-                        {
-                            return this.fltScor;
-                        }
-                        else
-                        {
-                            this.WriteError((string)strBackError, (string)strError);
-                            return 0f;
-                        }
-                    }
-                    else
-                    {
-                        // When the properties part exists but has no Slides element, the result is
-                        // a fail, the same as a missing part.
-                        this.WriteError((string)strBackError, (string)strError);
-                        return 0f;
-                    }
-                }
-            }
-            catch//在计算过程中出现意外错误！！！
-            {
-                // Parse failures of the count, strOld, strNew1 or a non-empty strNew2 all land
-                // here and score zero.
-                this.WriteError((string)strBackError, (string)strError);
-                return 0f;
-            }
-        }
 
         ///<summary>
         ///检验幻灯片母版的主题名称是否符合要求

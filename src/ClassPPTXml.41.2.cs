@@ -112,66 +112,6 @@ namespace GalneRa
             return 0;
         }
         /// <summary>
-        /// 获得指定的文本段落中的段间距行距
-        /// </summary>
-        private float GetAppointedTextParagraphParagraphSpace(PresentationDocument pd, PPT_ScorePoint r)
-        {
-            bool flag = false;
-            try
-            {
-                if (r == null)
-                {
-                    WriteError(strBackError.ToString(), strError.ToString());
-                    return 0;
-                }
-                getruler(r);
-
-                Shape shape = (Shape)ResolveShapeByText(pd, strSlider, strNew1);
-                if (shape != null)
-                {
-                    TextBody textBody = (TextBody)GetTextBody(shape);
-                    if (textBody != null)
-                    {
-                        foreach (var item in textBody.Elements<A.Paragraph>())
-                        {
-                            if (item.InnerText == null)
-                            {
-                                continue;
-                            }
-                            if (!item.InnerText.Contains(strNew1.ToString()))
-                            {
-                                continue;
-                            }
-                            if (item.ParagraphProperties == null)
-                            {
-                                continue;
-                            }
-                            A.LineSpacing lineSpacing = (A.LineSpacing)item.ParagraphProperties.LineSpacing;
-                            if (lineSpacing == null)
-                            {
-                                break;
-                            }
-                            A.SpacingPercent spacingPercent = lineSpacing.Elements<A.SpacingPercent>().FirstOrDefault<A.SpacingPercent>();
-                            if (Math.Abs((int)spacingPercent.Val - (double)Convert.ToDouble(strNew2) * 100000) < 1)
-                            {
-                                flag = true;
-                            }
-                            break;
-                        }
-                    }
-                }
-            }
-            catch
-            {
-            }
-            if (!flag)
-            {
-                WriteError(strBackError.ToString(), strError.ToString());
-                return 0;
-            }
-            return fltScor;
-        }
-        /// <summary>
         /// 获得指定的文本段落中的段前段后间距
         /// </summary>
         private float GetAppointedTextParagraphParagraphSpaceBeforeAfter(PresentationDocument pd, PPT_ScorePoint r)

@@ -11,7 +11,6 @@ using DocumentFormat.OpenXml.Office2010.Word;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 using DocumentFormat.OpenXml.Drawing.Wordprocessing;
-using OpenXmlPowerTools;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -30,27 +30,6 @@ namespace GalneRa
     partial class ClassWordXML
     {
         /// <summary>
-        /// Text that ParseInt turns into the table number passed to GetTableInDoc2.
-        /// </summary>
-        object strStar;
-        /// <summary>
-        /// Selects the comparison branch by matching against fixed resource strings; no match
-        /// leaves the item unawarded.
-        /// </summary>
-        object strNew1;
-        /// <summary>
-        /// Both error fields are passed to WriteError whenever the item is not awarded, including
-        /// after an exception.
-        /// </summary>
-        object strError;
-        object strBackError;
-
-        /// <summary>
-        /// Score returned on a match; every other path returns 0F.
-        /// </summary>
-        float fltScor;
-
-        /// <summary>
         /// Every zero result also calls WriteError, so each failed item produces exactly one error
         /// record.
         /// </summary>

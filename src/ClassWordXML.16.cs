@@ -14,7 +14,6 @@ using System.Collections;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
-using OpenXmlPowerTools;
 using System.Windows.Forms;
 
 namespace GalneRa
@@ -76,7 +75,7 @@ namespace GalneRa
                     {
                         for (j = Int32.Parse(strTemp[2]); j <= Int32.Parse(strTemp2[2]); j++)
                         {
-                            TableCell myCell = wd.GetTableCell(Int32.Parse(strTemp[0]), i, j);
+                            TableCell myCell = (TableCell)GetTableCellAt(wd, Int32.Parse(strTemp[0]), i, j);
                             if (myCell != null
                                 && myCell.TableCellProperties != null
                                 && myCell.TableCellProperties.TableCellVerticalAlignment != null)
@@ -163,7 +162,7 @@ namespace GalneRa
                 intCellIndex = Int32.Parse(strTemp[2]);
                 try
                 {
-                    TableCell myCell = wd.GetTableCell(intRow, intCell, intCellIndex);
+                    TableCell myCell = (TableCell)GetTableCellAt(wd, intRow, intCell, intCellIndex);
                     if (myCell != null && myCell.InnerText != null)
                     {
                         IEnumerable<Paragraph> paragraphs = myCell.Elements<Paragraph>();

@@ -23,7 +23,7 @@ namespace GalneRa
             bool blnFalg = false;
             try
             {
-                List<DocumentFormat.OpenXml.Wordprocessing.SectionProperties> lstSetp = this.GetSectionPropertiesCollectionInDoc(wd);
+                List<DocumentFormat.OpenXml.Wordprocessing.SectionProperties> lstSetp = GetSectionPropertiesCollectionInDoc(wd);
 
                 if (GetSectionPropertiesCount(lstSetp) >= ParseInt(strNew3))
                 {

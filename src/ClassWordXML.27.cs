@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Drawing.Imaging;
 using System.Runtime.CompilerServices;
-using OpenXmlPowerTools;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Wordprocessing;
 using DocumentFormat.OpenXml.Packaging;

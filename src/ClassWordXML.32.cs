@@ -17,7 +17,6 @@ using System.Data;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
-using OpenXmlPowerTools;
 #endregion using
 namespace GalneRa
 {

@@ -39,26 +39,26 @@ namespace GalneRa
 				// strNew1 and strNew2 pick the paragraph, and strNew2 is parsed as an integer.
 				// When this yields null, neither check runs and the item scores zero, because the
 				// style fallback is reached only through the else branch below.
-				RunProperties runProperties = (RunProperties)this.GetParagraphRunProperties(wd, this.strNew1, this.ParseInt(this.strNew2));
+				RunProperties runProperties = (RunProperties)GetParagraphRunProperties(wd, this.strNew1, ParseInt(this.strNew2));
 				if (runProperties != null)
 				{
 					// Spacing set directly on the run is used first. The paragraph style is
 					// checked only when the run has properties but no spacing element.
-					if (this.GetRunSpacing(runProperties) != null)
+					if (GetRunSpacing(runProperties) != null)
 					{
 						text = (string)this.strNew3;
 						// strNew3 picks the sign of the target. This first option compares against
 						// the target in points times 20, which gives a positive value in
 						// twentieths of a point.
-						if (this.StringEquals(text, StringResources.Texts.e8Z2cyNK3(46634)))
+						if (StringEquals(text, StringResources.Texts.e8Z2cyNK3(46634)))
 						{
-							num = this.ParseInt(this.strOld);
+							num = ParseInt(this.strOld);
 							switch (num)
 							{
 							case 0:
 								// For example, strStar "2" gives a target of 40, so only a stored
 								// spacing of exactly 40 matches.
-								if (this.GetInt32Value(this.GetSpacingValue(this.GetRunSpacing(runProperties))) == this.ParseDouble(this.strStar) * 20.0)
+								if (GetInt32Value(GetSpacingValue(GetRunSpacing(runProperties))) == ParseDouble(this.strStar) * 20.0)
 								{
 									flag = true;
 								}
@@ -66,65 +66,65 @@ namespace GalneRa
 							// strOld codes 1 to 4 mean greater than, less than, at least and at
 							// most the target. Any other code leaves flag false.
 							case 1:
-								if (this.GetInt32Value(this.GetSpacingValue(this.GetRunSpacing(runProperties))) > this.ParseDouble(this.strStar) * 20.0)
+								if (GetInt32Value(GetSpacingValue(GetRunSpacing(runProperties))) > ParseDouble(this.strStar) * 20.0)
 								{
 									flag = true;
 								}
 								break;
 							case 2:
-								if (this.GetInt32Value(this.GetSpacingValue(this.GetRunSpacing(runProperties))) < this.ParseDouble(this.strStar) * 20.0)
+								if (GetInt32Value(GetSpacingValue(GetRunSpacing(runProperties))) < ParseDouble(this.strStar) * 20.0)
 								{
 									flag = true;
 								}
 								break;
 							case 3:
-								if (this.GetInt32Value(this.GetSpacingValue(this.GetRunSpacing(runProperties))) >= this.ParseDouble(this.strStar) * 20.0)
+								if (GetInt32Value(GetSpacingValue(GetRunSpacing(runProperties))) >= ParseDouble(this.strStar) * 20.0)
 								{
 									flag = true;
 								}
 								break;
 							case 4:
-								if (this.GetInt32Value(this.GetSpacingValue(this.GetRunSpacing(runProperties))) <= this.ParseDouble(this.strStar) * 20.0)
+								if (GetInt32Value(GetSpacingValue(GetRunSpacing(runProperties))) <= ParseDouble(this.strStar) * 20.0)
 								{
 									flag = true;
 								}
 								break;
 							}
 						}
-						else if (this.StringEquals(text, StringResources.Texts.e8Z2cyNK3(46642)))
+						else if (StringEquals(text, StringResources.Texts.e8Z2cyNK3(46642)))
 						{
 							// The second option uses the same codes against the target times -20,
 							// so strStar "2" gives -40. Here code 1 with a stored value of -20
 							// matches, because -20 is greater than -40.
-							num = this.ParseInt(this.strOld);
+							num = ParseInt(this.strOld);
 							switch (num)
 							{
 							case 0:
-								if (this.GetInt32Value(this.GetSpacingValue(this.GetRunSpacing(runProperties))) == this.ParseDouble(this.strStar) * -20.0)
+								if (GetInt32Value(GetSpacingValue(GetRunSpacing(runProperties))) == ParseDouble(this.strStar) * -20.0)
 								{
 									flag = true;
 								}
 								break;
 							case 1:
-								if (this.GetInt32Value(this.GetSpacingValue(this.GetRunSpacing(runProperties))) > this.ParseDouble(this.strStar) * -20.0)
+								if (GetInt32Value(GetSpacingValue(GetRunSpacing(runProperties))) > ParseDouble(this.strStar) * -20.0)
 								{
 									flag = true;
 								}
 								break;
 							case 2:
-								if (this.GetInt32Value(this.GetSpacingValue(this.GetRunSpacing(runProperties))) < this.ParseDouble(this.strStar) * -20.0)
+								if (GetInt32Value(GetSpacingValue(GetRunSpacing(runProperties))) < ParseDouble(this.strStar) * -20.0)
 								{
 									flag = true;
 								}
 								break;
 							case 3:
-								if (this.GetInt32Value(this.GetSpacingValue(this.GetRunSpacing(runProperties))) >= this.ParseDouble(this.strStar) * -20.0)
+								if (GetInt32Value(GetSpacingValue(GetRunSpacing(runProperties))) >= ParseDouble(this.strStar) * -20.0)
 								{
 									flag = true;
 								}
 								break;
 							case 4:
-								if (this.GetInt32Value(this.GetSpacingValue(this.GetRunSpacing(runProperties))) <= this.ParseDouble(this.strStar) * -20.0)
+								if (GetInt32Value(GetSpacingValue(GetRunSpacing(runProperties))) <= ParseDouble(this.strStar) * -20.0)
 								{
 									flag = true;
 								}
@@ -132,7 +132,7 @@ namespace GalneRa
 							case 5:
 								// Code 5 ignores strStar and matches any negative stored spacing,
 								// so any amount of spacing in this direction passes.
-								if (this.ConvertIntToDouble(((OpenXmlSimpleValue<int>)this.GetSpacingValue(this.GetRunSpacing(runProperties))).Value) < 0.0)
+								if (ConvertIntToDouble(((OpenXmlSimpleValue<int>)GetSpacingValue(GetRunSpacing(runProperties))).Value) < 0.0)
 								{
 									flag = true;
 								}
@@ -144,93 +144,93 @@ namespace GalneRa
 					{
 						// Fallback path: the paragraph is found again, this time for its paragraph
 						// properties, using the same text and index.
-						paragraphProperties = (ParagraphProperties)this.GetParagraphPropertiesByText(wd, this.strNew1, this.ParseInt(this.strNew2));
+						paragraphProperties = (ParagraphProperties)GetParagraphPropertiesByText(wd, this.strNew1, ParseInt(this.strNew2));
 						// Each link in the style chain is null-checked, so a paragraph with no
 						// named style scores zero.
 						if (paragraphProperties != null && paragraphProperties.ParagraphStyleId != null && paragraphProperties.ParagraphStyleId.Val != null)
 						{
 							// Reads the run properties of the style with this id. The checks below
 							// repeat the run-level ones but take the spacing from the style.
-							styleRunProperties = (StyleRunProperties)this.GetStyleRunProperties(wd, paragraphProperties.ParagraphStyleId.Val.Value);
+							styleRunProperties = (StyleRunProperties)GetStyleRunProperties(wd, paragraphProperties.ParagraphStyleId.Val.Value);
 							if (styleRunProperties != null)
 							{
 								text = (string)this.strNew3;
-								if (this.StringEquals(text, StringResources.Texts.e8Z2cyNK3(46634)))
+								if (StringEquals(text, StringResources.Texts.e8Z2cyNK3(46634)))
 								{
-									num = this.ParseInt(this.strOld);
+									num = ParseInt(this.strOld);
 									switch (num)
 									{
 									case 0:
-										if (this.GetInt32Value(this.GetSpacingValue(this.GetStyleRunSpacing(styleRunProperties))) == this.ParseDouble(this.strStar) * 20.0)
+										if (GetInt32Value(GetSpacingValue(GetStyleRunSpacing(styleRunProperties))) == ParseDouble(this.strStar) * 20.0)
 										{
 											flag = true;
 										}
 										break;
 									case 1:
-										if (this.GetInt32Value(this.GetSpacingValue(this.GetStyleRunSpacing(styleRunProperties))) > this.ParseDouble(this.strStar) * 20.0)
+										if (GetInt32Value(GetSpacingValue(GetStyleRunSpacing(styleRunProperties))) > ParseDouble(this.strStar) * 20.0)
 										{
 											flag = true;
 										}
 										break;
 									case 2:
-										if (this.GetInt32Value(this.GetSpacingValue(this.GetStyleRunSpacing(styleRunProperties))) < this.ParseDouble(this.strStar) * 20.0)
+										if (GetInt32Value(GetSpacingValue(GetStyleRunSpacing(styleRunProperties))) < ParseDouble(this.strStar) * 20.0)
 										{
 											flag = true;
 										}
 										break;
 									case 3:
-										if (this.GetInt32Value(this.GetSpacingValue(this.GetStyleRunSpacing(styleRunProperties))) >= this.ParseDouble(this.strStar) * 20.0)
+										if (GetInt32Value(GetSpacingValue(GetStyleRunSpacing(styleRunProperties))) >= ParseDouble(this.strStar) * 20.0)
 										{
 											flag = true;
 										}
 										break;
 									case 4:
-										if (this.GetInt32Value(this.GetSpacingValue(this.GetStyleRunSpacing(styleRunProperties))) <= this.ParseDouble(this.strStar) * 20.0)
+										if (GetInt32Value(GetSpacingValue(GetStyleRunSpacing(styleRunProperties))) <= ParseDouble(this.strStar) * 20.0)
 										{
 											flag = true;
 										}
 										break;
 									}
 								}
-								else if (this.StringEquals(text, StringResources.Texts.e8Z2cyNK3(46642)))
+								else if (StringEquals(text, StringResources.Texts.e8Z2cyNK3(46642)))
 								{
-									num = this.ParseInt(this.strOld);
+									num = ParseInt(this.strOld);
 									switch (num)
 									{
 									// Same -20 scaling as the run-level branch, so equal strStar
 									// values give the same target at both levels.
 									case 0:
-										if (this.GetInt32Value(this.GetSpacingValue(this.GetStyleRunSpacing(styleRunProperties))) == this.ParseDouble(this.strStar) * -20.0)
+										if (GetInt32Value(GetSpacingValue(GetStyleRunSpacing(styleRunProperties))) == ParseDouble(this.strStar) * -20.0)
 										{
 											flag = true;
 										}
 										break;
 									case 1:
-										if (this.GetInt32Value(this.GetSpacingValue(this.GetStyleRunSpacing(styleRunProperties))) > this.ParseDouble(this.strStar) * -20.0)
+										if (GetInt32Value(GetSpacingValue(GetStyleRunSpacing(styleRunProperties))) > ParseDouble(this.strStar) * -20.0)
 										{
 											flag = true;
 										}
 										break;
 									case 2:
-										if (this.GetInt32Value(this.GetSpacingValue(this.GetStyleRunSpacing(styleRunProperties))) < this.ParseDouble(this.strStar) * -20.0)
+										if (GetInt32Value(GetSpacingValue(GetStyleRunSpacing(styleRunProperties))) < ParseDouble(this.strStar) * -20.0)
 										{
 											flag = true;
 										}
 										break;
 									case 3:
-										if (this.GetInt32Value(this.GetSpacingValue(this.GetStyleRunSpacing(styleRunProperties))) >= this.ParseDouble(this.strStar) * -20.0)
+										if (GetInt32Value(GetSpacingValue(GetStyleRunSpacing(styleRunProperties))) >= ParseDouble(this.strStar) * -20.0)
 										{
 											flag = true;
 										}
 										break;
 									case 4:
-										if (this.GetInt32Value(this.GetSpacingValue(this.GetStyleRunSpacing(styleRunProperties))) <= this.ParseDouble(this.strStar) * -20.0)
+										if (GetInt32Value(GetSpacingValue(GetStyleRunSpacing(styleRunProperties))) <= ParseDouble(this.strStar) * -20.0)
 										{
 											flag = true;
 										}
 										break;
 									case 5:
-										if (this.ConvertIntToDouble(((OpenXmlSimpleValue<int>)this.GetSpacingValue(this.GetStyleRunSpacing(styleRunProperties))).Value) < 0.0)
+										if (ConvertIntToDouble(((OpenXmlSimpleValue<int>)GetSpacingValue(GetStyleRunSpacing(styleRunProperties))).Value) < 0.0)
 										{
 											flag = true;
 										}

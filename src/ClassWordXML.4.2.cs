@@ -4,25 +4,26 @@ using System.Linq;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 using DocumentFormat.OpenXml;
+using Microsoft.VisualBasic.CompilerServices;
 namespace GalneRa
 {
     partial class ClassWordXML
     {
-        private object strStar;
+        private string strStar;
 
-        private object strEnd;
+        private string strEnd;
 
-        private object strOld;
+        private string strOld;
 
-        private object strNew1;
+        private string strNew1;
 
-        private object strNew2;
+        private string strNew2;
 
-        private object strNew3;
+        private string strNew3;
 
-        private object strError;
+        private string strError;
 
-        private object strBackError;
+        private string strBackError;
 
         private float fltScor;
 

@@ -240,65 +240,6 @@ namespace GalneRa
             }
         }
 
-        /// <summary>
-        /// Looks through one section's headers, one header kind at a time from the '|' separated
-        /// list in strNew2. It passes as soon as any of those headers contains the text in strNew3.
-        /// </summary>
-        public float CheckAppointedSectionHeaderReferenceIsContainAppointedText(WordprocessingDocument wd, Word_ScorePoint r)
-        {
-            bool blMAA = false;
-            try
-            {
-                if (r == null)
-                {
-                    return 0;
-                }
-
-                getruler(r);
-                // Each entry is passed as the header kind to GetSectionHeaderPart, together with
-                // the section index parsed from strNew1.
-                string[] strItems = (string[])SplitText(strNew2, new char[] { '|' });
-
-                for (int i = 0; i < strItems.Length; i++)
-                {
-                    string strItem = strItems[i];
-                    HeaderPart hMAA = (HeaderPart)GetSectionHeaderPart(wd, ParseInt(strNew1), strItem);
-
-                    // A kind that the section lacks is skipped rather than failing the check, so
-                    // only a list where no header matches scores 0.
-                    if (hMAA != null && GetHeader(hMAA) != null)
-                    {
-                        Header hm = (Header)GetHeader(hMAA);
-                        // The containment test ignores case and the resource 630 text, as in the
-                        // other checks.
-                        if (GetInnerText(hm) != null &&
-                            StringContains(ReplaceText(ToLowerText(GetInnerText(hm)), StringResources.Texts.GetString(630), ""),
-                            ReplaceText(ToLowerText(strNew3), StringResources.Texts.GetString(630), "")))
-                        {
-                            blMAA = true;
-                            // The first matching header settles the result; the remaining kinds
-                            // are not looked up.
-                            break;
-                        }
-                    }
-                }
-            }
-            catch
-            {
-                WriteError((string)strBackError, (string)strError);
-                return 0;
-            }
-
-            if (blMAA != true)
-            {
-                WriteError((string)strBackError, (string)strError);
-                return 0;
-            }
-
-            // This is reached only when blMAA is true, because the failure branch above returns
-            // first.
-            return fltScor;
-        }
         #endregion
     }
 }

@@ -187,64 +187,6 @@ namespace GalneRa
         }
 
         /// <summary>
-        /// 指定节的页眉上的引用文本颜色检测
-        /// </summary>
-        /// <param name="wd">docx文档的wordprocessingdocument对象</param>
-        /// <param name="r">检测点</param>
-        /// <returns>是否满足，满足返回分值，不满足返回0</returns>
-        public float CheckAppointedSectionHeaderReferenceTextFontColr(WordprocessingDocument wd, Word_ScorePoint r)
-        {
-            bool isMatch = false;
-            try
-            {
-                if (r == null)
-                    return 0;
-                //解析获取检测规则数据
-                getruler(r);
-
-                //创建一个非预定义数量的段落标记位索引数组，用于不重复检索所有段落
-                string[] tmpStringArray = strNew2.ToString().Split('|');
-                //指定段落位置，检索所有段落位置字体颜色是否满足条件
-                for (int i = 0; i < tmpStringArray.Length; i++)
-                {
-                    // Each piece of strNew2, split on '|', names one header type. For "x|y", the
-                    // section's x header is tried, then its y header.
-                    string sectionHeaderType = tmpStringArray[i];
-                    //获取页眉
-                    HeaderPart hdPart = GetSectionHeaderPart(wd, int.Parse(strNew1.ToString()), sectionHeaderType) as HeaderPart;
-                    if (hdPart == null || hdPart.Header == null)   //不存在页眉
-                    {
-                        continue;
-                    }
-                    Header MyHeader = (Header)hdPart.Header;
-                    // A header with null inner text is skipped rather than treated as an error.
-                    if (MyHeader.InnerText == null)
-                    {
-                        continue;
-                    }
-                    //如果页眉文本满足条件,且当前页眉中有字体颜色设置;
-                    if (MyHeader.InnerText.ToLower().Replace(ClassGetWord.strBlankSpace, "").Contains(strNew3.ToString().ToLower().Replace(ClassGetWord.strBlankSpace, "")) && MyHeader.InnerXml.Contains(strStar.ToString()))
-                    {
-                        // The required text and the colour markup must both be found in the same
-                        // header. The colour is matched as the substring strStar in that header's
-                        // XML.
-                        isMatch = true;
-                    }
-                }
-            }
-            catch
-            {
-                WriteError(strBackError.ToString(), strError.ToString());
-                return 0;
-            }
-
-            if (isMatch)
-                return fltScor;
-            WriteError(strBackError.ToString(), strError.ToString());
-            return 0;
-        }
-
-        /// <summary>
         /// 指定节的页眉上的引用文本加粗检测
         /// </summary>
         /// <param name="wd">docx文档的wordprocessingdocument对象</param>

@@ -24,112 +24,12 @@ using System.IO.Compression;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
-using Core.MATH;
 
 namespace GalneRa
 {
     partial class ClassWordXML
     {
-        /// <summary>
-        /// Every string field starts empty rather than null, and kgCount starts at 2.
-        /// </summary>
-        public ClassWordXML()
-        {
-            strStar = "";
-            strEnd = "";
-            strOld = "";
-            strNew1 = "";
-            strNew2 = "";
-            strNew3 = "";
-            strDescrErr = "";
-            strfen = "";
-            strError = "";
-            strBackError = "";
-            kgCount = 2;
-        }
-
         #region 获取对象
-        /// <summary>
-        /// 获取文档的3级对象：table.
-        /// </summary>
-        /// <param name="wd">word文档地址</param>
-        private static DocumentFormat.OpenXml.Wordprocessing.Table GetTableInDoc( object wd)
-        {
-            DocumentFormat.OpenXml.Wordprocessing.Table sp = null;
-            MainDocumentPart main_1 = (MainDocumentPart)GetMainDocumentPart(wd);
-            if (main_1 != null)
-            {
-                DW.Document document = (DW.Document)GetMainDocument(main_1);
-                if (document != null)
-                {
-                    DocumentFormat.OpenXml.Wordprocessing.Body bodyElements = (DocumentFormat.OpenXml.Wordprocessing.Body)document.Body;
-                    if (bodyElements != null)
-                    {
-                        // Elements yields only direct children of Body, so a table nested inside a
-                        // cell or another container is never considered, and the first table in
-                        // document order wins.
-                        IEnumerable<DocumentFormat.OpenXml.Wordprocessing.Table> tables = bodyElements.Elements<DocumentFormat.OpenXml.Wordprocessing.Table>();//获取所有Table对象
-                        if (tables != null)
-                            sp = tables.FirstOrDefault();//返回第一个对象
-                    }
-                }
-            }
-            // Null when the package, document, body or any top-level table is missing.
-            return sp;
-        }
-        /// <summary>
-        /// 在文档中获取指定样式的形状对象
-        /// </summary>
-        /// <param name="wd">word文档地址</param>
-        /// <param name="drawingType">样式类型</param>
-        private static DocumentFormat.OpenXml.Wordprocessing.Drawing GetAppointedTypeDrawing(object wd, object drawingType)
-        {
-            DocumentFormat.OpenXml.Wordprocessing.Drawing ele = null;
-            List<OpenXmlElement> slidePartElements = new List<OpenXmlElement>();
-            MainDocumentPart main_1 = (MainDocumentPart)GetMainDocumentPart(wd);
-            if (main_1 != null)
-            {
-                DW.Document document = (DW.Document)GetMainDocument(main_1);
-                if (document != null)
-                {
-                    DocumentFormat.OpenXml.Wordprocessing.Body bodyElements = (DocumentFormat.OpenXml.Wordprocessing.Body)document.Body;
-                    if (bodyElements != null)
-                    {
-                        GetAppointedSlidePartElementList(bodyElements, ref slidePartElements, typeof(Picture));
-                    }
-                }
-            }
-            // find carries a match out of the inner loop so the outer loop stops at the first
-            // drawing; later drawings with matching names are ignored.
-            bool find = false;
-            foreach (OpenXmlElement ret in slidePartElements)
-            {
-                DocumentFormat.OpenXml.Wordprocessing.Drawing shape = (DocumentFormat.OpenXml.Wordprocessing.Drawing)ret;//转换后读取其属性
-                if (shape != null && GetAnchorDrawing(shape) != null)
-                {
-                    foreach (DocProperties docProperties in ((OpenXmlElement)GetAnchorDrawing(shape)).Elements<DocProperties>())
-                    {
-                        if (docProperties != null && docProperties.Name != null)
-                        {
-                            // Substring match, ordinal and case-sensitive: drawingType "Box"
-                            // matches a name "TextBox 3" but not "box 3".
-                            if (docProperties.Name.Value.Contains((string)drawingType))
-                            {
-                                ele = shape;
-                                find = true;
-                                break;
-                            }
-                        }
-                    }
-                    if (find)
-                    {
-                        break;
-                    }
-                }
-            }
-            // Null when no drawing's name contains the text.
-            return ele;
-        }     
         /// <summary>
         ///获取指定对象列表（图片） 
         /// </summary>

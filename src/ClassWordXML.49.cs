@@ -11,7 +11,6 @@
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
-using OpenXmlPowerTools;
 
 using System;
 using System.Windows.Forms;
@@ -19,7 +18,6 @@ using DocumentFormat.OpenXml.Drawing;
 using DocumentFormat.OpenXml.Drawing.Wordprocessing;
 using DocumentFormat.OpenXml.Drawing.Pictures;
 using DocumentFormat.OpenXml.Vml;
-using DocumentFormat.OpenXml.Office2010.Extended;
 using DocumentFormat.OpenXml.Vml.Wordprocessing;
 using DW = DocumentFormat.OpenXml.Drawing.Wordprocessing;
 using ICSharpCode.SharpZipLib.Zip;

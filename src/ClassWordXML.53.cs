@@ -53,12 +53,12 @@ namespace GalneRa
                     foreach (var hearderTempType in (strOld.ToString()).Split('|'))
                     {
                         var headerReference = GetAppointedTypeHeaderReferenceInAppointedSection(sectionPropertiesCollectionInDoc, (Convert.ToInt32(strNew3)), hearderTempType, documentHasEvenAndOddHeaders);
-                        if (headerReference != null && headerReference.RelationshipId != null)
+                        if (headerReference != null && headerReference.Id != null)
                         {
                             Header iheader = null;
-                            if ((headerReference.RelationshipId).ToString() != "rId")
+                            if ((headerReference.Id).ToString() != "rId")
                             {
-                                string rid = headerReference.RelationshipId.Value;
+                                string rid = headerReference.Id.Value;
                                 iheader = (mainPart.GetPartById(rid) as HeaderPart).Header as Header;
                             }
                             else
@@ -142,12 +142,12 @@ namespace GalneRa
                     foreach (var hearderTempType in (strOld.ToString()).Split('|'))
                     {
                         var headerReference = GetAppointedTypeHeaderReferenceInAppointedSection(sectionPropertiesCollectionInDoc, (Convert.ToInt32(strNew3)), hearderTempType, documentHasEvenAndOddHeaders);
-                        if (headerReference != null && headerReference.RelationshipId != null)
+                        if (headerReference != null && headerReference.Id != null)
                         {
                             Header iheader = null;
-                            if ((headerReference.RelationshipId).ToString() != "rId")
+                            if ((headerReference.Id).ToString() != "rId")
                             {
-                                string rid = headerReference.RelationshipId.Value;
+                                string rid = headerReference.Id.Value;
                                 iheader = (mainPart.GetPartById(rid) as HeaderPart).Header as Header;
                             }
                             else

@@ -166,46 +166,6 @@ namespace GalneRa
         #endregion
 
         #region 2.18 获取移动点的段落
-        /// <summary>
-        /// 获取第textIndex个包含指定文本的段落之后的段落，若指定文档或段落不存在则返回null
-        /// </summary>
-        /// <param name="wd"></param>
-        /// <param name="text">确定段落的文本信息</param>
-        /// <param name="textIndex"></param>
-        /// <returns></returns>
-        static Paragraph GetAppointedAfterParagraphByText(object wd, object text, int textIndex)
-        {
-            int index = 0;
-            Paragraph para = null;
-            List<Paragraph> parasequence = null;
-            try
-            {
-                Paragraph[] wordparas = (Paragraph[])GetDocParagraphs(wd);
-                if (wordparas == null)
-                    return para;
-                if (wordparas.Length < textIndex)
-                    return para;
-                parasequence = new List<Paragraph>();
-                foreach (Paragraph p in wordparas)
-                {
-                    if (GetInnerText(p) != null && ContainsText(GetInnerText(p), text))
-                        parasequence.Add(p);
-                    if (textIndex == parasequence.Count)
-                    {
-                        if (index == 1)
-                        {
-                            para = p;
-                            break;
-                        }
-                        index++;
-                    }
-                }
-            }
-            catch
-            {
-            }
-            return para;
-        }
         #endregion
 
         #region 获取元素集合

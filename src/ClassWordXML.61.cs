@@ -10,7 +10,6 @@ using DocumentFormat.OpenXml.Wordprocessing;
 using DocumentFormat.OpenXml.Drawing.Diagrams;
 using System.Net.Mail;
 using System.Xml.Linq;
-using SmartArtReplace;
 using GalneRa;
 using DocumentFormat.OpenXml.Office.Drawing;
 

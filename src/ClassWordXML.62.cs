@@ -341,11 +341,6 @@ namespace GalneRa
             return ((TableProperties)tableProperties).TableWidth;
         }
 
-        internal static object GetTableWidthValue(object tableWidth)
-        {
-            return ((TableWidthType)tableWidth).Width;
-        }
-
         internal static object GetFootnotesPart(object mainDocumentPart)
         {
             return ((MainDocumentPart)mainDocumentPart).FootnotesPart;
@@ -366,11 +361,6 @@ namespace GalneRa
             return ((EndnotesPart)endnotesPart).Endnotes;
         }
 
-        internal static object GetEndnoteNumberingFormat(object endnoteProperties)
-        {
-            return ((EndnoteProperties)endnoteProperties).NumberingFormat;
-        }
-
         internal static object GetTableCellProperties(object tableCell)
         {
             return ((TableCell)tableCell).TableCellProperties;
@@ -386,54 +376,14 @@ namespace GalneRa
             return ((TableRowHeight)rowHeight).Val;
         }
 
-        internal static object GetTableJustification(object tableProperties)
-        {
-            return ((TableProperties)tableProperties).TableJustification;
-        }
-
         internal static object GetTableIndentationWidth(object tableIndentation)
         {
             return ((TableIndentation)tableIndentation).Width;
         }
 
-        internal static double ConvertIntToDouble(int value)
-        {
-            return Convert.ToDouble(value);
-        }
-
-        internal static object GetTableCellAt(object value, int tableIndex, int rowIndex, int columnIndex)
-        {
-            return GetAppointedTableCellInAppointedeTable(value, tableIndex, rowIndex, columnIndex);
-        }
-
         internal static object GetTableCellVerticalAlignment(object tableCellProperties)
         {
             return ((TableCellProperties)tableCellProperties).TableCellVerticalAlignment;
-        }
-
-        internal static object GetTableBorders(object tableProperties)
-        {
-            return ((TableProperties)tableProperties).TableBorders;
-        }
-
-        internal static object GetTableTopBorder(object tableBorders)
-        {
-            return ((TableBorders)tableBorders).TopBorder;
-        }
-
-        internal static object GetTableBottomBorder(object tableBorders)
-        {
-            return ((TableBorders)tableBorders).BottomBorder;
-        }
-
-        internal static object GetTableLeftBorder(object tableBorders)
-        {
-            return ((TableBorders)tableBorders).LeftBorder;
-        }
-
-        internal static object GetTableRightBorder(object tableBorders)
-        {
-            return ((TableBorders)tableBorders).RightBorder;
         }
 
         internal static object GetTableCellBorders(object tableCellProperties)
@@ -449,16 +399,6 @@ namespace GalneRa
         internal static object GetTableCellTopBorder(object tableCellBorders)
         {
             return ((TableCellBorders)tableCellBorders).TopBorder;
-        }
-
-        internal static object GetTableInsideHorizontalBorder(object tableBorders)
-        {
-            return ((TableBorders)tableBorders).InsideHorizontalBorder;
-        }
-
-        internal static object GetTableInsideVerticalBorder(object tableBorders)
-        {
-            return ((TableBorders)tableBorders).InsideVerticalBorder;
         }
 
         internal static object ConvertIntToRadixString(int value, int radix)
@@ -486,11 +426,6 @@ namespace GalneRa
             return ((DocumentSettingsPart)settingsPart).Settings;
         }
 
-        internal static object GetHeaderFooterReferenceId(object reference)
-        {
-            return ((HeaderFooterReferenceType)reference).Id;
-        }
-
         internal static object FindPartById(object container, object id)
         {
             return ((OpenXmlPartContainer)container).GetPartById((string)id);
@@ -501,24 +436,9 @@ namespace GalneRa
             return ((FooterPart)footerPart).Footer;
         }
 
-        internal static object GetPageNumberStart(object pageNumberType)
-        {
-            return ((PageNumberType)pageNumberType).Start;
-        }
-
-        internal static object GetExtentCy(object extent)
-        {
-            return ((DocumentFormat.OpenXml.Drawing.Wordprocessing.Extent)extent).Cy;
-        }
-
         internal static double ConvertLongToDouble(long value)
         {
             return Convert.ToDouble(value);
-        }
-
-        internal static object GetExtentCx(object extent)
-        {
-            return ((DocumentFormat.OpenXml.Drawing.Wordprocessing.Extent)extent).Cx;
         }
 
         internal static object GetRunVerticalTextAlignment(object runProperties)
@@ -526,19 +446,5 @@ namespace GalneRa
             return ((RunProperties)runProperties).VerticalTextAlignment;
         }
 
-        internal static object GetRunStrike(object runProperties)
-        {
-            return ((RunProperties)runProperties).Strike;
-        }
-
-        internal static object GetRunDoubleStrike(object runProperties)
-        {
-            return ((RunProperties)runProperties).DoubleStrike;
-        }
-
-        internal static object GetRunEmphasis(object runProperties)
-        {
-            return ((RunProperties)runProperties).Emphasis;
-        }
     }
 }

@@ -15,7 +15,6 @@ using System.IO.Compression;
 using System.Windows.Forms;
 using System.Data;
 using System.Text;
-using OpenXmlPowerTools;
 using System.Xml.Linq;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
@@ -81,46 +80,6 @@ namespace GalneRa
                 WriteError((string)strBackError, (string)strError);
                 return 0;
             }
-        }
-
-        /// <summary>
-        /// 按样式类型和样式名称在Word文档的样式中查找首个匹配的样式，并返回其样式ID。
-        /// 若文档中没有样式或未找到匹配的样式，则返回null。
-        /// </summary>
-        /// <param name="wd">代表Word文档的对象，期望是一个WordprocessingDocument类型的实例。</param>
-        /// <param name="styleType">指定样式类型，期望是一个字符串。</param>
-        /// <param name="name">指定要查找的样式名称，期望是一个字符串。</param>
-        /// <returns>若存在类型与名称均匹配的样式，则返回该样式的ID（字符串形式）；否则，返回null。</returns>
-        static string GetAppointedStyleIdByName(object wd, object styleType, object name)
-        {
-            string strRetun;
-
-            var paragraphStyles = GetAllStyleOfWordprocessingDocument(wd);
-            // Covers both a document with no style part, which yields null, and a styles element
-            // with no Style children.
-            if (paragraphStyles == null || paragraphStyles.Count() < 1)
-            {
-
-                return null;
-            }
-
-            foreach (var item in paragraphStyles)
-            {
-                // Styles lacking a type, name element or id are skipped rather than dereferenced.
-                if (item.Type == null || item.StyleName == null || item.StyleId == null)
-                    continue;
-                StyleValues Styles = item.Type.Value;
-                // The type is compared through its enum name text, such as Paragraph for a
-                // paragraph style, so styleType must use that spelling.
-                if (!StringEquals(Styles.ToString(), styleType))
-                    continue;
-                if (item.StyleName.Val == null || !StringEquals(item.StyleName.Val.Value, name))
-                    continue;
-                // The first style matching both type and name wins; later duplicates are ignored.
-                strRetun = item.StyleId.Value;
-                return strRetun;
-            }
-            return null;
         }
 
         /// <summary>

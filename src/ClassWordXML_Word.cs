@@ -29,7 +29,7 @@ namespace GalneRa
                 try
                 {
                     /// 存在预定节且存在
-                    List<SectionProperties> lstS = this.GetSectionPropertiesCollectionInDoc(wd);
+                    List<SectionProperties> lstS = GetSectionPropertiesCollectionInDoc(wd);
                     if (lstS.Count >= Convert.ToInt32(strNew3))
                     {
                         MainDocumentPart mDP = wd.MainDocumentPart as MainDocumentPart;
@@ -50,7 +50,7 @@ namespace GalneRa
                                     }
                                     foreach (string tempHFF in ((string)strOld).Split('|'))
                                     {
-                                        FooterReference referH = this.GetAppointedTypeFooterReferenceInAppointedSection(lstS, Convert.ToInt32(strNew3), tempHFF, isOdEvSame);
+                                        FooterReference referH = GetAppointedTypeFooterReferenceInAppointedSection(lstS, Convert.ToInt32(strNew3), tempHFF, isOdEvSame);
                                         if (referH != null && referH.Id != null)
                                         {
                                             Footer header = null;
@@ -185,7 +185,7 @@ namespace GalneRa
                 try
                 {
                     /// 存在预定节且存在
-                    List<SectionProperties> lstS = this.GetSectionPropertiesCollectionInDoc(wd);
+                    List<SectionProperties> lstS = GetSectionPropertiesCollectionInDoc(wd);
                     if (lstS.Count >= Convert.ToInt32(strNew3))
                     {
                         MainDocumentPart mDP = wd.MainDocumentPart as MainDocumentPart;
@@ -206,7 +206,7 @@ namespace GalneRa
                                     }
                                     foreach (string tempHFF in ((string)strOld).Split('|'))
                                     {
-                                        FooterReference referH = this.GetAppointedTypeFooterReferenceInAppointedSection(lstS, Convert.ToInt32(strNew3), tempHFF, isOdEvSame);
+                                        FooterReference referH = GetAppointedTypeFooterReferenceInAppointedSection(lstS, Convert.ToInt32(strNew3), tempHFF, isOdEvSame);
                                         if (referH != null && referH.Id != null)
                                         {
                                             Footer header = null;

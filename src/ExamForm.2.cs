@@ -17,7 +17,7 @@ using System.Xml.Linq;
 using GalneRa.Properties;
 namespace GalneRa
 {
-	public partial class ExamForm : Form
+	public partial class MainForm : Form
 	{
 		/// <summary>
 		/// NoInlining, used on every helper here, stops the JIT from merging the body into its

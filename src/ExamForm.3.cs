@@ -24,43 +24,12 @@ using System.Management;
 using GalneRa.Properties;
 namespace GalneRa
 {
-    public partial class ExamForm : Form
+    public partial class MainForm : Form
     {
-        internal static object GetUserNoteForm()
-        {
-            // Returns whatever FrmUserNote.getUserNoteFormInstance gives back, typed as object, so
-            // a caller must cast it before use.
-            return FrmUserNote.getUserNoteFormInstance();
-        }
-
-        /// <summary>
-        /// BringToFront moves the control to the top of the z-order within its own parent only, not
-        /// across other windows.
-        /// </summary>
-        internal static void BringControlToFront(object control)
-        {
-            ((Control)control).BringToFront();
-        }
 
         internal static Color GetDodgerBlueColor()
         {
             return Color.DodgerBlue;
-        }
-
-        /// <summary>
-        /// Hide only sets Visible to false; the control stays in its parent's Controls collection
-        /// and can be shown again.
-        /// </summary>
-        internal static void HideControl(object control)
-        {
-            ((Control)control).Hide();
-        }
-
-        internal static object GetActiveForm()
-        {
-            // Form.ActiveForm is null when no form of this application has focus, so the result
-            // must be checked before it is cast or passed on.
-            return Form.ActiveForm;
         }
 
         internal static void SetFormWindowState(object form, FormWindowState state)
@@ -73,11 +42,6 @@ namespace GalneRa
             // The text is cast to string, so any other boxed type throws. The one-argument
             // overload shows a box with only an OK button.
             return MessageBox.Show((string)text);
-        }
-
-        internal static bool IsCheckBoxChecked(object checkBox)
-        {
-            return ((CheckBox)checkBox).Checked;
         }
 
         /// <summary>
@@ -139,20 +103,20 @@ namespace GalneRa
         }
 
         /// <summary>
-        /// Dispose(bool) is protected, so it is reachable here only through an ExamForm reference,
+        /// Dispose(bool) is protected, so it is reachable here only through a MainForm reference,
         /// and any other form type fails the cast. Passing true also releases managed resources
         /// such as child controls and components.
         /// </summary>
         internal static void DisposeForm(object form, bool disposing)
         {
-            ((ExamForm)form).Dispose(disposing);
+            ((MainForm)form).Dispose(disposing);
         }
 
         internal static RuntimeTypeHandle GetTypeHandleFromToken(int token)
         {
-            // Resolves a metadata token to a type handle via MetadataAccess.MetadataResolver.
+            // Resolves a metadata token to a type handle via MetadataTokenResolver.
             // GetTypeFromHandle then turns that handle into a Type.
-            return MetadataAccess.MetadataResolver.GetRuntimeTypeHandle(token);
+            return MetadataResolution.MetadataTokenResolver.ResolveTypeHandle(token);
         }
 
         internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)
@@ -546,13 +510,13 @@ namespace GalneRa
         }
 
         /// <summary>
-        /// DoubleBuffered is protected, so it is reachable only through an ExamForm reference and
+        /// DoubleBuffered is protected, so it is reachable only through a MainForm reference and
         /// other controls fail the cast. When true, painting goes to an off-screen buffer first,
         /// which cuts flicker.
         /// </summary>
         internal static void SetControlDoubleBuffered(object control, bool value)
         {
-            ((ExamForm)control).DoubleBuffered = value;
+            ((MainForm)control).DoubleBuffered = value;
         }
 
         internal static object GetResourceObject(object resourceManager, object name)
@@ -624,15 +588,6 @@ namespace GalneRa
         internal static void AddControlKeyDownHandler(object control, object handler)
         {
             ((Control)control).KeyDown += (KeyEventHandler)handler;
-        }
-
-        /// <summary>
-        /// True runs the pending layout at once when the suspend count reaches zero; false leaves
-        /// it for the next layout pass.
-        /// </summary>
-        internal static void ResumeControlLayout(object control, bool performLayout)
-        {
-            ((Control)control).ResumeLayout(performLayout);
         }
 
         /// <summary>

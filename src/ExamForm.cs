@@ -189,7 +189,7 @@ namespace GalneRa
 
             // The tip form gets the main form, this form and the running timer. Show is modeless,
             // so the load continues at once.
-            pFrmPelteTiaTip = new FrmPelteTiaTip(pFrmPelteTiaMain, this, exameTimer);
+            pFrmPelteTiaTip = new TipForm(pFrmPelteTiaMain, this, exameTimer);
             pFrmPelteTiaTip.Show();
             KillProcess(StringResources.Texts.GetString(91868));
             KillProcess(StringResources.Texts.GetString(91886));

@@ -15,7 +15,7 @@ using System.IO;
 namespace GalneRa {
   public partial class FrmAnsPro : Form {
 
-    internal static void RunStartupSequence(){ Startup.Bootstrapper.Initialize(); }
+    internal static void RunStartupSequence(){ Initialization.InitializerStub.DoNothing(); }
     internal static bool AlwaysTrue(){ return true; }
     internal static bool AlwaysFalse(){ return false; }
     /// <summary>
@@ -94,7 +94,7 @@ namespace GalneRa {
     /// inside FrmAnsPro. Passing true also releases managed components.
     /// </summary>
     internal static void DisposeForm(object c, bool e){ ((FrmAnsPro)c).Dispose(e); }
-    internal static RuntimeTypeHandle ResolveTypeHandle(int token){ return MetadataAccess.MetadataResolver.GetRuntimeTypeHandle(token); }
+    internal static RuntimeTypeHandle ResolveTypeHandle(int token){ return MetadataResolution.MetadataTokenResolver.ResolveTypeHandle(token); }
     internal static Type ResolveTypeFromHandle(RuntimeTypeHandle c){ return Type.GetTypeFromHandle(c); }
     /// <summary>
     /// Must be paired with EndInitComponent on the same object once its properties are set.

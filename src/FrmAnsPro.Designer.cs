@@ -689,7 +689,7 @@ namespace GalneRa
             pictureBox2.BackColor = global::System.Drawing.Color.Transparent;
             pictureBox2.BackgroundImageLayout = global::System.Windows.Forms.ImageLayout.None;
             pictureBox2.Cursor = global::System.Windows.Forms.Cursors.No;
-            pictureBox2.Image = GetAnsProMainOneImage();
+            pictureBox2.Image = (global::System.Drawing.Image)GetAnsProMainOneImage();
             pictureBox2.Location = new global::System.Drawing.Point(0, 36);
             pictureBox2.Name = "pictureBox2";
             pictureBox2.Size = new global::System.Drawing.Size(749, 136);
@@ -699,7 +699,7 @@ namespace GalneRa
             pictureBox3.BackColor = global::System.Drawing.Color.Transparent;
             pictureBox3.BackgroundImageLayout = global::System.Windows.Forms.ImageLayout.None;
             pictureBox3.Cursor = global::System.Windows.Forms.Cursors.Hand;
-            pictureBox3.Image = GetAnsProMainTwoImage();
+            pictureBox3.Image = (global::System.Drawing.Image)GetAnsProMainTwoImage();
             pictureBox3.Location = new global::System.Drawing.Point(150, 172);
             pictureBox3.Name = "pictureBox3";
             pictureBox3.Size = new global::System.Drawing.Size(150, 76);
@@ -709,7 +709,7 @@ namespace GalneRa
             pictureBox4.BackColor = global::System.Drawing.Color.Transparent;
             pictureBox4.BackgroundImageLayout = global::System.Windows.Forms.ImageLayout.None;
             pictureBox4.Cursor = global::System.Windows.Forms.Cursors.Hand;
-            pictureBox4.Image = GetAnsProMainThreeImage();
+            pictureBox4.Image = (global::System.Drawing.Image)GetAnsProMainThreeImage();
             pictureBox4.Location = new global::System.Drawing.Point(300, 172);
             pictureBox4.Name = "pictureBox4";
             pictureBox4.Size = new global::System.Drawing.Size(150, 76);
@@ -719,7 +719,7 @@ namespace GalneRa
             pictureBox1.BackColor = global::System.Drawing.Color.Transparent;
             pictureBox1.BackgroundImageLayout = global::System.Windows.Forms.ImageLayout.None;
             pictureBox1.Cursor = global::System.Windows.Forms.Cursors.Hand;
-            pictureBox1.Image = GetAnsProMainZeroImage();
+            pictureBox1.Image = (global::System.Drawing.Image)GetAnsProMainZeroImage();
             pictureBox1.Location = new global::System.Drawing.Point(0, 171);
             pictureBox1.Name = "pictureBox1";
             pictureBox1.Size = new global::System.Drawing.Size(150, 76);
@@ -729,7 +729,7 @@ namespace GalneRa
             pictureBox5.BackColor = global::System.Drawing.Color.Transparent;
             pictureBox5.BackgroundImageLayout = global::System.Windows.Forms.ImageLayout.None;
             pictureBox5.Cursor = global::System.Windows.Forms.Cursors.Hand;
-            pictureBox5.Image = GetAnsProMainFourImage();
+            pictureBox5.Image = (global::System.Drawing.Image)GetAnsProMainFourImage();
             pictureBox5.Location = new global::System.Drawing.Point(450, 172);
             pictureBox5.Name = "pictureBox5";
             pictureBox5.Size = new global::System.Drawing.Size(150, 76);
@@ -739,7 +739,7 @@ namespace GalneRa
             pictureBox6.BackColor = global::System.Drawing.Color.Transparent;
             pictureBox6.BackgroundImageLayout = global::System.Windows.Forms.ImageLayout.None;
             pictureBox6.Cursor = global::System.Windows.Forms.Cursors.Hand;
-            pictureBox6.Image = GetAnsProMainFavImage();
+            pictureBox6.Image = (global::System.Drawing.Image)GetAnsProMainFavImage();
             pictureBox6.Location = new global::System.Drawing.Point(600, 172);
             pictureBox6.Name = "pictureBox6";
             pictureBox6.Size = new global::System.Drawing.Size(150, 76);

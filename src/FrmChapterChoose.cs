@@ -190,13 +190,13 @@ namespace GalneRa
             this.pb_softwareProject = new PictureBox();
             this.pb_dataStructer = new PictureBox();
             this.panel1.SuspendLayout();
-            this.pb_excel.BeginInit();
-            this.pb_ppt.BeginInit();
-            this.pb_word.BeginInit();
-            this.pb_computerBase.BeginInit();
-            this.pb_dataBase.BeginInit();
-            this.pb_softwareProject.BeginInit();
-            this.pb_dataStructer.BeginInit();
+            ((ISupportInitialize)this.pb_excel).BeginInit();
+            ((ISupportInitialize)this.pb_ppt).BeginInit();
+            ((ISupportInitialize)this.pb_word).BeginInit();
+            ((ISupportInitialize)this.pb_computerBase).BeginInit();
+            ((ISupportInitialize)this.pb_dataBase).BeginInit();
+            ((ISupportInitialize)this.pb_softwareProject).BeginInit();
+            ((ISupportInitialize)this.pb_dataStructer).BeginInit();
             base.SuspendLayout();
             this.panel1.BackColor = SystemColors.ControlLightLight;
             this.panel1.BackgroundImageLayout = ImageLayout.Zoom;
@@ -307,13 +307,13 @@ namespace GalneRa
             this.Name = "FrmChapterChoose";
             this.Text = "章节选择";
             this.panel1.ResumeLayout(false);
-            this.pb_excel.EndInit();
-            this.pb_ppt.EndInit();
-            this.pb_word.EndInit();
-            this.pb_computerBase.EndInit();
-            this.pb_dataBase.EndInit();
-            this.pb_softwareProject.EndInit();
-            this.pb_dataStructer.EndInit();
+            ((ISupportInitialize)this.pb_excel).EndInit();
+            ((ISupportInitialize)this.pb_ppt).EndInit();
+            ((ISupportInitialize)this.pb_word).EndInit();
+            ((ISupportInitialize)this.pb_computerBase).EndInit();
+            ((ISupportInitialize)this.pb_dataBase).EndInit();
+            ((ISupportInitialize)this.pb_softwareProject).EndInit();
+            ((ISupportInitialize)this.pb_dataStructer).EndInit();
             base.ResumeLayout(false);
         }
     }

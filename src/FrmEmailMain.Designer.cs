@@ -979,7 +979,7 @@ namespace GalneRa
             // pictureBox36
             // 
             this.pictureBox36.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.pictureBox36.Image = GetMailIcon1();
+            this.pictureBox36.Image = (System.Drawing.Image)GetMailIcon1();
             this.pictureBox36.Location = new System.Drawing.Point(504, 270);
             this.pictureBox36.Name = "pictureBox36";
             this.pictureBox36.Size = new System.Drawing.Size(50, 21);
@@ -1091,7 +1091,7 @@ namespace GalneRa
             // linkLabel1
             // 
             this.linkLabel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.linkLabel1.Image = GetNewAttachmentImage();
+            this.linkLabel1.Image = (System.Drawing.Image)GetNewEmailAttachmentIcon();
             this.linkLabel1.Location = new System.Drawing.Point(790, 238);
             this.linkLabel1.Name = "linkLabel1";
             this.linkLabel1.Size = new System.Drawing.Size(10, 20);
@@ -1151,7 +1151,7 @@ namespace GalneRa
             // pictureBox38
             // 
             this.pictureBox38.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.pictureBox38.Image = GetInboxImage();
+            this.pictureBox38.Image = (System.Drawing.Image)GetInboxResource();
             this.pictureBox38.Location = new System.Drawing.Point(20, 91);
             this.pictureBox38.Name = "pictureBox38";
             this.pictureBox38.Size = new System.Drawing.Size(25, 24);
@@ -1238,7 +1238,7 @@ namespace GalneRa
             // toolStripSplitButton4
             // 
             this.toolStripSplitButton4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripSplitButton4.Image = GetCreateEmailImage();
+            this.toolStripSplitButton4.Image = (System.Drawing.Image)GetCreateEmailResource();
             this.toolStripSplitButton4.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.toolStripSplitButton4.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripSplitButton4.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -1253,7 +1253,7 @@ namespace GalneRa
             // toolStripButton44
             // 
             this.toolStripButton44.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton44.Image = GetReplyEmailImage();
+            this.toolStripButton44.Image = (System.Drawing.Image)GetReplyEmailResource();
             this.toolStripButton44.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.toolStripButton44.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripButton44.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -1268,7 +1268,7 @@ namespace GalneRa
             // toolStripButton46
             // 
             this.toolStripButton46.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton46.Image = GetReplyAllEmailImage();
+            this.toolStripButton46.Image = (System.Drawing.Image)GetEmailQbdfResource();
             this.toolStripButton46.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.toolStripButton46.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripButton46.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -1283,7 +1283,7 @@ namespace GalneRa
             // toolStripButton50
             // 
             this.toolStripButton50.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton50.Image = GetForwardEmailImage();
+            this.toolStripButton50.Image = (System.Drawing.Image)GetForwardEmailResource();
             this.toolStripButton50.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.toolStripButton50.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripButton50.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -1302,7 +1302,7 @@ namespace GalneRa
             // toolStripButton52
             // 
             this.toolStripButton52.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton52.Image = GetPrintEmailImage();
+            this.toolStripButton52.Image = (System.Drawing.Image)GetPrintEmailResource();
             this.toolStripButton52.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.toolStripButton52.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripButton52.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -1313,7 +1313,7 @@ namespace GalneRa
             // toolStripButton53
             // 
             this.toolStripButton53.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton53.Image = GetDeleteEmailImage();
+            this.toolStripButton53.Image = (System.Drawing.Image)GetDeleteEmailResource();
             this.toolStripButton53.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.toolStripButton53.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripButton53.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -1333,7 +1333,7 @@ namespace GalneRa
             // 
             this.toolStripButton54.AccessibleRole = System.Windows.Forms.AccessibleRole.None;
             this.toolStripButton54.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton54.Image = GetSendEmailImage();
+            this.toolStripButton54.Image = (System.Drawing.Image)GetSendEmailResource();
             this.toolStripButton54.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.toolStripButton54.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripButton54.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -1356,7 +1356,7 @@ namespace GalneRa
             // 
             this.toolStripButton55.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.toolStripButton55.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton55.Image = GetAddressBookImage();
+            this.toolStripButton55.Image = (System.Drawing.Image)GetAddressEmailResource();
             this.toolStripButton55.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.toolStripButton55.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripButton55.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -1370,7 +1370,7 @@ namespace GalneRa
             this.toolStripButton56.AutoToolTip = false;
             this.toolStripButton56.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.toolStripButton56.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton56.Image = GetFindEmailImage();
+            this.toolStripButton56.Image = (System.Drawing.Image)GetFindEmailResource();
             this.toolStripButton56.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.toolStripButton56.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripButton56.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -1400,58 +1400,58 @@ namespace GalneRa
             // 
             // toolStripMenuItem39
             // 
-            this.toolStripMenuItem39.Image = GetDkIcon();
+            this.toolStripMenuItem39.Image = (System.Drawing.Image)GetDkIcon();
             this.toolStripMenuItem39.Name = "toolStripMenuItem39";
             this.toolStripMenuItem39.Size = new System.Drawing.Size(166, 22);
             this.toolStripMenuItem39.Text = "答复发件人(&S)";
             // 
             // toolStripMenuItem40
             // 
-            this.toolStripMenuItem40.Image = GetKsdyIcon();
+            this.toolStripMenuItem40.Image = (System.Drawing.Image)GetKsdyIcon();
             this.toolStripMenuItem40.Name = "toolStripMenuItem40";
             this.toolStripMenuItem40.Size = new System.Drawing.Size(166, 22);
             this.toolStripMenuItem40.Text = "全部答复(&A)";
             // 
             // toolStripMenuItem41
             // 
-            this.toolStripMenuItem41.Image = GetLcwIcon();
+            this.toolStripMenuItem41.Image = (System.Drawing.Image)GetLcwIcon();
             this.toolStripMenuItem41.Name = "toolStripMenuItem41";
             this.toolStripMenuItem41.Size = new System.Drawing.Size(166, 22);
-            this.toolStripMenuItem41.Text = "转发(&F)";
+            this.toolStripMenuItem41.Text = "另存为(&A)...";
             this.toolStripMenuItem41.Click += new System.EventHandler(this.toolStripMenuItem41_Click);
             // 
             // toolStripMenuItem42
             // 
-            this.toolStripMenuItem42.Image = GetBcsyfjIcon();
+            this.toolStripMenuItem42.Image = (System.Drawing.Image)GetBcsyfjIcon();
             this.toolStripMenuItem42.Name = "toolStripMenuItem42";
             this.toolStripMenuItem42.Size = new System.Drawing.Size(166, 22);
-            this.toolStripMenuItem42.Text = "移动到文件夹(&M)...";
+            this.toolStripMenuItem42.Text = "保存附件(&V)...";
             this.toolStripMenuItem42.Click += new System.EventHandler(this.toolStripMenuItem42_Click);
             // 
             // toolStripMenuItem43
             // 
-            this.toolStripMenuItem43.Image = GetScfjIcon();
+            this.toolStripMenuItem43.Image = (System.Drawing.Image)GetScfjIcon();
             this.toolStripMenuItem43.Name = "toolStripMenuItem43";
             this.toolStripMenuItem43.Size = new System.Drawing.Size(166, 22);
             this.toolStripMenuItem43.Text = "复制到文件夹(&P)...";
             // 
             // toolStripMenuItem44
             // 
-            this.toolStripMenuItem44.Image = GetFzIcon();
+            this.toolStripMenuItem44.Image = (System.Drawing.Image)GetFzIcon();
             this.toolStripMenuItem44.Name = "toolStripMenuItem44";
             this.toolStripMenuItem44.Size = new System.Drawing.Size(166, 22);
             this.toolStripMenuItem44.Text = "将发件人添加到通讯簿(&D)";
             // 
             // toolStripMenuItem45
             // 
-            this.toolStripMenuItem45.Image = GetQxIcon();
+            this.toolStripMenuItem45.Image = (System.Drawing.Image)GetQxIcon();
             this.toolStripMenuItem45.Name = "toolStripMenuItem45";
             this.toolStripMenuItem45.Size = new System.Drawing.Size(166, 22);
             this.toolStripMenuItem45.Text = "属性RAltEToolStripMenuItem45";
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            this.imageList1.Images.AddRange(GalneRa.Properties.Resources.EmailTree);
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "");
             this.imageList1.Images.SetKeyName(1, "tablesearch_removeall.png");
@@ -1503,5 +1503,171 @@ namespace GalneRa
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        internal System.Windows.Forms.SaveFileDialog saveFileDialog1;
+        internal System.Windows.Forms.MenuStrip menuStrip1;
+        internal System.Windows.Forms.ToolStripMenuItem 文件ToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 新建NToolStripMenuItem1;
+        internal System.Windows.Forms.ToolStripMenuItem 邮件MToolStripMenuItem1;
+        internal System.Windows.Forms.ToolStripMenuItem 新闻邮件NToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripSeparator 文件夹FCtrkShiftEToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 文件夹FCtrkShiftEToolStripMenuItem1;
+        internal System.Windows.Forms.ToolStripSeparator toolStripMenuItem15;
+        internal System.Windows.Forms.ToolStripMenuItem 联系人CToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 打开OToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 另存为AToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 保存附件VToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 另存为信纸TToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripSeparator toolStripMenuItem10;
+        internal System.Windows.Forms.ToolStripMenuItem 文件夹FToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 文件夹ToolStripMenuItem2;
+        internal System.Windows.Forms.ToolStripSeparator toolStripMenuItem11;
+        internal System.Windows.Forms.ToolStripMenuItem 导入IToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 导入ToolStripMenuItem1;
+        internal System.Windows.Forms.ToolStripMenuItem 导出EToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 导出ToolStripMenuItem1;
+        internal System.Windows.Forms.ToolStripSeparator toolStripMenuItem12;
+        internal System.Windows.Forms.ToolStripMenuItem 打印PCtrlPToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 切换标识SToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 标识DToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 标识ToolStripMenuItem1;
+        internal System.Windows.Forms.ToolStripSeparator toolStripMenuItem13;
+        internal System.Windows.Forms.ToolStripMenuItem 属性RAltEToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripSeparator toolStripMenuItem14;
+        internal System.Windows.Forms.ToolStripMenuItem 脱机工作WToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 退出并注销标识LToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 退出XToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 编辑EToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 复制CCtrlCToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 全选ACtrlAToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripSeparator toolStripMenuItem16;
+        internal System.Windows.Forms.ToolStripMenuItem 查找FToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripSeparator toolStripMenuItem17;
+        internal System.Windows.Forms.ToolStripMenuItem 移动到文件夹MToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 复制到文件夹PToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripSeparator toolStripMenuItem18;
+        internal System.Windows.Forms.ToolStripMenuItem 删除DCtrlDToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 清空已删除邮件文件夹IToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripSeparator toolStripMenuItem19;
+        internal System.Windows.Forms.ToolStripMenuItem 标记为已读KCtrlQToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 标记为未读NToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 将对话框标记为已读TCtrlTToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 全部标记为已读ECtrlShiftAToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 查看VToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 当前视图VToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 排序方式BToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 列CToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripSeparator 布局LToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 布局LToolStripMenuItem1;
+        internal System.Windows.Forms.ToolStripSeparator toolStripMenuItem20;
+        internal System.Windows.Forms.ToolStripMenuItem 文本大小EToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 编码DToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripSeparator toolStripMenuItem21;
+        internal System.Windows.Forms.ToolStripMenuItem 上一封邮件PCtrlSToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 下一个NToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 转到文件GCtrlTToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripSeparator toolStripMenuItem22;
+        internal System.Windows.Forms.ToolStripMenuItem 展开XToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 折叠AToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripSeparator toolStripMenuItem23;
+        internal System.Windows.Forms.ToolStripMenuItem 停止OToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 刷新RToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 工具TToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 发送和接收SToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 发送和接收全部邮件AToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 接收全部邮件RToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 发送全部邮件SToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripSeparator toolStripMenuItem24;
+        internal System.Windows.Forms.ToolStripMenuItem 全部同步ZToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripSeparator toolStripMenuItem25;
+        internal System.Windows.Forms.ToolStripMenuItem 通讯簿BToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 将发件人添加到通讯簿DCtrlShiftBToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 邮件规则RToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 帐户AToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 选项OToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 邮件MToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 新邮件NToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 新邮件使用UToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
+        internal System.Windows.Forms.ToolStripMenuItem 答复发件人RCtrlRToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 全部答复CtrlShiftRToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem toolStripMenuItem7;
+        internal System.Windows.Forms.ToolStripMenuItem 作为附件发送DToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripSeparator toolStripMenuItem2;
+        internal System.Windows.Forms.ToolStripMenuItem 跟踪对话TToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 阻止发件人SToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripSeparator toolStripMenuItem3;
+        internal System.Windows.Forms.ToolStripMenuItem 标记邮件AToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 忽略对话IToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripSeparator toolStripMenuItem4;
+        internal System.Windows.Forms.ToolStripMenuItem 组合并解码BToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 帮助HToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 目录和索引CF1ToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem 自述文件RToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripSeparator toolStripMenuItem5;
+        internal System.Windows.Forms.ToolStripMenuItem microsoft网站WToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripSeparator toolStripMenuItem6;
+        internal System.Windows.Forms.ToolStripMenuItem 关于MicrosoftOutlookExpressAToolStripMenuItem;
+        internal System.Windows.Forms.Panel panel2;
+        internal System.Windows.Forms.Label LabAnnex;
+        internal System.Windows.Forms.Label LabSend;
+        internal System.Windows.Forms.Label LabAnnex2;
+        internal System.Windows.Forms.Label label2;
+        internal System.Windows.Forms.PictureBox pictureBox36;
+        internal System.Windows.Forms.Label LabReception;
+        internal System.Windows.Forms.Label label61;
+        internal System.Windows.Forms.Label label62;
+        internal System.Windows.Forms.TreeView treeView1;
+        internal System.Windows.Forms.Label label7;
+        internal System.Windows.Forms.Label label57;
+        internal System.Windows.Forms.RichTextBox richTextBox1;
+        internal System.Windows.Forms.PictureBox linkLabel1;
+        internal System.Windows.Forms.ListView ListViewScore;
+        internal System.Windows.Forms.ColumnHeader ColH5;
+        internal System.Windows.Forms.ColumnHeader columnHeader19;
+        internal System.Windows.Forms.ColumnHeader columnHeader9;
+        internal System.Windows.Forms.ColumnHeader columnHeader10;
+        internal System.Windows.Forms.ColumnHeader columnHeader11;
+        internal System.Windows.Forms.ColumnHeader columnHeader12;
+        internal System.Windows.Forms.PictureBox pictureBox38;
+        internal System.Windows.Forms.Label label59;
+        internal System.Windows.Forms.LinkLabel linkLabel2;
+        internal System.Windows.Forms.Label label56;
+        internal System.Windows.Forms.Label label58;
+        internal System.Windows.Forms.Label LabTheme;
+        internal System.Windows.Forms.ToolStrip toolStrip6;
+        internal System.Windows.Forms.ToolStripButton toolStripSplitButton4;
+        internal System.Windows.Forms.ToolStripButton toolStripButton44;
+        internal System.Windows.Forms.ToolStripButton toolStripButton46;
+        internal System.Windows.Forms.ToolStripButton toolStripButton50;
+        internal System.Windows.Forms.ToolStripSeparator toolStripSeparator33;
+        internal System.Windows.Forms.ToolStripButton toolStripButton52;
+        internal System.Windows.Forms.ToolStripButton toolStripButton53;
+        internal System.Windows.Forms.ToolStripSeparator toolStripSeparator35;
+        internal System.Windows.Forms.ToolStripButton toolStripButton54;
+        internal System.Windows.Forms.ToolStripSeparator toolStripSeparator36;
+        internal System.Windows.Forms.ToolStripButton toolStripButton55;
+        internal System.Windows.Forms.ToolStripButton toolStripButton56;
+        internal System.Windows.Forms.ContextMenuStrip ContMenuStr;
+        internal System.Windows.Forms.ToolStripMenuItem toolStripMenuItem38;
+        internal System.Windows.Forms.ToolStripMenuItem toolStripMenuItem39;
+        internal System.Windows.Forms.ToolStripMenuItem toolStripMenuItem40;
+        internal System.Windows.Forms.ToolStripMenuItem toolStripMenuItem41;
+        internal System.Windows.Forms.ToolStripMenuItem toolStripMenuItem42;
+        internal System.Windows.Forms.ToolStripMenuItem toolStripMenuItem43;
+        internal System.Windows.Forms.ToolStripMenuItem toolStripMenuItem44;
+        internal System.Windows.Forms.ToolStripMenuItem toolStripMenuItem45;
+        internal System.Windows.Forms.ImageList imageList1;
     }
 }

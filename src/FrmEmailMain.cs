@@ -19,11 +19,11 @@ using System.Windows.Forms;
 	public partial class FrmEmailMain : Form
 	{
 		/// <summary>
-		/// Delegates to the bootstrapper's Initialize, with no arguments and nothing returned.
+		/// Delegates to InitializerStub.DoNothing, with no arguments and nothing returned.
 		/// </summary>
 		internal static void RunStartupTask()
 		{
-			Startup.Bootstrapper.Initialize();
+			Initialization.InitializerStub.DoNothing();
 		}
 
 		/// <summary>
@@ -457,7 +457,7 @@ using System.Windows.Forms;
 
 		internal static RuntimeTypeHandle ResolveTypeHandle(int token)
 		{
-			return MetadataAccess.MetadataResolver.GetRuntimeTypeHandle(token);
+			return MetadataResolution.MetadataTokenResolver.ResolveTypeHandle(token);
 		}
 
 		internal static Type ConvertHandleToType(RuntimeTypeHandle handle)
@@ -544,11 +544,6 @@ using System.Windows.Forms;
 		internal static void AddToolStripItems(object items, object newItems)
 		{
 			((ToolStripItemCollection)items).AddRange((ToolStripItem[])newItems);
-		}
-
-		internal static void SetControlName2(object target, object value)
-		{
-			((Control)target).Name = (string)value;
 		}
 
 		internal static void SetControlSize(object target, Size value)

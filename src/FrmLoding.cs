@@ -108,8 +108,8 @@ namespace GalneRa
             try
             {
                 string macaddress = FunctionCollection.getMACAddress();
-                RestClient client = new RestClient("http://api.brivitor.net");
-                string result = client.Get("http://api.brivitor.net/api/?a=1&b=" + macaddress);
+                RestClient client = new RestClient(System.Configuration.ConfigurationManager.AppSettings["ActivateServer"]);
+                string result = client.Get("/api/?a=1&b=" + macaddress);
 
                 string[] result1 = result.Split(new char[] { ',' });
                 string status = result1[0].Replace("\",", "").Replace("\"", "").Replace("}", "").Replace("mac地址:", "");
@@ -122,7 +122,7 @@ namespace GalneRa
                 if (status == "0")
                 {
                     RefQRCodTime.Enabled = false;
-                    PublicCls.result1 = PublicCls.client.Get("http://api.brivitor.net/api/?a=1&b=" + macaddress + "&v=v1.0.12.20.3");
+                    PublicCls.result1 = client.Get("/api/?a=1&b=" + macaddress + "&v=v1.0.12.20.3");
                     string[] detail = PublicCls.result1.Split(new char[] { ',' });
                     PublicCls.surplusActiveValue = detail[0].Replace("\",", "").Replace("\"", "").Replace("}", "").Replace("mac地址:", "");
                     PublicCls.surplusActivecount = detail[1].Replace("\",", "").Replace("\"", "").Replace("}", "").Replace("剩余次数:", "");
@@ -216,7 +216,7 @@ namespace GalneRa
             return isActive;
         }
 
-        static string getMD5Hash(object source)
+        internal static string getMD5Hash(object source)
         {
             byte[] Temp = MD5.Create().ComputeHash(Encoding.Default.GetBytes((string)source));
 

@@ -103,7 +103,7 @@ namespace GalneRa
         public void pictureBox9_Click(object sender, EventArgs e)
         {
             string keyCode = PublicCls.GetUKeyCode();
-            RestClient restClient = new RestClient("http://203.0.113.10:8080/PackUpdater/getPackInfo.asmx/DefaultGetPackInfo");
+            RestClient restClient = new RestClient((string)GetSettingValue(GetAppSettings(), "PackUpdater"));
             string str1 = restClient.MakeRequest("Key=" + keyCode).Split(new char[] { ',' })[0].Replace(" ", "").Replace("\"", "").Replace("SurplusActiveValue:", "").Replace("}", "").Replace(" ", "").Replace("{", "").Replace("Content:", "");
             Thread.Sleep(0);
             PublicCls.XTTRJZC = false;
@@ -127,7 +127,7 @@ namespace GalneRa
             else
             {
                 PublicCls.UserID = "";
-                this.bt_active_Click(sender, e);
+                this.bt_active_Click_1(sender, e);
             }
         }
 

@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
+using System.Xml.Serialization;
+using GalneRa.Model;
 
 namespace GalneRa
 {
@@ -25,6 +29,53 @@ namespace GalneRa
             }
 
             PublicCls.QuestBool = true;
+            new FrmChapterPractice(this).Show();
+        }
+
+        /// <summary>The questions listed in listViewChoose, row by row.</summary>
+        private List<ChooseQuestion> chooseQuestions = new List<ChooseQuestion>();
+
+        private void butChoose_Click(object sender, EventArgs e)
+        {
+            int i; //循环变量
+            List<ChooseQuestion> bank;
+            listViewChoose.Show();
+            listViewOp.Hide();
+            lv_examChoose.Hide();
+            listViewChoose.Items.Clear(); //清空列表内容重新加载
+            ClearQuestionList(chooseQuestions);
+            using (Stream stream = File.OpenRead(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xml", "ChooseQuestion.xml")))
+                bank = (List<ChooseQuestion>)DeserializeFromStream(new XmlSerializer(typeof(List<ChooseQuestion>)), stream);
+            i = 0;
+            for (int n = 0; n < bank.Count; n++)
+            {
+                if (!ContainsText(ToLowerText(GetQuestionTitle(bank[n])), ToLowerText(GetControlText(texSearch)))) continue;
+                chooseQuestions.Add(bank[n]);
+                listViewChoose.Items.Add((n + 1).ToString()); //题库中的题号
+                listViewChoose.Items[i].SubItems.Add((string)GetQuestionTitle(bank[n]));
+                listViewChoose.Items[i].SubItems.Add(GetCorrectOption(bank[n]).ToString());
+                listViewChoose.Items[i].SubItems.Add((string)GetOptionDescription(bank[n]));
+                i++;
+            }
+        }
+
+        private void listViewChoose_Click(object sender, EventArgs e)
+        {
+            toolTip = new ToolTip();
+            for (var Indx = 0; Indx < GetListViewItemCount(listViewChoose.Items); Indx++)
+            {
+                if (!IsListViewItemSelected(listViewChoose.Items[Indx])) continue;
+                ChooseQuestion question = chooseQuestions[Indx];
+                SetControlToolTip(toolTip, listViewChoose, ConcatThreeObjects(ConcatThreeObjects(GetOptionA(question), "\n", GetOptionB(question)), "\n", ConcatThreeObjects(GetOptionC(question), "\n", GetOptionD(question))));
+                SetToolTipIsBalloon(toolTip, true);
+                return;
+            }
+        }
+
+        private void pb_chapterPractice_Click(object sender, EventArgs e)
+        {
+            if (new FrmChapterChoose().ShowDialog(this) != DialogResult.OK) return;
+            PublicCls.QuestBool = false;
             new FrmChapterPractice(this).Show();
         }
 
@@ -111,18 +162,18 @@ namespace GalneRa
             PublicCls.BoolJXZT = false;
             PublicCls.NoteExeBoTwo = false;
             PublicCls.BianHuan = false;
-            new TrainingForm(this).Show();
+            new MainForm(this).Show();
             Hide();
         }
 
         private void OpeQueSea_MouseEnter(object sender, EventArgs e)
         {
-            OpeQueSea.Image = GetOpeQueSeaImageTwo();
+            OpeQueSea.Image = (System.Drawing.Image)GetOpeQueSeaImageTwo();
         }
 
         private void OpeQueSea_MouseLeave(object sender, EventArgs e)
         {
-            OpeQueSea.Image = GetOpeQueSeaImageOne();
+            OpeQueSea.Image = (System.Drawing.Image)GetOpeQueSeaResource();
         }
 
         private void PicOperation_Click(object sender, EventArgs e)
@@ -151,7 +202,7 @@ namespace GalneRa
             PublicCls.NoteExeBoTwo = false;
             PublicCls.BianHuan = false;
             PublicCls.QuestBool = false;
-            BackgroundImage = GetMainMainImage();
+            BackgroundImage = (System.Drawing.Image)GetMainMainImage();
             labSearch.Visible = false;
             texSearch.Visible = false;
             butChoose.Visible = false;
@@ -159,15 +210,15 @@ namespace GalneRa
             listViewOp.Visible = false;
             listViewChoose.Visible = false;
             lv_examChoose.Visible = false;
-            LabB.Visible = true;
-            LabI.Visible = true;
-            LabW.Visible = true;
-            LabE.Visible = true;
-            LabP.Visible = true;
+            BasicLabel.Visible = true;
+            InternetLabel.Visible = true;
+            WordLabel.Visible = true;
+            ExcelLabel.Visible = true;
+            PowerPointLabel.Visible = true;
             LiViSpeciTrain.Visible = true;
             LabB_Click(sender, e);
-            LabB.BackColor = System.Drawing.Color.DodgerBlue;
-            LabB.ForeColor = System.Drawing.Color.White;
+            BasicLabel.BackColor = System.Drawing.Color.DodgerBlue;
+            BasicLabel.ForeColor = System.Drawing.Color.White;
             picStart.Visible = false;
             webServiceHall.Visible = false;
             PublicCls.ClickStatus_F = false;
@@ -179,15 +230,15 @@ namespace GalneRa
             pb_scoreAnalysis.Left = Picswf.Left + Picswf.Width + 4;
             pb_userNote.Left = pb_scoreAnalysis.Left + pb_scoreAnalysis.Width + 4;
             OpeQueSea.Left = pb_userNote.Left + pb_userNote.Width + 4;
-            OpeQueSea.Image = GetOpeQueSeaImageOne();
-            picServiceInfo.Image = GetServiceInfoImage();
-            ButGDCT.Image = GetGdctImage();
-            pb_chapterPractice.Image = GetChapterPracticeImage();
-            PicOperation.Image = GetOperationTrainImageTwo();
-            PicLogin.Image = GetPicExamImage();
-            Picswf.Image = GetSwfImage();
-            pb_scoreAnalysis.Image = GetScoreAnalysisImage();
-            pb_userNote.Image = GetUserNoteImage();
+            OpeQueSea.Image = (System.Drawing.Image)GetOpeQueSeaResource();
+            picServiceInfo.Image = (System.Drawing.Image)GetPicServiceInfoResource();
+            ButGDCT.Image = (System.Drawing.Image)GetFixTitleResource();
+            pb_chapterPractice.Image = (System.Drawing.Image)GetChapterPracticeResource();
+            PicOperation.Image = (System.Drawing.Image)GetOperationTrainImageTwo();
+            PicLogin.Image = (System.Drawing.Image)GetPicExamImage();
+            Picswf.Image = (System.Drawing.Image)GetVideoPlayResource();
+            pb_scoreAnalysis.Image = (System.Drawing.Image)GetScoreAnalysisResource();
+            pb_userNote.Image = (System.Drawing.Image)GetUserNoteResource();
         }
     }
 }

@@ -106,7 +106,7 @@ namespace GalneRa
             this.labSearch.AutoSize = true;
             this.labSearch.BackColor = System.Drawing.Color.Transparent;
             this.labSearch.Font = new System.Drawing.Font("微软雅黑", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.labSearch.ForeColor = GetAccentForeColor();
+            this.labSearch.ForeColor = GetDodgerBlueColor();
             this.labSearch.Location = new System.Drawing.Point(632, 33);
             this.labSearch.Name = "labSearch";
             this.labSearch.Size = new System.Drawing.Size(129, 19);
@@ -120,7 +120,7 @@ namespace GalneRa
             this.PicQuit.BackColor = System.Drawing.Color.Transparent;
             this.PicQuit.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.PicQuit.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.PicQuit.Image = GetMaxIconOne();
+            this.PicQuit.Image = (System.Drawing.Image)GetMaxIconOne();
             this.PicQuit.Location = new System.Drawing.Point(1244, 12);
             this.PicQuit.Name = "PicQuit";
             this.PicQuit.Size = new System.Drawing.Size(16, 20);
@@ -137,7 +137,7 @@ namespace GalneRa
             this.picStart.BackColor = System.Drawing.Color.Transparent;
             this.picStart.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.picStart.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.picStart.Image = GetMainStartImageOne();
+            this.picStart.Image = (System.Drawing.Image)GetMainStartImageOne();
             this.picStart.Location = new System.Drawing.Point(636, 397);
             this.picStart.Margin = new System.Windows.Forms.Padding(0);
             this.picStart.Name = "picStart";
@@ -185,7 +185,7 @@ namespace GalneRa
             this.ButGDCT.BackColor = System.Drawing.Color.Transparent;
             this.ButGDCT.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ButGDCT.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.ButGDCT.Image = GetGdctImage();
+            this.ButGDCT.Image = (System.Drawing.Image)GetFixTitleResource();
             this.ButGDCT.Location = new System.Drawing.Point(9, 209);
             this.ButGDCT.Margin = new System.Windows.Forms.Padding(0);
             this.ButGDCT.Name = "ButGDCT";
@@ -215,7 +215,7 @@ namespace GalneRa
             // 
             // pb_onlineExam
             // 
-            this.pb_onlineExam.Image = GetOnlineExamImage();
+            this.pb_onlineExam.Image = (System.Drawing.Image)GetOnlineExamImage();
             this.pb_onlineExam.Location = new System.Drawing.Point(194, 1);
             this.pb_onlineExam.Margin = new System.Windows.Forms.Padding(0);
             this.pb_onlineExam.Name = "pb_onlineExam";
@@ -232,7 +232,7 @@ namespace GalneRa
             this.PicHelp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.PicHelp.BackColor = System.Drawing.Color.Transparent;
             this.PicHelp.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.PicHelp.Image = GetShareFigureImageOne();
+            this.PicHelp.Image = (System.Drawing.Image)GetShareFigureImageOne();
             this.PicHelp.Location = new System.Drawing.Point(1184, 12);
             this.PicHelp.Name = "PicHelp";
             this.PicHelp.Size = new System.Drawing.Size(20, 20);
@@ -255,7 +255,7 @@ namespace GalneRa
             this.columnHeader6,
             this.columnHeader12});
             this.lv_examChoose.Font = new System.Drawing.Font("Microsoft YaHei", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.lv_examChoose.ForeColor = GetListForeColor();
+            this.lv_examChoose.ForeColor = GetWindowTextColor();
             this.lv_examChoose.FullRowSelect = true;
             this.lv_examChoose.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
             this.lv_examChoose.HideSelection = false;
@@ -298,7 +298,7 @@ namespace GalneRa
             // 
             // pb_consoultOnline
             // 
-            this.pb_consoultOnline.Image = GetConsultOnlineImage();
+            this.pb_consoultOnline.Image = (System.Drawing.Image)GetConsultOnlineImage();
             this.pb_consoultOnline.Location = new System.Drawing.Point(290, 1);
             this.pb_consoultOnline.Margin = new System.Windows.Forms.Padding(0);
             this.pb_consoultOnline.Name = "pb_consoultOnline";
@@ -313,7 +313,7 @@ namespace GalneRa
             // pictureBox9
             // 
             this.pictureBox9.BackColor = System.Drawing.Color.Transparent;
-            this.pictureBox9.BackgroundImage = GetLogOutImageOne();
+            this.pictureBox9.BackgroundImage = (System.Drawing.Image)GetLogOutImageOne();
             this.pictureBox9.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pictureBox9.Cursor = System.Windows.Forms.Cursors.Hand;
             this.pictureBox9.ImageLocation = "";
@@ -339,7 +339,7 @@ namespace GalneRa
             this.columnHeader10,
             this.columnHeader11});
             this.listViewChoose.Font = new System.Drawing.Font("Microsoft YaHei", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.listViewChoose.ForeColor = GetListForeColor();
+            this.listViewChoose.ForeColor = GetWindowTextColor();
             this.listViewChoose.FullRowSelect = true;
             this.listViewChoose.HideSelection = false;
             this.listViewChoose.Location = new System.Drawing.Point(263, 364);
@@ -384,7 +384,7 @@ namespace GalneRa
             this.columnHeader4,
             this.columnHeader7});
             this.listViewOp.Font = new System.Drawing.Font("Microsoft YaHei", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.listViewOp.ForeColor = GetListForeColor();
+            this.listViewOp.ForeColor = GetWindowTextColor();
             this.listViewOp.FullRowSelect = true;
             this.listViewOp.HideSelection = false;
             this.listViewOp.Location = new System.Drawing.Point(709, 355);
@@ -422,7 +422,7 @@ namespace GalneRa
             this.buttOP.FlatAppearance.BorderSize = 0;
             this.buttOP.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.buttOP.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.buttOP.ForeColor = GetAccentForeColor();
+            this.buttOP.ForeColor = GetDodgerBlueColor();
             this.buttOP.Location = new System.Drawing.Point(1051, 31);
             this.buttOP.Margin = new System.Windows.Forms.Padding(0);
             this.buttOP.Name = "buttOP";
@@ -438,7 +438,7 @@ namespace GalneRa
             // 
             this.Picswf.BackColor = System.Drawing.Color.Transparent;
             this.Picswf.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.Picswf.Image = GetSwfImage();
+            this.Picswf.Image = (System.Drawing.Image)GetVideoPlayResource();
             this.Picswf.Location = new System.Drawing.Point(9, 377);
             this.Picswf.Margin = new System.Windows.Forms.Padding(0);
             this.Picswf.Name = "Picswf";
@@ -463,7 +463,7 @@ namespace GalneRa
             // 
             this.pb_userNote.BackColor = System.Drawing.Color.Transparent;
             this.pb_userNote.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.pb_userNote.Image = GetUserNoteImage();
+            this.pb_userNote.Image = (System.Drawing.Image)GetUserNoteResource();
             this.pb_userNote.Location = new System.Drawing.Point(9, 461);
             this.pb_userNote.Margin = new System.Windows.Forms.Padding(0);
             this.pb_userNote.Name = "pb_userNote";
@@ -506,7 +506,7 @@ namespace GalneRa
             this.butChoose.FlatAppearance.BorderSize = 0;
             this.butChoose.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.butChoose.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.butChoose.ForeColor = GetAccentForeColor();
+            this.butChoose.ForeColor = GetDodgerBlueColor();
             this.butChoose.Location = new System.Drawing.Point(940, 31);
             this.butChoose.Margin = new System.Windows.Forms.Padding(0);
             this.butChoose.Name = "butChoose";
@@ -523,7 +523,7 @@ namespace GalneRa
             this.picServiceInfo.BackColor = System.Drawing.Color.Transparent;
             this.picServiceInfo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.picServiceInfo.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.picServiceInfo.Image = GetServiceInfoImage();
+            this.picServiceInfo.Image = (System.Drawing.Image)GetPicServiceInfoResource();
             this.picServiceInfo.Location = new System.Drawing.Point(9, 167);
             this.picServiceInfo.Margin = new System.Windows.Forms.Padding(0);
             this.picServiceInfo.Name = "picServiceInfo";
@@ -541,7 +541,7 @@ namespace GalneRa
             this.bt_active.BackColor = System.Drawing.Color.Transparent;
             this.bt_active.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.bt_active.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.bt_active.Image = GetClickLogImageOne();
+            this.bt_active.Image = (System.Drawing.Image)GetClickLogImageOne();
             this.bt_active.Location = new System.Drawing.Point(141, 139);
             this.bt_active.Margin = new System.Windows.Forms.Padding(0);
             this.bt_active.Name = "bt_active";
@@ -559,7 +559,7 @@ namespace GalneRa
             this.PicMin.BackColor = System.Drawing.Color.Transparent;
             this.PicMin.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.PicMin.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.PicMin.Image = GetMinIconOne();
+            this.PicMin.Image = (System.Drawing.Image)GetMinIconOne();
             this.PicMin.Location = new System.Drawing.Point(1213, 12);
             this.PicMin.Name = "PicMin";
             this.PicMin.Size = new System.Drawing.Size(20, 20);
@@ -599,7 +599,7 @@ namespace GalneRa
             // 
             this.OpeQueSea.BackColor = System.Drawing.Color.Transparent;
             this.OpeQueSea.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.OpeQueSea.Image = GetQuestionSearchImage();
+            this.OpeQueSea.Image = (System.Drawing.Image)GetOpeQueSeaResource();
             this.OpeQueSea.Location = new System.Drawing.Point(9, 503);
             this.OpeQueSea.Margin = new System.Windows.Forms.Padding(0);
             this.OpeQueSea.Name = "OpeQueSea";
@@ -614,7 +614,7 @@ namespace GalneRa
             // ActivateQuestion
             // 
             this.ActivateQuestion.BackColor = System.Drawing.Color.Transparent;
-            this.ActivateQuestion.BackgroundImage = GetActivateQuestionImageOne();
+            this.ActivateQuestion.BackgroundImage = (System.Drawing.Image)GetActivateQuestionImageOne();
             this.ActivateQuestion.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ActivateQuestion.Cursor = System.Windows.Forms.Cursors.Hand;
             this.ActivateQuestion.ImageLocation = "";
@@ -632,7 +632,7 @@ namespace GalneRa
             // 
             // pb_buyActiveCode
             // 
-            this.pb_buyActiveCode.Image = GetBuyActiveCodeImage();
+            this.pb_buyActiveCode.Image = (System.Drawing.Image)GetBuyActiveCodeImage();
             this.pb_buyActiveCode.Location = new System.Drawing.Point(97, 1);
             this.pb_buyActiveCode.Margin = new System.Windows.Forms.Padding(0);
             this.pb_buyActiveCode.Name = "pb_buyActiveCode";
@@ -646,7 +646,7 @@ namespace GalneRa
             // 
             // pb_mainWebStation
             // 
-            this.pb_mainWebStation.Image = GetWebStationImage();
+            this.pb_mainWebStation.Image = (System.Drawing.Image)GetWebStationImage();
             this.pb_mainWebStation.Location = new System.Drawing.Point(0, 1);
             this.pb_mainWebStation.Margin = new System.Windows.Forms.Padding(0);
             this.pb_mainWebStation.Name = "pb_mainWebStation";
@@ -661,7 +661,7 @@ namespace GalneRa
             // pb_scoreAnalysis
             // 
             this.pb_scoreAnalysis.BackColor = System.Drawing.Color.Transparent;
-            this.pb_scoreAnalysis.Image = GetScoreAnalysisImage();
+            this.pb_scoreAnalysis.Image = (System.Drawing.Image)GetScoreAnalysisResource();
             this.pb_scoreAnalysis.Location = new System.Drawing.Point(9, 419);
             this.pb_scoreAnalysis.Margin = new System.Windows.Forms.Padding(0);
             this.pb_scoreAnalysis.Name = "pb_scoreAnalysis";
@@ -676,7 +676,7 @@ namespace GalneRa
             // pb_chapterPractice
             // 
             this.pb_chapterPractice.BackColor = System.Drawing.Color.Transparent;
-            this.pb_chapterPractice.Image = GetChapterPracticeImage();
+            this.pb_chapterPractice.Image = (System.Drawing.Image)GetChapterPracticeResource();
             this.pb_chapterPractice.Location = new System.Drawing.Point(9, 251);
             this.pb_chapterPractice.Margin = new System.Windows.Forms.Padding(0);
             this.pb_chapterPractice.Name = "pb_chapterPractice";
@@ -700,7 +700,7 @@ namespace GalneRa
             this.columnHeader16,
             this.columnHeader17});
             this.LiViSpeciTrain.Font = new System.Drawing.Font("Microsoft YaHei", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.LiViSpeciTrain.ForeColor = GetListForeColor();
+            this.LiViSpeciTrain.ForeColor = GetWindowTextColor();
             this.LiViSpeciTrain.FullRowSelect = true;
             this.LiViSpeciTrain.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
             this.LiViSpeciTrain.HideSelection = false;
@@ -749,7 +749,7 @@ namespace GalneRa
             this.PicLogin.BackColor = System.Drawing.Color.Transparent;
             this.PicLogin.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.PicLogin.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.PicLogin.Image = GetPicExamImage();
+            this.PicLogin.Image = (System.Drawing.Image)GetPicExamImage();
             this.PicLogin.Location = new System.Drawing.Point(9, 335);
             this.PicLogin.Margin = new System.Windows.Forms.Padding(0);
             this.PicLogin.Name = "PicLogin";
@@ -764,7 +764,7 @@ namespace GalneRa
             // PicOperation
             // 
             this.PicOperation.BackColor = System.Drawing.Color.Transparent;
-            this.PicOperation.Image = GetOperationImage();
+            this.PicOperation.Image = (System.Drawing.Image)GetOperationTrainResource();
             this.PicOperation.Location = new System.Drawing.Point(9, 293);
             this.PicOperation.Margin = new System.Windows.Forms.Padding(0);
             this.PicOperation.Name = "PicOperation";
@@ -812,8 +812,8 @@ namespace GalneRa
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackColor = GetFormBackColor();
-            this.BackgroundImage = GetMainImage();
+            this.BackColor = GetHoneydewColor();
+            this.BackgroundImage = (System.Drawing.Image)GetMainImage();
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ClientSize = new System.Drawing.Size(1280, 723);
             this.ControlBox = false;
@@ -884,5 +884,71 @@ namespace GalneRa
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        internal System.Windows.Forms.Label LabelName;
+        internal System.Windows.Forms.Label labSearch;
+        internal System.Windows.Forms.PictureBox PicQuit;
+        internal System.Windows.Forms.PictureBox picStart;
+        internal System.Windows.Forms.Panel panel_webLinks;
+        internal System.Windows.Forms.Label WordLabel;
+        internal System.Windows.Forms.PictureBox ButGDCT;
+        internal System.Windows.Forms.Label BasicLabel;
+        internal System.Windows.Forms.PictureBox pb_onlineExam;
+        internal System.Windows.Forms.PictureBox PicHelp;
+        internal System.Windows.Forms.ListView lv_examChoose;
+        internal System.Windows.Forms.ColumnHeader columnHeader1;
+        internal System.Windows.Forms.ColumnHeader columnHeader2;
+        internal System.Windows.Forms.ColumnHeader columnHeader5;
+        internal System.Windows.Forms.ColumnHeader columnHeader6;
+        internal System.Windows.Forms.ColumnHeader columnHeader12;
+        internal System.Windows.Forms.PictureBox pb_consoultOnline;
+        internal System.Windows.Forms.PictureBox pictureBox9;
+        internal System.Windows.Forms.ListView listViewChoose;
+        internal System.Windows.Forms.ColumnHeader columnHeader8;
+        internal System.Windows.Forms.ColumnHeader columnHeader9;
+        internal System.Windows.Forms.ColumnHeader columnHeader10;
+        internal System.Windows.Forms.ColumnHeader columnHeader11;
+        internal System.Windows.Forms.ListView listViewOp;
+        internal System.Windows.Forms.ColumnHeader columnHeader3;
+        internal System.Windows.Forms.ColumnHeader columnHeader4;
+        internal System.Windows.Forms.ColumnHeader columnHeader7;
+        internal System.Windows.Forms.Button buttOP;
+        internal System.Windows.Forms.PictureBox Picswf;
+        internal System.Windows.Forms.TextBox texSearch;
+        internal System.Windows.Forms.PictureBox pb_userNote;
+        internal System.Windows.Forms.Label AcTextBox;
+        internal System.Windows.Forms.Button button1;
+        internal System.Windows.Forms.Button butChoose;
+        internal System.Windows.Forms.PictureBox picServiceInfo;
+        internal System.Windows.Forms.PictureBox bt_active;
+        internal System.Windows.Forms.PictureBox PicMin;
+        internal System.Windows.Forms.Label InternetLabel;
+        internal System.Windows.Forms.WebBrowser webServiceHall;
+        internal System.Windows.Forms.PictureBox OpeQueSea;
+        internal System.Windows.Forms.PictureBox ActivateQuestion;
+        internal System.Windows.Forms.PictureBox pb_buyActiveCode;
+        internal System.Windows.Forms.PictureBox pb_mainWebStation;
+        internal System.Windows.Forms.PictureBox pb_scoreAnalysis;
+        internal System.Windows.Forms.PictureBox pb_chapterPractice;
+        internal System.Windows.Forms.ColumnHeader columnHeader13;
+        internal System.Windows.Forms.ColumnHeader columnHeader14;
+        internal System.Windows.Forms.ColumnHeader columnHeader15;
+        internal System.Windows.Forms.ColumnHeader columnHeader16;
+        internal System.Windows.Forms.ColumnHeader columnHeader17;
+        internal System.Windows.Forms.PictureBox PicLogin;
+        internal System.Windows.Forms.PictureBox PicOperation;
+        internal System.Windows.Forms.Label ExcelLabel;
+        internal System.Windows.Forms.Label PowerPointLabel;
     }
 }

@@ -11,11 +11,11 @@ namespace GalneRa
     {
         private void PicOperation_MouseEnter(object sender, EventArgs e)
         {
-            this.PicOperation.Image = GetOperationTrainImageTwo();
+            this.PicOperation.Image = (System.Drawing.Image)GetOperationTrainImageTwo();
         }
         private void PicOperation_MouseLeave(object sender, EventArgs e)
         {
-            this.PicOperation.Image = GetOperationTrainImage();
+            this.PicOperation.Image = (System.Drawing.Image)GetOperationTrainResource();
         }
         private void LiViSpeciTrain_DoubleClick(object sender, EventArgs e)
         {
@@ -45,7 +45,7 @@ namespace GalneRa
             PublicCls.BoolJXZT = false;
             PublicCls.NoteExeBoTwo = false;
             PublicCls.BianHuan = false;
-            new TrainingForm(this).Show();
+            new MainForm(this).Show();
             this.Hide();
         }
         private void LabB_Click(object sender, EventArgs e)
@@ -125,7 +125,7 @@ namespace GalneRa
                 this.setParameters();
             }
             else
-                MessageBox.Show(PelteTiaTwoCls.PelteTiaBaoCunCuoWu1);
+                MessageBox.Show(Localization.Messages.e8Z2cyNK3(105808));
         }
         private void WordaddItemToList(bool isSimulation)
         {
@@ -192,7 +192,7 @@ namespace GalneRa
                 this.setParameters();
             }
             else
-                MessageBox.Show(PelteTiaTwoCls.PelteTiaBaoCunCuoWu2);
+                MessageBox.Show(Localization.Messages.e8Z2cyNK3(105808));
         }
     }
 }

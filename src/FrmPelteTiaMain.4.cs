@@ -5,7 +5,7 @@ namespace GalneRa {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void BasicaddItemToList(bool isSimulation) {
-            System.Xml.Linq.XContainer examList = (System.Xml.Linq.XContainer)GetXElement(GetXElement(LoadXDocument(CombinePath(PublicCls.practiceFilePath, Localization.Messages.e8Z2cyNK3(98418) + PublicCls.BasicExamListName)), (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(98466)), (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(86772));
+            System.Xml.Linq.XContainer examList = (System.Xml.Linq.XContainer)GetXElement(GetXElement(LoadXDocument(CombinePaths(PublicCls.practiceFilePath, Localization.Messages.e8Z2cyNK3(98418) + PublicCls.BasicExamListName)), (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(98466)), (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(86772));
             foreach (System.Xml.Linq.XElement exam in examList.Elements()) {
                 BasicexamNumberList.Add(ParseInt(GetXAttributeValue(GetXAttribute(exam, (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(101120)))));
                 BasicexamTitleList.Add((string)GetXElementValue(exam));
@@ -15,7 +15,7 @@ namespace GalneRa {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void BasicshowExamList() {
             ClearIntList(BasicexamNumberList);
-            System.Xml.Linq.XElement records = (System.Xml.Linq.XElement)GetXElement(LoadXDocument(CombinePath(PublicCls.practiceFilePath, Localization.Messages.e8Z2cyNK3(98418) + PublicCls.BasicFileName)), (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(98466));
+            System.Xml.Linq.XElement records = (System.Xml.Linq.XElement)GetXElement(LoadXDocument(CombinePaths(PublicCls.practiceFilePath, Localization.Messages.e8Z2cyNK3(98418) + PublicCls.BasicFileName)), (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(98466));
             BasicaddItemToList(isSimulation);
             int count = GetIntListCount(BasicexamNumberList);
             object items = GetListViewItems(LiViSpeciTrain);
@@ -51,7 +51,7 @@ namespace GalneRa {
             PublicCls.SearQuestType = Localization.Messages.e8Z2cyNK3(98504);
             PublicCls.SearQuestNumb = PublicCls.PublicTopicID = InternetexamNumberList[index];
             if (isSimulation && PublicCls.PublicTopicID > 10) {
-                ShowMessage(Localization.Messages.e8Z2cyNK3(105808));
+                ShowSingleMessage(Localization.Messages.e8Z2cyNK3(105808));
                 return;
             }
             SetFormDialogResult(this, System.Windows.Forms.DialogResult.OK);
@@ -61,7 +61,7 @@ namespace GalneRa {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InternetaddItemToList(bool isSimulation) {
-            System.Xml.Linq.XContainer examList = (System.Xml.Linq.XContainer)GetXElement(GetXElement(LoadXDocument(CombinePath(PublicCls.practiceFilePath, Localization.Messages.e8Z2cyNK3(98418) + PublicCls.InternetExamListName)), (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(98466)), (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(86772));
+            System.Xml.Linq.XContainer examList = (System.Xml.Linq.XContainer)GetXElement(GetXElement(LoadXDocument(CombinePaths(PublicCls.practiceFilePath, Localization.Messages.e8Z2cyNK3(98418) + PublicCls.InternetExamListName)), (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(98466)), (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(86772));
             foreach (System.Xml.Linq.XElement exam in examList.Elements()) {
                 InternetexamNumberList.Add(ParseInt(GetXAttributeValue(GetXAttribute(exam, (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(101120)))));
                 InternetexamTitleList.Add((string)GetXElementValue(exam));
@@ -71,7 +71,7 @@ namespace GalneRa {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InternetshowExamList() {
             ClearIntList(InternetexamNumberList);
-            System.Xml.Linq.XElement records = (System.Xml.Linq.XElement)GetXElement(LoadXDocument(CombinePath(PublicCls.practiceFilePath, Localization.Messages.e8Z2cyNK3(98418) + PublicCls.InternetFileName)), (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(98466));
+            System.Xml.Linq.XElement records = (System.Xml.Linq.XElement)GetXElement(LoadXDocument(CombinePaths(PublicCls.practiceFilePath, Localization.Messages.e8Z2cyNK3(98418) + PublicCls.InternetFileName)), (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(98466));
             InternetaddItemToList(isSimulation);
             int count = GetIntListCount(InternetexamNumberList);
             object items = GetListViewItems(LiViSpeciTrain);
@@ -107,7 +107,7 @@ namespace GalneRa {
             PublicCls.SearQuestType = Localization.Messages.e8Z2cyNK3(98530);
             PublicCls.SearQuestNumb = PublicCls.PublicTopicID = ExcelexamNumberList[index];
             if (isSimulation && PublicCls.PublicTopicID > 10) {
-                ShowMessage(Localization.Messages.e8Z2cyNK3(105808));
+                ShowSingleMessage(Localization.Messages.e8Z2cyNK3(105808));
                 return;
             }
             SetFormDialogResult(this, System.Windows.Forms.DialogResult.OK);
@@ -117,7 +117,7 @@ namespace GalneRa {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ExceladdItemToList(bool isSimulation) {
-            System.Xml.Linq.XContainer examList = (System.Xml.Linq.XContainer)GetXElement(GetXElement(LoadXDocument(CombinePath(PublicCls.practiceFilePath, Localization.Messages.e8Z2cyNK3(98418) + PublicCls.ExcelExamListName)), (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(98466)), (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(86772));
+            System.Xml.Linq.XContainer examList = (System.Xml.Linq.XContainer)GetXElement(GetXElement(LoadXDocument(CombinePaths(PublicCls.practiceFilePath, Localization.Messages.e8Z2cyNK3(98418) + PublicCls.ExcelExamListName)), (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(98466)), (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(86772));
             foreach (System.Xml.Linq.XElement exam in examList.Elements()) {
                 ExcelexamNumberList.Add(ParseInt(GetXAttributeValue(GetXAttribute(exam, (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(101120)))));
                 ExcelexamTitleList.Add((string)GetXElementValue(exam));

@@ -261,7 +261,9 @@ namespace GalneRa
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void picStart_Click(object sender, EventArgs e)
         {
-            new FrmPelteTiaST(this).Show();
+            PublicCls.NoteExeBoTwo = true;
+            PublicCls.BoolMNLXNCRE = true;
+            new MainForm(this).Show();
             this.Hide();
         }
 

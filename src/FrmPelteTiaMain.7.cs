@@ -583,12 +583,12 @@ namespace GalneRa
         }
 
         /// <summary>
-        /// Forwards to isActived with the code cast to a string.
+        /// Forwards to FrmLoding.isActived with the code cast to a string.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsActivated(object code)
         {
-            return isActived((string)code);
+            return FrmLoding.isActived((string)code);
         }
 
         /// <summary>
@@ -667,12 +667,12 @@ namespace GalneRa
         }
 
         /// <summary>
-        /// Forwards the text unchanged to getMD5Hash.
+        /// Forwards the text unchanged to FrmLoding.getMD5Hash.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetMd5HashValue(object text)
         {
-            return getMD5Hash(text);
+            return FrmLoding.getMD5Hash(text);
         }
 
         /// <summary>

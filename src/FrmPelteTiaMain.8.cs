@@ -81,11 +81,6 @@ namespace GalneRa
             return Properties.Resources.Min1;
         }
 
-        internal static object StartProcess(object fileName)
-        {
-            return System.Diagnostics.Process.Start((string)fileName);
-        }
-
         internal static object GetUserNoteImageTwo()
         {
             return Properties.Resources.UserNote2;

@@ -11,16 +11,16 @@ public partial class FrmPelteTiaOKSC : Form
 		int index = Convert.ToInt32(this.label_QID.Text);
 		bool markVisible;
 		Color subjectColor;
-		if (PublicCls.BoolBJ[index - 1] == 0)
+		if (!PublicCls.BoolBJ[index - 1])
 		{
 			this.label_QID.ForeColor = Color.Red;
-			PublicCls.BoolBJ[index - 1] = 1;
+			PublicCls.BoolBJ[index - 1] = true;
 			markVisible = true;
 			subjectColor = Color.Red;
 		}
 		else
 		{
-			PublicCls.BoolBJ[index - 1] = 0;
+			PublicCls.BoolBJ[index - 1] = false;
 			if (PublicCls.SubOptions[index] == null)
 			{
 				this.label_QID.ForeColor = Color.Black;

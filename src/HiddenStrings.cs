@@ -76,4 +76,5 @@ internal static class ProtectedStrings
 internal static class LanguageHelper
 {
     internal static string Get(int id) => e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(id);
+    internal static string Get(string id) => "S" + id;
 }

@@ -264,7 +264,7 @@ namespace GalneRa
 			this.label1.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
 			this.label1.BackColor = Color.Transparent;
 			this.label1.Font = new Font("宋体", 12f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.label1.Image = GetPicture4Resource();
+			this.label1.Image = (Image)GetPicture4Resource();
 			this.label1.Location = new Point(57, 522);
 			this.label1.Name = "label1";
 			this.label1.Size = new Size(38, 35);
@@ -280,7 +280,7 @@ namespace GalneRa
 			this.label4.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
 			this.label4.BackColor = Color.Transparent;
 			this.label4.Font = new Font("宋体", 12f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.label4.Image = GetPicture4Resource();
+			this.label4.Image = (Image)GetPicture4Resource();
 			this.label4.Location = new Point(103, 522);
 			this.label4.Name = "label4";
 			this.label4.Size = new Size(38, 35);
@@ -290,7 +290,7 @@ namespace GalneRa
 			this.label5.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
 			this.label5.BackColor = Color.Transparent;
 			this.label5.Font = new Font("宋体", 12f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.label5.Image = GetPicture4Resource();
+			this.label5.Image = (Image)GetPicture4Resource();
 			this.label5.Location = new Point(147, 522);
 			this.label5.Name = "label5";
 			this.label5.Size = new Size(38, 35);
@@ -309,7 +309,7 @@ namespace GalneRa
 			this.label7.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
 			this.label7.BackColor = Color.Transparent;
 			this.label7.Font = new Font("宋体", 12f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.label7.Image = GetPicture4Resource();
+			this.label7.Image = (Image)GetPicture4Resource();
 			this.label7.Location = new Point(13, 522);
 			this.label7.Name = "label7";
 			this.label7.Size = new Size(38, 35);
@@ -330,7 +330,7 @@ namespace GalneRa
 			this.label9.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
 			this.label9.BackColor = Color.Transparent;
 			this.label9.Font = new Font("宋体", 12f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.label9.Image = GetPicture4Resource();
+			this.label9.Image = (Image)GetPicture4Resource();
 			this.label9.Location = new Point(191, 522);
 			this.label9.Name = "label9";
 			this.label9.Size = new Size(38, 35);
@@ -857,7 +857,7 @@ namespace GalneRa
 
 		private ToolStripMenuItem EXCEL2;
 
-		private RichTextBox richTextBox1;
+		internal RichTextBox richTextBox1;
 
 		private Button button1;
 

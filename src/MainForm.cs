@@ -12,7 +12,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
-using Messages = GalneRa.Localization.Messages;
+using Messages = Localization.Messages;
 
 namespace GalneRa
 {

@@ -24,7 +24,7 @@ namespace GalneRa
             }
             try
             {
-                Shape objShape = (Shape)GetShapeByText(pd, strSlider, strNew1);
+                Shape objShape = (Shape)ResolveShapeByText(pd, strSlider, strNew1);
                 if (objShape != null)
                 {
                     ShapeProperties shapeProperties = (ShapeProperties)GetShapeProperties(objShape);
@@ -95,7 +95,7 @@ namespace GalneRa
 
             try
             {
-                Shape objShape = (Shape)GetShapeByText(pd, strSlider, strNew1);
+                Shape objShape = (Shape)ResolveShapeByText(pd, strSlider, strNew1);
                 if (objShape != null)
                 {
                     TextBody xtextBody = (TextBody)GetTextBody(objShape);

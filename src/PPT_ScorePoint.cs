@@ -9,6 +9,9 @@ namespace GalneRa
 {
     public class PPT_ScorePoint : ScorePoint
     {
+        /// <summary>A point's Content_3 equal to this marker turns a shape-text check into its negation.</summary>
+        public static string pubShapeIsNotTrans = "pubShapeIsNotTrans";
+
         public string Name { get; set; }
 
         /// <summary>

@@ -99,6 +99,14 @@ namespace GalneRa
             }
         }
 
+        /// <summary>
+        /// Posts the form data to the base address itself and returns the reply text.
+        /// </summary>
+        public string MakeRequest(string data)
+        {
+            return Post(data, "");
+        }
+
 		/// <summary>
 		/// Post
 		/// </summary>

@@ -9,6 +9,7 @@
  * file's last index as an offset.
  */
 using System;
+using GalneRa.Model;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 

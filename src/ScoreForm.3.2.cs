@@ -32,7 +32,7 @@ namespace GalneRa
             {
                 shb = strStudent + Localization.Messages.e8Z2cyNK3(112854);
             }
-            PublicCls.PPTScore = pft.PPTTOSCORE(shb, strTeacher, Application.StartupPath + Localization.Messages.e8Z2cyNK3(112108));
+            PublicCls.PPTScore = pft.CheckPPT(shb, strTeacher, Application.StartupPath + Localization.Messages.e8Z2cyNK3(112108));
 
             if (PublicCls.PPTScore > 15f)
             {

@@ -54,11 +54,11 @@ namespace GalneRa
 
                     if (File.Exists(strStudent + StringResources.Texts.e8Z2cyNK3(97550)))
                     {
-                        PublicCls.WordScore=classWordXML.GetWordScore(strStudent + StringResources.Texts.e8Z2cyNK3(97550), strTeacher, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97168));
+                        PublicCls.WordScore=classWordXML.ClassWord(strStudent + StringResources.Texts.e8Z2cyNK3(97550), strTeacher, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97168));
                     }
                     else
                     {
-                        PublicCls.WordScore=classWordXML.GetWordScore(strStudent + StringResources.Texts.e8Z2cyNK3(97574), strTeacher, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97168));
+                        PublicCls.WordScore=classWordXML.ClassWord(strStudent + StringResources.Texts.e8Z2cyNK3(97574), strTeacher, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97168));
                     }
                     break;
 		
@@ -68,8 +68,8 @@ namespace GalneRa
                     strTeacher=Application.StartupPath + StringResources.Texts.e8Z2cyNK3(92898);
                     strTeacher2=Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97600);
 
-                    PublicCls.WordScore=classWordXML.GetWordScore(strStudent + StringResources.Texts.e8Z2cyNK3(97636), strTeacher, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97168));
-                    PublicCls.WordScore +=classWordXML.GetWordScore(strStudent + StringResources.Texts.e8Z2cyNK3(97662), strTeacher2, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97216));
+                    PublicCls.WordScore=classWordXML.ClassWord(strStudent + StringResources.Texts.e8Z2cyNK3(97636), strTeacher, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97168));
+                    PublicCls.WordScore +=classWordXML.ClassWord(strStudent + StringResources.Texts.e8Z2cyNK3(97662), strTeacher2, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97216));
                     break;
 
                 case 3:
@@ -77,9 +77,9 @@ namespace GalneRa
                     strTeacher2=Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97600);
                     strTeacher3=Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97688);
 
-                    PublicCls.WordScore=classWordXML.GetWordScore(strStudent + StringResources.Texts.e8Z2cyNK3(97636), strTeacher, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97168));
-                    PublicCls.WordScore +=classWordXML.GetWordScore(strStudent + StringResources.Texts.e8Z2cyNK3(97662), strTeacher2, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97216));
-                    PublicCls.WordScore +=classWordXML.GetWordScore(strStudent + StringResources.Texts.e8Z2cyNK3(97724), strTeacher3, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97750));
+                    PublicCls.WordScore=classWordXML.ClassWord(strStudent + StringResources.Texts.e8Z2cyNK3(97636), strTeacher, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97168));
+                    PublicCls.WordScore +=classWordXML.ClassWord(strStudent + StringResources.Texts.e8Z2cyNK3(97662), strTeacher2, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97216));
+                    PublicCls.WordScore +=classWordXML.ClassWord(strStudent + StringResources.Texts.e8Z2cyNK3(97724), strTeacher3, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97750));
                     break;
 
                 case 4:
@@ -90,10 +90,10 @@ namespace GalneRa
                     strTeacher3=Application.StartupPath + StringResources.Texts.e8Z2cyNK3(99488);
                     strTeacher4=Application.StartupPath + StringResources.Texts.e8Z2cyNK3(99526);
 
-                    PublicCls.WordScore=classWordXML.GetWordScore(strStudent + StringResources.Texts.e8Z2cyNK3(97636), strTeacher, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97168));
-                    PublicCls.WordScore +=classWordXML.GetWordScore(strStudent + StringResources.Texts.e8Z2cyNK3(97662), strTeacher2, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97216));
-                    PublicCls.WordScore +=classWordXML.GetWordScore(strStudent + StringResources.Texts.e8Z2cyNK3(97724), strTeacher3, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97750));
-                    PublicCls.WordScore +=classWordXML.GetWordScore(strStudent + StringResources.Texts.e8Z2cyNK3(97834), strTeacher4, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97860));
+                    PublicCls.WordScore=classWordXML.ClassWord(strStudent + StringResources.Texts.e8Z2cyNK3(97636), strTeacher, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97168));
+                    PublicCls.WordScore +=classWordXML.ClassWord(strStudent + StringResources.Texts.e8Z2cyNK3(97662), strTeacher2, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97216));
+                    PublicCls.WordScore +=classWordXML.ClassWord(strStudent + StringResources.Texts.e8Z2cyNK3(97724), strTeacher3, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97750));
+                    PublicCls.WordScore +=classWordXML.ClassWord(strStudent + StringResources.Texts.e8Z2cyNK3(97834), strTeacher4, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97860));
                     break;
             }
 
@@ -147,7 +147,7 @@ namespace GalneRa
 
                     // With one reference file there is one comparison, using the first student
                     // file and the first output path.
-                    PublicCls.ExcelScore=classExcelXML.GetExcelScore(strStudent + StringResources.Texts.e8Z2cyNK3(97908), strTeacher, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97264));
+                    PublicCls.ExcelScore=classExcelXML.CheckExcel(strStudent + StringResources.Texts.e8Z2cyNK3(97908), strTeacher, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97264));
 
                     if((PublicCls.ExcelScore)>20)
                     {
@@ -163,10 +163,10 @@ namespace GalneRa
                     strTeacher=Application.StartupPath + StringResources.Texts.e8Z2cyNK3(93076);
                     strTeacher2=Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97934);
 
-                    PublicCls.ExcelScore=classExcelXML.GetExcelScore(strStudent + StringResources.Texts.e8Z2cyNK3(97908), strTeacher, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97264));
+                    PublicCls.ExcelScore=classExcelXML.CheckExcel(strStudent + StringResources.Texts.e8Z2cyNK3(97908), strTeacher, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97264));
                     // The second comparison adds to the first before the cap, so 12 + 9.5 = 21.5
                     // is cut to 20.
-                    PublicCls.ExcelScore +=classExcelXML.GetExcelScore(strStudent + StringResources.Texts.e8Z2cyNK3(97972), strTeacher2, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97314));
+                    PublicCls.ExcelScore +=classExcelXML.CheckExcel(strStudent + StringResources.Texts.e8Z2cyNK3(97972), strTeacher2, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97314));
 
                     if((PublicCls.ExcelScore)>20)
                     {

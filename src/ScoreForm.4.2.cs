@@ -28,7 +28,7 @@ namespace GalneRa
 			this.strTeacher2 = (string)ConcatTwo(Inter_XMLPath, Localization.Messages.GetString(112914));
 			ClassInternet classInternet = new ClassInternet();
 			ClassOutLook classOutLook = new ClassOutLook();
-			object examFolder = ConcatTwo(SubstringOf(GetStartupPath(), 0, 2), Localization.Messages.GetString(110150));
+			string examFolder = (string)ConcatTwo(SubstringOf(GetStartupPath(), 0, 2), Localization.Messages.GetString(110150));
 
 			if (FileExists(this.strTeacher))
 			{
@@ -166,7 +166,7 @@ namespace GalneRa
 					}
 					else if (AreStringsEqual(keyWord, Localization.Messages.GetString(113828)))
 					{
-						PublicCls.IntScore += AddEmailContact(classOutLook, PublicCls.EmailContactName, PublicCls.EmailContactAddress, PublicCls.EmailContactGroup, keyWord);
+						PublicCls.IntScore += ReceiveEmailFromAddressBook(classOutLook, PublicCls.EmailContactName, PublicCls.EmailContactAddress, PublicCls.EmailContactGroup, keyWord);
 					}
 					else if (AreStringsEqual(keyWord, Localization.Messages.GetString(113666)))
 					{

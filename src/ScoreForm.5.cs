@@ -13,7 +13,6 @@ using GalneRa.Properties;
 using System.IO;
 using System.Data.SqlTypes;
 using System.Xml.Serialization;
-using GalneRa.bin.Debug;
 using System.Runtime.CompilerServices;
 namespace GalneRa
 {
@@ -66,7 +65,7 @@ namespace GalneRa
             {
                 // CheckInternet2 is called before the points are deserialized, so the same scoring
                 // file is used for both steps.
-                internet.CheckInternet2(strTeacher, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97408));
+                CheckInternet2(internet, strTeacher, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97408));
                 ls_InternetScorePoint = deSerializeScorePoint(strTeacher);
                 // The loop variable's declared type makes foreach cast each element of
                 // ls_InternetScorePoint to Internet_ScorePoint.
@@ -82,15 +81,15 @@ namespace GalneRa
                             // Each branch adds the return value of one check to
                             // PublicCls.IntScore. The method never resets that total, so it adds
                             // to whatever value the field already held.
-                            PublicCls.IntScore = PublicCls.IntScore + internet.WebPageBrowse(PublicCls.WebAddess, webAddress);
+                            PublicCls.IntScore = PublicCls.IntScore + WebPageBrowse(internet, PublicCls.WebAddess, webAddress);
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98130))
                         {
-                            PublicCls.IntScore = PublicCls.IntScore + internet.WebPageFind(PublicCls.WebFindName, PublicCls.WebFindKey, PublicCls.WebKeyword, webAddress);
+                            PublicCls.IntScore = PublicCls.IntScore + WebPageFind(internet, PublicCls.WebFindName, PublicCls.WebFindKey, PublicCls.WebKeyword, webAddress);
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98158))
                         {
-                            PublicCls.IntScore = PublicCls.IntScore + internet.WebPageSave(PublicCls.WebOpenName, PublicCls.WebSaveName, PublicCls.WebKeyword, webAddress);
+                            PublicCls.IntScore = PublicCls.IntScore + WebPageSave(internet, PublicCls.WebOpenName, PublicCls.WebSaveName, PublicCls.WebKeyword, webAddress);
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98186))
                         {
@@ -99,44 +98,44 @@ namespace GalneRa
                             // This stays in PublicCls after the branch, so later checks that read
                             // WebOpenName see it.
                             PublicCls.WebOpenName = Application.StartupPath.Substring(0, 2) + StringResources.Texts.e8Z2cyNK3(54192);
-                            PublicCls.IntScore = PublicCls.IntScore + internet.WebPageSaveContent(PublicCls.WebOpenName, PublicCls.WebSaveName, PublicCls.WebKeyword, webAddress);
+                            PublicCls.IntScore = PublicCls.IntScore + WebPageSaveContent(internet, PublicCls.WebOpenName, PublicCls.WebSaveName, PublicCls.WebKeyword, webAddress);
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98228))
                         {
                             PublicCls.WebOpenName = Application.StartupPath.Substring(0, 2) + StringResources.Texts.e8Z2cyNK3(54192);
-                            PublicCls.IntScore = PublicCls.IntScore + internet.WebPageSaveContent(PublicCls.WebOpenName, PublicCls.WebSaveName, PublicCls.WebKeyword, webAddress);
+                            PublicCls.IntScore = PublicCls.IntScore + WebPageSaveContent(internet, PublicCls.WebOpenName, PublicCls.WebSaveName, PublicCls.WebKeyword, webAddress);
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98272))
                         {
                             PublicCls.WebOpenName = Application.StartupPath.Substring(0, 2) + StringResources.Texts.e8Z2cyNK3(54192);
-                            PublicCls.IntScore = PublicCls.IntScore + internet.WebPageSaveContent(PublicCls.WebOpenName, PublicCls.WebSaveName, PublicCls.WebKeyword, webAddress);
+                            PublicCls.IntScore = PublicCls.IntScore + WebPageSaveContent(internet, PublicCls.WebOpenName, PublicCls.WebSaveName, PublicCls.WebKeyword, webAddress);
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98316))
                         {
                             PublicCls.WebOpenName = Application.StartupPath.Substring(0, 2) + StringResources.Texts.e8Z2cyNK3(54192);
-                            PublicCls.IntScore = PublicCls.IntScore + internet.WebPageSaveCotePic(PublicCls.WebOpenName, PublicCls.WebSaveName, PublicCls.WebKeyword, webAddress);
+                            PublicCls.IntScore = PublicCls.IntScore + WebPageSaveCotePic(internet, PublicCls.WebOpenName, PublicCls.WebSaveName, PublicCls.WebKeyword, webAddress);
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98358))
                         {
                             PublicCls.WebOpenName = Application.StartupPath.Substring(0, 2) + StringResources.Texts.e8Z2cyNK3(54192);
-                            PublicCls.IntScore = PublicCls.IntScore + internet.WebPageSaveContentPic(PublicCls.WebOpenName, PublicCls.WebSaveName, PublicCls.WebKeyword, webAddress);
+                            PublicCls.IntScore = PublicCls.IntScore + WebPageSaveContentPic(internet, PublicCls.WebOpenName, PublicCls.WebSaveName, PublicCls.WebKeyword, webAddress);
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98406))
                         {
                             // Unlike the branches around it, this one does not reset WebOpenName.
                             // It therefore uses either an earlier branch's value or the original
                             // one, depending on the order of points in the file.
-                            PublicCls.IntScore = PublicCls.IntScore + internet.WebPageMainFind(PublicCls.WebOpenName, PublicCls.WebKeyword, webAddress);
+                            PublicCls.IntScore = PublicCls.IntScore + WebPageMainFind(internet, PublicCls.WebOpenName, PublicCls.WebKeyword, webAddress);
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98442))
                         {
                             PublicCls.WebOpenName = Application.StartupPath.Substring(0, 2) + StringResources.Texts.e8Z2cyNK3(54192);
-                            PublicCls.IntScore = PublicCls.IntScore + internet.WebPageSecondaryCheck(PublicCls.WebOpenName, PublicCls.WebSaveName, PublicCls.WebKeyword, webAddress);
+                            PublicCls.IntScore = PublicCls.IntScore + WebPageSecondaryCheck(internet, PublicCls.WebOpenName, PublicCls.WebSaveName, PublicCls.WebKeyword, webAddress);
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98470))
                         {
                             PublicCls.WebOpenName = Application.StartupPath.Substring(0, 2) + StringResources.Texts.e8Z2cyNK3(54192);
-                            PublicCls.IntScore = PublicCls.IntScore + internet.WebPageSaveFileSize(PublicCls.WebOpenName, PublicCls.WebSaveName, PublicCls.WebKeyword, webAddress);
+                            PublicCls.IntScore = PublicCls.IntScore + WebPageSaveFileSize(internet, PublicCls.WebOpenName, PublicCls.WebSaveName, PublicCls.WebKeyword, webAddress);
                         }
                     }
                 }
@@ -146,7 +145,7 @@ namespace GalneRa
             // is absent, the section adds nothing.
             if (File.Exists(strTeacher2) == true)
             {
-                outLook.CheckOutlook(strTeacher2, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97462));
+                CheckOutlook(outLook, strTeacher2, Application.StartupPath + StringResources.Texts.e8Z2cyNK3(97462));
                 // The same deSerializeScorePoint serves both files, and here each element is cast
                 // to Outlook_ScorePoint by the loop.
                 ls_outlookScorePoint = deSerializeScorePoint(strTeacher2);
@@ -160,39 +159,39 @@ namespace GalneRa
                             // This path is built the same way as WebOpenName but kept in a local,
                             // so PublicCls is not changed here.
                             string contentFile = Application.StartupPath.Substring(0, 2) + StringResources.Texts.e8Z2cyNK3(54192);
-                            PublicCls.IntScore = PublicCls.IntScore + outLook.ReceiveEmailContentFile(contentFile, webAddress);
+                            PublicCls.IntScore = PublicCls.IntScore + ReceiveEmailContentFile(outLook, contentFile, webAddress);
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98562))
                         {
-                            PublicCls.IntScore = PublicCls.IntScore + outLook.SendEmailAddress(PublicCls.EmailSAde, webAddress);
+                            PublicCls.IntScore = PublicCls.IntScore + SendEmailAddress(outLook, PublicCls.EmailSAde, webAddress);
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98600))
                         {
-                            PublicCls.IntScore = PublicCls.IntScore + outLook.SendEmailCopy(PublicCls.EmailCAde, webAddress);
+                            PublicCls.IntScore = PublicCls.IntScore + SendEmailCopy(outLook, PublicCls.EmailCAde, webAddress);
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98640))
                         {
-                            PublicCls.IntScore = PublicCls.IntScore + outLook.SendEmailTheme(PublicCls.EmailRTheme, webAddress);
+                            PublicCls.IntScore = PublicCls.IntScore + SendEmailTheme(outLook, PublicCls.EmailRTheme, webAddress);
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98674))
                         {
-                            PublicCls.IntScore = PublicCls.IntScore + outLook.SendEmailContent(PublicCls.EmailRCon, webAddress);
+                            PublicCls.IntScore = PublicCls.IntScore + SendEmailContent(outLook, PublicCls.EmailRCon, webAddress);
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98712))
                         {
-                            PublicCls.IntScore = PublicCls.IntScore + outLook.SendEmailAnnex(PublicCls.EmailRAnName, PublicCls.EmailRAnName2, PublicCls.EmailRAnName3, webAddress);
+                            PublicCls.IntScore = PublicCls.IntScore + SendEmailAnnex(outLook, PublicCls.EmailRAnName, PublicCls.EmailRAnName2, PublicCls.EmailRAnName3, webAddress);
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98746))
                         {
-                            PublicCls.IntScore = PublicCls.IntScore + outLook.ReceiveEmailSmtp(PublicCls.IntEmailSend, webAddress);
+                            PublicCls.IntScore = PublicCls.IntScore + ReceiveEmailSmtp(outLook, PublicCls.IntEmailSend, webAddress);
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98780))
                         {
-                            PublicCls.IntScore = PublicCls.IntScore + outLook.ReceiveEmailOpenRead(PublicCls.StrEmailRAde, PublicCls.StrEmailRTheme, PublicCls.EmailFRBoo, webAddress);
+                            PublicCls.IntScore = PublicCls.IntScore + ReceiveEmailOpenRead(outLook, PublicCls.StrEmailRAde, PublicCls.StrEmailRTheme, PublicCls.EmailFRBoo, webAddress);
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98822))
                         {
-                            PublicCls.IntScore = PublicCls.IntScore + outLook.ReceiveEmailForward(PublicCls.StrEmailRTheme, PublicCls.EmailSAde, webAddress);
+                            PublicCls.IntScore = PublicCls.IntScore + ReceiveEmailForward(outLook, PublicCls.StrEmailRTheme, PublicCls.EmailSAde, webAddress);
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98862))
                         {
@@ -202,11 +201,11 @@ namespace GalneRa
                             // method does not run.
                             if (PublicCls.EmailRAnName == "")
                             {
-                                PublicCls.IntScore = PublicCls.IntScore + outLook.ReceiveEmailInstAnnex(PublicCls.EmailRAnName, PublicCls.EmailRAnName, webAddress);
+                                PublicCls.IntScore = PublicCls.IntScore + ReceiveEmailInstAnnex(outLook, PublicCls.EmailRAnName, PublicCls.EmailRAnName, webAddress);
                             }
                             else
                             {
-                                PublicCls.IntScore = PublicCls.IntScore + outLook.ReceiveEmailInstAnnex(PublicCls.EmailRAnName1.Substring(0, 16), PublicCls.EmailRAnName, webAddress);
+                                PublicCls.IntScore = PublicCls.IntScore + ReceiveEmailInstAnnex(outLook, PublicCls.EmailRAnName1.Substring(0, 16), PublicCls.EmailRAnName, webAddress);
                             }
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98906))
@@ -216,7 +215,7 @@ namespace GalneRa
                             // value are passed instead of the split.
                             if (PublicCls.StrEmailAnnAde == "")
                             {
-                                PublicCls.IntScore = PublicCls.IntScore + outLook.ReceiveEmailDownAnnex(PublicCls.StrEmailAnnBoo, annexPath, PublicCls.StrEmailAnnAde, webAddress);
+                                PublicCls.IntScore = PublicCls.IntScore + ReceiveEmailDownAnnex(outLook, PublicCls.StrEmailAnnBoo, annexPath, PublicCls.StrEmailAnnAde, webAddress);
                             }
                             else
                             {
@@ -224,20 +223,20 @@ namespace GalneRa
                                 // argument and the remainder as the next, so a 20-character value
                                 // gives parts of 16 and 4. A value of 1 to 15 characters makes
                                 // Substring throw.
-                                PublicCls.IntScore = PublicCls.IntScore + outLook.ReceiveEmailDownAnnex(PublicCls.StrEmailAnnBoo, PublicCls.StrEmailAnnAde.Substring(0, 16), PublicCls.StrEmailAnnAde.Substring(16, PublicCls.StrEmailAnnAde.Length - 16), webAddress);
+                                PublicCls.IntScore = PublicCls.IntScore + ReceiveEmailDownAnnex(outLook, PublicCls.StrEmailAnnBoo, PublicCls.StrEmailAnnAde.Substring(0, 16), PublicCls.StrEmailAnnAde.Substring(16, PublicCls.StrEmailAnnAde.Length - 16), webAddress);
                             }
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98950))
                         {
-                            PublicCls.IntScore = PublicCls.IntScore + outLook.EmailFormatCode(PublicCls.StrEmailCoding, webAddress);
+                            PublicCls.IntScore = PublicCls.IntScore + EmailFormatCode(outLook, PublicCls.StrEmailCoding, webAddress);
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98984))
                         {
-                            PublicCls.IntScore = PublicCls.IntScore + outLook.ReceiveEmailAddressBook(PublicCls.EmailContactName, PublicCls.EmailContactAddress, PublicCls.EmailContactGroup, webAddress);
+                            PublicCls.IntScore = PublicCls.IntScore + ReceiveEmailAddressBook(outLook, PublicCls.EmailContactName, PublicCls.EmailContactAddress, PublicCls.EmailContactGroup, webAddress);
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(99032))
                         {
-                            PublicCls.IntScore = PublicCls.IntScore + outLook.ReceiveEmailAddressBookGroup(PublicCls.EmailContactName, PublicCls.EmailContactAddress, PublicCls.EmailContactGroup, webAddress);
+                            PublicCls.IntScore = PublicCls.IntScore + ReceiveEmailAddressBookGroup(outLook, PublicCls.EmailContactName, PublicCls.EmailContactAddress, PublicCls.EmailContactGroup, webAddress);
                         }
                     }
                 }

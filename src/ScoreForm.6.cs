@@ -7,6 +7,7 @@
  * layout. PublicCls.PublicTopicID keys both the file paths and the database lookup.
  */
 using System;
+using GalneRa.Model;
 using System.Data.OleDb;
 using System.Drawing;
 using System.IO;

@@ -7,6 +7,7 @@
  * cast, and a null argument reaches the wrapped member unchanged.
  */
 using System;
+using GalneRa.Model;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -23,12 +24,12 @@ namespace GalneRa
 	public partial class ScoreForm : Form
 	{
 		/// <summary>
-		/// Forwards directly to Startup.Bootstrapper.Initialize with no arguments, so any exception
+		/// Forwards directly to Initialization.InitializerStub.DoNothing with no arguments, so any exception
 		/// it raises reaches the caller unhandled.
 		/// </summary>
 		internal static void RunStartup()
 		{
-			Startup.Bootstrapper.Initialize();
+			Initialization.InitializerStub.DoNothing();
 		}
 
 		internal static bool ReturnTrue()

@@ -129,10 +129,10 @@ namespace GalneRa
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object InsertTreeNode(object nodes, int index, object text)
         {
-            // Inserts a new node at index and shifts later nodes down one place. An index equal to
-            // Count appends, and any index beyond that throws. The new TreeNode is returned so
-            // children can be added through GetChildNodes.
-            return ((TreeNodeCollection)nodes).Insert(index, (string)text);
+            // Inserts a new node at index and shifts later nodes down one place. An index at or
+            // beyond Count appends (the callers insert line j at j+1 and a detail at 1 into an
+            // empty list). The new TreeNode is returned so children can be added through GetChildNodes.
+            return ((TreeNodeCollection)nodes).Insert(Math.Min(index, ((TreeNodeCollection)nodes).Count), (string)text);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -342,8 +342,8 @@ namespace GalneRa
         internal static RuntimeTypeHandle ResolveTypeHandle(int token)
         {
             // Turns a metadata token into a runtime type handle through
-            // MetadataAccess.MetadataResolver. ConvertHandleToType then makes it a usable Type.
-            return MetadataAccess.MetadataResolver.GetRuntimeTypeHandle(token);
+            // MetadataResolution.MetadataTokenResolver. ConvertHandleToType then makes it a usable Type.
+            return MetadataResolution.MetadataTokenResolver.ResolveTypeHandle(token);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -395,22 +395,22 @@ namespace GalneRa
                                 // later point that reads it without setting it again (the 98406
                                 // and 98158 branches) gets the overwritten value. The order of
                                 // points in the teacher file can therefore change their inputs.
-                                PublicCls.WebOpenName = JoinTwoStrings(SubstringObject(GetStartupPath(), 0, 2), StringResources.Texts.e8Z2cyNK3(54192));
+                                PublicCls.WebOpenName = (string)JoinTwoStrings(SubstringObject(GetStartupPath(), 0, 2), StringResources.Texts.e8Z2cyNK3(54192));
                                 PublicCls.IntScore = ToSingle(PublicCls.IntScore + ToSingle(WebPageSaveContent(clsInternet, PublicCls.WebOpenName, PublicCls.WebSaveName, PublicCls.WebKeyword, pointName)));
                             }
                             else if (StringEquals(pointName, StringResources.Texts.e8Z2cyNK3(98228)))
                             {
-                                PublicCls.WebOpenName = JoinTwoStrings(SubstringObject(GetStartupPath(), 0, 2), StringResources.Texts.e8Z2cyNK3(54192));
+                                PublicCls.WebOpenName = (string)JoinTwoStrings(SubstringObject(GetStartupPath(), 0, 2), StringResources.Texts.e8Z2cyNK3(54192));
                                 PublicCls.IntScore = ToSingle(PublicCls.IntScore + ToSingle(WebPageSaveContent(clsInternet, PublicCls.WebOpenName, PublicCls.WebSaveName, PublicCls.WebKeyword, pointName)));
                             }
                             else if (StringEquals(pointName, StringResources.Texts.e8Z2cyNK3(98316)))
                             {
-                                PublicCls.WebOpenName = JoinTwoStrings(SubstringObject(GetStartupPath(), 0, 2), StringResources.Texts.e8Z2cyNK3(54192));
+                                PublicCls.WebOpenName = (string)JoinTwoStrings(SubstringObject(GetStartupPath(), 0, 2), StringResources.Texts.e8Z2cyNK3(54192));
                                 PublicCls.IntScore = ToSingle(PublicCls.IntScore + ToSingle(WebPageSaveCotePic(clsInternet, PublicCls.WebOpenName, PublicCls.WebSaveName, PublicCls.WebKeyword, pointName)));
                             }
                             else if (StringEquals(pointName, StringResources.Texts.e8Z2cyNK3(98358)))
                             {
-                                PublicCls.WebOpenName = JoinTwoStrings(SubstringObject(GetStartupPath(), 0, 2), StringResources.Texts.e8Z2cyNK3(54192));
+                                PublicCls.WebOpenName = (string)JoinTwoStrings(SubstringObject(GetStartupPath(), 0, 2), StringResources.Texts.e8Z2cyNK3(54192));
                                 PublicCls.IntScore = ToSingle(PublicCls.IntScore + ToSingle(WebPageSaveContentPic(clsInternet, PublicCls.WebOpenName, PublicCls.WebSaveName, PublicCls.WebKeyword, pointName)));
                             }
                             else if (StringEquals(pointName, StringResources.Texts.e8Z2cyNK3(98130)))
@@ -426,17 +426,17 @@ namespace GalneRa
                             }
                             else if (StringEquals(pointName, StringResources.Texts.e8Z2cyNK3(98442)))
                             {
-                                PublicCls.WebOpenName = JoinTwoStrings(SubstringObject(GetStartupPath(), 0, 2), StringResources.Texts.e8Z2cyNK3(54192));
+                                PublicCls.WebOpenName = (string)JoinTwoStrings(SubstringObject(GetStartupPath(), 0, 2), StringResources.Texts.e8Z2cyNK3(54192));
                                 PublicCls.IntScore = ToSingle(PublicCls.IntScore + ToSingle(WebPageSecondaryCheck(clsInternet, PublicCls.WebOpenName, PublicCls.WebSaveName, PublicCls.WebKeyword, pointName)));
                             }
                             else if (StringEquals(pointName, StringResources.Texts.e8Z2cyNK3(98186)))
                             {
-                                PublicCls.WebOpenName = JoinTwoStrings(SubstringObject(GetStartupPath(), 0, 2), StringResources.Texts.e8Z2cyNK3(54192));
+                                PublicCls.WebOpenName = (string)JoinTwoStrings(SubstringObject(GetStartupPath(), 0, 2), StringResources.Texts.e8Z2cyNK3(54192));
                                 PublicCls.IntScore = ToSingle(PublicCls.IntScore + ToSingle(WebPageSaveContent(clsInternet, PublicCls.WebOpenName, PublicCls.WebSaveName, PublicCls.WebKeyword, pointName)));
                             }
                             else if (StringEquals(pointName, StringResources.Texts.e8Z2cyNK3(98470)))
                             {
-                                PublicCls.WebOpenName = JoinTwoStrings(SubstringObject(GetStartupPath(), 0, 2), StringResources.Texts.e8Z2cyNK3(54192));
+                                PublicCls.WebOpenName = (string)JoinTwoStrings(SubstringObject(GetStartupPath(), 0, 2), StringResources.Texts.e8Z2cyNK3(54192));
                                 PublicCls.IntScore = ToSingle(PublicCls.IntScore + ToSingle(WebPageSaveFileSize(clsInternet, PublicCls.WebOpenName, PublicCls.WebSaveName, PublicCls.WebKeyword, pointName)));
                             }
                         }

@@ -3,7 +3,7 @@
  * practice times for a training window, using shared state held in PublicCls. Finishing an answer
  * closes running programs, resets the score, then opens a ScoreForm and sets a flag so the session
  * cannot be finished twice. Folder handlers build paths under WinLibs on the drive the program
- * runs from, create missing folders, and open them through StartProcessWithArgs. The practice log
+ * runs from, create missing folders, and open them through StartProcessWithArguments. The practice log
  * is an XML file whose root holds one PracticeRecordN element per topic number, each with a
  * PracticeTitle timestamp.
  */
@@ -25,9 +25,9 @@ using System.Timers;
 using System.Xml.Linq;
 namespace GalneRa
 {
-    public partial class TrainingForm : Form
+    public partial class MainForm : Form
     {
-        private void XTCSToolMenu_Click(object sender, EventArgs e)
+        internal void XTCSToolMenu_Click(object sender, EventArgs e)
         {
             try
             {
@@ -75,7 +75,7 @@ namespace GalneRa
                 }
                 else
                 {
-                    OverlMessageBox.MessageBox(this, "您已上传测试答卷，不可随意更改答案！", "闪电酷传智能教学云平台提示", MessageBoxButtons.OK);
+                    ShowMessageWithOwner(this, "您已上传测试答卷，不可随意更改答案！", "闪电酷传智能教学云平台提示", MessageBoxButtons.OK);
 
                 }
             }
@@ -181,10 +181,10 @@ namespace GalneRa
                 if (!new DirectoryInfo(String.Concat(path.Substring(0, 2), @"\WinLibs\KHBJCOPY\")).Exists)
                 {
                     CreateDirectory(newFilePath.Substring(0, 2) + @"\WinLibs\KHBJCOPY\");
-                    StartProcessWithArgs("Power Point 演示文稿|*.ppt", newFilePath.Substring(0, 2) + @"\WinLibs\KHBJCOPY\");
+                    StartProcessWithArguments("Power Point 演示文稿|*.ppt", newFilePath.Substring(0, 2) + @"\WinLibs\KHBJCOPY\");
                     return;
                 }
-            StartProcessWithArgs("Power Point 演示文稿|*.ppt", newFilePath.Substring(0, 2) + @"\WinLibs\KHBJCOPY\");
+            StartProcessWithArguments("Power Point 演示文稿|*.ppt", newFilePath.Substring(0, 2) + @"\WinLibs\KHBJCOPY\");
         }
         private void wrtieExerciseTimeToFile()
         {
@@ -195,7 +195,7 @@ namespace GalneRa
 
             // Stamps the shared practice record with the current topic ID and time before reading
             // them back for the log entry.
-            SetPracticeNumber(PublicCls.practiseRecord, PublicCls.PublicTopicID);
+            SetPracticeNo(PublicCls.practiseRecord, PublicCls.PublicTopicID);
             SetPracticeTime(PublicCls.practiseRecord, DateTime.Now);
 
             // Minutes are not zero-padded, so 9:05 is written as 9:5.
@@ -211,7 +211,7 @@ namespace GalneRa
             // Each topic has one element: topic ID 7 maps to PracticeRecord7. Writing the same
             // topic again overwrites its PracticeTitle instead of adding a duplicate, and an
             // existing element must already contain a PracticeTitle child.
-            XElement children = root.Element("PracticeRecord" + GetPracticeNumber(PublicCls.practiseRecord));
+            XElement children = root.Element("PracticeRecord" + GetPracticeNo(PublicCls.practiseRecord));
 
             if (children != null)
             {
@@ -219,7 +219,7 @@ namespace GalneRa
             }
             else
             {
-                root.Add(new XElement("PracticeRecord" + GetPracticeNumber(PublicCls.practiseRecord), new XAttribute("PracticeRecord", GetPracticeNumber(PublicCls.practiseRecord)),
+                root.Add(new XElement("PracticeRecord" + GetPracticeNo(PublicCls.practiseRecord), new XAttribute("PracticeRecord", GetPracticeNo(PublicCls.practiseRecord)),
                     new XElement("PracticeTitle", time_ExResult)
                     ));
             }
@@ -274,7 +274,7 @@ namespace GalneRa
                 CreateDirectory(newFilePath.Substring(0, 2) + @"\WinLibs\KHBJCOPY\Image\" + Str_name);
             }
 
-            StartProcessWithArgs("Power Point 演示文稿|*.ppt", newFilePath.Substring(0, 2) + @"\WinLibs\KHBJCOPY\Image\" + Str_name);
+            StartProcessWithArguments("Power Point 演示文稿|*.ppt", newFilePath.Substring(0, 2) + @"\WinLibs\KHBJCOPY\Image\" + Str_name);
 
             // Hides button3 and button9 after the folder opens, as buttonXyt1_Click also does.
             this.button3.Visible = false;
@@ -290,17 +290,17 @@ namespace GalneRa
         private void label1_Click(object sender, EventArgs e)
         {
             // label1, label4 and label5 all open the same item.
-            OpenFileWithDefault("上课");
+            StartProcessByPath("上课");
         }
 
         private void label4_Click(object sender, EventArgs e)
         {
-            OpenFileWithDefault("上课");
+            StartProcessByPath("上课");
         }
 
         private void label5_Click(object sender, EventArgs e)
         {
-            OpenFileWithDefault("上课");
+            StartProcessByPath("上课");
         }
 
         private void label1_MouseEnter(object sender, EventArgs e)
@@ -349,7 +349,7 @@ namespace GalneRa
             
             // The form is displayed before it is brought to the front, so it is visible and on
             // top.
-            DisplayControl(frmFunctionalModu);
+            ShowControl(frmFunctionalModu);
             BringControlToFront(frmFunctionalModu);
         }
 

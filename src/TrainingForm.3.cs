@@ -15,7 +15,7 @@ using System.Xml.Linq;
 
 namespace GalneRa
 {
-	public partial class TrainingForm : Form
+	public partial class MainForm : Form
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void button3_Click(object sender, EventArgs e)

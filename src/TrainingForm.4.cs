@@ -4,7 +4,6 @@
  * IDs held in PublicCls. It then rebuilds a temporary folder on the drive the program runs from,
  * unpacks the one file that matches the chapter, starts a process and hides two buttons. Closing
  * the window is always cancelled: it hides this form and shows pFrmPelteTiaMain instead.
- * WordaddItemToList reads an XML list into two parallel lists of numbers and titles.
  */
 using System;
 using System.Windows.Forms;
@@ -12,7 +11,7 @@ using System.Xml.Linq;
 
 namespace GalneRa
 {
-	public partial class TrainingForm : Form
+	public partial class MainForm : Form
 	{
 		private void button19_Click(object sender, EventArgs e)
 		{
@@ -118,13 +117,13 @@ namespace GalneRa
 					DelDirectory(chapterDirectory);
 				}
 				// The chapter folder was just emptied along with the parent folder.
-				// DecompressTopicFile gets the chapter's ID through Convert.ToUInt16, which throws
+				// DecompressTopic gets the chapter's ID through Convert.ToUInt16, which throws
 				// an OverflowException for an ID below 0 or above 65535.
 				CreateDirectory(chapterDirectory);
-				DecompressTopicFile(basicFile, "BasDrpFile", Convert.ToUInt16(PublicCls.BasicID), true, ConcatStrings(tempDirectory, Localization.Messages.e8Z2cyNK3(100714)));
+				DecompressTopic(basicFile, "BasDrpFile", Convert.ToUInt16(PublicCls.BasicID), true, ConcatStrings(tempDirectory, Localization.Messages.e8Z2cyNK3(100714)));
 				// The process argument is built on the same drive prefix as the temporary folder,
 				// so it points into the files that were just unpacked.
-				StartProcessWithArgs(Localization.Messages.e8Z2cyNK3(66910), ConcatStrings(SubstringOf(startupPath, 0, 2), Localization.Messages.e8Z2cyNK3(100726)));
+				StartProcessWithArguments(Localization.Messages.e8Z2cyNK3(66910), ConcatStrings(SubstringOf(startupPath, 0, 2), Localization.Messages.e8Z2cyNK3(100726)));
 			}
 			else if (StringsEqual(chapterName, Localization.Messages.e8Z2cyNK3(98504)))
 			{
@@ -134,8 +133,8 @@ namespace GalneRa
 					DelDirectory(chapterDirectory);
 				}
 				CreateDirectory(chapterDirectory);
-				DecompressTopicFile(internetFile, "BasDrpFile", Convert.ToUInt16(PublicCls.InternetID), true, ConcatStrings(tempDirectory, Localization.Messages.e8Z2cyNK3(100782)));
-				StartProcessWithArgs(Localization.Messages.e8Z2cyNK3(66910), ConcatStrings(SubstringOf(startupPath, 0, 2), Localization.Messages.e8Z2cyNK3(100794)));
+				DecompressTopic(internetFile, "BasDrpFile", Convert.ToUInt16(PublicCls.InternetID), true, ConcatStrings(tempDirectory, Localization.Messages.e8Z2cyNK3(100782)));
+				StartProcessWithArguments(Localization.Messages.e8Z2cyNK3(66910), ConcatStrings(SubstringOf(startupPath, 0, 2), Localization.Messages.e8Z2cyNK3(100794)));
 			}
 			else if (StringsEqual(chapterName, Localization.Messages.e8Z2cyNK3(98514)))
 			{
@@ -145,8 +144,8 @@ namespace GalneRa
 					DelDirectory(chapterDirectory);
 				}
 				CreateDirectory(chapterDirectory);
-				DecompressTopicFile(wordFile, "BasDrpFile", Convert.ToUInt16(PublicCls.WordID), true, ConcatStrings(tempDirectory, Localization.Messages.e8Z2cyNK3(100860)));
-				StartProcessWithArgs(Localization.Messages.e8Z2cyNK3(66910), ConcatStrings(SubstringOf(startupPath, 0, 2), Localization.Messages.e8Z2cyNK3(100872)));
+				DecompressTopic(wordFile, "BasDrpFile", Convert.ToUInt16(PublicCls.WordID), true, ConcatStrings(tempDirectory, Localization.Messages.e8Z2cyNK3(100860)));
+				StartProcessWithArguments(Localization.Messages.e8Z2cyNK3(66910), ConcatStrings(SubstringOf(startupPath, 0, 2), Localization.Messages.e8Z2cyNK3(100872)));
 			}
 			else if (StringsEqual(chapterName, Localization.Messages.e8Z2cyNK3(98530)))
 			{
@@ -156,8 +155,8 @@ namespace GalneRa
 					DelDirectory(chapterDirectory);
 				}
 				CreateDirectory(chapterDirectory);
-				DecompressTopicFile(excelFile, "BasDrpFile", Convert.ToUInt16(PublicCls.ExcelID), true, ConcatStrings(tempDirectory, Localization.Messages.e8Z2cyNK3(100938)));
-				StartProcessWithArgs(Localization.Messages.e8Z2cyNK3(66910), ConcatStrings(SubstringOf(startupPath, 0, 2), Localization.Messages.e8Z2cyNK3(100950)));
+				DecompressTopic(excelFile, "BasDrpFile", Convert.ToUInt16(PublicCls.ExcelID), true, ConcatStrings(tempDirectory, Localization.Messages.e8Z2cyNK3(100938)));
+				StartProcessWithArguments(Localization.Messages.e8Z2cyNK3(66910), ConcatStrings(SubstringOf(startupPath, 0, 2), Localization.Messages.e8Z2cyNK3(100950)));
 			}
 			else if (StringsEqual(chapterName, Localization.Messages.e8Z2cyNK3(98546)))
 			{
@@ -167,12 +166,12 @@ namespace GalneRa
 					DelDirectory(chapterDirectory);
 				}
 				CreateDirectory(chapterDirectory);
-				DecompressTopicFile(pptFile, "BasDrpFile", Convert.ToUInt16(PublicCls.PPTID), true, ConcatStrings(tempDirectory, Localization.Messages.e8Z2cyNK3(101016)));
-				StartProcessWithArgs(Localization.Messages.e8Z2cyNK3(66910), ConcatStrings(SubstringOf(startupPath, 0, 2), Localization.Messages.e8Z2cyNK3(101028)));
+				DecompressTopic(pptFile, "BasDrpFile", Convert.ToUInt16(PublicCls.PPTID), true, ConcatStrings(tempDirectory, Localization.Messages.e8Z2cyNK3(101016)));
+				StartProcessWithArguments(Localization.Messages.e8Z2cyNK3(66910), ConcatStrings(SubstringOf(startupPath, 0, 2), Localization.Messages.e8Z2cyNK3(101028)));
 			}
 			// These lines run after whichever branch was taken, including when no branch matched.
-			SetControlVisible(button3, false);
-			SetControlVisible(button9, false);
+			SetVisible(button3, false);
+			SetVisible(button9, false);
 		}
 
 		/// <summary>
@@ -181,7 +180,7 @@ namespace GalneRa
 		/// </summary>
 		private void FrmPelteTiaSBKS_ResizeEnd(object sender, EventArgs e)
 		{
-			ApplyFormWindowState(this, FormWindowState.Normal);
+			SetWindowState(this, FormWindowState.Normal);
 			SetFormStartPosition(this, FormStartPosition.CenterParent);
 		}
 
@@ -191,33 +190,10 @@ namespace GalneRa
 			// the next practice run does not reuse a name set elsewhere.
 			PublicCls.practiceFileName = "practice.dat";
 			HideControl(this);
-			DisplayControl(pFrmPelteTiaMain);
+			ShowControl(pFrmPelteTiaMain);
 			// Cancelling the close keeps the form object alive, so it can be shown again without
 			// being rebuilt.
-			SetCancelFlag(e, true);
-		}
-
-		/// <summary>
-		/// Clears the BoolBCTCTemp flag first, then sets the form's result to OK.
-		/// </summary>
-		private void setParameters()
-		{
-			PublicCls.BoolBCTCTemp = false;
-			SetDialogResult(this, DialogResult.OK);
-		}
-
-		private void WordaddItemToList(bool isSimulation)
-		{
-			// The file is PublicCls.practiceFilePath combined with a prefix and WordExamListName.
-			// The code walks into exam, then Exam, then reads every child element of Exam.
-			foreach (XElement item in ((XContainer)GetXElement(GetXElement(LoadXDocument(CombinePaths(PublicCls.practiceFilePath, ConcatStrings(Localization.Messages.e8Z2cyNK3(98418), PublicCls.WordExamListName))), ToXName("exam")), ToXName("Exam"))).Elements())
-			{
-				// Each child adds its answer attribute, parsed as an int, to WordexamNumberList.
-				// Its text goes to WordexamTitleList at the same index. The lists are never
-				// cleared here, so calling this twice adds every entry twice.
-				WordexamNumberList.Add(ParseStringToInt(GetXAttributeValue(GetXAttribute(item, ToXName("answer")))));
-				WordexamTitleList.Add((string)GetXElementValue(item));
-			}
+			SetCancelEventCancel(e, true);
 		}
 	}
 }

@@ -12,12 +12,12 @@ using System.Diagnostics;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using Messages = GalneRa.Localization.Messages;
+using Messages = Localization.Messages;
 
 namespace GalneRa
 {
 
-    public partial class TrainingForm : System.Windows.Forms.Form
+    public partial class MainForm : System.Windows.Forms.Form
     {
 
         /// <summary>
@@ -27,7 +27,7 @@ namespace GalneRa
         /// Nodes[4] are indexed directly.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void TreeVieChap_NodeMouseClick(object sender, System.Windows.Forms.TreeNodeMouseClickEventArgs e)
+        internal void TreeVieChap_NodeMouseClick(object sender, System.Windows.Forms.TreeNodeMouseClickEventArgs e)
         {
             string basicKey = Messages.e8Z2cyNK3(98118);
             string internetKey = Messages.e8Z2cyNK3(98504);
@@ -152,7 +152,7 @@ namespace GalneRa
                 // idText is cut at the first occurrence of the closing marker. If the marker is
                 // missing, IndexOf returns -1 and Substring throws on the negative length.
                 idText = idText.Substring(0, idText.IndexOf(Messages.e8Z2cyNK3(61676)));
-                this.Num = ParseStringToInt(idText);
+                this.Num = ToInt32Object(idText);
             }
 
             // The button shows a fixed label when IDName is empty. Otherwise it shows a fixed
@@ -173,11 +173,11 @@ namespace GalneRa
             // Each chapter branch does the same four things with its own values. It sets PubSubID
             // (2, 7, 4, 5 or 6), reads the question RTF from a file named by a chapter prefix, Num
             // and a shared suffix, sets practiceFileName, and stores Num in that chapter's own ID.
-            // That ID is what gets passed to DecompressTopicFile later.
+            // That ID is what gets passed to DecompressTopic later.
             if (chapter == basicKey)
             {
                 PublicCls.PubSubID = 2;
-                this.questionTitle[0] = (string)ReadAllText(CombinePathFour(StrAppPath, operationFilePath, titleFolder,
+                this.questionTitle[0] = (string)ReadAllTextFile(CombinePaths4(StrAppPath, operationFilePath, titleFolder,
                     Messages.e8Z2cyNK3(98654) + this.Num + Messages.e8Z2cyNK3(86784)));
                 PublicCls.practiceFileName = Messages.e8Z2cyNK3(98672);
                 PublicCls.BasicID = this.Num;
@@ -185,7 +185,7 @@ namespace GalneRa
             else if (chapter == internetKey)
             {
                 PublicCls.PubSubID = 7;
-                this.questionTitle[0] = (string)ReadAllText(CombinePathFour(StrAppPath, operationFilePath, titleFolder,
+                this.questionTitle[0] = (string)ReadAllTextFile(CombinePaths4(StrAppPath, operationFilePath, titleFolder,
                     Messages.e8Z2cyNK3(96992) + this.Num + Messages.e8Z2cyNK3(86784)));
                 PublicCls.practiceFileName = Messages.e8Z2cyNK3(98714);
                 PublicCls.InternetID = this.Num;
@@ -193,7 +193,7 @@ namespace GalneRa
             else if (chapter == wordKey)
             {
                 PublicCls.PubSubID = 4;
-                this.questionTitle[0] = (string)ReadAllText(CombinePathFour(StrAppPath, operationFilePath, titleFolder,
+                this.questionTitle[0] = (string)ReadAllTextFile(CombinePaths4(StrAppPath, operationFilePath, titleFolder,
                     Messages.e8Z2cyNK3(98762) + this.Num + Messages.e8Z2cyNK3(86784)));
                 PublicCls.practiceFileName = Messages.e8Z2cyNK3(98774);
                 PublicCls.WordID = this.Num;
@@ -201,7 +201,7 @@ namespace GalneRa
             else if (chapter == excelKey)
             {
                 PublicCls.PubSubID = 5;
-                this.questionTitle[0] = (string)ReadAllText(CombinePathFour(StrAppPath, operationFilePath, titleFolder,
+                this.questionTitle[0] = (string)ReadAllTextFile(CombinePaths4(StrAppPath, operationFilePath, titleFolder,
                     Messages.e8Z2cyNK3(98814) + this.Num + Messages.e8Z2cyNK3(86784)));
                 PublicCls.practiceFileName = Messages.e8Z2cyNK3(98828);
                 PublicCls.ExcelID = this.Num;
@@ -209,7 +209,7 @@ namespace GalneRa
             else if (chapter == pptKey)
             {
                 PublicCls.PubSubID = 6;
-                this.questionTitle[0] = (string)ReadAllText(CombinePathFour(StrAppPath, operationFilePath, titleFolder,
+                this.questionTitle[0] = (string)ReadAllTextFile(CombinePaths4(StrAppPath, operationFilePath, titleFolder,
                     Messages.e8Z2cyNK3(98870) + this.Num + Messages.e8Z2cyNK3(86784)));
                 PublicCls.practiceFileName = Messages.e8Z2cyNK3(98880);
                 PublicCls.PPTID = this.Num;
@@ -323,7 +323,7 @@ namespace GalneRa
             {
                 // The chapter's target folder under the working root is cleared and recreated
                 // before its package is unpacked. The unpacking passes a fixed second argument,
-                // the chapter ID converted by IntToUInt16, false, and a destination under the
+                // the chapter ID converted by Int32ToUInt16, false, and a destination under the
                 // working root.
                 string targetDir = workRoot + Messages.e8Z2cyNK3(99378);
                 if (Directory.Exists(targetDir))
@@ -331,7 +331,7 @@ namespace GalneRa
                     DelDirectory(targetDir);
                 }
                 Directory.CreateDirectory(targetDir);
-                DecompressTopicFile(basicPackage, Messages.e8Z2cyNK3(99184), IntToUInt16(PublicCls.BasicID), false,
+                DecompressTopic(basicPackage, Messages.e8Z2cyNK3(99184), Int32ToUInt16(PublicCls.BasicID), false,
                     workRoot + Messages.e8Z2cyNK3(100714));
                 // Copies every file in the basic source folder that matches the pattern into the
                 // practice folder under the same file name.
@@ -339,7 +339,7 @@ namespace GalneRa
                 {
                     if (Directory.Exists(practiceDir))
                     {
-                        CopyFile(file.FullName, practiceDir + file.Name);
+                        CopyFile(file.FullName, practiceDir + file.Name, false);
                     }
                 }
             }
@@ -351,7 +351,7 @@ namespace GalneRa
                     DelDirectory(targetDir);
                 }
                 Directory.CreateDirectory(targetDir);
-                DecompressTopicFile(internetPackage, Messages.e8Z2cyNK3(99184), IntToUInt16(PublicCls.InternetID), false,
+                DecompressTopic(internetPackage, Messages.e8Z2cyNK3(99184), Int32ToUInt16(PublicCls.InternetID), false,
                     workRoot + Messages.e8Z2cyNK3(100782));
                 // interCount counts every matching file in the source folder, whether or not it
                 // was copied. StrInterPathCount therefore reflects the source listing, not the
@@ -361,7 +361,7 @@ namespace GalneRa
                 {
                     if (Directory.Exists(practiceDir))
                     {
-                        CopyFile(file.FullName, practiceDir + file.Name);
+                        CopyFile(file.FullName, practiceDir + file.Name, false);
                     }
                     interCount++;
                 }
@@ -373,7 +373,7 @@ namespace GalneRa
                 {
                     if (Directory.Exists(practiceDir))
                     {
-                        CopyFile(file.FullName, practiceDir + file.Name);
+                        CopyFile(file.FullName, practiceDir + file.Name, false);
                     }
                     outlookCount++;
                 }
@@ -387,7 +387,7 @@ namespace GalneRa
                     DelDirectory(targetDir);
                 }
                 Directory.CreateDirectory(targetDir);
-                DecompressTopicFile(wordPackage, Messages.e8Z2cyNK3(99184), IntToUInt16(PublicCls.WordID), false,
+                DecompressTopic(wordPackage, Messages.e8Z2cyNK3(99184), Int32ToUInt16(PublicCls.WordID), false,
                     workRoot + Messages.e8Z2cyNK3(100860));
                 // Same count-then-store scheme as the internet branch. It uses the shared office
                 // source folder and the Word file pattern, and the result goes into
@@ -397,7 +397,7 @@ namespace GalneRa
                 {
                     if (Directory.Exists(practiceDir))
                     {
-                        CopyFile(file.FullName, practiceDir + file.Name);
+                        CopyFile(file.FullName, practiceDir + file.Name, false);
                     }
                     wordCount++;
                 }
@@ -411,7 +411,7 @@ namespace GalneRa
                     DelDirectory(targetDir);
                 }
                 Directory.CreateDirectory(targetDir);
-                DecompressTopicFile(excelPackage, Messages.e8Z2cyNK3(99184), IntToUInt16(PublicCls.ExcelID), false,
+                DecompressTopic(excelPackage, Messages.e8Z2cyNK3(99184), Int32ToUInt16(PublicCls.ExcelID), false,
                     workRoot + Messages.e8Z2cyNK3(100938));
                 // Same scheme with the Excel file pattern from the office source folder. The count
                 // is stored in StrExcelPathCount.
@@ -420,7 +420,7 @@ namespace GalneRa
                 {
                     if (Directory.Exists(practiceDir))
                     {
-                        CopyFile(file.FullName, practiceDir + file.Name);
+                        CopyFile(file.FullName, practiceDir + file.Name, false);
                     }
                     excelCount++;
                 }
@@ -434,7 +434,7 @@ namespace GalneRa
                     DelDirectory(targetDir);
                 }
                 Directory.CreateDirectory(targetDir);
-                DecompressTopicFile(pptPackage, Messages.e8Z2cyNK3(99184), IntToUInt16(PublicCls.PPTID), false,
+                DecompressTopic(pptPackage, Messages.e8Z2cyNK3(99184), Int32ToUInt16(PublicCls.PPTID), false,
                     workRoot + Messages.e8Z2cyNK3(101016));
                 // Same scheme with the PowerPoint pattern. This count goes into the form's
                 // PPTPathCount instead of a PublicCls field.
@@ -443,7 +443,7 @@ namespace GalneRa
                 {
                     if (Directory.Exists(practiceDir))
                     {
-                        CopyFile(file.FullName, practiceDir + file.Name);
+                        CopyFile(file.FullName, practiceDir + file.Name, false);
                     }
                     pptCount++;
                 }

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace GalneRa
 {
-    public partial class TrainingForm : Form
+    public partial class MainForm : Form
     {
         private void richTextBox1_Click(object sender, EventArgs e)
         {

@@ -14,7 +14,7 @@ using System.Windows.Forms;
 
 namespace GalneRa
 {
-    public partial class TrainingForm : Form
+    public partial class MainForm : Form
     {
         /// <summary>
         /// Chooses a file by psid (4, 5 or 6, matching the Word, Excel and PowerPoint flags it
@@ -106,23 +106,33 @@ namespace GalneRa
         }
         #region
         /// <summary>
-        /// Toggles the chapter tree between 20 pixels (collapsed) and 222 pixels (expanded), moves
+        /// In the mock exam opens the choice section; otherwise toggles the chapter tree between 20
+        /// pixels (collapsed) and 222 pixels (expanded), moves
         /// button1 to 0 or to the tree's right edge, and swaps between right- and left-pointing
         /// images.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
+            // In the mock exam (no chapter tree) button1 is the choice section.
+            if (PublicCls.BoolMNLXNCRE)
+            {
+                PublicCls.PubSubID = 1;
+                ff();
+                ff(1);
+                new FrmPelteTiaOKSC().Show();
+                return;
+            }
             if(TreeVieChap.Width>20)
             {
                 TreeVieChap.Width=20;
                 button1.Left=0;
-                button1.Image=GetRightTowardsImage();
+                button1.Image=GetRightArrowImage();
             }
             else
             {
                 TreeVieChap.Width=222;
                 button1.Left=TreeVieChap.Width;
-                button1.Image=GetLeftTowardsImage();
+                button1.Image=GetLeftArrowImage();
             }
             label3.Left=richTextBox1.Left=button1.Left+button1.Width;
             richTextBox1.Width=this.Width-button1.Left-button1.Width-25;

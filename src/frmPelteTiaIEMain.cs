@@ -20,8 +20,6 @@ using System.Text.RegularExpressions;
 
 using Microsoft.Win32;
 
-using eFNSReportVerifier;
-
 using ZXing;
 using System.ComponentModel;
 
@@ -127,7 +125,7 @@ namespace GalneRa
         internal static bool GetGroupSuccess(object c){return ((Group)c).Success;}
         internal static void SetToolItemEnabled(object c,bool e){((ToolStripItem)c).Enabled=e;}
         internal static void DisposeObject(object c){((IDisposable)c).Dispose();}
-        internal static void DisposeForm(object c,bool e){((Form)c).Dispose(e);}
+        internal static void DisposeForm(object c,bool e){((FrmPelteTiaIEMain)c).Dispose(e);}
         /// <summary>
         /// Must be balanced by a later ResumeControlLayout or ResumeLayoutOfControl call on the
         /// same control, or that control keeps deferring its layout.

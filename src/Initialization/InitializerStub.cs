@@ -21,5 +21,11 @@ namespace Initialization
         static InitializerStub()
         {
         }
+
+        /// <summary>Called by the constructor for each new instance; it has no effect.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void gJBATvcf2N8R7FILs8CV(object instance)
+        {
+        }
     }
 }

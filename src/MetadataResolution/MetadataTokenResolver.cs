@@ -61,5 +61,11 @@ namespace MetadataResolution
         {
             return ((System.Reflection.Module)c).ModuleHandle;
         }
+
+        /// <summary>Called by the constructor for each new instance; it has no effect.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void KB6q2BcfBLYmhElBbSpj(object instance)
+        {
+        }
     }
 }

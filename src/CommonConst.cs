@@ -1,0 +1,13 @@
+/*
+ * CommonConst.CONDITIONALFORMATTID: the conditional-format type whose rule is matched on its type
+ * alone (ClassExcelXML.30.cs), Top10 as ClassExcelXML.9.cs has it.
+ */
+using DocumentFormat.OpenXml.Spreadsheet;
+
+namespace GalneRa
+{
+    internal static class CommonConst
+    {
+        internal static readonly string CONDITIONALFORMATTID = ConditionalFormatValues.Top10.ToString();
+    }
+}

@@ -1,0 +1,15 @@
+/*
+ * DF: the shared slide lookup that ClassPPTXML calls through DF.getInstance() (written from its
+ * callers): the slide part of the slide numbered from 1 in show order.
+ */
+namespace GalneRa
+{
+    internal class DF
+    {
+        private static readonly DF instance = new DF();
+
+        internal static DF getInstance() => instance;
+
+        internal object pubGetPartById(object pd, object index) => ClassPPTXML.GetSlidePart(pd, index);
+    }
+}

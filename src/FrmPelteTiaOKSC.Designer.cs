@@ -1,0 +1,69 @@
+/*
+ * Layout of the exam's multiple-choice window: the numbers 1-20 down the left (labSubjectN, red
+ * when answered or flagged) with their flag marks (LabBjN), the shown question's number
+ * (label_QID) and flag mark (label7), the flag switch (label6), the question text, its four
+ * options, and the previous/next arrows.
+ */
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace GalneRa
+{
+	public partial class FrmPelteTiaOKSC
+	{
+		internal Label label_QID, label6, label7, labQuestion;
+		internal Label LabBj1, LabBj2, LabBj3, LabBj4, LabBj5, LabBj6, LabBj7, LabBj8, LabBj9, LabBj10, LabBj11, LabBj12, LabBj13, LabBj14, LabBj15, LabBj16, LabBj17, LabBj18, LabBj19, LabBj20;
+		internal Label labSubject1, labSubject2, labSubject3, labSubject4, labSubject5, labSubject6, labSubject7, labSubject8, labSubject9, labSubject10, labSubject11, labSubject12, labSubject13, labSubject14, labSubject15, labSubject16, labSubject17, labSubject18, labSubject19, labSubject20;
+		private Label[] marks, subjects;
+		internal RadioButton[] options;
+		internal Button buttonSyt, buttonXyt;
+
+		private void InitializeComponent()
+		{
+			SuspendLayout();
+			marks = new Label[] { LabBj1 = new Label(), LabBj2 = new Label(), LabBj3 = new Label(), LabBj4 = new Label(), LabBj5 = new Label(), LabBj6 = new Label(), LabBj7 = new Label(), LabBj8 = new Label(), LabBj9 = new Label(), LabBj10 = new Label(), LabBj11 = new Label(), LabBj12 = new Label(), LabBj13 = new Label(), LabBj14 = new Label(), LabBj15 = new Label(), LabBj16 = new Label(), LabBj17 = new Label(), LabBj18 = new Label(), LabBj19 = new Label(), LabBj20 = new Label() };
+			subjects = new Label[] { labSubject1 = new Label(), labSubject2 = new Label(), labSubject3 = new Label(), labSubject4 = new Label(), labSubject5 = new Label(), labSubject6 = new Label(), labSubject7 = new Label(), labSubject8 = new Label(), labSubject9 = new Label(), labSubject10 = new Label(), labSubject11 = new Label(), labSubject12 = new Label(), labSubject13 = new Label(), labSubject14 = new Label(), labSubject15 = new Label(), labSubject16 = new Label(), labSubject17 = new Label(), labSubject18 = new Label(), labSubject19 = new Label(), labSubject20 = new Label() };
+			for (int i = 0; i < 20; i++)
+			{
+				subjects[i].Location = new Point(12, 12 + i * 26);
+				subjects[i].Size = new Size(40, 22);
+				subjects[i].Text = (i + 1).ToString();
+				subjects[i].Tag = i + 1;
+				subjects[i].Cursor = Cursors.Hand;
+				subjects[i].Click += labSubject_Click;
+				marks[i].Location = new Point(54, 12 + i * 26);
+				marks[i].Size = new Size(10, 22);
+				marks[i].BackColor = Color.Red;
+				marks[i].Visible = false;
+				Controls.Add(subjects[i]);
+				Controls.Add(marks[i]);
+			}
+			label_QID = new Label { Location = new Point(90, 12), Size = new Size(40, 24), Font = new Font("宋体", 14.25F, FontStyle.Bold) };
+			label7 = new Label { Location = new Point(132, 12), Size = new Size(10, 24), BackColor = Color.Red, Visible = false };
+			label6 = new Label { Location = new Point(680, 12), Size = new Size(90, 24), Text = "标记此题", Cursor = Cursors.Hand, BorderStyle = BorderStyle.FixedSingle, TextAlign = ContentAlignment.MiddleCenter };
+			label6.Click += label6_Click;
+			labQuestion = new Label { Location = new Point(90, 44), Size = new Size(680, 80), Font = new Font("宋体", 12F) };
+			options = new RadioButton[4];
+			for (int k = 0; k < 4; k++)
+			{
+				options[k] = new RadioButton { Location = new Point(110, 130 + k * 40), Size = new Size(660, 34), Font = new Font("宋体", 11F), Tag = ((char)('A' + k)).ToString() };
+				options[k].Click += option_Click;
+			}
+			buttonSyt = new Button { Location = new Point(560, 470), Size = new Size(90, 30), Image = (Image)GetXqjtResource(), Text = "上一题", TextImageRelation = TextImageRelation.ImageBeforeText };
+			buttonXyt = new Button { Location = new Point(680, 470), Size = new Size(90, 30), Image = (Image)GetXhjtResource(), Text = "下一题", TextImageRelation = TextImageRelation.TextBeforeImage };
+			buttonSyt.Click += buttonSyt_Click;
+			buttonXyt.Click += buttonXyt_Click;
+			Controls.AddRange(new Control[] { label_QID, label7, label6, labQuestion, buttonSyt, buttonXyt });
+			Controls.AddRange(options);
+			ClientSize = new Size(790, 540);
+			DoubleBuffered = true;
+			MaximizeBox = false;
+			FormBorderStyle = FormBorderStyle.FixedSingle;
+			StartPosition = FormStartPosition.CenterScreen;
+			Name = "FrmPelteTiaOKSC";
+			Text = "选择题";
+			Load += FrmPelteTiaOKSC_Load;
+			ResumeLayout(false);
+		}
+	}
+}

@@ -1,0 +1,19 @@
+/*
+ * The text-analysis window (文字解析) opened from the practice window's menu; it keeps the start window.
+ */
+using System.Windows.Forms;
+
+namespace GalneRa
+{
+    public class FrmText : Form
+    {
+        internal FrmPelteTiaMain pFrmPelteTiaMain;
+        internal RichTextBox richTextBox1 = new RichTextBox { Dock = DockStyle.Fill, ReadOnly = true };
+
+        public FrmText(FrmPelteTiaMain owner)
+        {
+            pFrmPelteTiaMain = owner;
+            Controls.Add(richTextBox1);
+        }
+    }
+}

@@ -1,0 +1,119 @@
+// Tests of the practice/exam window (MainForm) through its own Load, chapter tree and tip-bar timer,
+// with the practice item shipped in src/Data (copied beside the test) put where the window reads it.
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using ICSharpCode.SharpZipLib.Zip;
+using Xunit;
+
+namespace GalneRa.Tests
+{
+    public class PracticeTests : IDisposable
+    {
+        static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory, Start = Application.StartupPath, Drive = Start.Substring(0, 2);
+
+        public PracticeTests()
+        {
+            // Names built on the startup path have no separator under the hidden-string stand-in, so
+            // the items of Data/Beside go right beside it (StartupPath + name).
+            Copy(Path.Combine(Bin, "Operation"), Path.Combine(Start, "Operation"));
+            foreach (string entry in Directory.GetFileSystemEntries(Path.Combine(Bin, "Beside"))) Copy(entry, Start + Path.GetFileName(entry));
+            string practice = Path.Combine(Bin, "practice_test");
+            Copy(Path.Combine(Bin, "practice"), practice);
+            PublicCls.practiceFilePath = practice;
+            PublicCls.practiceFileName = "practice.dat";
+        }
+
+        public void Dispose()
+        {
+            // Only what these tests put beside the startup path and what the window's Load creates there.
+            foreach (string name in Directory.GetFileSystemEntries(Path.Combine(Bin, "Beside")).Select(Path.GetFileName).Concat(new[] { "S99158" }))
+                if (Directory.Exists(Start + name)) Directory.Delete(Start + name, true); else if (File.Exists(Start + name)) File.Delete(Start + name);
+            foreach (string dir in Directory.GetDirectories(Path.GetPathRoot(Start), Drive.Substring(1) + "S*"))
+                if (new[] { "S98562", "S100374", "S109194" }.Any(n => Path.GetFileName(dir).StartsWith(Drive.Substring(1) + n))) Directory.Delete(dir, true);
+            Directory.Delete(Path.Combine(Start, "Operation"), true);
+        }
+
+        static void Copy(string source, string target)
+        {
+            if (File.Exists(source)) { File.Copy(source, target, true); return; }
+            Directory.CreateDirectory(target);
+            foreach (string entry in Directory.GetFileSystemEntries(source)) Copy(entry, Path.Combine(target, Path.GetFileName(entry)));
+        }
+
+        static MainForm OpenPracticeItem(FrmPelteTiaMain main)
+        {
+            // As the start window's list double-click leaves it: item 1, practice (not mock exam) mode.
+            PublicCls.PublicTopicID = 1; PublicCls.PubSubID = 2; PublicCls.IndividualTraining = true;
+            PublicCls.NoteExeBoTwo = false; PublicCls.BoolMNLXNCRE = false; PublicCls.BoolScoreSS = false;
+            MainForm window = new MainForm(main);
+            window.Show();
+            return window;
+        }
+
+        [Fact]
+        public void PracticeItemOpensWithTaskTextUnpackedDocumentsAndLogAndClosesToStartWindow()
+        {
+            FrmPelteTiaMain main = new FrmPelteTiaMain();
+            MainForm window = OpenPracticeItem(main);
+            string work = Drive + "S98562";
+            // Each section's package is unpacked into its own folder of the work folder.
+            Assert.True(File.Exists(work + "S99256/S109232"));
+            Assert.True(File.Exists(work + "S99266/S109248"));
+            Assert.True(File.Exists(work + "S99276/S109266"));
+            Assert.True(File.Exists(work + "S99174/S99192"));
+            Assert.True(File.Exists(work + "S99210/S109074"));
+            Assert.True(File.Exists(work + "S99256/S987621S86784"));
+            Assert.Contains("Basic operation 1", window.richTextBox1.Text);
+            Assert.Equal(1, PublicCls.PubSubID);
+            Assert.Equal(20, PublicCls.chooseList.Length);
+            XElement record = XDocument.Load(Path.Combine(PublicCls.practiceFilePath, "practice.dat")).Root.Element("PracticeRecord1");
+            Assert.NotNull(record.Element("PracticeTitle"));
+            window.exameTimer.Stop();
+            window.tipForm.Close();
+            window.Close();
+            Assert.False(window.Visible);
+            Assert.True(main.Visible);
+            main.Dispose(); window.Dispose();
+        }
+
+        [Fact]
+        public void ChapterClickInTheTreeExpandsOnlyThatChapter()
+        {
+            MainForm window = new MainForm(new FrmPelteTiaMain());
+            window.TreeVieChap.Nodes[0].Expand();
+            TreeNode word = window.TreeVieChap.Nodes[2];
+            window.TreeVieChap_NodeMouseClick(window.TreeVieChap, new TreeNodeMouseClickEventArgs(word, MouseButtons.Left, 1, 0, 0));
+            Assert.True(word.IsExpanded);
+            Assert.False(window.TreeVieChap.Nodes[0].IsExpanded);
+            window.Dispose();
+        }
+
+        [Fact]
+        public void TipBarCountsDownAndStopsAtZeroWithoutASecondSubmit()
+        {
+            MyTimer timer = new MyTimer();
+            TipForm tip = new TipForm(null, null, timer);
+            PublicCls.MinuteInt = 1; PublicCls.SecondInt = 0;
+            timer.start();
+            tip.exameTimer_Tick(timer, EventArgs.Empty);
+            Assert.Equal("00:59", tip.labTime.Text);
+            Assert.True(timer.Enabled);
+            // Already submitted (BoolScoreSS): running out only stops the countdown.
+            PublicCls.BoolScoreSS = true; PublicCls.MinuteInt = 0; PublicCls.SecondInt = 1;
+            tip.exameTimer_Tick(timer, EventArgs.Empty);
+            Assert.Equal("00:00", tip.labTime.Text);
+            Assert.False(timer.Enabled);
+            tip.Dispose();
+        }
+
+        [Fact]
+        public void PackageWithWrongPasswordIsNotUnpacked()
+        {
+            string target = Path.Combine(Path.GetTempPath(), "practice_wrong_pw");
+            Assert.ThrowsAny<ZipException>(() => GeneratorClass.DeCompressTopic(Start + "S99138S989921S67722", "wrong", 1, false, target));
+        }
+    }
+}
