@@ -159,7 +159,7 @@ namespace GalneRa
                 fltScor = 0.0f;
             else
                 fltScor = Convert.ToSingle(strfen);
-            strError = r[9].ToString().Trim() + ":" + r[10].ToString().Trim();
+            strError = r[9].ToString().Trim() + StringResources.Texts.GetString(608) + r[10].ToString().Trim();
         }
     }
 }

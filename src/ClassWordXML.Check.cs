@@ -167,7 +167,7 @@ namespace GalneRa
 
         /// <summary>
         /// Copies the point's slots into the rule fields; an empty score slot gives 0. The error text is slot 8,
-        /// ",应改为：" and slot 9.
+        /// the separator the score window splits error lines at (text 608), "应改为：" and slot 9.
         /// </summary>
         private void getruler(Word_ScorePoint r)
         {
@@ -189,7 +189,7 @@ namespace GalneRa
                 {
                     fltScor = 0;
                 }
-                strError = r[8].ToString() + "," + "应改为：" + r[9].ToString();
+                strError = r[8].ToString() + StringResources.Texts.GetString(608) + "应改为：" + r[9].ToString();
             }
         }
 

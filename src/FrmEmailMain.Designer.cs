@@ -1417,7 +1417,7 @@ namespace GalneRa
             this.toolStripMenuItem41.Image = (System.Drawing.Image)GetLcwIcon();
             this.toolStripMenuItem41.Name = "toolStripMenuItem41";
             this.toolStripMenuItem41.Size = new System.Drawing.Size(166, 22);
-            this.toolStripMenuItem41.Text = "另存为(&A)...";
+            this.toolStripMenuItem41.Text = "转发(&F)";
             this.toolStripMenuItem41.Click += new System.EventHandler(this.toolStripMenuItem41_Click);
             // 
             // toolStripMenuItem42
@@ -1425,7 +1425,7 @@ namespace GalneRa
             this.toolStripMenuItem42.Image = (System.Drawing.Image)GetBcsyfjIcon();
             this.toolStripMenuItem42.Name = "toolStripMenuItem42";
             this.toolStripMenuItem42.Size = new System.Drawing.Size(166, 22);
-            this.toolStripMenuItem42.Text = "保存附件(&V)...";
+            this.toolStripMenuItem42.Text = "移动到文件夹(&M)...";
             this.toolStripMenuItem42.Click += new System.EventHandler(this.toolStripMenuItem42_Click);
             // 
             // toolStripMenuItem43

@@ -16,7 +16,7 @@ namespace GalneRa.Tests
         private readonly string dir = Path.Combine(Path.GetTempPath(), "ExcelGradingTests" + System.Guid.NewGuid().ToString("N"));
 
         // Sheet1!A1 holds "Sales" (shared string) in the Arial font.
-        private string MakeWorkbook()
+        internal string MakeWorkbook()
         {
             Directory.CreateDirectory(dir);
             string file = Path.Combine(dir, "student.xlsx");
@@ -34,7 +34,7 @@ namespace GalneRa.Tests
         }
 
         // Point slots: key, sheet, start, end, command, content 1-3, score, hint, description.
-        private static Excel_ScorePoint Point(params string[] slots)
+        internal static Excel_ScorePoint Point(params string[] slots)
         {
             Excel_ScorePoint p = new Excel_ScorePoint();
             for (int i = 0; i < 11; i++) p[i] = slots[i];
@@ -59,7 +59,7 @@ namespace GalneRa.Tests
                 Point("Biaoge_wenzi", "Sheet1", "False", "", "0", "A1", "Sales", "", "2", "E1", "Text"),
                 Point("Danyuange_Zit", "Sheet1", "A1", "", "0", "Calibri", "", "", "3", "E2", "Font"));
             Assert.Equal(2f, score);
-            Assert.Equal(new[] { "E2:Font" }, ErrorLines());
+            Assert.Equal(new[] { "E2S608Font" }, ErrorLines());
         }
 
         [Fact]
@@ -71,7 +71,7 @@ namespace GalneRa.Tests
                 Point("Biaoge_wenzi", "Sheet1", "False", "", "0", "A1", "Profit", "System.Double", "3", "E3", "Group 2"),
                 Point("Biaoge_wenzi", "Sheet1", "False", "", "0", "A1", "sal", "", "4", "E4", "Text"));
             Assert.Equal(5f, score);
-            Assert.Equal(new[] { "E3:Group 2" }, ErrorLines());
+            Assert.Equal(new[] { "E3S608Group 2" }, ErrorLines());
         }
     }
 }

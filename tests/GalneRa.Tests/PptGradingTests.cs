@@ -12,7 +12,7 @@ namespace GalneRa.Tests
     public class PptGradingTests
     {
         // One slide with a text box "Title" at 2 cm from the left and 3 cm from the top.
-        private static string MakePresentation(string dir)
+        internal static string MakePresentation(string dir)
         {
             string path = Path.Combine(dir, "student.pptx");
             using (PresentationDocument doc = PresentationDocument.Create(path, DocumentFormat.OpenXml.PresentationDocumentType.Presentation))
@@ -31,7 +31,7 @@ namespace GalneRa.Tests
             return path;
         }
 
-        private static PPT_ScorePoint Point(string left, string cm, string score, string hint)
+        internal static PPT_ScorePoint Point(string left, string cm, string score, string hint)
         {
             PPT_ScorePoint p = new PPT_ScorePoint();
             string[] v = { "PPT_文本框左右映射", "1", "", "", "Title", left, cm, score, hint + " S932", cm + " cm" };

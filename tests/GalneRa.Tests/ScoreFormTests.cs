@@ -107,6 +107,53 @@ namespace GalneRa.Tests
             Assert.Equal("15", exam.Element("S105154").Value);
         }
 
+        static void Teacher(string file, params ScorePoint[] points)
+        {
+            using (FileStream fs = File.Create(file))
+                new System.Xml.Serialization.XmlSerializer(typeof(System.Collections.Generic.List<ScorePoint>)).Serialize(fs, points.ToList());
+        }
+
+        [Fact]
+        public void FullRun_GradesWordExcelAndPptDocumentsAndShowsTheirErrorLines()
+        {
+            Answers(0);
+            PublicCls.PELTETIATemp = false;
+            PublicCls.PublicTopicID = 4;
+            PublicCls.StrWordPathCount = PublicCls.StrExcelPathCount = 1;
+            PublicCls.WordScore = PublicCls.ExcelScore = PublicCls.PPTScore = PublicCls.IntScore = 0f;
+            PublicCls.practiceFilePath = TempDir();
+            PublicCls.ExamFileName = "ExamRecords.xml";
+            string startup = Application.StartupPath, student = startup.Substring(0, 2) + "S91920" + PublicCls.TestID;
+            File.Copy(new WordGradingTests().MakeDocument(), student + "S97550", true);
+            Teacher(startup + "S92898", WordGradingTests.Replace("2", "", "3", "E1"), WordGradingTests.Replace("5", "", "4", "E2"));
+            File.Copy(new ExcelGradingTests().MakeWorkbook(), student + "S97908", true);
+            Teacher(startup + "S93076", ExcelGradingTests.Point("Biaoge_wenzi", "Sheet1", "False", "", "0", "A1", "Sales", "", "2", "X1", "Text"),
+                ExcelGradingTests.Point("Danyuange_Zit", "Sheet1", "A1", "", "0", "Calibri", "", "", "3", "X2", "Font"));
+            File.Copy(PptGradingTests.MakePresentation(TempDir()), student + "S97994", true);
+            Teacher(startup + "S93114", PptGradingTests.Point("x", "2", "5", "left"), PptGradingTests.Point("", "4", "30", "topS608"));
+            Directory.CreateDirectory(Path.Combine(startup, "op", "S751104"));
+            File.WriteAllText(Path.Combine(startup, "op", "S751104", "S918324S75122"), @"{\rtf1\ansi word task}");
+            try
+            {
+                using (ScoreForm form = NewForm())
+                {
+                    Handler(form, "FrmPelteTiaSO_Load");
+                    Assert.Equal(new[] { "3", "2", "5" }, new[] { 22, 23, 24 }.Select(i => form.ListViewScore.Items[i].SubItems[3].Text));
+                    Assert.Equal(new[] { "E2S608应改为：电脑" }, File.ReadAllLines(startup + "S97168"));
+                    Assert.Equal(new[] { "X2S608Font" }, File.ReadAllLines(startup + "S97264"));
+                    form.ListViewScore.Items[22].Selected = true;
+                    Handler(form, "ListViewScore_SelectedIndexChanged");
+                    Assert.Equal("E2", form.TrViewErr.Nodes[0].Text);
+                    Assert.EndsWith("应改为：电脑", form.TrViewErr.Nodes[0].Nodes[0].Text);
+                }
+            }
+            finally
+            {
+                foreach (string file in new[] { "S97550", "S97908", "S97994" }) File.Delete(student + file);
+                foreach (string file in new[] { "S92898", "S93076", "S93114", "S97168", "S97264", "S97364" }) File.Delete(startup + file);
+            }
+        }
+
         [Fact]
         public void TeacherFile_ReadsPointsOfEveryKind()
         {

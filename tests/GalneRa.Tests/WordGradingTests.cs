@@ -16,7 +16,7 @@ namespace GalneRa.Tests
         private readonly string dir = Path.Combine(Path.GetTempPath(), "WordGradingTests" + System.Guid.NewGuid().ToString("N"));
 
         // Two paragraphs, "电脑" twice, "计算机" nowhere.
-        private string MakeDocument()
+        internal string MakeDocument()
         {
             Directory.CreateDirectory(dir);
             string file = Path.Combine(dir, "student.docx");
@@ -30,7 +30,7 @@ namespace GalneRa.Tests
         }
 
         // Slots: key, start, end, command, content 1-3 (3 = "星" for a starred group), score, hint, description.
-        private static Word_ScorePoint Point(params string[] slots)
+        internal static Word_ScorePoint Point(params string[] slots)
         {
             Word_ScorePoint p = new Word_ScorePoint();
             for (int i = 0; i < 10; i++) p[i] = slots[i];
@@ -38,7 +38,7 @@ namespace GalneRa.Tests
         }
 
         // Wenben_tihuan: no "计算机" left and "电脑" found `count` times.
-        private static Word_ScorePoint Replace(string count, string star, string score, string hint) => Point("S45112", "1", "0", "计算机", "电脑", count, star, score, hint, "电脑");
+        internal static Word_ScorePoint Replace(string count, string star, string score, string hint) => Point("S45112", "1", "0", "计算机", "电脑", count, star, score, hint, "电脑");
 
         private float Grade(string error, params Word_ScorePoint[] points)
         {
@@ -61,7 +61,7 @@ namespace GalneRa.Tests
                 Point("S45142", "0", "0", "S43234", "第二章", "", "1", "2", "E2", "第二章"),
                 Point("unknown", "", "", "", "", "", "", "5", "E3", ""));
             Assert.Equal(3f, score);
-            Assert.Equal(new[] { "E2,应改为：第二章" }, File.ReadAllLines(ErrorFile));
+            Assert.Equal(new[] { "E2S608应改为：第二章" }, File.ReadAllLines(ErrorFile));
         }
 
         [Fact]
@@ -73,7 +73,7 @@ namespace GalneRa.Tests
                 Replace("2", "星", "4", "G3"),
                 Replace("2", "", "1", "E4"));
             Assert.Equal(1f, score);
-            Assert.Equal(new[] { "G2,应改为：电脑" }, File.ReadAllLines(ErrorFile));
+            Assert.Equal(new[] { "G2S608应改为：电脑" }, File.ReadAllLines(ErrorFile));
         }
 
         [Fact]
