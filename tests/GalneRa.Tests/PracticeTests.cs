@@ -80,6 +80,29 @@ namespace GalneRa.Tests
         }
 
         [Fact]
+        public void MockExamDrawsAnItemForEachSectionAndUnpacksIt()
+        {
+            FrmPelteTiaMain main = new FrmPelteTiaMain();
+            // As the start window's exam tile leaves it.
+            PublicCls.NoteExeBoTwo = true; PublicCls.BoolMNLXNCRE = true; PublicCls.BoolScoreSS = false;
+            MainForm window = new MainForm(main);
+            window.Show();
+            string work = Drive + "S98562";
+            Assert.InRange(PublicCls.WordID, 1, 22);
+            Assert.InRange(PublicCls.ExcelID, 1, 21);
+            Assert.True(File.Exists(work + "S99256/S98762" + PublicCls.WordID + "S86784"));
+            Assert.True(File.Exists(work + "S99266/S98814" + PublicCls.ExcelID + "S86784"));
+            Assert.True(File.Exists(work + "S99276/S98870" + PublicCls.PPTID + "S86784"));
+            Assert.True(File.Exists(work + "S99174/S98654" + PublicCls.BasicID + "S86784"));
+            Assert.True(File.Exists(work + "S99210/S96992" + PublicCls.InternetID + "S86784"));
+            Assert.True(window.tipForm.Visible);
+            window.exameTimer.Stop();
+            window.tipForm.Close();
+            window.Close();
+            main.Dispose(); window.Dispose();
+        }
+
+        [Fact]
         public void ChapterClickInTheTreeExpandsOnlyThatChapter()
         {
             MainForm window = new MainForm(new FrmPelteTiaMain());
