@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using ICSharpCode.SharpZipLib.Zip;
@@ -166,8 +167,8 @@ namespace GalneRa
         }
 
         /// <summary>
-        /// The web tiles: the code names no address for them, so they only show the window's
-        /// browser area.
+        /// The web tiles (and the video tile): the code names no address for them, so they only
+        /// show the window's browser area.
         /// </summary>
         private void pb_onlineExam_Click(object sender, EventArgs e)
         {
@@ -236,10 +237,43 @@ namespace GalneRa
 
         private void Picswf_Click(object sender, EventArgs e)
         {
+            ShowPanel(webServiceHall);
         }
 
         private void pb_scoreAnalysis_Click(object sender, EventArgs e)
         {
+            ShowSingleMessage(GetScoreAnalysis());
+        }
+
+        /// <summary>
+        /// One line for each category: its label, how many of its items have a recorded score, and
+        /// their average score.
+        /// </summary>
+        internal string GetScoreAnalysis()
+        {
+            string records = Localization.Messages.e8Z2cyNK3(98466), score = Localization.Messages.e8Z2cyNK3(105154);
+            var categories = new[]
+            {
+                (BasicLabel, (string)CombinePaths(PublicCls.practiceFilePath, Localization.Messages.e8Z2cyNK3(98418) + PublicCls.BasicFileName), records, score),
+                (InternetLabel, (string)CombinePaths(PublicCls.practiceFilePath, Localization.Messages.e8Z2cyNK3(98418) + PublicCls.InternetFileName), records, score),
+                (WordLabel, PublicCls.practiceFilePath + "\\" + PublicCls.WordFileName, "practice", "routeSelect"),
+                (ExcelLabel, (string)CombinePaths(PublicCls.practiceFilePath, Localization.Messages.e8Z2cyNK3(98418) + PublicCls.ExcelFileName), records, score),
+                (PowerPointLabel, (string)CombinePaths(PublicCls.practiceFilePath, Localization.Messages.e8Z2cyNK3(98418) + PublicCls.PPTFileName), records, score),
+            };
+            string text = "";
+            foreach (var (label, file, root, element) in categories)
+            {
+                List<double> scores = new List<double>();
+                foreach (XElement item in ((XElement)GetXElement(LoadXDocument(file), (XName)root)).Elements())
+                {
+                    if (GetXElement(item, (XName)element) != null)
+                    {
+                        scores.Add(ParseDouble(GetXElementValue(GetXElement(item, (XName)element))));
+                    }
+                }
+                text += label.Text + ": " + scores.Count + ", " + (scores.Count == 0 ? 0 : RoundDouble(scores.Average(), 1)) + Environment.NewLine;
+            }
+            return text;
         }
 
         private void PicQuit_MouseEnter(object sender, EventArgs e) { SetPictureBoxImage(PicQuit, GetMaxIconTwo()); }

@@ -10,7 +10,7 @@ namespace GalneRa
     /// </summary>
     public partial class FrmPelteTiaMain : Form
     {
-        private ListView LiViSpeciTrain;
+        internal ListView LiViSpeciTrain;
 
         /// <summary>
         /// 将PPT试题的题号 与 标题 保存起来

@@ -1,5 +1,5 @@
 // Tests of the simulated e-mail (FrmEmailMain, FrmWriteMail) scored by ClassOutLook with the shipped
-// teacher file Teacher/Outlook.xml.
+// teacher file (Data/Beside/S98060, read by the score window at the program folder + S98060).
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -58,7 +58,7 @@ namespace GalneRa.Tests
 
         private float Score(ClassOutLook grader)
         {
-            grader.CheckOutLook(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Teacher", "Outlook.xml"), Path.Combine(this.dir, "result.txt"));
+            grader.CheckOutLook(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Beside", "S98060"), Path.Combine(this.dir, "result.txt"));
             return grader.RecepEmail_SMTP(PublicCls.IntEmailSend, "S98746")
                 + grader.RecepEmail_Openread(PublicCls.StrEmailRAde, PublicCls.StrEmailRTheme, PublicCls.EmailFRBoo, "S98780")
                 + grader.RecepEmail_DownAnnex(PublicCls.StrEmailAnnBoo, PublicCls.StrEmailAnnAde.Substring(0, 16), PublicCls.StrEmailAnnAde.Substring(16), "S98906")

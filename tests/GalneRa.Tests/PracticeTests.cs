@@ -45,12 +45,16 @@ namespace GalneRa.Tests
 
         static MainForm OpenPracticeItem(FrmPelteTiaMain main)
         {
-            // As the start window's list double-click leaves it: item 1, practice (not mock exam) mode.
-            PublicCls.PublicTopicID = 1; PublicCls.PubSubID = 2; PublicCls.IndividualTraining = true;
+            // As a user does: the start window's operation-practice tile (its basic-operation list),
+            // then a double-click on item 1.
+            main.Show();
+            StartWindowTests.Invoke(main, "FrmPelteTiaMain_Activated");
+            PublicCls.practiceFilePath = Path.Combine(Bin, "practice_test");
             PublicCls.NoteExeBoTwo = false; PublicCls.BoolMNLXNCRE = false; PublicCls.BoolScoreSS = false;
-            MainForm window = new MainForm(main);
-            window.Show();
-            return window;
+            StartWindowTests.Invoke(main, "PicOperation_Click");
+            main.LiViSpeciTrain.Items[0].Selected = true;
+            StartWindowTests.Invoke(main, "LiViSpeciTrain_DoubleClick");
+            return Application.OpenForms.OfType<MainForm>().Last();
         }
 
         [Fact]

@@ -124,6 +124,7 @@ namespace GalneRa.Tests
             PublicCls.practiceFilePath = TempDir();
             PublicCls.ExamFileName = "ExamRecords.xml";
             string startup = Application.StartupPath, student = startup.Substring(0, 2) + "S91920" + PublicCls.TestID;
+            Teacher(startup + "S97514");
             File.Copy(new WordGradingTests().MakeDocument(), student + "S97550", true);
             Teacher(startup + "S92898", WordGradingTests.Replace("2", "", "3", "E1"), WordGradingTests.Replace("5", "", "4", "E2"));
             File.Copy(new ExcelGradingTests().MakeWorkbook(), student + "S97908", true);
@@ -150,7 +151,7 @@ namespace GalneRa.Tests
             finally
             {
                 foreach (string file in new[] { "S97550", "S97908", "S97994" }) File.Delete(student + file);
-                foreach (string file in new[] { "S92898", "S93076", "S93114", "S97168", "S97264", "S97364" }) File.Delete(startup + file);
+                foreach (string file in new[] { "S97514", "S92898", "S93076", "S93114", "S97168", "S97264", "S97364" }) File.Delete(startup + file);
             }
         }
 

@@ -37,5 +37,37 @@ namespace GalneRa.Tests
             }
             Directory.Delete(Path.GetDirectoryName(records), true);
         }
+
+        [Fact]
+        public void ScoreAnalysisCountsAndAveragesEachCategorysRecordedScores()
+        {
+            using (FrmPelteTiaMain main = new FrmPelteTiaMain())
+            {
+                main.Show();
+                string dir = Path.Combine(Path.GetTempPath(), "analysis" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                PublicCls.practiceFilePath = dir;
+                foreach (string name in new[] { PublicCls.BasicFileName, PublicCls.InternetFileName, PublicCls.ExcelFileName, PublicCls.PPTFileName })
+                    File.WriteAllText(Path.Combine(dir, "S98418" + name), "<S98466 />");
+                File.WriteAllText(Path.Combine(dir, "S98418" + PublicCls.BasicFileName), "<S98466><S1003241><S105154>6</S105154></S1003241><S1003242><S105154>9</S105154></S1003242><S1003243 /></S98466>");
+                File.WriteAllText(Path.Combine(dir, PublicCls.WordFileName), "<practice><practiceID1><routeSelect>20</routeSelect></practiceID1></practice>");
+                string[] lines = main.GetScoreAnalysis().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+                Assert.Equal(main.BasicLabel.Text + ": 2, 7.5", lines[0]);
+                Assert.Equal(main.WordLabel.Text + ": 1, 20", lines[2]);
+                Assert.Equal(main.PowerPointLabel.Text + ": 0, 0", lines[4]);
+            }
+        }
+
+        [Fact]
+        public void UserNoteIsKeptAcrossOpenings()
+        {
+            FrmUserNote note = FrmUserNote.getUserNoteFormInstance();
+            note.Show();
+            note.txtNote.Text = "remember";
+            note.Close();
+            FrmUserNote again = FrmUserNote.getUserNoteFormInstance();
+            Assert.Same(note, again);
+            Assert.Equal("remember", again.txtNote.Text);
+        }
     }
 }
