@@ -27,11 +27,6 @@ namespace GalneRa
             this.strResult = strResult;
         }
 
-        public void CheckInternet2(string strTeacher, string strResult)
-        {
-            CheckInternet(strTeacher, strResult);
-        }
-
         private ScorePoint Point(string key)
         {
             return this.points.Find(p => p[0] == key);

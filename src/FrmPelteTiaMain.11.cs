@@ -46,6 +46,8 @@ namespace GalneRa
             }
             // The code names no page for the service hall, so the window opens on the exam list.
             SetControlVisible(webServiceHall, false);
+            // The activation window shows this machine's code (its MAC address) as a QR code.
+            PublicCls.ActivateValue = (string)GetMacAddress();
             isSimulation = !IsActivated(PublicCls.ActivateCode);
             SetControlVisible(pictureBox9, !isSimulation);
             SetControlVisible(bt_active, isSimulation);

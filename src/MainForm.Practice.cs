@@ -122,8 +122,11 @@ namespace GalneRa
             pFrmPelteTiaIEMain.Show();
         }
 
-        /// <summary>Exam mode's title-bar submit button (the menu strip with XTCSToolMenu is hidden there).</summary>
-        private void button12_Click(object sender, EventArgs e) { XTCSToolMenu_Click(sender, e); }
+        /// <summary>
+        /// Exam mode's title-bar submit button (the menu strip with XTCSToolMenu is hidden there): the
+        /// answer progress window, whose buttons go back to the exam or submit.
+        /// </summary>
+        private void button12_Click(object sender, EventArgs e) { new FrmAnsPro(this).ShowDialog(this); }
 
         /// <summary>Exam mode's maximise/restore button; Resize reads PublicCls.Maxbool.</summary>
         private void button14_Click(object sender, EventArgs e)
