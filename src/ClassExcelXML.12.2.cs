@@ -26,10 +26,10 @@ namespace GalneRa
                 foreach (string i in strSheet.Split('|'))
                 {//寻找合适的sheet
                     
-                    {if (GetWorksheetPartById(sd, i) != null) { sheetpath = i; break; }}
+                    {if (GetAppointedSheet(sd, i) != null) { sheetpath = i; break; }}
                 }
                 if (sheetpath == "") { WriteError(strBackError, strError); return 0; }
-                OpenXmlPart openxmlpart = GetWorksheetPartById(sd, sheetpath);
+                OpenXmlPart openxmlpart = GetAppointedSheet(sd, sheetpath);
                 if (openxmlpart == null) { WriteError(strBackError, strError); return 0; }
                 DocumentFormat.OpenXml.Packaging.DrawingsPart drawingsPart =null;
                 if (openxmlpart is DocumentFormat.OpenXml.Packaging.WorksheetPart) 
@@ -125,10 +125,10 @@ namespace GalneRa
                 foreach (string i in strSheet.Split('|'))
                 {//寻找合适的sheet
 
-                    { if (GetWorksheetPartById(sd, i) != null) { sheetpath = i; break; } }
+                    { if (GetAppointedSheet(sd, i) != null) { sheetpath = i; break; } }
                 }
                 if (sheetpath == "") { WriteError(strBackError, strError); return 0; }
-                OpenXmlPart openxmlpart = GetWorksheetPartById(sd, sheetpath);
+                OpenXmlPart openxmlpart = GetAppointedSheet(sd, sheetpath);
                 if (openxmlpart == null) { WriteError(strBackError, strError); return 0; }
                 DocumentFormat.OpenXml.Packaging.DrawingsPart drawingsPart = null;
                 if (openxmlpart is DocumentFormat.OpenXml.Packaging.WorksheetPart)

@@ -90,7 +90,7 @@ namespace GalneRa
                 for (k = 0; k < arrLink.Length; ++k)
                 {
                     clVal = arrLink[k];
-                    if (GetChatPartArray(sd, clVal) != null)
+                    if (GetAppointedSheet(sd, clVal) != null)
                     {
                         strSheetName = clVal;
                         break;

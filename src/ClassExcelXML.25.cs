@@ -32,7 +32,7 @@ namespace GalneRa
                 string[] strsheet = this.strSheet.ToString().Split('|');
                 foreach (string t1 in strsheet)
                 {
-                    if (getGuidSheetElement(sd, t1) != null)
+                    if (GetAppointedSheet(sd, t1) != null)
                     {
                         xmlText = t1.ToString();
                         break;
@@ -40,7 +40,7 @@ namespace GalneRa
                 }
                 if (string.Compare(xmlText, "") != 0)
                 {
-                    OpenXmlPart p1 = getIDPart(sd, xmlText);
+                    OpenXmlPart p1 = GetAppointedSheet(sd, xmlText);
 
                     Worksheet worksheetSheet = null;
                     if (p1 is WorksheetPart)
@@ -175,7 +175,7 @@ namespace GalneRa
                 xmlText = "";
                 foreach (string t1 in strsheet)
                 {
-                    if (getGuidSheetElement(sd, t1) != null)
+                    if (GetAppointedSheet(sd, t1) != null)
                     {
                         xmlText = t1.ToString();
                         break;
@@ -183,7 +183,7 @@ namespace GalneRa
                 }
                 if (string.Compare(xmlText, "") != 0)
                 {
-                    p = getIDPart(sd, xmlText);
+                    p = GetAppointedSheet(sd, xmlText);
                     if (p != null)
                     {
                         if (p is WorksheetPart)

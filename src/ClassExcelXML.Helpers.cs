@@ -39,25 +39,6 @@ namespace GalneRa
         [MethodImpl(MethodImplOptions.NoInlining)] internal static bool CheckCellDataColorTwo(object sd, object sheetName, object cellIndex, object cellData, object cellFill, bool isDouble, int precision) { return CheckAppointedCellDataColorTwo((SpreadsheetDocument)sd, (string)sheetName, (string)cellIndex, (string)cellData, (string)cellFill, isDouble, precision); }
 
         // sheet lookups under the callers' names
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static OpenXmlPart GetSheetPart(object sd, object sheetName) { return GetAppointedSheet(sd, sheetName); }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static OpenXmlPart GetSheetPartByName(object sd, object sheetName) { return GetAppointedSheet(sd, sheetName); }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static object GetWorkSheetByName(object sd, object sheetName) { return GetAppointedSheet(sd, sheetName); }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static object GetPartBySheetName(object sd, object sheetName) { return GetAppointedSheet(sd, sheetName); }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static OpenXmlPart GetWorkbookPartFromSheet(object sd, object sheetName) { return GetAppointedSheet(sd, sheetName); }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static OpenXmlPart getIDPart(object sd, object sheetName) { return GetAppointedSheet(sd, sheetName); }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static OpenXmlPart GetWorksheetPartById(object sd, object sheetName) { return GetAppointedSheet(sd, sheetName); }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal OpenXmlPart GetWorkSheetPartByFileName(object sd, object sheetName) { return GetAppointedSheet(sd, sheetName); }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal object GetWorkbookPartByFileName(object sd, object sheetName) { return GetAppointedSheet(sd, sheetName); }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static object SearchDefinedNameWorksheet(object sd, object sheetName) { return GetAppointedSheet(sd, sheetName); }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static object SearchDefinedName(object sd, object sheetName) { return GetAppointedSheet(sd, sheetName); }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static object IdOfWorksheet(object sd, object sheetName) { return GetAppointedSheet(sd, sheetName); }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static object getGuidSheetElement(object sd, object sheetName) { return GetAppointedSheet(sd, sheetName); }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static object GetChatPartArray(object sd, object sheetName) { return GetAppointedSheet(sd, sheetName); }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static object FindSheetByName(object sd, object sheetName) { return GetAppointedSheet(sd, sheetName); }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static object FindSheet(object sd, object sheetName) { return GetAppointedSheet(sd, sheetName); }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static object GetSheet(object sd, object sheetName) { return GetAppointedSheet(sd, sheetName); }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal object GetSheetByName(object sd, object sheetName) { return GetAppointedSheet(sd, sheetName); }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static object getWorksheet(object sd, object sheetName) { return GetAppointedSheet(sd, sheetName); }
         [MethodImpl(MethodImplOptions.NoInlining)] internal static object IndexOf(object sd, object sheetName) { return GetAppointedSheet(sd, sheetName); }
         [MethodImpl(MethodImplOptions.NoInlining)] internal static object GetWorkbookpartContentTypePart(object sd, object sheetName) { return GetAppointedSheet(sd, sheetName); }
         [MethodImpl(MethodImplOptions.NoInlining)] internal static WorksheetPart GetWorkbookpart(object sd, object sheetName) { return GetAppointedSheet(sd, sheetName) as WorksheetPart; }

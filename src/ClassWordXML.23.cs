@@ -49,7 +49,7 @@ namespace GalneRa
                 // integer parsed from strNew3. The cast is only checked at run time, so if the
                 // helper returns some other element type, the resulting InvalidCastException is
                 // caught below and scored as a failure.
-                RunProperties runpr = (RunProperties)GetParagraphInterTextRunProperties(wd, strNew2, ParseInt(strNew3));
+                RunProperties runpr = (RunProperties)GetAppointedParagraphAppointedInterTextRunProperties(wd, strNew2, ParseInt(strNew3));
                 if (runpr != null)
                 {
                     // The paragraph properties are located with the same text and integer as the

@@ -28,7 +28,7 @@ namespace GalneRa
 
             try
             {
-                DocumentFormat.OpenXml.Wordprocessing.RunProperties rbt = (DocumentFormat.OpenXml.Wordprocessing.RunProperties)GetParagraphInterTextRunProperties(wd, strText1, ParseInt(strText2));
+                DocumentFormat.OpenXml.Wordprocessing.RunProperties rbt = (DocumentFormat.OpenXml.Wordprocessing.RunProperties)GetAppointedParagraphAppointedInterTextRunProperties(wd, strText1, ParseInt(strText2));
                 VerticalPositionValues vr = new VerticalPositionValues();
                 EmphasisMarkValues emk = new EmphasisMarkValues();
 

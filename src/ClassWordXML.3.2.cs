@@ -48,7 +48,7 @@ namespace GalneRa
 					{
 						foreach (string newfortmatX in strNew2.Split('|'))
 						{
-							HeaderPart hpr = (HeaderPart)getheadfrdoc(doc,sec,newfortmatX);
+							HeaderPart hpr = (HeaderPart)FindSectionHeaderPart(doc,sec,newfortmatX);
 							if(hpr != null)
 							{
 								IEnumerable<Paragraph> paras = hpr.Header.Elements<Paragraph>();
@@ -174,7 +174,7 @@ namespace GalneRa
 				{
 					foreach (string newfortmatX in strNew2.Split('|'))
 					{
-						HeaderPart hpr = (HeaderPart)getheadfrdoc(doc,Convert.ToInt32(strNew3),newfortmatX);
+						HeaderPart hpr = (HeaderPart)FindSectionHeaderPart(doc,Convert.ToInt32(strNew3),newfortmatX);
 						if(hpr != null)
 						{
 							IEnumerable<Paragraph> paras = hpr.Header.Elements<Paragraph>();

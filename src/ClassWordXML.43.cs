@@ -48,7 +48,7 @@ namespace GalneRa
                 for (int i = 0; i < tmpStringArray.Length; i++)
                 {
                     //获取页眉
-                    HeaderPart hdPart = GetSectionHeaderPart(wd, int.Parse(strNew1.ToString()), tmpStringArray[i]) as HeaderPart;
+                    HeaderPart hdPart = FindSectionHeaderPart(wd, int.Parse(strNew1.ToString()), tmpStringArray[i]) as HeaderPart;
                     // A section with no header of this type is not a failure by itself; the loop
                     // just moves on to the next type from strNew2.
                     if (hdPart == null || hdPart.Header == null)   //不存在页眉
@@ -113,7 +113,7 @@ namespace GalneRa
                 foreach (string tmpString in tmpStringArray)
                 {
                     //获取相应页眉
-                    HeaderPart hdPart = GetSectionHeaderPart(wd, int.Parse(strNew1.ToString()), tmpString) as HeaderPart;//获取页眉
+                    HeaderPart hdPart = FindSectionHeaderPart(wd, int.Parse(strNew1.ToString()), tmpString) as HeaderPart;//获取页眉
                     if (hdPart == null || hdPart.Header == null)   //不存在页眉
                     {
                         continue;
@@ -209,7 +209,7 @@ namespace GalneRa
                 {
                     string sectionHeaderType = tmpStringArray[i];
                     //获取页眉
-                    HeaderPart hdPart = GetSectionHeaderPart(wd, int.Parse(strNew1.ToString()), sectionHeaderType) as HeaderPart;
+                    HeaderPart hdPart = FindSectionHeaderPart(wd, int.Parse(strNew1.ToString()), sectionHeaderType) as HeaderPart;
                     if (hdPart == null || hdPart.Header == null)   //不存在页眉
                     {
                         continue;

@@ -258,7 +258,7 @@ namespace GalneRa
 
         internal static object GetParagraphRunProperties(object c, object e, int textIndex)
         {
-            return GetAppointedParagraphAppointedTextRunProperties(c, e, textIndex);
+            return GetAppointedParagraphAppointedInterTextRunProperties(c, e, textIndex);
         }
 
         internal static object GetParagraphByText(object c, object e, int textIndex)

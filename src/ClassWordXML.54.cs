@@ -294,7 +294,7 @@ namespace GalneRa
                     while (i < aj.Length)
                     {
                         string alb = aj[i];
-                        hps = (DocumentFormat.OpenXml.Packaging.HeaderPart)GetAppointedTypeHeaderPartInDoc(wd, Convert.ToInt32((string)strNew1), alb);
+                        hps = (DocumentFormat.OpenXml.Packaging.HeaderPart)FindSectionHeaderPart(wd, Convert.ToInt32((string)strNew1), alb);
                         if (hps != null && hps.Header != null)
                         {
                             hs = hps.Header;

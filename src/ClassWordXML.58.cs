@@ -44,7 +44,7 @@ namespace GalneRa
                     }
                 }
 
-                runProperties = (DocumentFormat.OpenXml.Wordprocessing.RunProperties)FindRunPropertiesByText(wd, strNew1, ParseInt(strNew3));
+                runProperties = (DocumentFormat.OpenXml.Wordprocessing.RunProperties)GetAppointedParagraphAppointedInterTextRunProperties(wd, strNew1, ParseInt(strNew3));
                 strOldBackup = (string)strOld;
 
                 if (strOldBackup == StringTable.Strings.Get(5320))

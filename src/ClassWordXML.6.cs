@@ -53,7 +53,7 @@ namespace GalneRa
 
                 // The text is located by strNew2 together with ParseInt(strNew3); a null result
                 // skips the run level and goes straight to the paragraph style.
-                var runProps = (RunProperties)GetParagraphInterTextRunProperties(doc, strNew2, ParseInt(strNew3));
+                var runProps = (RunProperties)GetAppointedParagraphAppointedInterTextRunProperties(doc, strNew2, ParseInt(strNew3));
                 strFont = string.Empty;
                 strAsciiFont = string.Empty;
                 font = null;

@@ -38,7 +38,7 @@ namespace GalneRa
 				// paragraph itself.
 				if (StringEquals(strNew3, StringResources.Texts.e8Z2cyNK3(30060)))
 				{
-					RunProperties runProperties = (RunProperties)GetParagraphInterTextRunProperties(doc, strStar, ParseInt(strEnd));
+					RunProperties runProperties = (RunProperties)GetAppointedParagraphAppointedInterTextRunProperties(doc, strStar, ParseInt(strEnd));
 					if (strOld != null && NotEqualStrings(strOld, ""))
 					{
 						double expectedSize;

@@ -119,9 +119,6 @@ namespace GalneRa
         /// <summary>The first run of the textIndex-th paragraph containing text whose own text contains it (else the paragraph's first run).</summary>
         [MethodImpl(MethodImplOptions.NoInlining)] internal static Run FindRunByText(object wd, object text, int textIndex) { Paragraph p = GetAppointedParagraphByText(wd, text, textIndex); return p?.Descendants<Run>().FirstOrDefault(x => x.InnerText.Contains((string)text)) ?? p?.Descendants<Run>().FirstOrDefault(); }
         [MethodImpl(MethodImplOptions.NoInlining)] internal static object GetAppointedParagraphAppointedInterTextRunProperties(object wd, object text, int textIndex) { return FindRunByText(wd, text, textIndex)?.RunProperties; }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static object GetAppointedParagraphAppointedTextRunProperties(object wd, object text, int textIndex) { return GetAppointedParagraphAppointedInterTextRunProperties(wd, text, textIndex); }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static object GetParagraphInterTextRunProperties(object wd, object text, int textIndex) { return GetAppointedParagraphAppointedInterTextRunProperties(wd, text, textIndex); }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static object FindRunPropertiesByText(object wd, object text, int textIndex) { return GetAppointedParagraphAppointedInterTextRunProperties(wd, text, textIndex); }
         /// <summary>The font size of the style of the textIndex-th paragraph containing text, or null.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)] internal static object GetAppointedParagraphStyleFontSizeByText(object wd, object text, int textIndex) { string id = GetAppointedParagraphByText(wd, text, textIndex)?.ParagraphProperties?.ParagraphStyleId?.Val; return id == null ? null : ((Style)FindStyleById(wd, id))?.StyleRunProperties?.FontSize; }
         [MethodImpl(MethodImplOptions.NoInlining)] internal static List<SectionProperties> GetSectionPropertiesCollectionInDoc(object wd) { return GetBodyOf(wd)?.Descendants<SectionProperties>().ToList() ?? new List<SectionProperties>(); }
@@ -166,9 +163,6 @@ namespace GalneRa
             return hr ?? GetAppointedTypeHeaderReferenceInAppointedSection(sectionList, sectionIndex - 1, headerType, isEvenAndOddHeaders);
         }
         [MethodImpl(MethodImplOptions.NoInlining)] internal static object FindSectionHeaderPart(object wd, int sectionIndex, object headerType) { HeaderReference hr = GetAppointedTypeHeaderReferenceInAppointedSection(GetSectionPropertiesCollectionInDoc(wd), sectionIndex, headerType, false); return hr?.Id == null ? null : ((WordprocessingDocument)wd).MainDocumentPart.GetPartById(hr.Id.Value); }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static object GetSectionHeaderPart(object wd, int sectionIndex, object headerType) { return FindSectionHeaderPart(wd, sectionIndex, headerType); }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static object getheadfrdoc(object wd, int sectionIndex, object headerType) { return FindSectionHeaderPart(wd, sectionIndex, headerType); }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static object GetAppointedTypeHeaderPartInDoc(object wd, int sectionIndex, object headerType) { return FindSectionHeaderPart(wd, sectionIndex, headerType); }
         [MethodImpl(MethodImplOptions.NoInlining)] internal static object FindSectionFooterPart(object wd, int sectionIndex, object footerType) { FooterReference fr = GetAppointedTypeFooterReferenceInAppointedSection(GetSectionPropertiesCollectionInDoc(wd), sectionIndex, footerType, false); return fr?.Id == null ? null : ((WordprocessingDocument)wd).MainDocumentPart.Parts.FirstOrDefault(p => p.RelationshipId == fr.Id.Value)?.OpenXmlPart; }
 
         /// <summary>Adds every descendant of element whose type is elementType to elementList (children before their parent).</summary>
