@@ -19,6 +19,8 @@ namespace GalneRa
         }
         private void LiViSpeciTrain_DoubleClick(object sender, EventArgs e)
         {
+            // The category's gate sets the result to OK only for an item that trial mode allows.
+            this.DialogResult = DialogResult.None;
             switch (PublicCls.SpeciTrain)
             {
                 case 21:
@@ -37,6 +39,8 @@ namespace GalneRa
                     this.I_examChoose_DoubleClick(sender, e);
                     break;
             }
+            if (this.DialogResult != DialogResult.OK)
+                return;
             PublicCls.QuestBool = true;
             PublicCls.IndividualTraining = true;
             PublicCls.PubSubID = 2;
