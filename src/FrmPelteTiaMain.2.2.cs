@@ -94,8 +94,8 @@ namespace GalneRa
 
                 string separator = Localization.Messages.Get(86772);
                 string name = order.Name.ToString();
-                string number = name.Substring(name.IndexOf(separator) + 4,
-                    name.Length - name.IndexOf(separator) - 4);
+                string number = name.Substring(name.IndexOf(separator) + separator.Length,
+                    name.Length - name.IndexOf(separator) - separator.Length);
                 string type = name.Substring(0, name.IndexOf(separator));
 
                 if (type == Localization.Messages.Get(105752))
@@ -144,13 +144,14 @@ namespace GalneRa
                 if (!listViewOp.Items[i].Selected) continue;
                 string sLoad;
                 sLoad = listViewOp.Items[i].SubItems[1].Text;
+                string separator = Localization.Messages.Get(105764);
 //设序号.题号
-                PublicCls.SearQuestType = sLoad.Substring(0, sLoad.IndexOf("."));
-                sLoad = sLoad.Substring(sLoad.IndexOf(".") + 1,
-                    sLoad.Length - sLoad.IndexOf(".") - 1);
+                PublicCls.SearQuestType = sLoad.Substring(0, sLoad.IndexOf(separator));
+                sLoad = sLoad.Substring(sLoad.IndexOf(separator) + separator.Length,
+                    sLoad.Length - sLoad.IndexOf(separator) - separator.Length);
                 sLoad = sLoad.Replace(Localization.Messages.Get(105774), "");
 //加载该题型题号（题型序号题号）
-                PublicCls.SearQuestNumb = Convert.ToInt32(sLoad);
+                PublicCls.SearQuestNumb = PublicCls.PublicTopicID = Convert.ToInt32(sLoad);
                 break;
             }
 
@@ -222,14 +223,14 @@ namespace GalneRa
             picStart.Visible = false;
             webServiceHall.Visible = false;
             PublicCls.ClickStatus_F = false;
-            ButGDCT.Left = picServiceInfo.Left + picServiceInfo.Width + 4;
-            pb_chapterPractice.Left = ButGDCT.Left + ButGDCT.Width + 4;
-            PicOperation.Left = pb_chapterPractice.Left + pb_chapterPractice.Width + 4;
-            PicLogin.Left = PicOperation.Left + PicOperation.Width + 4;
-            Picswf.Left = PicLogin.Left + PicLogin.Width + 4;
-            pb_scoreAnalysis.Left = Picswf.Left + Picswf.Width + 4;
-            pb_userNote.Left = pb_scoreAnalysis.Left + pb_scoreAnalysis.Width + 4;
-            OpeQueSea.Left = pb_userNote.Left + pb_userNote.Width + 4;
+            ButGDCT.Top = picServiceInfo.Top + picServiceInfo.Height + 4;
+            pb_chapterPractice.Top = ButGDCT.Top + ButGDCT.Height + 4;
+            PicOperation.Top = pb_chapterPractice.Top + pb_chapterPractice.Height + 4;
+            PicLogin.Top = PicOperation.Top + PicOperation.Height + 4;
+            Picswf.Top = PicLogin.Top + PicLogin.Height + 4;
+            pb_scoreAnalysis.Top = Picswf.Top + Picswf.Height + 4;
+            pb_userNote.Top = pb_scoreAnalysis.Top + pb_scoreAnalysis.Height + 4;
+            OpeQueSea.Top = pb_userNote.Top + pb_userNote.Height + 4;
             OpeQueSea.Image = (System.Drawing.Image)GetOpeQueSeaResource();
             picServiceInfo.Image = (System.Drawing.Image)GetPicServiceInfoResource();
             ButGDCT.Image = (System.Drawing.Image)GetFixTitleResource();
