@@ -143,12 +143,12 @@ namespace GalneRa
                 // The chapter name is the text before the first separator, and IDName is
                 // everything after it. Later separators stay inside IDName.
                 this.ChapetName = nodeText.Substring(0, separatorIndex);
-                this.IDName = nodeText.Substring(separatorIndex + 1, nodeText.Length - separatorIndex - 1);
+                this.IDName = nodeText.Substring(separatorIndex + separator.Length, nodeText.Length - separatorIndex - separator.Length);
                 string idSeparator = Messages.e8Z2cyNK3(45984);
-                // If idSeparator is absent, IndexOf returns -1, so the start index becomes 0 and
-                // idText is the whole of IDName.
+                // If idSeparator is absent, the start index is 0 and idText is the whole of IDName.
                 int idIndex = this.IDName.IndexOf(idSeparator);
-                string idText = this.IDName.Substring(idIndex + 1, this.IDName.Length - idIndex - 1);
+                int idStart = idIndex < 0 ? 0 : idIndex + idSeparator.Length;
+                string idText = this.IDName.Substring(idStart, this.IDName.Length - idStart);
                 // idText is cut at the first occurrence of the closing marker. If the marker is
                 // missing, IndexOf returns -1 and Substring throws on the negative length.
                 idText = idText.Substring(0, idText.IndexOf(Messages.e8Z2cyNK3(61676)));
