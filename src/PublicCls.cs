@@ -42,8 +42,8 @@ namespace GalneRa
         public static bool LeftRight, LR, Maxbool, BoolScoreSS, BoolBCTCTemp, JJPF_temp, PELTETIATemp, Booldkif;
         public static bool Bool_Folwer, Bool_IE, Bool_OutLook;
         public static int PubSubID, TempOperID, TempSubID, BasicID, WordID, ExcelID, PPTID, InternetID, PublicFrmInt;
-        /// <summary>Number of items per category (one practice item each ships in Data).</summary>
-        public static int Base_Num = 1, Word_Num = 1, Excel_Num = 1, PPT_Num = 1, Internet_Num = 1;
+        /// <summary>Number of items per category: the ids the mock exam draws, whose task texts ship in Data/Operation.</summary>
+        public static int Base_Num = 9, Word_Num = 22, Excel_Num = 21, PPT_Num = 21, Internet_Num = 9;
         public static uint EndInt, TempNum;
         public static short PublicCountID;
         public static int MinuteInt, SecondInt, NoteBookNum;
