@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GalneRa.Model;
@@ -33,6 +34,19 @@ namespace GalneRa.Tests
                     Assert.Equal("2/3  Excel中单元格地址$A$1属于", practice.labTitle.Text);
                     Assert.Equal("B.绝对引用", practice.options[1].Text);
                 }
+            }
+        }
+
+        [Fact]
+        public void ChapterPickerOpensThePracticeOnThePickedChapter()
+        {
+            using (FrmPelteTiaMain main = new FrmPelteTiaMain())
+            {
+                StartWindowTests.WhenShown("FrmChapterChoose", picker => Invoke(picker, "pb_excel_Click"));
+                Invoke(main, "pb_chapterPractice_Click");
+                FrmChapterPractice practice = Application.OpenForms.OfType<FrmChapterPractice>().Last();
+                Assert.Equal("1/3  在Excel中，求一组数的平均值应使用的函数是", practice.labTitle.Text);
+                practice.Dispose();
             }
         }
 

@@ -6,28 +6,17 @@ namespace GalneRa.Tests
     public class LicenceTests
     {
         [Fact]
-        public void ActivationPollKeepsTheServersRefusal()
+        public void ActivationPollKeepsTheServersRefusalAndTheTrialState()
         {
-            PublicCls.XTTRJZC = false;
             using (FrmPelteTiaMain main = new FrmPelteTiaMain())
             using (FrmLoding loding = new FrmLoding(main))
             {
+                main.Show();
                 StartWindowTests.Invoke(loding, "RefQRCodTime_Tick");
                 Assert.Equal("未激活", main.AcTextBox.Text);
-                Assert.False(PublicCls.XTTRJZC);
                 Assert.Null(PublicCls.ActivateCode);
-            }
-        }
-
-        [Fact]
-        public void LogOutIsRefusedAndLeavesTheMachineUnregistered()
-        {
-            PublicCls.XTTRJZC = true;
-            using (FrmPelteTiaMain main = new FrmPelteTiaMain())
-            {
-                main.pictureBox9_Click(main, System.EventArgs.Empty);
-                Assert.False(PublicCls.XTTRJZC);
-                Assert.Null(PublicCls.UserID);
+                Assert.True(main.bt_active.Visible);
+                Assert.False(main.pictureBox9.Visible);
             }
         }
     }

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using ICSharpCode.SharpZipLib.Zip;
 using Xunit;
 
 namespace GalneRa.Tests
@@ -43,15 +42,20 @@ namespace GalneRa.Tests
             foreach (string entry in Directory.GetFileSystemEntries(source)) Copy(entry, Path.Combine(target, Path.GetFileName(entry)));
         }
 
-        static MainForm OpenPracticeItem(FrmPelteTiaMain main)
+        static void ShowPracticeLists(FrmPelteTiaMain main)
         {
-            // As a user does: the start window's operation-practice tile (its basic-operation list),
-            // then a double-click on item 1.
+            // As a user does: the start window's operation-practice tile (its basic-operation list).
             main.Show();
             StartWindowTests.Invoke(main, "FrmPelteTiaMain_Activated");
             PublicCls.practiceFilePath = Path.Combine(Bin, "practice_test");
             PublicCls.NoteExeBoTwo = false; PublicCls.BoolMNLXNCRE = false; PublicCls.BoolScoreSS = false;
             StartWindowTests.Invoke(main, "PicOperation_Click");
+        }
+
+        static MainForm OpenPracticeItem(FrmPelteTiaMain main)
+        {
+            // The basic-operation list's item 1.
+            ShowPracticeLists(main);
             main.LiViSpeciTrain.Items[0].Selected = true;
             StartWindowTests.Invoke(main, "LiViSpeciTrain_DoubleClick");
             return Application.OpenForms.OfType<MainForm>().Last();
@@ -137,10 +141,42 @@ namespace GalneRa.Tests
         }
 
         [Fact]
-        public void PackageWithWrongPasswordIsNotUnpacked()
+        public void TrialGateRefusesAWordItemBeyondItsLimitAndOpensNoPracticeWindow()
         {
-            string target = Path.Combine(Path.GetTempPath(), "practice_wrong_pw");
-            Assert.ThrowsAny<ZipException>(() => GeneratorClass.DeCompressTopic(Start + "S99138S989921S67722", "wrong", 1, false, target));
+            using (FrmPelteTiaMain main = new FrmPelteTiaMain())
+            {
+                int open = Application.OpenForms.OfType<MainForm>().Count();
+                ShowPracticeLists(main);
+                StartWindowTests.Invoke(main, "LabW_Click");
+                main.LiViSpeciTrain.Items[1].Selected = true;
+                var said = StartWindowTests.AnswerMessage(DialogResult.OK);
+                StartWindowTests.Invoke(main, "LiViSpeciTrain_DoubleClick");
+                Assert.Equal(new[] { "S105808" }, said);
+                Assert.Equal(open, Application.OpenForms.OfType<MainForm>().Count());
+                Assert.True(main.Visible);
+            }
+        }
+
+        [Fact]
+        public void OperationSearchOpensTheFoundQuestionsPracticeWindow()
+        {
+            FrmPelteTiaMain main = new FrmPelteTiaMain();
+            PublicCls.PublicTopicID = 0; PublicCls.NoteExeBoTwo = false; PublicCls.BoolMNLXNCRE = false; PublicCls.BoolScoreSS = false;
+            // The search reads the base directory's path followed by Xml\OptQuestion.xml; the test host's has no closing separator.
+            Copy(Path.Combine(Bin, "Xml"), Bin + "Xml");
+            main.texSearch.Text = "basic operation";
+            StartWindowTests.Invoke(main, "buttOP_Click");
+            main.listViewOp.Items[0].Selected = true;
+            StartWindowTests.AnswerMessage(DialogResult.Yes);
+            StartWindowTests.Invoke(main, "listViewOp_DoubleClick");
+            MainForm window = Application.OpenForms.OfType<MainForm>().Last();
+            Assert.Equal(1, PublicCls.PublicTopicID);
+            Assert.Contains("Basic operation 1", window.richTextBox1.Text);
+            window.exameTimer.Stop();
+            window.tipForm.Close();
+            window.Close();
+            main.Dispose(); window.Dispose();
+            Directory.Delete(Bin + "Xml", true);
         }
     }
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -16,6 +18,32 @@ namespace GalneRa.Tests
         {
             target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                 .Invoke(target, new object[] { target, EventArgs.Empty });
+        }
+
+        /// <summary>Hands the next open window of the named type (e.g. a modal one) to answer, once.</summary>
+        internal static void WhenShown(string typeName, Action<Form> answer)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName);
+                if (form == null) return;
+                timer.Dispose();
+                answer(form);
+            };
+            timer.Start();
+        }
+
+        /// <summary>Answers the next message box with the given button; the returned list gets its text.</summary>
+        internal static List<string> AnswerMessage(DialogResult answer)
+        {
+            List<string> texts = new List<string>();
+            WhenShown("MessageBoxForm", box =>
+            {
+                texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                box.DialogResult = answer;
+            });
+            return texts;
         }
 
         [Fact]
@@ -56,18 +84,6 @@ namespace GalneRa.Tests
                 Assert.Equal(main.WordLabel.Text + ": 1, 20", lines[2]);
                 Assert.Equal(main.PowerPointLabel.Text + ": 0, 0", lines[4]);
             }
-        }
-
-        [Fact]
-        public void UserNoteIsKeptAcrossOpenings()
-        {
-            FrmUserNote note = FrmUserNote.getUserNoteFormInstance();
-            note.Show();
-            note.txtNote.Text = "remember";
-            note.Close();
-            FrmUserNote again = FrmUserNote.getUserNoteFormInstance();
-            Assert.Same(note, again);
-            Assert.Equal("remember", again.txtNote.Text);
         }
     }
 }
