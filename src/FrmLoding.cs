@@ -18,6 +18,7 @@ namespace GalneRa
         public FrmLoding(FrmPelteTiaMain pFrmPelteTiaMain)
         {
             InitializeComponent();
+            PicQuit.Image = Properties.Resources.ZZClose;
             this.pFrmPelteTiaMain = pFrmPelteTiaMain;
         }
 
