@@ -3,7 +3,9 @@
  * each id into a text; that decoding is not part of this code. This stand-in decodes nothing:
  * e8Z2cyNK3(id) returns "S" followed by the id (S98418 for 98418), and every other name that the
  * callers use for the table forwards to it. The flag calls are the table's constant checks: they
- * answer so that the caller goes on (GetFlag false, IsEnabled/ee2RJTFW8 true).
+ * answer so that the caller goes on. Messages.GetFlag is true only for 392 (the online-video menu
+ * item's work runs only when it is true) and false for 388, 816 and Texts.GetFlag's 144 (their
+ * callers return when it is true); IsEnabled/ee2RJTFW8 are true.
  */
 using System.Runtime.CompilerServices;
 
@@ -26,7 +28,7 @@ namespace Localization
         internal static string GetString(int id) => e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(id);
         internal static string Get(int id) => e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(id);
         internal static string e8Z2cyNK3(int id) => e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(id);
-        internal static bool GetFlag(int id) => false;
+        internal static bool GetFlag(int id) => id == 392;
     }
 }
 
