@@ -1,74 +1,82 @@
-// Tests of the simulated browser (FrmPelteTiaIEMain) and the Internet grader (ClassInternet).
+// Tests of the simulated browser (FrmPelteTiaIEMain) on the shipped task page (Data/Beside/S99158S109136),
+// graded by the score window that the practice window's 大千点评分 item opens, with the shipped teacher
+// file (Data/Beside/S98018, read at the program folder + S98018).
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using GalneRa;
 using Xunit;
 
 namespace GalneRa.Tests
 {
-    public class InternetTests
+    public class InternetTests : IDisposable
     {
+        private static readonly string Start = Application.StartupPath, Exam = Start.Substring(0, 2) + "S54192";
         private readonly string dir = Path.Combine(Path.GetTempPath(), "ie" + Guid.NewGuid().ToString("N"));
+
+        public InternetTests()
+        {
+            Directory.CreateDirectory(this.dir);
+            foreach (string name in new[] { "S99158S109136", "S98018" })
+            {
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Beside", name), Start + name, true);
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (string file in new[] { Start + "S99158S109136", Start + "S98018", Start + "S97408", Path.Combine(Exam, "example.htm"), Path.Combine(Exam, "other.htm"), Path.Combine(Exam, "example.url") })
+            {
+                File.Delete(file);
+            }
+            Directory.Delete(this.dir, true);
+        }
 
         private static void FileOk(FrmPelteTiaIEMain form, string dialog, string fileName)
         {
-            ((SaveFileDialog)form.GetType().GetField(dialog, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).FileName = fileName;
+            ((SaveFileDialog)form.GetType().GetField(dialog, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).FileName = Path.Combine(Exam, fileName);
             form.GetType().GetMethod(dialog + "_FileOk", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, new CancelEventArgs() });
         }
 
-        private ClassInternet Grader(string key, string expected)
+        // Opens the address, saves the page and adds it to favourites in the exam folder, then scores
+        // the Internet section from the practice window's menu; returns the score window's total.
+        private string BrowseAndScore(string saveAs)
         {
-            string teacher = Path.Combine(dir, "teacher.xml");
-            using (StreamWriter writer = new StreamWriter(teacher))
-            {
-                new XmlSerializer(typeof(List<ScorePoint>)).Serialize(writer, new List<ScorePoint> {
-                    new Internet_ScorePoint { WebAddress = "S98100", Content_1 = "www.example.com", ScoreValue = "3", ErrorHint = "address" },
-                    new Internet_ScorePoint { WebAddress = key, Content_1 = expected, ScoreValue = "4", ErrorHint = "saved" },
-                    new Internet_ScorePoint { WebAddress = "S98442", Content_1 = "example.url", ScoreValue = "3", ErrorHint = "favourite" } });
-            }
-            ClassInternet grader = new ClassInternet();
-            grader.CheckInternet(teacher, Path.Combine(dir, "result.txt"));
-            return grader;
-        }
-
-        // Opens the task's page, saves it and adds it to favourites through the window, then scores.
-        private FrmPelteTiaIEMain Browse(string saveAs)
-        {
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(Application.StartupPath + "S99158S109136", "<html><title>T</title><body>page</body></html>");
+            Directory.CreateDirectory(Exam);
             FrmPelteTiaIEMain form = new FrmPelteTiaIEMain(null);
             form.toolStripComboBox1.Text = "www.example.com";
             form.toolStripLabel2.PerformClick();
-            FileOk(form, "saveFileDialog1", Path.Combine(dir, saveAs));
-            FileOk(form, "saveFileDialog2", Path.Combine(dir, "example.url"));
-            return form;
+            FileOk(form, "saveFileDialog1", saveAs);
+            FileOk(form, "saveFileDialog2", "example.url");
+            PublicCls.PubSubID = 7;
+            PublicCls.BoolScoreSS = false;
+            PublicCls.practiceFilePath = this.dir;
+            using (MainForm window = new MainForm(new FrmPelteTiaMain()))
+            {
+                typeof(MainForm).GetMethod("DQTPFToolMenu_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { null, EventArgs.Empty });
+                using (ScoreForm score = Application.OpenForms.OfType<ScoreForm>().Last())
+                {
+                    return score.ListViewScore.Items[0].SubItems[3].Text;
+                }
+            }
         }
 
         [Fact]
-        public void SavedPageAndFavouriteScore()
+        public void SavedPageAndFavouriteScoreFullMarks()
         {
-            Browse("example.htm");
-            ClassInternet grader = Grader("S98158", "example.htm");
-            float score = grader.WebPage_Brows(PublicCls.WebAddess, "S98100")
-                + grader.WebPage_Save(PublicCls.WebOpenName, PublicCls.WebSaveName, PublicCls.WebKeyword, "S98158")
-                + grader.WebPage_KJFS(dir, PublicCls.WebSaveName, PublicCls.WebKeyword, "S98442");
-            Assert.Equal(10f, score);
-            Assert.Contains("URL=www.example.com", File.ReadAllText(Path.Combine(dir, "example.url")));
-            Assert.False(File.Exists(Path.Combine(dir, "result.txt")));
+            Assert.Equal("10", this.BrowseAndScore("example.htm"));
+            Assert.Equal(File.ReadAllText(Start + "S99158S109136"), File.ReadAllText(Path.Combine(Exam, "example.htm")));
+            Assert.False(File.Exists(Start + "S97408"));
         }
 
         [Fact]
-        public void PageSavedUnderWrongNameScoresNothing()
+        public void PageSavedUnderWrongNameLosesThatPoint()
         {
-            Browse("other.htm");
-            ClassInternet grader = Grader("S98186", "example.htm");
-            Assert.Equal(0f, grader.WebPage_SaveContent(dir, PublicCls.WebSaveName, PublicCls.WebKeyword, "S98186"));
-            Assert.StartsWith("savedS608example.htm", File.ReadAllText(Path.Combine(dir, "result.txt")));
+            Assert.Equal("6", this.BrowseAndScore("other.htm"));
+            Assert.EndsWith("S608example.htm", File.ReadAllText(Start + "S97408").Trim());
         }
     }
 }
