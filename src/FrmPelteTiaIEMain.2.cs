@@ -1,7 +1,7 @@
 /*
  * The simulated browser of the Internet task: constructor, layout and handlers. Whatever address is
- * typed, the window shows the task's own local page (moved beside the program when the item was
- * unpacked); no outside address is fetched. Each action is recorded in the PublicCls Web* state that
+ * typed, the window shows the task's own local page beside the program (program path + S99158 +
+ * S109136, where the practice window moves the unpacked item's page); no outside address is fetched. Each action is recorded in the PublicCls Web* state that
  * ScoreForm hands to ClassInternet: open an address (WebAddess), search (WebKeyword), find on the page
  * (WebFindName, WebFindKey), save the page as a file (WebOpenName = folder, WebSaveName = file name)
  * and add it to favourites (an Internet shortcut file). Where the WebBrowser cannot render (Mono),
