@@ -1,5 +1,5 @@
 /*
- * Grader of the simulated-browser task, written from ScoreForm's calls. CheckInternet reads the
+ * Grader of the simulated-browser task. CheckInternet reads the
  * teacher file (a List<ScorePoint> of Internet_ScorePoint: [0] key, [1]-[2] expected values,
  * [3] score, [4] error hint) and keeps the result file. Each WebPage_* check finds the point by its
  * key, compares what FrmPelteTiaIEMain recorded (passed in from PublicCls) with the expected values

@@ -1,6 +1,5 @@
 /*
- * ClassOpenXml: the Open XML lookup that ClassPPTXML calls (written from its callers): a part of
- * the presentation found by its relationship id.
+ * ClassOpenXml: finds a part of the presentation by its relationship id.
  */
 using DocumentFormat.OpenXml.Packaging;
 

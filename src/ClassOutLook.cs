@@ -1,5 +1,5 @@
 /*
- * Grader of the simulated e-mail task, written from ScoreForm's calls. CheckOutLook reads the teacher
+ * Grader of the simulated e-mail task. CheckOutLook reads the teacher
  * file (a List<ScorePoint> of Outlook_ScorePoint: [0] key, [1]-[2] expected values, [3] score,
  * [4] error hint) and keeps the result file. Each SendEmail_* / RecepEmail_* check finds the point by
  * its key, compares what FrmEmailMain and FrmWriteMail recorded (passed in from PublicCls) with the

@@ -1,6 +1,6 @@
 /*
  * Scores two kinds of slide-presentation check items: the presentation's display-format property
- * and a paragraph's alignment (the background-fill check is in ClassPPTXML.30.cs). Each method takes the open
+ * and a paragraph's alignment. Each method takes the open
  * PresentationDocument and a PPT_ScorePoint, calls getruler(r) first and then reads the rule
  * fields strSlider, strNew1, strNew2, strOld and fltScor. Each method ends with one of two
  * outcomes: it returns fltScor when the check passes, or it calls WriteError with strBackError and

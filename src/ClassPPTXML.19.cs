@@ -1,7 +1,5 @@
 /*
- * Scores a hyperlink-jump slide check (bold text and text colour are in ClassPPTXML.40.cs and
- * ClassPPTXml.41.2.cs) from a
- * candidate's PresentationDocument against the fields of a PPT_ScorePoint. Each method follows the
+ * Scores a hyperlink-jump slide check from a candidate's PresentationDocument against the fields of a PPT_ScorePoint. Each method follows the
  * same path: it fails a null score point at once, calls getruler(r), and only then reads the
  * shared rule fields strSlider, strOld, strNew1 to strNew3 and fltScor. The helper lookups find
  * the slide, diagram points, paragraph or run properties. Each method sets a single pass flag and

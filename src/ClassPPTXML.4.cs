@@ -1,6 +1,5 @@
 /*
- * One scoring check (Huandengpian_Dongh and Huandengpian_Bofang are in ClassPPTXML.18.2.cs and
- * ClassPPTXML.19.2.cs). It loads the rule into the class's fields through getruler and inspects
+ * One scoring check. It loads the rule into the class's fields through getruler and inspects
  * the slide that strSlider selects. It returns fltScor when its condition holds; otherwise it
  * passes strBackError and strError to WriteError and returns 0. The check looks
  * for a shape, matched by name or by placeholder type, whose text equals strNew2, and strOld can

@@ -1,6 +1,6 @@
 /*
- * ClsAppLibray: the string helper that ClassPPTXML calls (written from its callers). It splits a
- * text at Chinese or English brackets and gives back the part inside the first pair.
+ * ClsAppLibray: splits a text at Chinese or English brackets and gives back the part inside the
+ * first pair.
  */
 namespace GalneRa
 {

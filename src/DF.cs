@@ -1,6 +1,6 @@
 /*
- * DF: the shared slide lookup that ClassPPTXML calls through DF.getInstance() (written from its
- * callers): the slide part of the slide numbered from 1 in show order.
+ * DF: one shared instance (DF.getInstance()) that finds the slide part of the slide numbered from 1
+ * in show order.
  */
 namespace GalneRa
 {

@@ -23,7 +23,6 @@ namespace GalneRa
 			this.InitializeComponent();
 		}
 
-		// The layout is anchored; loading, activating and resizing need nothing more.
 		private void FrmEmailMain_Load(object sender, EventArgs e) { }
 		private void FrmEmailMain_Activated(object sender, EventArgs e) { }
 		private void FrmEmailMain_SizeChanged(object sender, EventArgs e) { }

@@ -1,8 +1,7 @@
 /*
- * The joined practice/exam window (FrmPelteTiaSBKS, once split into MainForm, TrainingForm and ExamForm):
- * its constructor, fields, the chapter tree TrainingForm's code uses, and the members its files call
- * that nobody wrote (ff, DelDirectory, CopyDirectory, KillProcess by name, the basic and Word section
- * buttons, the layout's image getters and the handlers the layout wires).
+ * The practice/exam window (FrmPelteTiaSBKS): its constructor, fields and chapter tree, the section
+ * button marks (ff), folder emptying and copying, ending processes by name, the basic and Word
+ * section buttons, the layout's image getters and the handlers the layout wires.
  */
 using System;
 using System.Diagnostics;

@@ -1,7 +1,6 @@
 /*
- * PD: the open presentation as the slide helpers of ClassPPTXML.46.cs take it. Written from those
- * callers: it wraps the PresentationDocument that the graders open and finds a slide's part, or the
- * slide master behind a slide, by the slide's number (from 1, in show order).
+ * PD: wraps the PresentationDocument that the graders open and finds a slide's part, or the slide
+ * master behind a slide, by the slide's number (from 1, in show order).
  */
 using DocumentFormat.OpenXml.Packaging;
 

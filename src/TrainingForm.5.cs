@@ -1,5 +1,5 @@
 /*
- * Empty handlers of the practice window (the exam-list loaders once here live in the start window).
+ * Empty handlers of the practice window.
  */
 using System;
 using System.Windows.Forms;
