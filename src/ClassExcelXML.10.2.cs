@@ -42,7 +42,7 @@ namespace GalneRa
                 // Find valid sheet data
                 for (int l = 0; l < autoFilterSheetDataArray.Length; l++)
                 {
-                    if (GetAppointedSheet(sd, autoFilterSheetDataArray[l]) != null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, autoFilterSheetDataArray[l]) != null)
                     {
                         sheetDataFinded = autoFilterSheetDataArray[l];
                         break;
@@ -142,7 +142,7 @@ namespace GalneRa
                 // Find valid sheet data
                 for (int l = 0; l < firstChar1Array.Length; l++)
                 {
-                    if (GetAppointedSheet(sd, firstChar1Array[l]) != null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, firstChar1Array[l]) != null)
                     {
                         sheetDataFinded = firstChar1Array[l];
                         break;
@@ -249,7 +249,7 @@ namespace GalneRa
                 for (int l = 0; l < cellArraySheetData.Length; l++)
                 {
                     innerCellSheetData = cellArraySheetData[l];
-                    if (GetAppointedSheet(sd, innerCellSheetData) != null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, innerCellSheetData) != null)
                     {
                         outCellSheetData = innerCellSheetData;
                         break;

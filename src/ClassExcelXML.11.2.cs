@@ -38,7 +38,7 @@ namespace GalneRa
                     string strsheetName = "";
                     foreach (var ssheet in strSheet.Split('|'))
                     {
-                        if (GetAppointedSheet(sd, ssheet) != null)
+                        if (GetAppointedOpenXmlPartBySheetName(sd, ssheet) != null)
                         {
                             strsheetName = ssheet;
                             break;
@@ -49,7 +49,7 @@ namespace GalneRa
                         isBing = false;
                         break;
                     }
-                    _workSheet = GetAppointedSheet(sd, strsheetName) as DocumentFormat.OpenXml.Packaging.OpenXmlPart;
+                    _workSheet = GetAppointedOpenXmlPartBySheetName(sd, strsheetName) as DocumentFormat.OpenXml.Packaging.OpenXmlPart;
                     if (_workSheet == null)
                     {
                         break;

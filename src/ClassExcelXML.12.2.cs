@@ -26,10 +26,10 @@ namespace GalneRa
                 foreach (string i in strSheet.Split('|'))
                 {//寻找合适的sheet
                     
-                    {if (GetAppointedSheet(sd, i) != null) { sheetpath = i; break; }}
+                    {if (GetAppointedOpenXmlPartBySheetName(sd, i) != null) { sheetpath = i; break; }}
                 }
                 if (sheetpath == "") { WriteError(strBackError, strError); return 0; }
-                OpenXmlPart openxmlpart = GetAppointedSheet(sd, sheetpath);
+                OpenXmlPart openxmlpart = GetAppointedOpenXmlPartBySheetName(sd, sheetpath);
                 if (openxmlpart == null) { WriteError(strBackError, strError); return 0; }
                 DocumentFormat.OpenXml.Packaging.DrawingsPart drawingsPart =null;
                 if (openxmlpart is DocumentFormat.OpenXml.Packaging.WorksheetPart) 
@@ -125,10 +125,10 @@ namespace GalneRa
                 foreach (string i in strSheet.Split('|'))
                 {//寻找合适的sheet
 
-                    { if (GetAppointedSheet(sd, i) != null) { sheetpath = i; break; } }
+                    { if (GetAppointedOpenXmlPartBySheetName(sd, i) != null) { sheetpath = i; break; } }
                 }
                 if (sheetpath == "") { WriteError(strBackError, strError); return 0; }
-                OpenXmlPart openxmlpart = GetAppointedSheet(sd, sheetpath);
+                OpenXmlPart openxmlpart = GetAppointedOpenXmlPartBySheetName(sd, sheetpath);
                 if (openxmlpart == null) { WriteError(strBackError, strError); return 0; }
                 DocumentFormat.OpenXml.Packaging.DrawingsPart drawingsPart = null;
                 if (openxmlpart is DocumentFormat.OpenXml.Packaging.WorksheetPart)

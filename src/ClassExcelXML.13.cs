@@ -46,7 +46,7 @@ namespace GalneRa
                 //
                 foreach (string strSheetName in spArrAid)
                 {
-                    if (GetAppointedSheet(sd, strSheetName) != null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, strSheetName) != null)
                     {
                         strFParentID = strSheetName;
                         break;
@@ -59,7 +59,7 @@ namespace GalneRa
                 }
                 else
                 {
-                    oxp = (OpenXmlPart)GetAppointedSheet(sd, strFParentID);
+                    oxp = (OpenXmlPart)GetAppointedOpenXmlPartBySheetName(sd, strFParentID);
                     if (oxp != null)
                     {
                         if (oxp is WorksheetPart)
@@ -162,7 +162,7 @@ namespace GalneRa
                 //
                 foreach (string strSheetName in spArrAid)
                 {
-                    if (GetAppointedSheet(sd, strSheetName) != null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, strSheetName) != null)
                     {
                         strFParentID = strSheetName;
                         break;
@@ -175,7 +175,7 @@ namespace GalneRa
                 }
                 else
                 {
-                    oxp = (OpenXmlPart)GetAppointedSheet(sd, strFParentID);
+                    oxp = (OpenXmlPart)GetAppointedOpenXmlPartBySheetName(sd, strFParentID);
                     if (oxp != null)
                     {
                         if (oxp is WorksheetPart)

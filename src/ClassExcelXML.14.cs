@@ -33,7 +33,7 @@ namespace GalneRa
                 tParts = ((string)strSheet).Split(delimiters);
                 for (q = 0; q < tParts.Length; q++)
                 {
-                    if (GetAppointedSheet(sd, tParts[q]) != null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, tParts[q]) != null)
                     {
                         strSheetName = tParts[q];
                         break;
@@ -42,7 +42,7 @@ namespace GalneRa
 
                 if (strSheetName != "")
                 {
-                    OpenXmlPart part = GetAppointedSheet(sd, strSheetName);
+                    OpenXmlPart part = GetAppointedOpenXmlPartBySheetName(sd, strSheetName);
                     if (part != null)
                     {
                         DrawingsPart drawingsPart = null;

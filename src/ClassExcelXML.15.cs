@@ -51,7 +51,7 @@ namespace GalneRa
                     //找工作表
                     foreach (string shl in strSheet.Split('|'))
                     {
-                        if (GetAppointedSheet(sd, shl) != null)
+                        if (GetAppointedOpenXmlPartBySheetName(sd, shl) != null)
                         {
                             strSheetName = shl;
                             break;
@@ -59,7 +59,7 @@ namespace GalneRa
                     }
                     if (strSheetName != "")
                     {
-                        sp = GetAppointedSheet(sd, strSheetName);//取得目標工作表
+                        sp = GetAppointedOpenXmlPartBySheetName(sd, strSheetName);//取得目標工作表
                         if (sp != null)
                         {
                             if (sp is WorksheetPart)
@@ -154,7 +154,7 @@ namespace GalneRa
                     foreach (string shlist in strSheet.Split('|'))
                     {
                         //找工作表
-                        if (GetAppointedSheet(sd, shlist) != null)
+                        if (GetAppointedOpenXmlPartBySheetName(sd, shlist) != null)
                         {
                             strSheetName = shlist;
                             break;
@@ -162,7 +162,7 @@ namespace GalneRa
                     }
                     if (strSheetName != "")
                     {
-                        ws = (WorksheetPart)GetAppointedSheet(sd, strSheetName);//取得目標工作表
+                        ws = (WorksheetPart)GetAppointedOpenXmlPartBySheetName(sd, strSheetName);//取得目標工作表
                         if (ws != null)
                         {
                             wsh = (Worksheet)ws.Worksheet;
@@ -231,7 +231,7 @@ namespace GalneRa
                     int NoSameCount = 0;
                     foreach (string shl in strCellArray)
                     {
-                        if (GetAppointedSheet(sd, shl) != null)
+                        if (GetAppointedOpenXmlPartBySheetName(sd, shl) != null)
                         {
                             strCellAA = shl;
                             break;

@@ -45,7 +45,7 @@ namespace GalneRa
 
                 for (int i = 0; i < name.Length; i++)
                 {
-                    if (GetAppointedSheet(sd, name[i]) != null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, name[i]) != null)
                     {
                         sheetName = name[i];
                         break;
@@ -56,7 +56,7 @@ namespace GalneRa
 
                 if (sheetName != "")
                 {
-                    wsp = (OpenXmlPart)GetAppointedSheet(sd, sheetName);
+                    wsp = (OpenXmlPart)GetAppointedOpenXmlPartBySheetName(sd, sheetName);
 
                     if (wsp != null)
                     {
@@ -194,7 +194,7 @@ namespace GalneRa
 
                 for (int i = 0; i < name.Length; i++)
                 {
-                    if (GetAppointedSheet(sd, name[i]) != null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, name[i]) != null)
                     {
                         sheetName = name[i];
                         break;
@@ -205,7 +205,7 @@ namespace GalneRa
 
                 if (sheetName != "")
                 {
-                    wsp = (OpenXmlPart)GetAppointedSheet(sd, sheetName);
+                    wsp = (OpenXmlPart)GetAppointedOpenXmlPartBySheetName(sd, sheetName);
 
                     if (wsp != null)
                     {

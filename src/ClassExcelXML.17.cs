@@ -31,7 +31,7 @@ namespace GalneRa
                     string[] array = ((string)this.strSheet).Split(new char[] { '|' });
                     foreach (string text2 in array)
                     {
-                        if (GetAppointedSheet(sd, text2) != null)
+                        if (GetAppointedOpenXmlPartBySheetName(sd, text2) != null)
                         {
                             text = text2;
                             break;
@@ -40,7 +40,7 @@ namespace GalneRa
                     if (text != "")
                     {
                         this.strArrayCell = ((string)this.strNew1).Split(new char[] { '|' });
-                        OpenXmlPart openXmlPart = GetAppointedSheet(sd, text);
+                        OpenXmlPart openXmlPart = GetAppointedOpenXmlPartBySheetName(sd, text);
                         if (openXmlPart != null)
                         {
                             DrawingsPart drawingsPart = null;
@@ -168,7 +168,7 @@ namespace GalneRa
                     while (i < array.Length)
                     {
                         string text2 = array[i];
-                        if (GetAppointedSheet(sd, text2) != null)
+                        if (GetAppointedOpenXmlPartBySheetName(sd, text2) != null)
                         {
                             text = text2;
                             break;
@@ -180,7 +180,7 @@ namespace GalneRa
                         k = false;
                         break;
                     }
-                    openXmlPart = GetAppointedSheet(sd, text);
+                    openXmlPart = GetAppointedOpenXmlPartBySheetName(sd, text);
                     if (openXmlPart is WorksheetPart)
                     {
                         worksheetPart = openXmlPart as WorksheetPart;
@@ -252,14 +252,14 @@ namespace GalneRa
                     while (i < array.Length)
                     {
                         string text2 = array[i];
-                        if (GetAppointedSheet(sd, text2) != null)
+                        if (GetAppointedOpenXmlPartBySheetName(sd, text2) != null)
                         {
                             text = text2;
                             break;
                         }
                         i++;
                     }
-                    worksheetPart = (WorksheetPart)GetAppointedSheet(sd, text);
+                    worksheetPart = (WorksheetPart)GetAppointedOpenXmlPartBySheetName(sd, text);
                     if (worksheetPart == null)
                     {
                         k = false;
@@ -335,7 +335,7 @@ namespace GalneRa
                     while (j < array2.Length)
                     {
                         string text2 = array2[j];
-                        if (GetAppointedSheet(sd, text2) != null)
+                        if (GetAppointedOpenXmlPartBySheetName(sd, text2) != null)
                         {
                             text = text2;
                             break;

@@ -44,7 +44,7 @@ namespace GalneRa
                 for (int index = 0; index < strArray.Length; ++index)
                 {
                     string str2 = strArray[index];
-                    if (GetAppointedSheet(sd, str2) != null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, str2) != null)
                     {
                         str1 = str2;
                         break;

@@ -35,7 +35,7 @@ namespace GalneRa
 				for (int j = 0; j < array.Length; j++)
 				{
 					string text = array[j];
-					if (GetAppointedSheet(sd, text) != null)
+					if (GetAppointedOpenXmlPartBySheetName(sd, text) != null)
 					{
 						sheetName = text;
 						break;
@@ -46,7 +46,7 @@ namespace GalneRa
 					WriteError((string)strBackError, (string)strError);
 					return 0f;
 				}
-				OpenXmlPart m = (OpenXmlPart)GetAppointedSheet(sd, sheetName);
+				OpenXmlPart m = (OpenXmlPart)GetAppointedOpenXmlPartBySheetName(sd, sheetName);
 				if (m == null)
 				{
 					WriteError((string)strBackError, (string)strError);

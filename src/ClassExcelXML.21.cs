@@ -28,7 +28,7 @@ namespace GalneRa
 
                 foreach (string strName in strS)
                 {
-                    if (Functions_XmlOpenXmlExcel.GenerateWorksheet(sd, strName) != null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, strName) != null)
                     {
                         strRelationshipId = strName;
                         break;

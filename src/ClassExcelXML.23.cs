@@ -90,7 +90,7 @@ namespace GalneRa
                 for (k = 0; k < arrLink.Length; ++k)
                 {
                     clVal = arrLink[k];
-                    if (GetAppointedSheet(sd, clVal) != null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, clVal) != null)
                     {
                         strSheetName = clVal;
                         break;

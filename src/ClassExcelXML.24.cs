@@ -24,7 +24,7 @@ namespace GalneRa
                 string[] tmp = strSheet.Split('|');
                 for (int i = 0; i < tmp.Length; i++)
                 {
-                    if (GetAppointedSheet(sd, tmp[i]) != null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, tmp[i]) != null)
                     {
                         strValue = tmp[i];
                         break;
@@ -33,7 +33,7 @@ namespace GalneRa
 
                 if (strValue != "")
                 {
-                    OpenXmlPart xlsxWorkbookPart = GetAppointedSheet(sd, strValue);
+                    OpenXmlPart xlsxWorkbookPart = GetAppointedOpenXmlPartBySheetName(sd, strValue);
                     if (xlsxWorkbookPart != null)
                     {
                         DrawingsPart drawingsPart = null;

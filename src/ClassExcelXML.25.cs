@@ -32,7 +32,7 @@ namespace GalneRa
                 string[] strsheet = this.strSheet.ToString().Split('|');
                 foreach (string t1 in strsheet)
                 {
-                    if (GetAppointedSheet(sd, t1) != null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, t1) != null)
                     {
                         xmlText = t1.ToString();
                         break;
@@ -40,7 +40,7 @@ namespace GalneRa
                 }
                 if (string.Compare(xmlText, "") != 0)
                 {
-                    OpenXmlPart p1 = GetAppointedSheet(sd, xmlText);
+                    OpenXmlPart p1 = GetAppointedOpenXmlPartBySheetName(sd, xmlText);
 
                     Worksheet worksheetSheet = null;
                     if (p1 is WorksheetPart)
@@ -175,7 +175,7 @@ namespace GalneRa
                 xmlText = "";
                 foreach (string t1 in strsheet)
                 {
-                    if (GetAppointedSheet(sd, t1) != null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, t1) != null)
                     {
                         xmlText = t1.ToString();
                         break;
@@ -183,7 +183,7 @@ namespace GalneRa
                 }
                 if (string.Compare(xmlText, "") != 0)
                 {
-                    p = GetAppointedSheet(sd, xmlText);
+                    p = GetAppointedOpenXmlPartBySheetName(sd, xmlText);
                     if (p != null)
                     {
                         if (p is WorksheetPart)

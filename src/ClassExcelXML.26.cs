@@ -27,7 +27,7 @@ namespace GalneRa
                 string[] sheets = strSheet.ToString().Split(new char[] { '|' });
                 for (int index = 0; index < sheets.Length; index++)
                 {
-                    if (GetAppointedSheet(sd, sheets[index]) != null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, sheets[index]) != null)
                     {
                         sheetName = sheets[index];
                         break;
@@ -35,7 +35,7 @@ namespace GalneRa
                 }
                 if (sheetName != "")
                 {
-                    OpenXmlPart part = (OpenXmlPart)GetAppointedSheet(sd, sheetName);
+                    OpenXmlPart part = (OpenXmlPart)GetAppointedOpenXmlPartBySheetName(sd, sheetName);
                     if (part != null)
                     {
                         DrawingsPart partsOfPart;
@@ -117,7 +117,7 @@ namespace GalneRa
             string[] sheets = strSheet.ToString().Split(new char[] { '|' });
             for (int index = 0; index < sheets.Length; index++)
             {
-                if (GetAppointedSheet(sd, sheets[index]) != null)
+                if (GetAppointedOpenXmlPartBySheetName(sd, sheets[index]) != null)
                 {
                     sheetName = sheets[index];
                     break;
@@ -130,7 +130,7 @@ namespace GalneRa
             }
             try
             {
-                OpenXmlPart part = (OpenXmlPart)GetAppointedSheet(sd, sheetName);
+                OpenXmlPart part = (OpenXmlPart)GetAppointedOpenXmlPartBySheetName(sd, sheetName);
                 if (part != null)
                 {
                     DrawingsPart partsOfPart;

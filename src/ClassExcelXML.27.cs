@@ -28,7 +28,7 @@ namespace GalneRa
             string[] strSheetArray= strSheet.ToString().Split('|');
             foreach (string str in strSheetArray)
             {
-                if (Tools.XMLSheetHelper.GetSheetPartById(sd, str) != null)
+                if (GetAppointedOpenXmlPartBySheetName(sd, str) != null)
                 {
                     strSheetName = str;
                     break;
@@ -43,7 +43,7 @@ namespace GalneRa
             //定位表
             try
             {
-                OpenXmlPart mySheet = Tools.XMLSheetHelper.GetSheetPartById(sd, strSheetName);//获取指定名称sheet
+                OpenXmlPart mySheet = GetAppointedOpenXmlPartBySheetName(sd, strSheetName);//获取指定名称sheet
                 if (mySheet == null)
                 {
                     WriteError((string)strBackError, (string)strError);
@@ -164,7 +164,7 @@ namespace GalneRa
                 string[] strSheetArray = strSheet.ToString().Split('|');
                 foreach (string str in strSheetArray)
                 {
-                    if (Tools.XMLSheetHelper.GetSheetPartById(sd, str) != null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, str) != null)
                     {
                         strSheetName = str;
                         break;
@@ -177,7 +177,7 @@ namespace GalneRa
                 }
                 //获取工作表
 
-                OpenXmlPart mySheet = Tools.XMLSheetHelper.GetSheetPartById(sd, strSheetName);//获取指定名称sheet
+                OpenXmlPart mySheet = GetAppointedOpenXmlPartBySheetName(sd, strSheetName);//获取指定名称sheet
                 if (mySheet == null)
                 {
                     WriteError((string)strBackError, (string)strError);

@@ -36,7 +36,7 @@ namespace GalneRa
 
                 for (iIndex = 0; iIndex < strArray.Length; iIndex++)
                 {
-                    if (CloseFile.SheetById(sd, strArray[iIndex]) == null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, strArray[iIndex]) == null)
                     {
                         continue;
                     }
@@ -46,7 +46,7 @@ namespace GalneRa
 
                 if (strSheetName != "")
                 {
-                    xlsSheet = ((WorksheetPart)CloseFile.SheetById(sd, strSheetName)).Worksheet;
+                    xlsSheet = ((WorksheetPart)GetAppointedOpenXmlPartBySheetName(sd, strSheetName)).Worksheet;
                     if (xlsSheet != null)
                     {
                         pgMargin = xlsSheet.Elements<PageMargins>();
@@ -147,7 +147,7 @@ namespace GalneRa
                 strArray = strSheet.ToString().Split('|');
                 foreach (string s in strArray)
                 {
-                    if (CloseFile.SheetById(sd, s) == null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, s) == null)
                     {
                         continue;
                     }
@@ -156,7 +156,7 @@ namespace GalneRa
                 }
                 if (strName != "")
                 {
-                    part = (DocumentFormat.OpenXml.Packaging.OpenXmlPart)CloseFile.SheetById(sd, strName);
+                    part = (DocumentFormat.OpenXml.Packaging.OpenXmlPart)GetAppointedOpenXmlPartBySheetName(sd, strName);
                     if (part != null)
                     {
                         if (part is DocumentFormat.OpenXml.Packaging.WorksheetPart)

@@ -56,7 +56,7 @@ namespace GalneRa
                     string[] sheetArrayCell = ((string)strSheet).Split('|');
                     for (int i = 0; i < sheetArrayCell.Length; i++)
                     {
-                        if (GetAppointedSheet(sd, sheetArrayCell[i]) != null)
+                        if (GetAppointedOpenXmlPartBySheetName(sd, sheetArrayCell[i]) != null)
                         {
                             sheet = sheetArrayCell[i];
                             break;
@@ -124,7 +124,7 @@ namespace GalneRa
                     string[] sheetArrayCell = ((string)strSheet).Split('|');
                     for (int iSite = 0; iSite < sheetArrayCell.Length; iSite++)
                     {
-                        if (GetAppointedSheet(sd, sheetArrayCell[iSite]) != null)
+                        if (GetAppointedOpenXmlPartBySheetName(sd, sheetArrayCell[iSite]) != null)
                         {
                             sheet = sheetArrayCell[iSite];
                             break;
@@ -194,7 +194,7 @@ namespace GalneRa
                     string[] sheetArrayCell = ((string)strSheet).Split('|');
                     for (int i = 0; i < sheetArrayCell.Length; i++)
                     {
-                        if (GetAppointedSheet(sd, sheetArrayCell[i]) != null)
+                        if (GetAppointedOpenXmlPartBySheetName(sd, sheetArrayCell[i]) != null)
                         {
                             sheet = sheetArrayCell[i];
                             break;

@@ -193,7 +193,7 @@ namespace GalneRa
                 String[] index_cell = strStar.ToString().Split('|');
                 foreach (string temp in index)
                 {
-                    if (ExcelXMLProcess.IsExistCell(sd, temp) != null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, temp) != null)
                     {
                         temp1 = temp;
                         break;
@@ -270,7 +270,7 @@ namespace GalneRa
 
                 foreach (string temp in index)
                 {
-                    if (ExcelXMLProcess.IsExistCell(sd, temp) == null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, temp) == null)
                         continue;
                     else
                     { temp1 = temp;   break;      }

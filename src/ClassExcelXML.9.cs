@@ -43,7 +43,7 @@ namespace GalneRa
 
             // Only a WorksheetPart result is examined; a null or any other part type leaves the
             // result false and dxfId at -1.
-            OpenXmlPart openXmlPart = GetAppointedSheet(sd, sheetName);
+            OpenXmlPart openXmlPart = GetAppointedOpenXmlPartBySheetName(sd, sheetName);
 
             Worksheet worksheet = null;
             IEnumerable<ConditionalFormatting> conditionalFormatting = null;

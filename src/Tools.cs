@@ -1,6 +1,7 @@
 /*
- * Tools.XMLSheetHelper: sheet part and drawings part lookups that ClassExcelXML.27.cs calls.
+ * Tools.XMLSheetHelper: the drawings part of a worksheet or chart sheet part.
  */
+using System.Runtime.CompilerServices;
 using DocumentFormat.OpenXml.Packaging;
 
 namespace GalneRa
@@ -9,10 +10,17 @@ namespace GalneRa
     {
         internal static class XMLSheetHelper
         {
-            /// <summary>The part of the sheet named sheetName, or null.</summary>
-            internal static OpenXmlPart GetSheetPartById(SpreadsheetDocument sd, string sheetName) { return ClassExcelXML.GetAppointedSheet(sd, sheetName); }
-            internal static DrawingsPart GetDrawingsPart(WorksheetPart part) { return part.DrawingsPart; }
-            internal static DrawingsPart GetDrawingsPart(ChartsheetPart part) { return part.DrawingsPart; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static DrawingsPart GetDrawingsPart(WorksheetPart part)
+            {
+                return part.DrawingsPart;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static DrawingsPart GetDrawingsPart(ChartsheetPart part)
+            {
+                return part.DrawingsPart;
+            }
         }
     }
 }

@@ -24,7 +24,7 @@ namespace GalneRa
                 for (int n = 0; n < names.Length; n++)
                 {
                     string name = names[n];
-                    if (GetAppointedSheet(sd, name) != null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, name) != null)
                     {
                         str = name;
                         break;
@@ -37,7 +37,7 @@ namespace GalneRa
                     return 0.0f;
                 }
 
-                DocumentFormat.OpenXml.Packaging.OpenXmlPart sheet = GetAppointedSheet(sd, str);
+                DocumentFormat.OpenXml.Packaging.OpenXmlPart sheet = GetAppointedOpenXmlPartBySheetName(sd, str);
                 if (sheet == null)
                 {
                     WriteError((string)strBackError, (string)strError);
