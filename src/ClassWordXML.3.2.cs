@@ -61,7 +61,7 @@ namespace GalneRa
 											Run rx = new Run();
 	
 											List<OpenXmlElement> elements =new List<OpenXmlElement>();
-											GetAppointedSlidePartElementList(para2,ref elements,typeof(Run));
+											GetAppointedSlidePartElementListpicsize(para2, ref elements, new Run());
 											
 											if(elements.Count > 0)
 											{
@@ -187,7 +187,7 @@ namespace GalneRa
 										Run rx = new Run();
 
 										List<OpenXmlElement> elements =new List<OpenXmlElement>();
-										GetAppointedSlidePartElementList(para2,ref elements,typeof(Run));
+										GetAppointedSlidePartElementListpicsize(para2, ref elements, new Run());
 										
 										if(elements.Count > 0)
 										{

@@ -286,7 +286,7 @@ namespace GalneRa
                                     DocumentFormat.OpenXml.Wordprocessing.Run vRueee = new DocumentFormat.OpenXml.Wordprocessing.Run();
 
                                     List<OpenXmlElement> vList = new List<OpenXmlElement>();
-                                    GetAppointedSlidePartElementList(r1, ref vList, typeof(DocumentFormat.OpenXml.Wordprocessing.Run));
+                                    GetAppointedSlidePartElementListpicsize(r1, ref vList, new DocumentFormat.OpenXml.Wordprocessing.Run());
                                     // A paragraph in range with no runs ends the whole check with
                                     // the full score, and later paragraphs are not examined.
                                     if (vList.Count < 1)

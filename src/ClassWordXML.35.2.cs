@@ -24,7 +24,7 @@ namespace GalneRa
             bool l_true = false;
             try
             {
-                Table l_table = FindTableInDocument(wd);
+                Table l_table = GetTableInDoc(wd);
 
                 IEnumerable<TableRow> l_tr = l_table.Elements<TableRow>();
 
@@ -117,7 +117,7 @@ namespace GalneRa
             bool l_true = false;
             try
             {
-                Table l_table = FindTableInDocument(wd);
+                Table l_table = GetTableInDoc(wd);
 
                 IEnumerable<TableRow> l_tr = l_table.Elements<TableRow>();
 

@@ -39,7 +39,7 @@ namespace GalneRa
             try
             {
                 string strSkip = StringResources.Literals.e8Z2cyNK3(630);
-                Table tableStar = (Table)FindTableInDocument(wd);
+                Table tableStar = (Table)GetTableInDoc(wd);
                 if (tableStar != null)
                 {
                     bool boolEnd = false;

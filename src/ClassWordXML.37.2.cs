@@ -50,7 +50,7 @@ namespace GalneRa
                                 try
                                 {
                                     bool blnExit = false;
-                                    Table wtable = (Table)FindTableInDocument(wd);
+                                    Table wtable = (Table)GetTableInDoc(wd);
 
                                     if (wtable != null)
                                     {

@@ -95,7 +95,7 @@ namespace GalneRa
             fOldOrNew = false;
             try
             {
-                Table table = (Table)FindTableInDocument(wd);
+                Table table = (Table)GetTableInDoc(wd);
                 if (table != null)
                 {
                     finished = false;

@@ -62,7 +62,7 @@ namespace GalneRa
 
                             var run = new DocumentFormat.OpenXml.Wordprocessing.Run();
                             var elemList = new List<OpenXmlElement>();
-                            GetAppointedSlidePartElementList(item, ref elemList, typeof(DocumentFormat.OpenXml.Wordprocessing.Run));
+                            GetAppointedSlidePartElementListpicsize(item, ref elemList, new DocumentFormat.OpenXml.Wordprocessing.Run());
                             if (elemList.Count < 1)
                             {
                                 isStop = true;
@@ -137,7 +137,7 @@ namespace GalneRa
 
                             var run = new DocumentFormat.OpenXml.Wordprocessing.Run();
                             var elemList = new List<OpenXmlElement>();
-                            GetAppointedSlidePartElementList(item, ref elemList, typeof(DocumentFormat.OpenXml.Wordprocessing.Run));
+                            GetAppointedSlidePartElementListpicsize(item, ref elemList, new DocumentFormat.OpenXml.Wordprocessing.Run());
                             if (elemList.Count < 1)
                                 break;
 

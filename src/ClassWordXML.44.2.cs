@@ -20,7 +20,7 @@ namespace GalneRa
             try
             {
                 string strWrapSquare;
-                Drawing drawing1 = FindDrawingByType(wd, strNew1);
+                Drawing drawing1 = GetAppointedTypeDrawing(wd, strNew1);
                 if(drawing1 != null)
                 {
                     DocumentFormat.OpenXml.Drawing.Wordprocessing.Anchor anchor = drawing1.Anchor;

@@ -17,7 +17,7 @@ namespace GalneRa
             getruler(r);
             try
             {
-                Drawing blip = (Drawing)FindDrawingByType(wd, strNew1);
+                Drawing blip = (Drawing)GetAppointedTypeDrawing(wd, strNew1);
                 if (blip != null)
                 {
                     DW.Anchor anchor = (DW.Anchor)GetDrawingAnchor(blip);

@@ -96,7 +96,7 @@ namespace GalneRa
             #region 获取绘图元素并返回
             if (body != null)
             {
-                GetAppointedSlidePartElementList(body, ref elementList, typeof(Drawing));
+                GetAppointedSlidePartElementListpicsize(body, ref elementList, new Drawing());
 
             }
             else

@@ -130,12 +130,9 @@ namespace GalneRa
         [MethodImpl(MethodImplOptions.NoInlining)] internal static int GetAppointedSectionIndexByText(object wd, object text, int textIndex) { Paragraph p = GetAppointedParagraphByText(wd, text, textIndex); if (p == null) return -1; int n = 0; foreach (OpenXmlElement e in GetBodyOf(wd).Descendants()) { if (e == p) return n; if (e is SectionProperties) n++; } return -1; }
         [MethodImpl(MethodImplOptions.NoInlining)] internal static object GetTableInDoc2(object wd, int tableIndex) { return GetBodyOf(wd)?.Elements<Table>().ElementAtOrDefault(tableIndex - 1); }
         [MethodImpl(MethodImplOptions.NoInlining)] internal static object GetAppointedTableInDoc(object wd, int tableIndex) { return GetTableInDoc2(wd, tableIndex); }
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static Table FindTableInDocument(object wd) { return GetBodyOf(wd)?.Elements<Table>().FirstOrDefault(); }
         [MethodImpl(MethodImplOptions.NoInlining)] internal static object GetAppointedIndexDrawing(object wd, int drawingIndex) { return GetBodyOf(wd)?.Descendants<Drawing>().ElementAtOrDefault(drawingIndex - 1); }
         [MethodImpl(MethodImplOptions.NoInlining)] internal static object FindDrawingByIndex(object wd, int drawingIndex) { return GetAppointedIndexDrawing(wd, drawingIndex); }
         [MethodImpl(MethodImplOptions.NoInlining)] internal static object FindImgInWd2(object wd, int drawingIndex) { return GetAppointedIndexDrawing(wd, drawingIndex); }
-        /// <summary>The first drawing whose anchor or inline (by local name, e.g. "anchor") is drawingType; any text after the type is ignored.</summary>
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static Drawing FindDrawingByType(object wd, object drawingType) { return GetBodyOf(wd)?.Descendants<Drawing>().FirstOrDefault(d => d.FirstChild != null && string.Equals(d.FirstChild.LocalName, (string)drawingType, StringComparison.OrdinalIgnoreCase)); }
         [MethodImpl(MethodImplOptions.NoInlining)] internal static object FindStyleById(object wd, object id) { return GetAppointedStyleById(wd, id); }
         [MethodImpl(MethodImplOptions.NoInlining)] internal static object GetAppointedStyle(object wd, object id) { return GetAppointedStyleById(wd, id); }
         [MethodImpl(MethodImplOptions.NoInlining)] internal static object GetAppointedStyleParagraphPropertiesByStyleId(object wd, object id) { return GetAppointedStyleById(wd, id)?.StyleParagraphProperties; }
@@ -164,17 +161,5 @@ namespace GalneRa
         }
         [MethodImpl(MethodImplOptions.NoInlining)] internal static object FindSectionHeaderPart(object wd, int sectionIndex, object headerType) { HeaderReference hr = GetAppointedTypeHeaderReferenceInAppointedSection(GetSectionPropertiesCollectionInDoc(wd), sectionIndex, headerType, false); return hr?.Id == null ? null : ((WordprocessingDocument)wd).MainDocumentPart.GetPartById(hr.Id.Value); }
         [MethodImpl(MethodImplOptions.NoInlining)] internal static object FindSectionFooterPart(object wd, int sectionIndex, object footerType) { FooterReference fr = GetAppointedTypeFooterReferenceInAppointedSection(GetSectionPropertiesCollectionInDoc(wd), sectionIndex, footerType, false); return fr?.Id == null ? null : ((WordprocessingDocument)wd).MainDocumentPart.Parts.FirstOrDefault(p => p.RelationshipId == fr.Id.Value)?.OpenXmlPart; }
-
-        /// <summary>Adds every descendant of element whose type is elementType to elementList (children before their parent).</summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        static void GetAppointedSlidePartElementList(object element, ref List<OpenXmlElement> elementList, object elementType)
-        {
-            foreach (OpenXmlElement child in ((OpenXmlElement)element).ChildElements)
-            {
-                GetAppointedSlidePartElementList(child, ref elementList, elementType);
-                if (child.GetType() == (Type)elementType)
-                    elementList.Add(child);
-            }
-        }
     }
 }
