@@ -32,12 +32,12 @@ namespace GalneRa
             return this.points.Find(p => p[0] == key);
         }
 
-        private static bool Same(string recorded, string expected)
+        internal static bool Same(string recorded, string expected)
         {
             return string.Equals(recorded, expected, StringComparison.OrdinalIgnoreCase);
         }
 
-        private float Mark(string key, Func<ScorePoint, bool> passed)
+        internal float Mark(string key, Func<ScorePoint, bool> passed)
         {
             ScorePoint point = Point(key);
             if (point == null)
