@@ -177,23 +177,6 @@ namespace GalneRa
             document.Save(path);
         }
 
-        /// <summary>Deletes a folder with everything in it, read-only files included.</summary>
-        internal static void DelDirectory(object path)
-        {
-            DirectoryInfo directory = new DirectoryInfo((string)path);
-            foreach (FileInfo file in (FileInfo[])GetDirectoryFiles(directory))
-            {
-                SetFileAttributes(file, FileAttributes.Normal);
-                DeleteFileSystemInfo(file);
-            }
-            foreach (DirectoryInfo sub in (DirectoryInfo[])GetDirectories3(directory))
-            {
-                DelDirectory(GetFullName(sub));
-            }
-            SetFileAttributes(directory, FileAttributes.Normal);
-            DeleteFileSystemInfo(directory);
-        }
-
         /// <summary>Unpacks an item's package (source, key, id) into the target folder.</summary>
         internal static void CopyFiles(object source, object key, object id, bool questionFlag, object target)
         {

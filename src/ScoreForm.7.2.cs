@@ -93,7 +93,7 @@ namespace GalneRa
 
 			if (DirectoryExists(exportDir))
 			{
-				DelDirectory(exportDir);
+				MainForm.DelDirectory(exportDir);
 			}
 			CreateDirectory(exportDir);
 
@@ -107,27 +107,27 @@ namespace GalneRa
 			{
 				if (DirectoryExists(basicDir))
 				{
-					DelDirectory(basicDir);
+					MainForm.DelDirectory(basicDir);
 				}
 				CreateDirectory(basicDir);
 				if (DirectoryExists(internetDir))
 				{
-					DelDirectory(internetDir);
+					MainForm.DelDirectory(internetDir);
 				}
 				CreateDirectory(internetDir);
 				if (DirectoryExists(wordDir))
 				{
-					DelDirectory(wordDir);
+					MainForm.DelDirectory(wordDir);
 				}
 				CreateDirectory(wordDir);
 				if (DirectoryExists(excelDir))
 				{
-					DelDirectory(excelDir);
+					MainForm.DelDirectory(excelDir);
 				}
 				CreateDirectory(excelDir);
 				if (DirectoryExists(pptDir))
 				{
-					DelDirectory(pptDir);
+					MainForm.DelDirectory(pptDir);
 				}
 				CreateDirectory(pptDir);
 
@@ -153,7 +153,7 @@ namespace GalneRa
 				partDir = (string)ConcatTwo(exportDir, Localization.Messages.GetString(99378));
 				if (DirectoryExists(partDir))
 				{
-					DelDirectory(partDir);
+					MainForm.DelDirectory(partDir);
 				}
 				CreateDirectory(partDir);
 				CopyFiles(ConcatFour(startupPath, Localization.Messages.GetString(99138), basicName, Localization.Messages.GetString(67774)), Localization.Messages.GetString(99184), IntToString(PublicCls.BasicID), false, basicDir);
@@ -163,7 +163,7 @@ namespace GalneRa
 				partDir = (string)ConcatTwo(exportDir, Localization.Messages.GetString(100850));
 				if (DirectoryExists(partDir))
 				{
-					DelDirectory(partDir);
+					MainForm.DelDirectory(partDir);
 				}
 				CreateDirectory(partDir);
 				CopyFiles(ConcatFour(startupPath, Localization.Messages.GetString(99138), wordName, Localization.Messages.GetString(67774)), Localization.Messages.GetString(99184), IntToString(PublicCls.WordID), false, wordDir);
@@ -173,7 +173,7 @@ namespace GalneRa
 				partDir = (string)ConcatTwo(exportDir, Localization.Messages.GetString(100928));
 				if (DirectoryExists(partDir))
 				{
-					DelDirectory(partDir);
+					MainForm.DelDirectory(partDir);
 				}
 				CreateDirectory(partDir);
 				CopyFiles(ConcatFour(startupPath, Localization.Messages.GetString(99138), excelName, Localization.Messages.GetString(67774)), Localization.Messages.GetString(99184), IntToString(PublicCls.ExcelID), false, excelDir);
@@ -183,7 +183,7 @@ namespace GalneRa
 				partDir = (string)ConcatTwo(exportDir, Localization.Messages.GetString(101006));
 				if (DirectoryExists(partDir))
 				{
-					DelDirectory(partDir);
+					MainForm.DelDirectory(partDir);
 				}
 				CreateDirectory(partDir);
 				CopyFiles(ConcatFour(startupPath, Localization.Messages.GetString(99138), pptName, Localization.Messages.GetString(67774)), Localization.Messages.GetString(99184), IntToString(PublicCls.PPTID), false, pptDir);
@@ -193,7 +193,7 @@ namespace GalneRa
 				partDir = (string)ConcatTwo(exportDir, Localization.Messages.GetString(73298));
 				if (DirectoryExists(partDir))
 				{
-					DelDirectory(partDir);
+					MainForm.DelDirectory(partDir);
 				}
 				CreateDirectory(partDir);
 				CopyFiles(ConcatFour(startupPath, Localization.Messages.GetString(99138), internetName, Localization.Messages.GetString(67774)), Localization.Messages.GetString(99184), IntToString(PublicCls.InternetID), false, internetDir);
