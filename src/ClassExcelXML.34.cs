@@ -69,7 +69,7 @@ namespace GalneRa
                     }
                     else
                     {
-                        if (IndexOfText(cellData, Localization.Messages.GetString(608)) > 0)
+                        if (FindSubstringIndex(cellData, Localization.Messages.GetString(608)) > 0)
                         {
                             string[] strColor = cellData.Split('^');
                             uint ud = GetColorNumber(ft.Color).Value;

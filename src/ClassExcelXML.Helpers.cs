@@ -460,12 +460,6 @@ namespace GalneRa
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int IndexOfText(object text, object value)
-        {
-            return ((string)text).IndexOf((string)value);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object Split(object text, char[] separator)
         {
             return ((string)text).Split(separator);

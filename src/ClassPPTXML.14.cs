@@ -179,12 +179,12 @@ namespace GalneRa
                                     if (GetTargetShapeTarget(targetElement) == null)
                                         continue;
 
-                                    if ((DocumentFormat.OpenXml.OpenXmlComparableSimpleReference<string>)GetShapeTargetId(GetTargetShapeTarget(targetElement)) == null)
+                                    if ((DocumentFormat.OpenXml.OpenXmlComparableSimpleReference<string>)GetShapeTargetShapeId(GetTargetShapeTarget(targetElement)) == null)
                                         continue;
 
                                     // The id is matched as a string, so shape id 4 must appear as
                                     // "4".
-                                    if (((DocumentFormat.OpenXml.OpenXmlComparableSimpleReference<string>)GetShapeTargetId(GetTargetShapeTarget(targetElement))).Value != shapeId.ToString())
+                                    if (((DocumentFormat.OpenXml.OpenXmlComparableSimpleReference<string>)GetShapeTargetShapeId(GetTargetShapeTarget(targetElement))).Value != shapeId.ToString())
                                         continue;
 
                                     // The node type is read from the CommonTimeNode ancestor

@@ -111,7 +111,7 @@ namespace GalneRa
                             if (FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)) > 0)
                             {
                                 string oldvalue = (string)GetSubstring(strNew2, 0, FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)));
-                                strNew2 = GetSubstring(strNew2, FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)) + 1, GetStringLength2(strNew2) - FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)) - 1);
+                                strNew2 = GetSubstring(strNew2, FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)) + 1, GetStringLength(strNew2) - FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)) - 1);
                                 if (AreStringsEqual(sldXXXml, strNew2) || AreStringsEqual(sldXXXml, oldvalue))
                                 {
                                     StrChk = true;
@@ -129,7 +129,7 @@ namespace GalneRa
                             if (FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)) > 0)
                             {
                                 string oldvalue = (string)GetSubstring(strNew2, 0, FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)));
-                                strNew2 = GetSubstring(strNew2, FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)) + 1, GetStringLength2(strNew2) - FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)) - 1);
+                                strNew2 = GetSubstring(strNew2, FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)) + 1, GetStringLength(strNew2) - FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)) - 1);
                                 if (AreStringsDifferent(sldXXXml, strNew2) && AreStringsDifferent(sldXXXml, oldvalue))
                                 {
                                     StrChk = true;

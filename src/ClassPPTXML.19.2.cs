@@ -217,7 +217,7 @@ namespace GalneRa
 					if (FindIndexOf(text, "|") > 0)
 					{
 						string text2 = (string)GetSubstring(text, 0, FindIndexOf(text, "|"));
-						text = (string)GetSubstring(text, FindIndexOf(text, "|") + 1, GetStringLength2(text) - FindIndexOf(text, "|") - 1);
+						text = (string)GetSubstring(text, FindIndexOf(text, "|") + 1, GetStringLength(text) - FindIndexOf(text, "|") - 1);
 						if (b != null && (ContainsText(b, text2) || ContainsText(b, text)))
 						{
 							num2++;
@@ -244,7 +244,7 @@ namespace GalneRa
 						if (FindIndexOf(text3, "|") > 0)
 						{
 							string text4 = (string)GetSubstring(text3, 0, FindIndexOf(text3, "|"));
-							text3 = (string)GetSubstring(text3, FindIndexOf(text3, "|") + 1, GetStringLength2(text3) - FindIndexOf(text3, "|") - 1);
+							text3 = (string)GetSubstring(text3, FindIndexOf(text3, "|") + 1, GetStringLength(text3) - FindIndexOf(text3, "|") - 1);
 							if (b2 != null && (ContainsText(b2, text4) || ContainsText(b2, text3)))
 							{
 								num3++;
@@ -272,7 +272,7 @@ namespace GalneRa
 						if (FindIndexOf(text5, "|") > 0)
 						{
 							string text6 = (string)GetSubstring(text5, 0, FindIndexOf(text5, "|"));
-							text5 = (string)GetSubstring(text5, FindIndexOf(text5, "|") + 1, GetStringLength2(text5) - FindIndexOf(text5, "|") - 1);
+							text5 = (string)GetSubstring(text5, FindIndexOf(text5, "|") + 1, GetStringLength(text5) - FindIndexOf(text5, "|") - 1);
 							if (b3 != null && (ContainsText(b3, text6) || ContainsText(b3, text5)))
 							{
 								num4++;

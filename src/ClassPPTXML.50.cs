@@ -75,12 +75,6 @@ namespace GalneRa
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetStringLength2(object text)
-        {
-            return ((string)text).Length;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string ReplaceText(object text, object oldValue, object newValue)
         {
             return ((string)text).Replace((string)oldValue, (string)newValue);
@@ -462,12 +456,6 @@ namespace GalneRa
         internal static object GetTargetShapeTarget(object targetElement)
         {
             return ((OpenXmlElement)targetElement).GetFirstChild<P.ShapeTarget>();
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetShapeTargetId(object shapeTarget)
-        {
-            return ((P.ShapeTarget)shapeTarget).ShapeId;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -42,10 +42,10 @@ namespace GalneRa
                         header = (Header)GetHeader(headerPart);
                         if (GetInnerText(header) != null)
                         {
-                            if (ContainsText(ReplaceText(ToLowerText(GetInnerText(header)), StringResources.Literals.GetString(630), ""),
+                            if (StringContains(ReplaceText(ToLowerText(GetInnerText(header)), StringResources.Literals.GetString(630), ""),
                                              ReplaceText(ToLowerText(strNew3), StringResources.Literals.GetString(630), "")))
                                 {
-                                if (ContainsText(GetOuterXml(header), strStar))
+                                if (StringContains(GetOuterXml(header), strStar))
                                 {
                                     isOK = true;
                                 }
@@ -106,10 +106,10 @@ namespace GalneRa
                         header = (Header)GetHeader(headerPart);
                         if (GetInnerText(header) != null)
                         {
-                            if (ContainsText(ReplaceText(ToLowerText(GetInnerText(header)), StringResources.Literals.GetString(630), ""),
+                            if (StringContains(ReplaceText(ToLowerText(GetInnerText(header)), StringResources.Literals.GetString(630), ""),
                                              ReplaceText(ToLowerText(strNew3), StringResources.Literals.GetString(630), "")))
                                 {
-                                bool hasMark = ContainsText(ReplaceText(ToLowerText(GetOuterXml(header)), StringResources.Literals.GetString(630), ""), strStar);
+                                bool hasMark = StringContains(ReplaceText(ToLowerText(GetOuterXml(header)), StringResources.Literals.GetString(630), ""), strStar);
                                 if (StringEquals(strOld, StringResources.Literals.GetString(5708)))
                                 {
                                     if (hasMark)

@@ -77,7 +77,7 @@ namespace GalneRa
                     // Runs whenever the first three strings left the text unchanged and scales the
                     // remaining number by 0.2, so 5 becomes 1. If the fourth string did not match
                     // either, unit stays empty and the check below rejects the text.
-                    value = (string)DoubleToString(ParseDouble(value) * 0.2);
+                    value = (string)ConvertDoubleToString(ParseDouble(value) * 0.2);
                 }
 
                 // An expected text made up only of the unit leaves no number to compare.

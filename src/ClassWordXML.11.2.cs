@@ -72,7 +72,7 @@ namespace GalneRa
                 for (int i = 0; i < strNew3Array.Length; i++)
                 {
                     val = strNew3Array[i];
-                    p = (Paragraph)FindParagraphByText(doc, strOld, Convert.ToInt32(val));
+                    p = (Paragraph)GetParagraphByText(doc, strOld, Convert.ToInt32(val));
                     if (Convert.ToString(strNew1) == StringResources.Literals.Get(31822))
                     {
                         if (null != p)
@@ -81,7 +81,7 @@ namespace GalneRa
                             {
                                 if (null != p.ParagraphProperties.ParagraphStyleId)
                                 {
-                                    pStyle = (StyleParagraphProperties)FindStyleParagraphProperties(doc, p.ParagraphProperties.ParagraphStyleId.Val.Value);
+                                    pStyle = (StyleParagraphProperties)GetStyleParagraphProperties(doc, p.ParagraphProperties.ParagraphStyleId.Val.Value);
                                     if (null != pStyle && null != pStyle.SpacingBetweenLines && null != pStyle.SpacingBetweenLines.BeforeLines)
                                     {
                                         ichar = pStyle.SpacingBetweenLines.BeforeLines.Value;
@@ -143,7 +143,7 @@ namespace GalneRa
                             {
                                 if (null != p.ParagraphProperties.ParagraphStyleId)
                                 {
-                                    pStyle = (StyleParagraphProperties)FindStyleParagraphProperties(doc, p.ParagraphProperties.ParagraphStyleId.Val.Value);
+                                    pStyle = (StyleParagraphProperties)GetStyleParagraphProperties(doc, p.ParagraphProperties.ParagraphStyleId.Val.Value);
                                     if (null != pStyle && null != pStyle.SpacingBetweenLines && null != pStyle.SpacingBetweenLines.AfterLines)
                                     {
                                         ichar = pStyle.SpacingBetweenLines.AfterLines.Value;

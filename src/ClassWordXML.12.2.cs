@@ -24,7 +24,7 @@ namespace GalneRa
             bool bolPd = false;
             try
             {
-                Paragraph strNew = (Paragraph)FindParagraphByText(wd, strOld, Convert.ToInt32(strStar));
+                Paragraph strNew = (Paragraph)GetParagraphByText(wd, strOld, Convert.ToInt32(strStar));
                 ParagraphProperties objPr;
                 FrameProperties objFra;
                 string strXqf;

@@ -77,7 +77,7 @@ namespace GalneRa
                                 }
 
                                 string pageSetting = (string)strNew1;
-                                string content = GetFooterContent(headerpart).ToString().Replace(StringTable.Strings.GetString(630), "").ToLower();
+                                string content = GetInnerText(headerpart).ToString().Replace(StringTable.Strings.GetString(630), "").ToLower();
 
                                 if (pageSetting == StringTable.Strings.GetString(45332))
                                 {

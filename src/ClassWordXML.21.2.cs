@@ -75,30 +75,30 @@ namespace GalneRa
                                     if (StringNotEquals(strNew1, ""))
                                     {
                                         CmString = (string)strNew1;
-                                        object strFooterContent = ToLowerText(ReplaceText(GetFooterContent(footer).ToString(), StringResources.Literals.GetString(630), ""));
+                                        object strFooterContent = ToLowerText(ReplaceText(GetInnerText(footer).ToString(), StringResources.Literals.GetString(630), ""));
 
                                         if (StringEquals(CmString, StringResources.Literals.GetString(45770)))
                                         {
-                                            blnFalg = ContainsText(strFooterContent, StringResources.Literals.GetString(45830));
+                                            blnFalg = StringContains(strFooterContent, StringResources.Literals.GetString(45830));
                                         }
                                         else if (StringEquals(CmString, StringResources.Literals.GetString(45782)))
                                         {
-                                            blnFalg = ContainsText(strFooterContent, StringResources.Literals.GetString(45846));
+                                            blnFalg = StringContains(strFooterContent, StringResources.Literals.GetString(45846));
                                         }
                                         else if (StringEquals(CmString, StringResources.Literals.GetString(45794)))
                                         {
-                                            blnFalg = ContainsText(strFooterContent, StringResources.Literals.GetString(45846))
-                                                && ContainsText(strFooterContent, StringResources.Literals.GetString(45860));
+                                            blnFalg = StringContains(strFooterContent, StringResources.Literals.GetString(45846))
+                                                && StringContains(strFooterContent, StringResources.Literals.GetString(45860));
                                         }
                                         else if (StringEquals(CmString, StringResources.Literals.GetString(45806)))
                                         {
-                                            blnFalg = ContainsText(strFooterContent, StringResources.Literals.GetString(45846))
-                                                && ContainsText(strFooterContent, StringResources.Literals.GetString(45892));
+                                            blnFalg = StringContains(strFooterContent, StringResources.Literals.GetString(45846))
+                                                && StringContains(strFooterContent, StringResources.Literals.GetString(45892));
                                         }
                                         else if (StringEquals(CmString, StringResources.Literals.GetString(45818)))
                                         {
-                                            blnFalg = ContainsText(strFooterContent, StringResources.Literals.GetString(45846))
-                                                && ContainsText(strFooterContent, StringResources.Literals.GetString(45922));
+                                            blnFalg = StringContains(strFooterContent, StringResources.Literals.GetString(45846))
+                                                && StringContains(strFooterContent, StringResources.Literals.GetString(45922));
                                         }
 
                                         if (blnFalg)
@@ -114,23 +114,23 @@ namespace GalneRa
 
                                         if (StringEquals(CmString, StringResources.Literals.GetString(45956)))
                                         {
-                                            blnFalg = ContainsText(strFooterText, StringResources.Literals.GetString(45956))
-                                                || (ContainsText(strFooterText, StringResources.Literals.GetString(45984))
-                                                    && ContainsText(strFooterText, StringResources.Literals.GetString(45990)));
+                                            blnFalg = StringContains(strFooterText, StringResources.Literals.GetString(45956))
+                                                || (StringContains(strFooterText, StringResources.Literals.GetString(45984))
+                                                    && StringContains(strFooterText, StringResources.Literals.GetString(45990)));
                                         }
                                         else if (StringEquals(CmString, StringResources.Literals.GetString(45966)))
                                         {
-                                            blnFalg = (ContainsText(strFooterText, StringResources.Literals.GetString(45956))
-                                                    || (ContainsText(strFooterText, StringResources.Literals.GetString(45984))
-                                                        && ContainsText(strFooterText, StringResources.Literals.GetString(45990))))
-                                                && (ContainsText(strFooterText, StringResources.Literals.GetString(45998))
-                                                    || (ContainsText(strFooterText, StringResources.Literals.GetString(46006))
-                                                        && ContainsText(strFooterText, StringResources.Literals.GetString(46012))));
+                                            blnFalg = (StringContains(strFooterText, StringResources.Literals.GetString(45956))
+                                                    || (StringContains(strFooterText, StringResources.Literals.GetString(45984))
+                                                        && StringContains(strFooterText, StringResources.Literals.GetString(45990))))
+                                                && (StringContains(strFooterText, StringResources.Literals.GetString(45998))
+                                                    || (StringContains(strFooterText, StringResources.Literals.GetString(46006))
+                                                        && StringContains(strFooterText, StringResources.Literals.GetString(46012))));
                                         }
                                         else if (StringEquals(CmString, StringResources.Literals.GetString(45078)))
                                         {
-                                            blnFalg = ContainsText(strFooterText, StringResources.Literals.GetString(5708))
-                                                || ContainsText(strFooterText, StringResources.Literals.GetString(45078));
+                                            blnFalg = StringContains(strFooterText, StringResources.Literals.GetString(5708))
+                                                || StringContains(strFooterText, StringResources.Literals.GetString(45078));
                                         }
 
                                         if (blnFalg)

@@ -50,7 +50,7 @@ namespace GalneRa
                             if (old == StringResources.Literals.GetString(6010))
                             {
                                 if (StringEquals(ReplaceText(ToLowerText(p.InnerText.ToString()), "", ""), ReplaceText(ToLowerText(rowvs), "", ""))
-                                    && ContainsText(ReplaceText(ToLowerText(GetParagraphFormatText(p).ToString()), "", ""), ReplaceText(ToLowerText(strNew2), "", "")))
+                                    && StringContains(ReplaceText(ToLowerText(GetParagraphFormatText(p).ToString()), "", ""), ReplaceText(ToLowerText(strNew2), "", "")))
                                 {
                                     isIncludeOldStr = true;
                                     break;
@@ -58,8 +58,8 @@ namespace GalneRa
                             }
                             else if (old == StringResources.Literals.GetString(6018))
                             {
-                                if (ContainsText(ReplaceText(ToLowerText(p.InnerText.ToString()), "", ""), ReplaceText(ToLowerText(rowvs.ToString()), "", ""))
-                                    && ContainsText(ReplaceText(ToLowerText(GetParagraphFormatText(p).ToString()), "", ""), ReplaceText(ToLowerText(strNew2.ToString()), "", "")))
+                                if (StringContains(ReplaceText(ToLowerText(p.InnerText.ToString()), "", ""), ReplaceText(ToLowerText(rowvs.ToString()), "", ""))
+                                    && StringContains(ReplaceText(ToLowerText(GetParagraphFormatText(p).ToString()), "", ""), ReplaceText(ToLowerText(strNew2.ToString()), "", "")))
                                 {
                                     isIncludeOldStr = true;
                                     break;
@@ -67,8 +67,8 @@ namespace GalneRa
                             }
                             else if (old == StringResources.Literals.GetString(22218))
                             {
-                                if (!ContainsText(ReplaceText(ToLowerText(p.InnerText.ToString()), "", ""), ReplaceText(ToLowerText(rowvs.ToString()), "", ""))
-                                    && !ContainsText(ReplaceText(ToLowerText(GetParagraphFormatText(p).ToString()), "", ""), ReplaceText(ToLowerText(strNew2.ToString()), "", "")))
+                                if (!StringContains(ReplaceText(ToLowerText(p.InnerText.ToString()), "", ""), ReplaceText(ToLowerText(rowvs.ToString()), "", ""))
+                                    && !StringContains(ReplaceText(ToLowerText(GetParagraphFormatText(p).ToString()), "", ""), ReplaceText(ToLowerText(strNew2.ToString()), "", "")))
                                 {
                                     isIncludeOldStr = true;
                                     break;

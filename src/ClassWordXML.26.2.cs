@@ -35,7 +35,7 @@ namespace GalneRa
                             switch (strOldValue)//根据操作内容分情况
                             {
                                 case ("替换整个文本域"):
-                                    if (StringNotEquals(GetInnerText(paragraph), "") && GetInnerText(paragraph) != null && StringEquals(ReplaceText(ToLowerText(GetInnerText(paragraph).ToString()), "⊙", ""), ReplaceText(ToLowerText(strNew), "⊙", "")) && ContainsText(ReplaceText(ToLowerText(GetElementXml(paragraph).ToString()), "⊙", ""), ReplaceText(ToLowerText(strNew2), "⊙", "")))//段落和替换词一致
+                                    if (StringNotEquals(GetInnerText(paragraph), "") && GetInnerText(paragraph) != null && StringEquals(ReplaceText(ToLowerText(GetInnerText(paragraph).ToString()), "⊙", ""), ReplaceText(ToLowerText(strNew), "⊙", "")) && StringContains(ReplaceText(ToLowerText(GetElementXml(paragraph).ToString()), "⊙", ""), ReplaceText(ToLowerText(strNew2), "⊙", "")))//段落和替换词一致
                                     {
                                         var runElessss = paragraph.Elements<Run>();//所有段落里面的文本域节点
                                         if (runElessss != null && runElessss.Count() > 0)//如果存在替换词
@@ -92,7 +92,7 @@ namespace GalneRa
                                                                                                                     {
                                                                                                                         return fltScor;
                                                                                                                     }
-                                                                                                                    if (ContainsText(ToLowerText(ReplaceText(GetElementXml(ssssccssssss.FirstOrDefault()).ToString(), "⊙", "")), StringResources.Literals.e8Z2cyNK3(54376)))
+                                                                                                                    if (StringContains(ToLowerText(ReplaceText(GetElementXml(ssssccssssss.FirstOrDefault()).ToString(), "⊙", "")), StringResources.Literals.e8Z2cyNK3(54376)))
                                                                                                                     {
                                                                                                                         return fltScor;
                                                                                                                     }
@@ -102,7 +102,7 @@ namespace GalneRa
                                                                                                                     foreach (var vtss in ssssccssssss)
                                                                                                                     {
                                                                                                                         //存在颜色一致则得分
-                                                                                                                        if (StringNotEquals(strStar, "") && ContainsText(ToLowerText(ReplaceText(GetElementXml(vtss).ToString(), "⊙", "")), strStar))
+                                                                                                                        if (StringNotEquals(strStar, "") && StringContains(ToLowerText(ReplaceText(GetElementXml(vtss).ToString(), "⊙", "")), strStar))
                                                                                                                         {
                                                                                                                             return fltScor;
                                                                                                                         }
@@ -129,7 +129,7 @@ namespace GalneRa
                                     }
                                     break;
                                 case ("替换内容文本"):
-                                    if (StringNotEquals(GetInnerText(paragraph), "") && GetInnerText(paragraph) != null && ContainsText(ReplaceText(ToLowerText(GetInnerText(paragraph).ToString()), "⊙", ""), ReplaceText(ToLowerText(strNew.ToString()), "⊙", "")) && ContainsText(ReplaceText(ToLowerText(GetElementXml(paragraph).ToString()), "⊙", ""), ReplaceText(ToLowerText(strNew2.ToString()), "⊙", "")))//段落包含替换词
+                                    if (StringNotEquals(GetInnerText(paragraph), "") && GetInnerText(paragraph) != null && StringContains(ReplaceText(ToLowerText(GetInnerText(paragraph).ToString()), "⊙", ""), ReplaceText(ToLowerText(strNew.ToString()), "⊙", "")) && StringContains(ReplaceText(ToLowerText(GetElementXml(paragraph).ToString()), "⊙", ""), ReplaceText(ToLowerText(strNew2.ToString()), "⊙", "")))//段落包含替换词
                                     {
                                         var runElessss = paragraph.Elements<Run>();//所有段落里面的文本域节点
                                         if (runElessss != null && runElessss.Count() > 0)//如果存在替换词
@@ -186,7 +186,7 @@ namespace GalneRa
                                                                                                                     {
                                                                                                                         return fltScor;
                                                                                                                     }
-                                                                                                                    if (ContainsText(ToLowerText(ReplaceText(GetElementXml(ssssccssssss.FirstOrDefault()).ToString(), "⊙", "")), StringResources.Literals.e8Z2cyNK3(54376)))
+                                                                                                                    if (StringContains(ToLowerText(ReplaceText(GetElementXml(ssssccssssss.FirstOrDefault()).ToString(), "⊙", "")), StringResources.Literals.e8Z2cyNK3(54376)))
                                                                                                                     {
                                                                                                                         return fltScor;
                                                                                                                     }
@@ -196,7 +196,7 @@ namespace GalneRa
                                                                                                                     foreach (var vtss in ssssccssssss)
                                                                                                                     {
                                                                                                                         //存在颜色一致则得分
-                                                                                                                        if (StringNotEquals(strStar, "") && ContainsText(ToLowerText(ReplaceText(GetElementXml(vtss).ToString(), "⊙", "")), strStar))
+                                                                                                                        if (StringNotEquals(strStar, "") && StringContains(ToLowerText(ReplaceText(GetElementXml(vtss).ToString(), "⊙", "")), strStar))
                                                                                                                         {
                                                                                                                             return fltScor;
                                                                                                                         }
@@ -223,7 +223,7 @@ namespace GalneRa
                                     }
                                     break;
                                 case ("替换内容部分的文本"):
-                                    if (StringNotEquals(GetInnerText(paragraph), "") && GetInnerText(paragraph) != null && !ContainsText(ReplaceText(ToLowerText(GetInnerText(paragraph).ToString()), "⊙", ""), ReplaceText(ToLowerText(strNew.ToString()), "⊙", "")) && !ContainsText(ReplaceText(ToLowerText(GetElementXml(paragraph).ToString()), "⊙", ""), ReplaceText(ToLowerText(strNew2.ToString()), "⊙", "")))//段落不包含替换词
+                                    if (StringNotEquals(GetInnerText(paragraph), "") && GetInnerText(paragraph) != null && !StringContains(ReplaceText(ToLowerText(GetInnerText(paragraph).ToString()), "⊙", ""), ReplaceText(ToLowerText(strNew.ToString()), "⊙", "")) && !StringContains(ReplaceText(ToLowerText(GetElementXml(paragraph).ToString()), "⊙", ""), ReplaceText(ToLowerText(strNew2.ToString()), "⊙", "")))//段落不包含替换词
                                     {
                                         var runElessss = paragraph.Elements<Run>();//所有段落里面的文本域节点
                                         if (runElessss != null && runElessss.Count() > 0)//如果存在替换词
@@ -280,7 +280,7 @@ namespace GalneRa
                                                                                                                     {
                                                                                                                         return fltScor;
                                                                                                                     }
-                                                                                                                    if (ContainsText(ToLowerText(ReplaceText(GetElementXml(ssssccssssss.FirstOrDefault()).ToString(), "⊙", "")), StringResources.Literals.e8Z2cyNK3(54376)))
+                                                                                                                    if (StringContains(ToLowerText(ReplaceText(GetElementXml(ssssccssssss.FirstOrDefault()).ToString(), "⊙", "")), StringResources.Literals.e8Z2cyNK3(54376)))
                                                                                                                     {
                                                                                                                         return fltScor;
                                                                                                                     }
@@ -290,7 +290,7 @@ namespace GalneRa
                                                                                                                     foreach (var vtss in ssssccssssss)
                                                                                                                     {
                                                                                                                         //存在颜色一致则得分
-                                                                                                                        if (StringNotEquals(strStar, "") && ContainsText(ToLowerText(ReplaceText(GetElementXml(vtss).ToString(), "⊙", "")), strStar))
+                                                                                                                        if (StringNotEquals(strStar, "") && StringContains(ToLowerText(ReplaceText(GetElementXml(vtss).ToString(), "⊙", "")), strStar))
                                                                                                                         {
                                                                                                                             return fltScor;
                                                                                                                         }

@@ -155,7 +155,7 @@ namespace GalneRa
                     }
                 }
 
-                Paragraph para = (Paragraph)FindParagraphByText(wd, strOld, Convert.ToInt32(strNew3));
+                Paragraph para = (Paragraph)GetParagraphByText(wd, strOld, Convert.ToInt32(strNew3));
                 double lay = 0;
                 SpacingBetweenLines Styl = null;
                 StyleParagraphProperties stylePprop = null;
@@ -164,7 +164,7 @@ namespace GalneRa
                     // 当前段落自定义样式
                     if (para.ParagraphProperties.ParagraphStyleId != null)
                     {
-                        stylePprop = (StyleParagraphProperties)FindStyleParagraphProperties(wd, (string)para.ParagraphProperties.ParagraphStyleId.Val);
+                        stylePprop = (StyleParagraphProperties)GetStyleParagraphProperties(wd, (string)para.ParagraphProperties.ParagraphStyleId.Val);
                     }
                     else
                     {
@@ -288,7 +288,7 @@ namespace GalneRa
                     }
                     else if (paragprop.ParagraphStyleId != null)
                     {
-                        Style strStyl = (Style)FindStyleById(wd, paragprop.ParagraphStyleId.Val.Value);
+                        Style strStyl = (Style)GetStyleById(wd, paragprop.ParagraphStyleId.Val.Value);
                         if (strStyl != null && strStyl.StyleParagraphProperties != null && strStyl.StyleParagraphProperties.NumberingProperties != null)
                         {
                             numberingId = (NumberingId)strStyl.StyleParagraphProperties.NumberingProperties.NumberingId;

@@ -59,7 +59,7 @@ namespace GalneRa
                     else if (pPr.ParagraphStyleId != null)
                     {
                         //针对样式有编号的情况处理
-                        Style style = (Style)GetAppointedStyle(wd, pPr.ParagraphStyleId.Val.Value);
+                        Style style = (Style)GetStyleById(wd, pPr.ParagraphStyleId.Val.Value);
                         if (style != null && style.StyleParagraphProperties != null && style.StyleParagraphProperties.NumberingProperties != null)
                         {
                             numberingId = style.StyleParagraphProperties.NumberingProperties.NumberingId;

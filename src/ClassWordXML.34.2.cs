@@ -30,13 +30,13 @@ namespace GalneRa
 
             try
             {
-                W.StyleRunProperties srp = (W.StyleRunProperties)FindStyleFontRunProperties(wd, strStar, strEnd);
+                W.StyleRunProperties srp = (W.StyleRunProperties)GetStyleRunPropertiesByName(wd, strStar, strEnd);
 
                 strString = (string[])SplitText(strNew3, new char[] { '|' });
 
                 for (int i = 0, j = strString.Length; i < j; i++)
                 {
-                    W.Paragraph wp = (W.Paragraph)FindParagraphByText(wd, strNew2, ParseInt(strString[i]));
+                    W.Paragraph wp = (W.Paragraph)GetParagraphByText(wd, strNew2, ParseInt(strString[i]));
 
                     if (wp == null && srp == null)
                     {
@@ -49,13 +49,13 @@ namespace GalneRa
 
                         if (ParseInt(strOld) != 0)
                         {
-                            if (ContainsText(strS, StringResources.Literals.e8Z2cyNK3(57874)))
+                            if (StringContains(strS, StringResources.Literals.e8Z2cyNK3(57874)))
                             {
                                 flag = true;
                                 break;
                             }
                         }
-                        else if (!ContainsText(strS, StringResources.Literals.e8Z2cyNK3(57874)))
+                        else if (!StringContains(strS, StringResources.Literals.e8Z2cyNK3(57874)))
                         {
                             flag = true;
                             break;
@@ -69,7 +69,7 @@ namespace GalneRa
                         {
                             if (StringEquals(strNew1, StringResources.Literals.e8Z2cyNK3(11272)))
                             {
-                                if (ContainsText(strP, StringResources.Literals.e8Z2cyNK3(57874)))
+                                if (StringContains(strP, StringResources.Literals.e8Z2cyNK3(57874)))
                                 {
                                     flag = true;
                                     break;
@@ -77,7 +77,7 @@ namespace GalneRa
                             }
                             else if (StringEquals(strNew1, StringResources.Literals.e8Z2cyNK3(11280)))
                             {
-                                if (ContainsText(strP, StringResources.Literals.e8Z2cyNK3(57890)))
+                                if (StringContains(strP, StringResources.Literals.e8Z2cyNK3(57890)))
                                 {
                                     flag = true;
                                     break;
@@ -85,8 +85,8 @@ namespace GalneRa
                             }
                             else if (StringEquals(strNew1, StringResources.Literals.e8Z2cyNK3(11288)))
                             {
-                                if (ContainsText(strP, StringResources.Literals.e8Z2cyNK3(57874))
-                                    && ContainsText(strP, StringResources.Literals.e8Z2cyNK3(57890)))
+                                if (StringContains(strP, StringResources.Literals.e8Z2cyNK3(57874))
+                                    && StringContains(strP, StringResources.Literals.e8Z2cyNK3(57890)))
                                 {
                                     flag = true;
                                     break;
@@ -97,7 +97,7 @@ namespace GalneRa
                         {
                             if (StringEquals(strNew1, StringResources.Literals.e8Z2cyNK3(11272)))
                             {
-                                if (!ContainsText(strP, StringResources.Literals.e8Z2cyNK3(57874)))
+                                if (!StringContains(strP, StringResources.Literals.e8Z2cyNK3(57874)))
                                 {
                                     flag = true;
                                     break;
@@ -105,7 +105,7 @@ namespace GalneRa
                             }
                             else if (StringEquals(strNew1, StringResources.Literals.e8Z2cyNK3(11280)))
                             {
-                                if (!ContainsText(strP, StringResources.Literals.e8Z2cyNK3(57890)))
+                                if (!StringContains(strP, StringResources.Literals.e8Z2cyNK3(57890)))
                                 {
                                     flag = true;
                                     break;
@@ -113,8 +113,8 @@ namespace GalneRa
                             }
                             else if (StringEquals(strNew1, StringResources.Literals.e8Z2cyNK3(11288)))
                             {
-                                if (!ContainsText(strP, StringResources.Literals.e8Z2cyNK3(57874))
-                                    && !ContainsText(strP, StringResources.Literals.e8Z2cyNK3(57890)))
+                                if (!StringContains(strP, StringResources.Literals.e8Z2cyNK3(57874))
+                                    && !StringContains(strP, StringResources.Literals.e8Z2cyNK3(57890)))
                                 {
                                     flag = true;
                                     break;
@@ -131,8 +131,8 @@ namespace GalneRa
                         {
                             if (StringEquals(strNew1, StringResources.Literals.e8Z2cyNK3(11272)))
                             {
-                                if (ContainsText(strP, StringResources.Literals.e8Z2cyNK3(57874))
-                                    || ContainsText(strS, StringResources.Literals.e8Z2cyNK3(57874)))
+                                if (StringContains(strP, StringResources.Literals.e8Z2cyNK3(57874))
+                                    || StringContains(strS, StringResources.Literals.e8Z2cyNK3(57874)))
                                 {
                                     flag = true;
                                     break;
@@ -140,8 +140,8 @@ namespace GalneRa
                             }
                             else if (StringEquals(strNew1, StringResources.Literals.e8Z2cyNK3(11280)))
                             {
-                                if (ContainsText(strP, StringResources.Literals.e8Z2cyNK3(57906))
-                                    || ContainsText(strS, StringResources.Literals.e8Z2cyNK3(57890)))
+                                if (StringContains(strP, StringResources.Literals.e8Z2cyNK3(57906))
+                                    || StringContains(strS, StringResources.Literals.e8Z2cyNK3(57890)))
                                 {
                                     flag = true;
                                     break;
@@ -149,10 +149,10 @@ namespace GalneRa
                             }
                             else if (StringEquals(strNew1, StringResources.Literals.e8Z2cyNK3(11288)))
                             {
-                                if ((ContainsText(strP, StringResources.Literals.e8Z2cyNK3(57874))
-                                        || ContainsText(strS, StringResources.Literals.e8Z2cyNK3(57874)))
-                                    && (ContainsText(strP, StringResources.Literals.e8Z2cyNK3(57906))
-                                        || ContainsText(strS, StringResources.Literals.e8Z2cyNK3(57890))))
+                                if ((StringContains(strP, StringResources.Literals.e8Z2cyNK3(57874))
+                                        || StringContains(strS, StringResources.Literals.e8Z2cyNK3(57874)))
+                                    && (StringContains(strP, StringResources.Literals.e8Z2cyNK3(57906))
+                                        || StringContains(strS, StringResources.Literals.e8Z2cyNK3(57890))))
                                 {
                                     flag = true;
                                     break;
@@ -163,8 +163,8 @@ namespace GalneRa
                         {
                             if (StringEquals(strNew1, StringResources.Literals.e8Z2cyNK3(11272)))
                             {
-                                if (!ContainsText(strP, StringResources.Literals.e8Z2cyNK3(57874))
-                                    || !ContainsText(strS, StringResources.Literals.e8Z2cyNK3(57874)))
+                                if (!StringContains(strP, StringResources.Literals.e8Z2cyNK3(57874))
+                                    || !StringContains(strS, StringResources.Literals.e8Z2cyNK3(57874)))
                                 {
                                     flag = true;
                                     break;
@@ -172,8 +172,8 @@ namespace GalneRa
                             }
                             else if (StringEquals(strNew1, StringResources.Literals.e8Z2cyNK3(11280)))
                             {
-                                if (!ContainsText(strP, StringResources.Literals.e8Z2cyNK3(57890))
-                                    || !ContainsText(strS, StringResources.Literals.e8Z2cyNK3(57890)))
+                                if (!StringContains(strP, StringResources.Literals.e8Z2cyNK3(57890))
+                                    || !StringContains(strS, StringResources.Literals.e8Z2cyNK3(57890)))
                                 {
                                     flag = true;
                                     break;
@@ -181,10 +181,10 @@ namespace GalneRa
                             }
                             else if (StringEquals(strNew1, StringResources.Literals.e8Z2cyNK3(11288)))
                             {
-                                if (!ContainsText(strP, StringResources.Literals.e8Z2cyNK3(57874))
-                                    || (!ContainsText(strS, StringResources.Literals.e8Z2cyNK3(57874))
-                                        && (!ContainsText(strP, StringResources.Literals.e8Z2cyNK3(57890))
-                                            || !ContainsText(strS, StringResources.Literals.e8Z2cyNK3(57890)))))
+                                if (!StringContains(strP, StringResources.Literals.e8Z2cyNK3(57874))
+                                    || (!StringContains(strS, StringResources.Literals.e8Z2cyNK3(57874))
+                                        && (!StringContains(strP, StringResources.Literals.e8Z2cyNK3(57890))
+                                            || !StringContains(strS, StringResources.Literals.e8Z2cyNK3(57890)))))
                                 {
                                     flag = true;
                                     break;

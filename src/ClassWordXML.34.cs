@@ -177,7 +177,7 @@ namespace GalneRa
 
                             // A run whose properties carry no font element is skipped in the same
                             // way.
-                            runFonts = GetRunFonts(reel);
+                            runFonts = GetRunFonts2(reel);
 
                             if (runFonts == null)
                             {
@@ -211,13 +211,13 @@ namespace GalneRa
                                             // Calling ToString on the East Asian font throws if
                                             // the run has none, so a missing attribute ends in the
                                             // catch with zero.
-                                            bool eastMatch = StringEquals(ReplaceText(TrimString(GetEastAsiaFont(runFonts).ToString()), blank, ""), ReplaceText(startword, blank, ""))
-                                                || StringEquals(ReplaceText(TrimString(GetEastAsiaFont(runFonts).ToString()), blank, ""), ReplaceText(eleword, blank, ""));
+                                            bool eastMatch = StringEquals(ReplaceText(TrimString(GetRunFontsEastAsia(runFonts).ToString()), blank, ""), ReplaceText(startword, blank, ""))
+                                                || StringEquals(ReplaceText(TrimString(GetRunFontsEastAsia(runFonts).ToString()), blank, ""), ReplaceText(eleword, blank, ""));
 
                                             // The single & evaluates both sides. The cell passes
                                             // only when the East Asian font matches one
                                             // alternative and the ASCII font equals strNew2.
-                                            if (!(eastMatch & StringEquals(ReplaceText(TrimString(GetAsciiFont(runFonts).ToString()), blank, ""), ReplaceText(TrimString(strNew2), blank, ""))))
+                                            if (!(eastMatch & StringEquals(ReplaceText(TrimString(GetRunFontsAscii(runFonts).ToString()), blank, ""), ReplaceText(TrimString(strNew2), blank, ""))))
                                             {
                                                 WriteError(strBackError, strError);
                                                 floatScore = 0.0f;
@@ -231,7 +231,7 @@ namespace GalneRa
                                         {
                                             // Without a separator, both fonts are compared exactly
                                             // after trimming and blank replacement.
-                                            if (!(StringEquals(ReplaceText(TrimString(GetEastAsiaFont(runFonts).ToString()), blank, ""), ReplaceText(TrimString(strNew1), blank, "")) & StringEquals(ReplaceText(TrimString(GetAsciiFont(runFonts).ToString()), blank, ""), ReplaceText(TrimString(strNew2), blank, ""))))
+                                            if (!(StringEquals(ReplaceText(TrimString(GetRunFontsEastAsia(runFonts).ToString()), blank, ""), ReplaceText(TrimString(strNew1), blank, "")) & StringEquals(ReplaceText(TrimString(GetRunFontsAscii(runFonts).ToString()), blank, ""), ReplaceText(TrimString(strNew2), blank, ""))))
                                             {
                                                 WriteError(strBackError, strError);
                                                 floatScore = 0.0f;
@@ -246,7 +246,7 @@ namespace GalneRa
                                         // text_S is the raw attribute value, neither trimmed nor
                                         // blank-replaced, so this comparison is stricter than the
                                         // two-font branch.
-                                        text_S = ((DocumentFormat.OpenXml.OpenXmlComparableSimpleReference<string>)GetAsciiFont(runFonts)).Value;
+                                        text_S = ((DocumentFormat.OpenXml.OpenXmlComparableSimpleReference<string>)GetRunFontsAscii(runFonts)).Value;
 
                                         if (IndexOfText(strNew2, sep) >= 0)
                                         {
@@ -289,7 +289,7 @@ namespace GalneRa
                                     // With strNew2 empty and strNew1 equal to this resource text,
                                     // the cell passes only when the run has no East Asian font
                                     // value; any set East Asian font fails.
-                                    if ((DocumentFormat.OpenXml.OpenXmlComparableSimpleReference<string>)GetEastAsiaFont(runFonts) == (DocumentFormat.OpenXml.OpenXmlComparableSimpleReference<string>)null)
+                                    if ((DocumentFormat.OpenXml.OpenXmlComparableSimpleReference<string>)GetRunFontsEastAsia(runFonts) == (DocumentFormat.OpenXml.OpenXmlComparableSimpleReference<string>)null)
                                     {
                                         ETPosition = true;
                                     }
@@ -305,7 +305,7 @@ namespace GalneRa
                                     // With strNew1 alone, only the East Asian font is checked.
                                     // Reading .Value throws when the attribute is absent, which
                                     // leads to zero.
-                                    eleText = ((DocumentFormat.OpenXml.OpenXmlComparableSimpleReference<string>)GetEastAsiaFont(runFonts)).Value;
+                                    eleText = ((DocumentFormat.OpenXml.OpenXmlComparableSimpleReference<string>)GetRunFontsEastAsia(runFonts)).Value;
 
                                     if (IndexOfText(strNew1, sep) >= 0)
                                     {
@@ -354,9 +354,9 @@ namespace GalneRa
                                         startword = (string)Substring2(TrimString(strNew1), 0, IndexOfText(TrimString(strNew1), sep));
                                         eleword = (string)Substring2(TrimString(strNew1), IndexOfText(TrimString(strNew1), sep) + 1, GetStringLength(TrimString(strNew1)) - IndexOfText(TrimString(strNew1), sep) - 1);
 
-                                        if (StringEquals(ReplaceText(TrimString(GetEastAsiaFont(runFonts).ToString()), blank, ""), ReplaceText(startword, blank, ""))
-                                            || StringEquals(ReplaceText(TrimString(GetEastAsiaFont(runFonts).ToString()), blank, ""), ReplaceText(eleword, blank, ""))
-                                            || StringEquals(ReplaceText(TrimString(GetAsciiFont(runFonts).ToString()), blank, ""), ReplaceText(TrimString(strNew2), blank, "")))
+                                        if (StringEquals(ReplaceText(TrimString(GetRunFontsEastAsia(runFonts).ToString()), blank, ""), ReplaceText(startword, blank, ""))
+                                            || StringEquals(ReplaceText(TrimString(GetRunFontsEastAsia(runFonts).ToString()), blank, ""), ReplaceText(eleword, blank, ""))
+                                            || StringEquals(ReplaceText(TrimString(GetRunFontsAscii(runFonts).ToString()), blank, ""), ReplaceText(TrimString(strNew2), blank, "")))
                                         {
                                             WriteError(strBackError, strError);
                                             floatScore = 0.0f;
@@ -368,8 +368,8 @@ namespace GalneRa
                                     {
                                         // Without a separator, the cell fails if the East Asian
                                         // font equals strNew1 or the ASCII font equals strNew2.
-                                        if (StringEquals(ReplaceText(TrimString(GetEastAsiaFont(runFonts).ToString()), blank, ""), ReplaceText(TrimString(strNew1), blank, ""))
-                                            || StringEquals(ReplaceText(TrimString(GetAsciiFont(runFonts).ToString()), blank, ""), ReplaceText(TrimString(strNew2), blank, "")))
+                                        if (StringEquals(ReplaceText(TrimString(GetRunFontsEastAsia(runFonts).ToString()), blank, ""), ReplaceText(TrimString(strNew1), blank, ""))
+                                            || StringEquals(ReplaceText(TrimString(GetRunFontsAscii(runFonts).ToString()), blank, ""), ReplaceText(TrimString(strNew2), blank, "")))
                                         {
                                             WriteError(strBackError, strError);
                                             floatScore = 0.0f;
@@ -382,7 +382,7 @@ namespace GalneRa
                                 {
                                     // With strNew2 empty, only the East Asian font must differ
                                     // from strNew1; a missing attribute throws and scores zero.
-                                    eastText = ((DocumentFormat.OpenXml.OpenXmlComparableSimpleReference<string>)GetEastAsiaFont(runFonts)).Value;
+                                    eastText = ((DocumentFormat.OpenXml.OpenXmlComparableSimpleReference<string>)GetRunFontsEastAsia(runFonts)).Value;
 
                                     if (IndexOfText(strNew1, sep) >= 0)
                                     {

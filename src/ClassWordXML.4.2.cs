@@ -85,10 +85,10 @@ namespace GalneRa
                                 if (!StringEquals(strOld, StringResources.Literals.Get(40330)) && !StringEquals(strOld, StringResources.Literals.Get(27122)))
                                     break;
 
-                                string runText = ReplaceText(ReplaceText(GetRunText(run), StringResources.Literals.Get(630), ""), StringResources.Literals.Get(11846), "").ToString();
+                                string runText = ReplaceText(ReplaceText(GetInnerText(run), StringResources.Literals.Get(630), ""), StringResources.Literals.Get(11846), "").ToString();
                                 if (StringNotEquals(strStar, ""))
                                 {
-                                    if (!ContainsText(runText, strStar))
+                                    if (!StringContains(runText, strStar))
                                     {
                                         WriteError(Conversions.ToString(strBackError), Conversions.ToString(strError));
                                         return 0f;
@@ -97,7 +97,7 @@ namespace GalneRa
                                 }
                                 if (StringNotEquals(strNew1, ""))
                                 {
-                                    if (!ContainsText(runText, strNew1))
+                                    if (!StringContains(runText, strNew1))
                                     {
                                         WriteError(Conversions.ToString(strBackError), Conversions.ToString(strError));
                                         return 0f;
@@ -106,7 +106,7 @@ namespace GalneRa
                                 }
                                 if (StringNotEquals(strEnd, ""))
                                 {
-                                    if (!ContainsText(runText, strEnd))
+                                    if (!StringContains(runText, strEnd))
                                     {
                                         WriteError(Conversions.ToString(strBackError), Conversions.ToString(strError));
                                         return 0f;
@@ -153,13 +153,13 @@ namespace GalneRa
                                     isStop = true;
                                     break;
                                 }
-                                if (!ContainsText(GetInnerText(run), strOld))
+                                if (!StringContains(GetInnerText(run), strOld))
                                     break;
 
-                                string runText = ReplaceText(ReplaceText(GetRunText(run), StringResources.Literals.Get(630), ""), StringResources.Literals.Get(11846), "").ToString();
+                                string runText = ReplaceText(ReplaceText(GetInnerText(run), StringResources.Literals.Get(630), ""), StringResources.Literals.Get(11846), "").ToString();
                                 if (StringNotEquals(strStar, ""))
                                 {
-                                    if (!ContainsText(runText, strStar))
+                                    if (!StringContains(runText, strStar))
                                     {
                                         WriteError(Conversions.ToString(strBackError), Conversions.ToString(strError));
                                         return 0f;
@@ -168,7 +168,7 @@ namespace GalneRa
                                 }
                                 if (StringNotEquals(strNew1, ""))
                                 {
-                                    if (!ContainsText(runText, strNew1))
+                                    if (!StringContains(runText, strNew1))
                                     {
                                         WriteError(Conversions.ToString(strBackError), Conversions.ToString(strError));
                                         return 0f;
@@ -177,7 +177,7 @@ namespace GalneRa
                                 }
                                 if (StringNotEquals(strEnd, ""))
                                 {
-                                    if (!ContainsText(runText, strEnd))
+                                    if (!StringContains(runText, strEnd))
                                     {
                                         WriteError(Conversions.ToString(strBackError), Conversions.ToString(strError));
                                         return 0f;

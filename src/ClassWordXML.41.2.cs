@@ -59,7 +59,7 @@ namespace GalneRa
                             int RelationId = 1;
                             while (RelationId <= part1.Count())
                             {
-                                Drawing scriptImgDraw = (Drawing)FindImgInWd2(wd, RelationId);//需要扫描的图片描述
+                                Drawing scriptImgDraw = (Drawing)GetDrawingByIndex(wd, RelationId);//需要扫描的图片描述
                                 if (scriptImgDraw != null)
                                 {
                                     DW.Inline InlineImg = scriptImgDraw.Inline;
@@ -119,7 +119,7 @@ namespace GalneRa
                 else
                 {
                     //获取指定序号的图片
-                    Drawing scriptImgDraw = (Drawing)FindImgInWd2(wd, Convert.ToInt32(strNew1));
+                    Drawing scriptImgDraw = (Drawing)GetDrawingByIndex(wd, Convert.ToInt32(strNew1));
                     if (scriptImgDraw != null)
                     {
                         DW.Inline InlineImg = scriptImgDraw.Inline;

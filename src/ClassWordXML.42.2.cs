@@ -74,7 +74,7 @@ namespace GalneRa
                         {
                             for (i = 1; i <= elements.Count(); i++)
                             {
-                                element2 = (Drawing)FindDrawingByIndex(wd, i);
+                                element2 = (Drawing)GetDrawingByIndex(wd, i);
                                 if (element2 == null)
                                     continue;
 
@@ -137,7 +137,7 @@ namespace GalneRa
                 }
                 else
                 {   //番号で指定された図
-                    element = (Drawing)FindDrawingByIndex(wd, Convert.ToInt32(strNew1));
+                    element = (Drawing)GetDrawingByIndex(wd, Convert.ToInt32(strNew1));
                     if (element != null)
                     {
                         ins2 = element.Inline;

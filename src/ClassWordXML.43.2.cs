@@ -89,7 +89,7 @@ private bool CheckDrawingPositionTwo(WordprocessingDocument wd)
         return CheckAllDrawingsPositionTwo(wd, contentWidth, positionParts);
     }
 
-    Wordprocessing.Drawing drawing = (Wordprocessing.Drawing)FindDrawingByIndex(wd, ParseInt(strNew1));
+    Wordprocessing.Drawing drawing = (Wordprocessing.Drawing)GetDrawingByIndex(wd, ParseInt(strNew1));
     if (drawing == null)
     {
         return false;
@@ -130,7 +130,7 @@ private bool CheckAllDrawingsPositionTwo(WordprocessingDocument wd, double conte
     }
     for (int index = 1; index <= pictures.Count; index++)
     {
-        Wordprocessing.Drawing drawing = (Wordprocessing.Drawing)FindDrawingByIndex(wd, index);
+        Wordprocessing.Drawing drawing = (Wordprocessing.Drawing)GetDrawingByIndex(wd, index);
         if (drawing == null)
         {
             continue;
@@ -191,8 +191,8 @@ private bool CheckPicturePositionTwo(OpenXmlElement container, double contentWid
 
 private bool IsPositionTextMatchedTwo(OpenXmlElement position, string[] positionParts)
 {
-    return ContainsText(ReplaceText(ToLowerText(GetOuterXml(position).ToString()), StringResources.Literals.GetString(630), ""), ReplaceText(ToLowerText(positionParts[0]), StringResources.Literals.GetString(630), ""))
-        && ContainsText(ReplaceText(ToLowerText(GetOuterXml(position).ToString()), StringResources.Literals.GetString(630), ""), ReplaceText(ToLowerText(positionParts[1]), StringResources.Literals.GetString(630), ""));
+    return StringContains(ReplaceText(ToLowerText(GetOuterXml(position).ToString()), StringResources.Literals.GetString(630), ""), ReplaceText(ToLowerText(positionParts[0]), StringResources.Literals.GetString(630), ""))
+        && StringContains(ReplaceText(ToLowerText(GetOuterXml(position).ToString()), StringResources.Literals.GetString(630), ""), ReplaceText(ToLowerText(positionParts[1]), StringResources.Literals.GetString(630), ""));
 }
 
 private double GetPositionCentreTwo(object offset, object extentValue)

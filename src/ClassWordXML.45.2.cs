@@ -136,7 +136,7 @@ namespace GalneRa
             getruler(r);
             try
             {
-                Drawing blip = (Drawing)FindDrawingByIndex(wd, ParseInt(strNew1));
+                Drawing blip = (Drawing)GetDrawingByIndex(wd, ParseInt(strNew1));
                 DW.Anchor anchor = null;
                 if (blip != null)
                 {

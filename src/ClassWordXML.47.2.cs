@@ -41,11 +41,11 @@ namespace GalneRa
                             if (StringEquals(sName, StringResources.Literals.GetString(24680)))
                             {
                                 object sEffect = ReplaceText(ToLowerText(GetXmlText(fte).ToString()), StringResources.Literals.GetString(630), "");
-                                if (ContainsText(sEffect, StringResources.Literals.GetString(58430))
-                                    && ContainsText(sEffect, StringResources.Literals.GetString(58486))
-                                    && ContainsText(sEffect, StringResources.Literals.GetString(58530))
-                                    && ContainsText(sEffect, StringResources.Literals.GetString(58574))
-                                    && ContainsText(sEffect, StringResources.Literals.GetString(58630)))
+                                if (StringContains(sEffect, StringResources.Literals.GetString(58430))
+                                    && StringContains(sEffect, StringResources.Literals.GetString(58486))
+                                    && StringContains(sEffect, StringResources.Literals.GetString(58530))
+                                    && StringContains(sEffect, StringResources.Literals.GetString(58574))
+                                    && StringContains(sEffect, StringResources.Literals.GetString(58630)))
                                 {
                                     bDone = true;
                                 }
@@ -53,8 +53,8 @@ namespace GalneRa
                             else if (StringEquals(sName, StringResources.Literals.GetString(58374)))
                             {
                                 object sEffect = ReplaceText(ToLowerText(GetXmlText(fte).ToString()), StringResources.Literals.GetString(630), "");
-                                if (ContainsText(sEffect, StringResources.Literals.GetString(58680))
-                                    && ContainsText(sEffect, StringResources.Literals.GetString(58736)))
+                                if (StringContains(sEffect, StringResources.Literals.GetString(58680))
+                                    && StringContains(sEffect, StringResources.Literals.GetString(58736)))
                                 {
                                     bDone = true;
                                 }
@@ -62,8 +62,8 @@ namespace GalneRa
                             else if (StringEquals(sName, StringResources.Literals.GetString(58402)))
                             {
                                 object sEffect = ReplaceText(ToLowerText(GetXmlText(fte).ToString()), StringResources.Literals.GetString(630), "");
-                                if (ContainsText(sEffect, StringResources.Literals.GetString(58766))
-                                    && ContainsText(sEffect, StringResources.Literals.GetString(58736)))
+                                if (StringContains(sEffect, StringResources.Literals.GetString(58766))
+                                    && StringContains(sEffect, StringResources.Literals.GetString(58736)))
                                 {
                                     bDone = true;
                                 }
@@ -78,11 +78,11 @@ namespace GalneRa
                     if (StringEquals(sName, StringResources.Literals.GetString(24680)))
                     {
                         object sRun = ReplaceText(ToLowerText(GetXmlText(run).ToString()), StringResources.Literals.GetString(630), "");
-                        if (ContainsText(sRun, StringResources.Literals.GetString(58430))
-                            && ContainsText(sRun, StringResources.Literals.GetString(58486))
-                            && ContainsText(sRun, StringResources.Literals.GetString(58530))
-                            && ContainsText(sRun, StringResources.Literals.GetString(58574))
-                            && ContainsText(sRun, StringResources.Literals.GetString(58630)))
+                        if (StringContains(sRun, StringResources.Literals.GetString(58430))
+                            && StringContains(sRun, StringResources.Literals.GetString(58486))
+                            && StringContains(sRun, StringResources.Literals.GetString(58530))
+                            && StringContains(sRun, StringResources.Literals.GetString(58574))
+                            && StringContains(sRun, StringResources.Literals.GetString(58630)))
                         {
                             bDone = true;
                         }
@@ -90,8 +90,8 @@ namespace GalneRa
                     else if (StringEquals(sName, StringResources.Literals.GetString(58374)))
                     {
                         object sRun = ReplaceText(ToLowerText(GetXmlText(run).ToString()), StringResources.Literals.GetString(630), "");
-                        if (ContainsText(sRun, StringResources.Literals.GetString(58820))
-                            && ContainsText(sRun, StringResources.Literals.GetString(58860)))
+                        if (StringContains(sRun, StringResources.Literals.GetString(58820))
+                            && StringContains(sRun, StringResources.Literals.GetString(58860)))
                         {
                             bDone = true;
                         }
@@ -99,8 +99,8 @@ namespace GalneRa
                     else if (StringEquals(sName, StringResources.Literals.GetString(58402)))
                     {
                         object sRun = ReplaceText(ToLowerText(GetXmlText(run).ToString()), StringResources.Literals.GetString(630), "");
-                        if (ContainsText(sRun, StringResources.Literals.GetString(58766))
-                            && ContainsText(sRun, StringResources.Literals.GetString(58736)))
+                        if (StringContains(sRun, StringResources.Literals.GetString(58766))
+                            && StringContains(sRun, StringResources.Literals.GetString(58736)))
                         {
                             bDone = true;
                         }

@@ -43,7 +43,7 @@ namespace GalneRa
 							continue;
 						}
 
-						if (ContainsText(NormalizeText(GetInnerText(prpFirstHeader)), NormalizeText(forChild2)))
+						if (StringContains(NormalizeText(GetInnerText(prpFirstHeader)), NormalizeText(forChild2)))
 						{
 							bl1 = true;
 							break;
@@ -112,7 +112,7 @@ namespace GalneRa
 
 						foreach (string forChild2 in strChilds)
 						{
-							if (GetInnerText(prpFirstHeader) != null && ContainsText(NormalizeText(GetInnerText(prpFirstHeader)), NormalizeText(forChild2)))
+							if (GetInnerText(prpFirstHeader) != null && StringContains(NormalizeText(GetInnerText(prpFirstHeader)), NormalizeText(forChild2)))
 							{
 								bl1 = false;
 								blDone = true;
@@ -165,7 +165,7 @@ namespace GalneRa
 				return StringEquals(NormalizeText(objValue), NormalizeText(objExpected));
 			}
 
-			return ContainsText(NormalizeText(objValue), NormalizeText(objExpected));
+			return StringContains(NormalizeText(objValue), NormalizeText(objExpected));
 		}
 	}
 }

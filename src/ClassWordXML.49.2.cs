@@ -42,14 +42,14 @@ namespace GalneRa
                                     string tempN = temp[k];
                                     if (StringEquals(strOld, StringResources.Literals.e8Z2cyNK3(5708)))
                                     {
-                                        if (!ContainsText(ReplaceText(ToLowerText(GetText(p)), StringResources.Literals.e8Z2cyNK3(630), ""), ReplaceText(ToLowerText(tempN), StringResources.Literals.e8Z2cyNK3(630), "")))
+                                        if (!StringContains(ReplaceText(ToLowerText(GetInnerText(p)), StringResources.Literals.e8Z2cyNK3(630), ""), ReplaceText(ToLowerText(tempN), StringResources.Literals.e8Z2cyNK3(630), "")))
                                         {
                                             flag = false;
                                             stop = true;
                                             break;
                                         }
                                     }
-                                    else if (ContainsText(ReplaceText(ToLowerText(GetText(p)), StringResources.Literals.e8Z2cyNK3(630), ""), ReplaceText(ToLowerText(tempN), StringResources.Literals.e8Z2cyNK3(630), "")))
+                                    else if (StringContains(ReplaceText(ToLowerText(GetInnerText(p)), StringResources.Literals.e8Z2cyNK3(630), ""), ReplaceText(ToLowerText(tempN), StringResources.Literals.e8Z2cyNK3(630), "")))
                                     {
                                         flag = false;
                                         stop = true;
@@ -101,7 +101,7 @@ namespace GalneRa
                         {
                             foreach (DocumentFormat.OpenXml.Wordprocessing.Paragraph p in paragraphList)
                             {
-                                if (GetInnerText(p) == null || !ContainsText(ReplaceText(ToLowerText(GetInnerText(p)), StringResources.Literals.e8Z2cyNK3(630), ""), ReplaceText(ToLowerText(strNew3), StringResources.Literals.e8Z2cyNK3(630), "")))
+                                if (GetInnerText(p) == null || !StringContains(ReplaceText(ToLowerText(GetInnerText(p)), StringResources.Literals.e8Z2cyNK3(630), ""), ReplaceText(ToLowerText(strNew3), StringResources.Literals.e8Z2cyNK3(630), "")))
                                 {
                                     continue;
                                 }
@@ -110,14 +110,14 @@ namespace GalneRa
                                     string tempN = temp[k];
                                     if (StringEquals(strOld, StringResources.Literals.e8Z2cyNK3(5708)))
                                     {
-                                        if (!ContainsText(ReplaceText(ToLowerText(GetText(p)), StringResources.Literals.e8Z2cyNK3(630), ""), ReplaceText(ToLowerText(tempN), StringResources.Literals.e8Z2cyNK3(630), "")))
+                                        if (!StringContains(ReplaceText(ToLowerText(GetInnerText(p)), StringResources.Literals.e8Z2cyNK3(630), ""), ReplaceText(ToLowerText(tempN), StringResources.Literals.e8Z2cyNK3(630), "")))
                                         {
                                             flag = false;
                                             stop = true;
                                             break;
                                         }
                                     }
-                                    else if (ContainsText(ReplaceText(ToLowerText(GetText(p)), StringResources.Literals.e8Z2cyNK3(630), ""), ReplaceText(ToLowerText(tempN), StringResources.Literals.e8Z2cyNK3(630), "")))
+                                    else if (StringContains(ReplaceText(ToLowerText(GetInnerText(p)), StringResources.Literals.e8Z2cyNK3(630), ""), ReplaceText(ToLowerText(tempN), StringResources.Literals.e8Z2cyNK3(630), "")))
                                     {
                                         flag = false;
                                         stop = true;
@@ -174,14 +174,14 @@ namespace GalneRa
                                     string tempN = temp[k];
                                     if (StringEquals(strOld, StringResources.Literals.e8Z2cyNK3(5708)))
                                     {
-                                        if (!ContainsText(ReplaceText(ToLowerText(GetText(p)), StringResources.Literals.e8Z2cyNK3(630), ""), ReplaceText(ToLowerText(tempN), StringResources.Literals.e8Z2cyNK3(630), "")))
+                                        if (!StringContains(ReplaceText(ToLowerText(GetInnerText(p)), StringResources.Literals.e8Z2cyNK3(630), ""), ReplaceText(ToLowerText(tempN), StringResources.Literals.e8Z2cyNK3(630), "")))
                                         {
                                             flag = false;
                                             stop = true;
                                             break;
                                         }
                                     }
-                                    else if (ContainsText(ReplaceText(ToLowerText(GetText(p)), StringResources.Literals.e8Z2cyNK3(630), ""), ReplaceText(ToLowerText(tempN), StringResources.Literals.e8Z2cyNK3(630), "")))
+                                    else if (StringContains(ReplaceText(ToLowerText(GetInnerText(p)), StringResources.Literals.e8Z2cyNK3(630), ""), ReplaceText(ToLowerText(tempN), StringResources.Literals.e8Z2cyNK3(630), "")))
                                     {
                                         flag = false;
                                         stop = true;
@@ -222,8 +222,8 @@ namespace GalneRa
                     if (headerPart != null && headerPart.Header != null)
                     {
                         DocumentFormat.OpenXml.Wordprocessing.Header header = (DocumentFormat.OpenXml.Wordprocessing.Header)headerPart.Header;
-                        if (ContainsText(ReplaceText(ToLowerText(GetText(header)), StringResources.Literals.e8Z2cyNK3(630), ""), StringResources.Literals.e8Z2cyNK3(58932))
-                            && !ContainsText(ReplaceText(ToLowerText(GetText(header)), StringResources.Literals.e8Z2cyNK3(630), ""), StringResources.Literals.e8Z2cyNK3(58948)))
+                        if (StringContains(ReplaceText(ToLowerText(GetInnerText(header)), StringResources.Literals.e8Z2cyNK3(630), ""), StringResources.Literals.e8Z2cyNK3(58932))
+                            && !StringContains(ReplaceText(ToLowerText(GetInnerText(header)), StringResources.Literals.e8Z2cyNK3(630), ""), StringResources.Literals.e8Z2cyNK3(58948)))
                         {
                             WriteError((string)strBackError, (string)strError); //记录失败输出错误日志
                             return 0;  //失败反回0

@@ -118,7 +118,7 @@ namespace GalneRa
                     DrawingGridHorizontalSpacing hor;
                     //Get Count of char per page    
                     object settings = GetFinalSettingsProperties(doc);
-                    GetDocumentSettingsPart(settings);
+                    GetSettingsPart(settings);
                     // Takes the first horizontal spacing element from the settings object; its
                     // text value is parsed with ParseDouble, and a missing Val falls back to 0.0.
                     hor = ((OpenXmlElement)settings).Elements<DrawingGridHorizontalSpacing>().FirstOrDefault();

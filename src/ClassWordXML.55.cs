@@ -35,13 +35,13 @@ namespace GalneRa
                         {
                             continue;
                         }
-                        if (ContainsText(ReplaceText(ToLowerText(GetInnerText(footer)), RgxPattern._Punctuation, ""), ReplaceText(ToLowerText(strStar), RgxPattern._Punctuation, ""))
-                            && ContainsText(ReplaceText(ToLowerText(GetFooterJustification(footer)), RgxPattern._Punctuation, ""), ReplaceText(ToLowerText(strNew3), RgxPattern._Punctuation, "")))
+                        if (StringContains(ReplaceText(ToLowerText(GetInnerText(footer)), RgxPattern._Punctuation, ""), ReplaceText(ToLowerText(strStar), RgxPattern._Punctuation, ""))
+                            && StringContains(ReplaceText(ToLowerText(GetFooterJustification(footer)), RgxPattern._Punctuation, ""), ReplaceText(ToLowerText(strNew3), RgxPattern._Punctuation, "")))
                         {
                             flag = true;
                         }
                     }
-                    else if (ContainsText(ReplaceText(ToLowerText(GetFooterJustification(footer)), RgxPattern._Punctuation, ""), ReplaceText(ToLowerText(strNew3), RgxPattern._Punctuation, "")))
+                    else if (StringContains(ReplaceText(ToLowerText(GetFooterJustification(footer)), RgxPattern._Punctuation, ""), ReplaceText(ToLowerText(strNew3), RgxPattern._Punctuation, "")))
                     {
                         flag = true;
                     }

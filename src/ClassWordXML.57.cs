@@ -56,7 +56,7 @@ namespace GalneRa
                                     {
                                         if ((string)strOld != "*")
                                         {
-                                            string strFieldText = ((string)hTgnIqZitYOgiovNGta(f))
+                                            string strFieldText = ((string)GetInnerText(f))
                                                 .Replace(StringTable.Strings.e8Z2cyNK3(630), "")
                                                 .Replace(StringTable.Strings.e8Z2cyNK3(5708), "")
                                                 .Replace(StringTable.Strings.e8Z2cyNK3(10866), "")

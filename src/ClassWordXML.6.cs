@@ -203,7 +203,7 @@ namespace GalneRa
                 {
                     // This is the last fallback. If it also yields nothing, strFont stays empty
                     // and is compared as an empty string below.
-                    font = (RunFonts)GetDocDefaultRunFonts2(doc);
+                    font = (RunFonts)GetDefaultDocRunFonts(doc);
                     if (font != null)
                     {
                         strFontKind = strEnd;

@@ -115,7 +115,7 @@ namespace GalneRa
                             continue;
                         if (docProperties.Name != null)
                         {
-                            if (ContainsText(docProperties.Name.Value, drawingType))
+                            if (StringContains(docProperties.Name.Value, drawingType))
                             {
                                 drawing = drawingElement;
                                 exist = true;
@@ -235,7 +235,7 @@ namespace GalneRa
                     {
                         if (GetInnerText(run) == null)
                             continue;
-                        if (ContainsText(GetInnerText(run), text))//存在目标文字
+                        if (StringContains(GetInnerText(run), text))//存在目标文字
                         {
                             i++;
                             if (i == index)//匹配次数相同
@@ -297,7 +297,7 @@ namespace GalneRa
                     {
                         if (GetInnerText(run) == null)
                             continue;
-                        if (ContainsText(GetInnerText(run), text))//存在目标文字
+                        if (StringContains(GetInnerText(run), text))//存在目标文字
                         {
                             i++;
                             if (i == index)//处理匹配索引

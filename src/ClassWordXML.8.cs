@@ -134,23 +134,23 @@ namespace GalneRa
 						if (StringEquals(borderSide, StringResources.Texts.e8Z2cyNK3(9278)))
 						{
 							strNew3 = StringResources.Texts.e8Z2cyNK3(30116);
-							border = GetLeftBorder(borders);
+							border = GetParagraphLeftBorder(borders);
 							isLeft = true;
 						}
 						else if (StringEquals(borderSide, StringResources.Texts.e8Z2cyNK3(9286)))
 						{
 							strNew3 = StringResources.Texts.e8Z2cyNK3(30128);
-							border = GetRightBorder(borders);
+							border = GetParagraphRightBorder(borders);
 						}
 						else if (StringEquals(borderSide, StringResources.Texts.e8Z2cyNK3(30104)))
 						{
 							strNew3 = StringResources.Texts.e8Z2cyNK3(30142);
-							border = GetTopBorder(borders);
+							border = GetParagraphTopBorder(borders);
 						}
 						else if (StringEquals(borderSide, StringResources.Texts.e8Z2cyNK3(30110)))
 						{
 							strNew3 = StringResources.Texts.e8Z2cyNK3(30152);
-							border = GetBottomBorder(borders);
+							border = GetParagraphBottomBorder(borders);
 						}
 						else
 						{

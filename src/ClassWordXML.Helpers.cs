@@ -27,12 +27,6 @@ namespace GalneRa
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool ContainsText(object text, object part)
-        {
-            return ((string)text).Contains((string)part);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static double ParseDouble(object text)
         {
             return Convert.ToDouble((string)text);
@@ -84,12 +78,6 @@ namespace GalneRa
         internal static double RoundValue(double value, int decimals)
         {
             return Math.Round(value, decimals);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object DoubleToString(double value)
-        {
-            return Convert.ToString(value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -207,12 +195,6 @@ namespace GalneRa
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetDocumentSettingsPart(object settings)
-        {
-            return ((Settings)settings).DocumentSettingsPart;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetDocFinalSettingsProperties(object wd)
         {
             return ((WordprocessingDocument)wd).MainDocumentPart.DocumentSettingsPart?.Settings;
@@ -279,30 +261,6 @@ namespace GalneRa
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetText(object element)
-        {
-            return ((OpenXmlElement)element).InnerText;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetRunText(object element)
-        {
-            return ((OpenXmlElement)element).InnerText;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetFooterContent(object element)
-        {
-            return ((OpenXmlElement)element).InnerText;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object hTgnIqZitYOgiovNGta(object element)
-        {
-            return ((OpenXmlElement)element).InnerText;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetFooterJustification(object footer)
         {
             return ((OpenXmlElement)footer).Descendants<Justification>().FirstOrDefault()?.Val?.InnerText ?? "";
@@ -357,24 +315,6 @@ namespace GalneRa
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetRunFonts(object runProperties)
-        {
-            return ((RunProperties)runProperties).RunFonts;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetEastAsiaFont(object runFonts)
-        {
-            return ((RunFonts)runFonts).EastAsia;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetAsciiFont(object runFonts)
-        {
-            return ((RunFonts)runFonts).Ascii;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetRunPropertyElement(object runProperties)
         {
             return ((RunProperties)runProperties).Position;
@@ -420,30 +360,6 @@ namespace GalneRa
         internal static object GetVmlBackgroundFillColor(object background)
         {
             return ((DocumentFormat.OpenXml.Vml.Background)background).Fillcolor;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetTopBorder(object borders)
-        {
-            return ((ParagraphBorders)borders).TopBorder;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetBottomBorder(object borders)
-        {
-            return ((ParagraphBorders)borders).BottomBorder;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetLeftBorder(object borders)
-        {
-            return ((ParagraphBorders)borders).LeftBorder;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetRightBorder(object borders)
-        {
-            return ((ParagraphBorders)borders).RightBorder;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -506,12 +422,6 @@ namespace GalneRa
             return GetStylesOf(wd)?.DocDefaults?.RunPropertiesDefault?.RunPropertiesBaseStyle?.RunFonts;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetDocDefaultRunFonts2(object wd)
-        {
-            return GetDocDefaultRunFonts(wd);
-        }
-
         // Lookups over the main document part.
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -552,12 +462,6 @@ namespace GalneRa
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object FindParagraphByText(object wd, object text, int textIndex)
-        {
-            return GetAppointedParagraphByText(wd, text, textIndex);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetAppointedParagraphPropertyByText(object wd, object text, int textIndex)
         {
             return GetAppointedParagraphByText(wd, text, textIndex)?.ParagraphProperties;
@@ -594,7 +498,7 @@ namespace GalneRa
         internal static object GetAppointedParagraphStyleFontSizeByText(object wd, object text, int textIndex)
         {
             string id = GetAppointedParagraphByText(wd, text, textIndex)?.ParagraphProperties?.ParagraphStyleId?.Val;
-            return id == null ? null : ((Style)FindStyleById(wd, id))?.StyleRunProperties?.FontSize;
+            return id == null ? null : ((Style)GetStyleById(wd, id))?.StyleRunProperties?.FontSize;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -664,51 +568,15 @@ namespace GalneRa
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object FindDrawingByIndex(object wd, int drawingIndex)
-        {
-            return GetAppointedIndexDrawing(wd, drawingIndex);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object FindImgInWd2(object wd, int drawingIndex)
-        {
-            return GetAppointedIndexDrawing(wd, drawingIndex);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object FindStyleById(object wd, object id)
-        {
-            return GetAppointedStyleById(wd, id);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetAppointedStyle(object wd, object id)
-        {
-            return GetAppointedStyleById(wd, id);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetAppointedStyleParagraphPropertiesByStyleId(object wd, object id)
         {
             return GetAppointedStyleById(wd, id)?.StyleParagraphProperties;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object FindStyleParagraphProperties(object wd, object id)
-        {
-            return GetAppointedStyleParagraphPropertiesByStyleId(wd, id);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetAppointedStyleFontRunPropertiesByStyleId(object wd, object id)
         {
             return GetAppointedStyleById(wd, id)?.StyleRunProperties;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object FindStyleFontRunProperties(object wd, object styleType, object name)
-        {
-            return GetAppointedStyleFontRunPropertiesByStyleTypeAndName(wd, styleType, name);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
