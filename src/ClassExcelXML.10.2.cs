@@ -52,7 +52,7 @@ namespace GalneRa
                 if (!sheetDataFinded.Equals(""))
                 {
                     // Retrieve worksheet part and tables
-                    WorksheetPart worksheetPart = (WorksheetPart)getWorksheetPart(sd, sheetDataFinded);
+                    WorksheetPart worksheetPart = (WorksheetPart)GetWorksheetPartByName(sd, sheetDataFinded);
                     if (worksheetPart != null)
                     {
                         IEnumerable<TableDefinitionPart> tables = worksheetPart.TableDefinitionParts;
@@ -156,7 +156,7 @@ namespace GalneRa
                 else
                 {
                     // Retrieve worksheet and columns
-                    WorksheetPart worksheetPart = (WorksheetPart)getWorksheetPart(sd, sheetDataFinded);
+                    WorksheetPart worksheetPart = (WorksheetPart)GetWorksheetPartByName(sd, sheetDataFinded);
                     if (worksheetPart != null)
                     {
                         Worksheet worksheet = worksheetPart.Worksheet;

@@ -54,7 +54,7 @@ namespace GalneRa
             bool rs = false;
             // Only -1 is treated as "no format index for this cell"; any other value is used
             // directly as an index into the cell-format array.
-            int i = GetAppointedWorksheetPartAppointedCellFormatIndex(sd, sheetName, cellIndex);
+            int i = GetAppointedCellStyleIndex2(sd, sheetName, cellIndex);
             if (i == -1)
             {
                 // Fallback: scan every cell format in order and return true for the first whose
@@ -235,7 +235,7 @@ namespace GalneRa
             uint rs = uint.MaxValue;
             CellFormat[] csCellFormatArray = GetCellFormats(sd);
             if (csCellFormatArray == null) { return rs; }
-            int ii = GetAppointedWorksheetPartAppointedCellFormatIndex(sd, sheetName, cellIndex);
+            int ii = GetAppointedCellStyleIndex2(sd, sheetName, cellIndex);
             if (ii == -1) { return rs; }
             CellFormat cf = csCellFormatArray[ii];
             if (cf.BorderId != null) { rs = cf.BorderId.Value; }

@@ -104,7 +104,7 @@ namespace GalneRa
                 else
                 {
                     //找出哪一頁的Excel Sheet
-                    wsPart = GetWorksheetPart(sd, strSheetName);
+                    wsPart = GetWorksheetPartByName(sd, strSheetName);
                     if (wsPart != null)
                     {
                         dP = null;

@@ -62,7 +62,7 @@ namespace GalneRa
                 {
                     string strtemp = strSheets[x];                          //strtemp赋值为范围数组里的x
 
-                    if (GetExcelPathIndex(sd, strtemp) != null)             //如果获得到Excel的sheet表格
+                    if (GetSheetDataByName(sd, strtemp) != null)             //如果获得到Excel的sheet表格
                     {
                         temppoint = strtemp;                                //temppoint储存表格
                         break;
@@ -187,7 +187,7 @@ namespace GalneRa
                 string[] strSheets = ((string)strSheet).Split('|');
                 foreach (string strtemp in strSheets)
                 {
-                    if (GetExcelPathIndex(sd, strtemp) != null)
+                    if (GetSheetDataByName(sd, strtemp) != null)
                     {
                         strfirst = strtemp;
                         break;
@@ -195,7 +195,7 @@ namespace GalneRa
                 }
                 // The rows are the direct Row children of the element GetExcelPathIndex returns
                 // for the chosen sheet.
-                var row1 = ((OpenXmlElement)GetExcelPathIndex(sd, strfirst)).Elements<Row>();
+                var row1 = ((OpenXmlElement)GetSheetDataByName(sd, strfirst)).Elements<Row>();
 
                 if (row1 != null)
                 {
@@ -283,7 +283,7 @@ namespace GalneRa
                 for (int x = 0; x < strSheets.Length; x++)        //如果x小于选择范围
                 {
                     string strtemp = strSheets[x];                //strtemp赋值为范围数组里的x
-                    if (GetExcelPathIndex(sd, strtemp) != null)   //如果获得到Excel的sheet表格
+                    if (GetSheetDataByName(sd, strtemp) != null)   //如果获得到Excel的sheet表格
                     {
                         str = strtemp;
                         break;

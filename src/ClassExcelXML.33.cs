@@ -65,7 +65,7 @@ namespace GalneRa
                     continue;
                 }
                 UInt32 _BorderIdx = _CellFormatObject.BorderId.Value;
-                DocumentFormat.OpenXml.Spreadsheet.Border[] _BordersList = (DocumentFormat.OpenXml.Spreadsheet.Border[])GetBorderArray2(_SpreadSheet);
+                DocumentFormat.OpenXml.Spreadsheet.Border[] _BordersList = (DocumentFormat.OpenXml.Spreadsheet.Border[])GetBorderArray(_SpreadSheet);
                 if (_BordersList == null || _BorderIdx >= _BordersList.Length)
                 {
                     return _isAppointedBorderFindInSlectedWpBorderOrNot;

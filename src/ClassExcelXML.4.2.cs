@@ -33,7 +33,7 @@ namespace GalneRa
                 strCellArray = strSplit;
                 for (int i = 0; i < strCellArray.Length; i++)
                 {
-                    if (FindSheetPart(sd, strCellArray[i]) != null)
+                    if (GetWorksheetPartByName(sd, strCellArray[i]) != null)
                     {
                         strWorkSheetPart = strCellArray[i];
                         break;
@@ -105,7 +105,7 @@ namespace GalneRa
                 {
                     strCheckWorkSheet = strSplit[nSearch];
 
-                    if (FindSheetPart(sd, strCheckWorkSheet) != null)
+                    if (GetWorksheetPartByName(sd, strCheckWorkSheet) != null)
                     {
                         strSearchWorkSheet = strCheckWorkSheet;
                         break;
@@ -175,7 +175,7 @@ namespace GalneRa
                 string[] strSplit = strSheet.ToString().Split(new char[] { '|' });
                 for (nSearch = 0; nSearch < strSplit.Length; nSearch++)
                 {
-                    if (FindSheetPart(sd, strSplit[nSearch]) != null)
+                    if (GetWorksheetPartByName(sd, strSplit[nSearch]) != null)
                     {
                         strSearchWorkSheet = strSplit[nSearch];
                         break;
@@ -184,7 +184,7 @@ namespace GalneRa
 
                 if (strSearchWorkSheet != "")
                 {
-                    DocumentFormat.OpenXml.Packaging.WorksheetPart wp = FindSheetPart(sd, strSearchWorkSheet);
+                    DocumentFormat.OpenXml.Packaging.WorksheetPart wp = GetWorksheetPartByName(sd, strSearchWorkSheet);
                     if (wp != null)
                     {
                         DocumentFormat.OpenXml.Spreadsheet.Worksheet wks = wp.Worksheet;

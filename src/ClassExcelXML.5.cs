@@ -118,7 +118,7 @@ namespace GalneRa
                                 }
                                 else
                                 {
-                                    bEquCond = IsTextMatch(copyTemp, strEnd);
+                                    bEquCond = ContainsText(copyTemp, strEnd);
                                 }
                             }
                         }

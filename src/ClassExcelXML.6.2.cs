@@ -38,7 +38,7 @@ namespace GalneRa
 
                 foreach (String y in strSheet.Split('|'))
                 {
-                    if (GetSheetData(sd, y) != null)
+                    if (GetSheetDataByName(sd, y) != null)
                     {
                         i = y;
                         break;
@@ -51,13 +51,13 @@ namespace GalneRa
                 }
                 else
                 {
-                    SheetData m = (SheetData)GetSheetData(sd, i);
+                    SheetData m = (SheetData)GetSheetDataByName(sd, i);
                     if (m != null)
                     {
                         foreach (Row by in m)
                         {
                             #region 用这个解决横向合并单元格
-                            if (e != ToInteger(strNew1))
+                            if (e != ToInt(strNew1))
                                 continue;
 
                             if (by == null)

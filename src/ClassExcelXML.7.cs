@@ -27,7 +27,7 @@ namespace GalneRa
         {
             Fill f = null;
 
-            int index = GetAppointedCellFillWithSheet(sd,sheetName,cellIndex);
+            int index = GetAppointedCellStyleIndex2(sd,sheetName,cellIndex);
             // A result of -1 from the sheet lookup ends the search before any stylesheet access.
             if (index == -1)
             {
@@ -153,7 +153,7 @@ namespace GalneRa
         private static string GetAppointedFunctionTextBySharedIndex(object sd, object sheetName, uint sharedId)
         {
             string functionText = string.Empty;
-            IEnumerable<Row> rows = GetSheetData(sd, sheetName).Elements<Row>();
+            IEnumerable<Row> rows = GetSheetDataByName(sd, sheetName).Elements<Row>();
             if (rows == null)
             {
                 return functionText;

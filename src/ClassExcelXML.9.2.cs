@@ -25,7 +25,7 @@ namespace GalneRa
                 for (var index = 0; index < sheetNames.Length; index++)
                 {
                     var name = sheetNames[index];
-                    if (GetWorkbookpartContentTypePart(sd, name) != null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, name) != null)
                     {
                         sheetName = name;
                         break;
@@ -33,7 +33,7 @@ namespace GalneRa
                 }
                 if (sheetName != "")
                 {
-                    var worksheetPart = GetWorkbookpart(sd, sheetName);
+                    var worksheetPart = GetWorksheetPartByName(sd, sheetName);
                     if (worksheetPart != null)
                     {
                         var tableParts = worksheetPart.TableDefinitionParts;
@@ -104,7 +104,7 @@ namespace GalneRa
                 for (var index = 0; index < sheetNames.Length; index++)
                 {
                     var name = sheetNames[index];
-                    if (GetWorkbookpartContentTypePart(sd, name) != null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, name) != null)
                     {
                         sheetName = name;
                         break;
@@ -112,7 +112,7 @@ namespace GalneRa
                 }
                 if (sheetName != "")
                 {
-                    var worksheetPart = GetWorkbookpart(sd, sheetName);
+                    var worksheetPart = GetWorksheetPartByName(sd, sheetName);
                     if (worksheetPart != null)
                     {
                         var tableParts = worksheetPart.TableDefinitionParts;
@@ -184,7 +184,7 @@ namespace GalneRa
                 for (var index = 0; index < sheetNames.Length; index++)
                 {
                     var name = sheetNames[index];
-                    if (GetWorkbookpartContentTypePart(sd, name) != null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, name) != null)
                     {
                         sheetName = name;
                         break;
@@ -192,7 +192,7 @@ namespace GalneRa
                 }
                 if (sheetName != "")
                 {
-                    var worksheetPart = GetWorkbookpart(sd, sheetName);
+                    var worksheetPart = GetWorksheetPartByName(sd, sheetName);
                     if (worksheetPart != null)
                     {
                         var tableParts = worksheetPart.TableDefinitionParts;

@@ -51,27 +51,9 @@ namespace GalneRa
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetAppointedWorksheetPartAppointedCellFormatIndex(object sd, object sheetName, object cellIndex)
-        {
-            return GetAppointedCellStyleIndex2(sd, sheetName, cellIndex);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetAppointedCellFillWithSheet(object sd, object sheetName, object cellIndex)
-        {
-            return GetAppointedCellStyleIndex2(sd, sheetName, cellIndex);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static CellFormat[] GetCellFormatArray(object sd)
         {
             return ((SpreadsheetDocument)sd).WorkbookPart?.WorkbookStylesPart?.Stylesheet?.CellFormats?.Elements<CellFormat>().ToArray();
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Border[] GetBorderArray2(object sd)
-        {
-            return GetBorderArray(sd);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -152,63 +134,9 @@ namespace GalneRa
         // The part, worksheet part or sheet data of the sheet named sheetName.
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object IndexOf(object sd, object sheetName)
-        {
-            return GetAppointedOpenXmlPartBySheetName(sd, sheetName);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetWorkbookpartContentTypePart(object sd, object sheetName)
-        {
-            return GetAppointedOpenXmlPartBySheetName(sd, sheetName);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static WorksheetPart GetWorkbookpart(object sd, object sheetName)
-        {
-            return GetAppointedOpenXmlPartBySheetName(sd, sheetName) as WorksheetPart;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static WorksheetPart FindSheetPart(object sd, object sheetName)
-        {
-            return GetAppointedOpenXmlPartBySheetName(sd, sheetName) as WorksheetPart;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static WorksheetPart GetWorksheetPartByName(object sd, object sheetName)
         {
             return GetAppointedOpenXmlPartBySheetName(sd, sheetName) as WorksheetPart;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static OpenXmlPart GetWorksheetPart(object sd, object sheetName)
-        {
-            return GetAppointedOpenXmlPartBySheetName(sd, sheetName) as WorksheetPart;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object getWorksheetPart(object sd, object sheetName)
-        {
-            return GetAppointedOpenXmlPartBySheetName(sd, sheetName) as WorksheetPart;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetWorkSheetPart(object sd, object sheetName)
-        {
-            return GetAppointedOpenXmlPartBySheetName(sd, sheetName) as WorksheetPart;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static SheetData GetSheetData(object sd, object sheetName)
-        {
-            return GetSheetDataByName(sd, sheetName);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static SheetData GetExcelPathIndex(object sd, object sheetName)
-        {
-            return GetSheetDataByName(sd, sheetName);
         }
 
         // Accessors of parts, charts and elements.
@@ -263,12 +191,6 @@ namespace GalneRa
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal object GetChartPartChartSpace(object chartPart)
-        {
-            return ((ChartPart)chartPart).ChartSpace;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ViewChartSpace(object chartPart)
         {
             return ((ChartPart)chartPart).ChartSpace;
         }
@@ -442,12 +364,6 @@ namespace GalneRa
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool IsTextMatch(object text, object value)
-        {
-            return ((string)text).Contains((string)value);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool StringEquals(object text, object value)
         {
             return (string)text == (string)value;
@@ -479,12 +395,6 @@ namespace GalneRa
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int ToInt(object text)
-        {
-            return Convert.ToInt32(text);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int ToInteger(object text)
         {
             return Convert.ToInt32(text);
         }

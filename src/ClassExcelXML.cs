@@ -61,7 +61,7 @@ namespace GalneRa
                 for (i = 0; i < strSheetArray.Length; i++)
                 {
                     strSheetId = strSheetArray[i];
-                    if (IndexOf(sd, strSheetId) != null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, strSheetId) != null)
                     {
                         strSheetRange = strSheetId;
                         break;
@@ -70,7 +70,7 @@ namespace GalneRa
 
                 // The lookup runs even when no listed sheet was found, but every level below is
                 // null-checked, so an absent sheet, pivot part or style element fails the check.
-                si = (WorksheetPart)GetWorksheetPart(sd, strSheetRange);
+                si = (WorksheetPart)GetWorksheetPartByName(sd, strSheetRange);
                 if (si != null)
                 {
                     //Seçili sayfadaki pivot tablolar alınıyor

@@ -110,20 +110,20 @@ namespace GalneRa
                                                                 {
                                                                     continue;
                                                                 }
-                                                                if (GetPictureDrawingProperties(GetNonVisualPictureProperties(gra)) == null)
+                                                                if (GetNonVisualDrawingProperties2(GetNonVisualPictureProperties(gra)) == null)
                                                                 {
                                                                     continue;
                                                                 }
 
-                                                                if (ContainsText(ReplaceText(ToLowerCase(GetShapeName(GetPictureDrawingProperties(GetNonVisualPictureProperties(gra))).ToString()), Localization.Messages.GetString(630), ""), strShape))
+                                                                if (ContainsText(ReplaceText(ToLowerCase(GetShapeName(GetNonVisualDrawingProperties2(GetNonVisualPictureProperties(gra))).ToString()), Localization.Messages.GetString(630), ""), strShape))
                                                                 {
                                                                     isTarget = true;
 
                                                                     break;
                                                                 }
 
-                                                                if (GetDescription(GetPictureDrawingProperties(GetNonVisualPictureProperties(gra))) != null
-                                                                    && ContainsText(ReplaceText(ToLowerCase(GetDescription(GetPictureDrawingProperties(GetNonVisualPictureProperties(gra))).ToString()), Localization.Messages.GetString(630), ""), strShape))
+                                                                if (GetDescription(GetNonVisualDrawingProperties2(GetNonVisualPictureProperties(gra))) != null
+                                                                    && ContainsText(ReplaceText(ToLowerCase(GetDescription(GetNonVisualDrawingProperties2(GetNonVisualPictureProperties(gra))).ToString()), Localization.Messages.GetString(630), ""), strShape))
                                                                 {
                                                                     isTarget = true;
 
@@ -170,19 +170,19 @@ namespace GalneRa
                                                             {
                                                                 continue;
                                                             }
-                                                            if (GetPictureDrawingProperties(GetNonVisualPictureProperties(gra)) == null)
+                                                            if (GetNonVisualDrawingProperties2(GetNonVisualPictureProperties(gra)) == null)
                                                             {
                                                                 continue;
                                                             }
-                                                            if (ContainsText(ReplaceText(ToLowerCase(GetShapeName(GetPictureDrawingProperties(GetNonVisualPictureProperties(gra))).ToString()), Localization.Messages.GetString(630), ""), strShape))
+                                                            if (ContainsText(ReplaceText(ToLowerCase(GetShapeName(GetNonVisualDrawingProperties2(GetNonVisualPictureProperties(gra))).ToString()), Localization.Messages.GetString(630), ""), strShape))
                                                             {
                                                                 isTarget = true;
 
                                                                 break;
                                                             }
 
-                                                            if (GetDescription(GetPictureDrawingProperties(GetNonVisualPictureProperties(gra))) != null
-                                                                && ContainsText(ReplaceText(ToLowerCase(GetDescription(GetPictureDrawingProperties(GetNonVisualPictureProperties(gra))).ToString()), Localization.Messages.GetString(630), ""), strShape))
+                                                            if (GetDescription(GetNonVisualDrawingProperties2(GetNonVisualPictureProperties(gra))) != null
+                                                                && ContainsText(ReplaceText(ToLowerCase(GetDescription(GetNonVisualDrawingProperties2(GetNonVisualPictureProperties(gra))).ToString()), Localization.Messages.GetString(630), ""), strShape))
                                                             {
                                                                 isTarget = true;
                                                                 break;
@@ -293,18 +293,18 @@ namespace GalneRa
                                                                 {
                                                                     continue;
                                                                 }
-                                                                if (GetPictureDrawingProperties(GetNonVisualPictureProperties(gra)) == null)
+                                                                if (GetNonVisualDrawingProperties2(GetNonVisualPictureProperties(gra)) == null)
                                                                 {
                                                                     continue;
                                                                 }
-                                                                if (ContainsText(ReplaceText(ToLowerCase(GetShapeName(GetPictureDrawingProperties(GetNonVisualPictureProperties(gra))).ToString()), Localization.Messages.GetString(630), ""), strShape))
+                                                                if (ContainsText(ReplaceText(ToLowerCase(GetShapeName(GetNonVisualDrawingProperties2(GetNonVisualPictureProperties(gra))).ToString()), Localization.Messages.GetString(630), ""), strShape))
                                                                 {
                                                                     isTarget = true;
 
                                                                     break;
                                                                 }
-                                                                if (GetDescription(GetPictureDrawingProperties(GetNonVisualPictureProperties(gra))) != null
-                                                                    && ContainsText(ReplaceText(ToLowerCase(GetDescription(GetPictureDrawingProperties(GetNonVisualPictureProperties(gra))).ToString()), Localization.Messages.GetString(630), ""), strShape))
+                                                                if (GetDescription(GetNonVisualDrawingProperties2(GetNonVisualPictureProperties(gra))) != null
+                                                                    && ContainsText(ReplaceText(ToLowerCase(GetDescription(GetNonVisualDrawingProperties2(GetNonVisualPictureProperties(gra))).ToString()), Localization.Messages.GetString(630), ""), strShape))
                                                                 {
                                                                     isTarget = true;
                                                                     break;
@@ -350,18 +350,18 @@ namespace GalneRa
                                                             {
                                                                 continue;
                                                             }
-                                                            if (GetPictureDrawingProperties(GetNonVisualPictureProperties(gra)) == null)
+                                                            if (GetNonVisualDrawingProperties2(GetNonVisualPictureProperties(gra)) == null)
                                                             {
                                                                 continue;
                                                             }
-                                                            if (ContainsText(ReplaceText(ToLowerCase(GetShapeName(GetPictureDrawingProperties(GetNonVisualPictureProperties(gra))).ToString()), Localization.Messages.GetString(630), ""), strShape))
+                                                            if (ContainsText(ReplaceText(ToLowerCase(GetShapeName(GetNonVisualDrawingProperties2(GetNonVisualPictureProperties(gra))).ToString()), Localization.Messages.GetString(630), ""), strShape))
                                                             {
                                                                 isTarget = true;
 
                                                                 break;
                                                             }
-                                                            if (GetDescription(GetPictureDrawingProperties(GetNonVisualPictureProperties(gra))) != null
-                                                                && ContainsText(ReplaceText(ToLowerCase(GetDescription(GetPictureDrawingProperties(GetNonVisualPictureProperties(gra))).ToString()), Localization.Messages.GetString(630), ""), strShape))
+                                                            if (GetDescription(GetNonVisualDrawingProperties2(GetNonVisualPictureProperties(gra))) != null
+                                                                && ContainsText(ReplaceText(ToLowerCase(GetDescription(GetNonVisualDrawingProperties2(GetNonVisualPictureProperties(gra))).ToString()), Localization.Messages.GetString(630), ""), strShape))
                                                             {
                                                                 isTarget = true;
 

@@ -201,7 +201,7 @@ namespace GalneRa
                             return GetScoreResult(flagValue);
                         // The delay is in milliseconds. A Condition with no Delay attribute throws
                         // here and is caught.
-                        double timeDelay = ParseDoubleValue(condition.Delay.Value);
+                        double timeDelay = ParseDouble(condition.Delay.Value);
                         var item5 = item4.Elements<ChildTimeNodeList>().FirstOrDefault();
                         if (item5 == null)
                             return GetScoreResult(flagValue);
@@ -230,7 +230,7 @@ namespace GalneRa
                                 timeNodePresetClassValuesValue = item4.PresetClass.Value;
                                 if (timeNodePresetClassValuesValue.ToString() == "")
                                     continue;
-                                if (timeDelay != ParseDoubleValue(strNew3) * 1000d)
+                                if (timeDelay != ParseDouble(strNew3) * 1000d)
                                     continue;
                                 flagValue = true;
                                 break;
@@ -244,7 +244,7 @@ namespace GalneRa
                                 continue;
                             if (item4.PresetId.Value != Convert.ToInt32(strNew2))
                                 continue;
-                            if (timeDelay != ParseDoubleValue(strOld) * 1000d)
+                            if (timeDelay != ParseDouble(strOld) * 1000d)
                                 continue;
                             flagValue = true;
                             break;
@@ -275,7 +275,7 @@ namespace GalneRa
                                 timeNodePresetClassValuesValue = item4.PresetClass.Value;
                                 if (timeNodePresetClassValuesValue.ToString() == "")
                                     return GetScoreResult(flagValue);
-                                if (timeDelay != ParseDoubleValue(strNew3) * 1000d)
+                                if (timeDelay != ParseDouble(strNew3) * 1000d)
                                     return GetScoreResult(flagValue);
                                 flagValue = true;
                                 break;

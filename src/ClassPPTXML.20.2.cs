@@ -35,7 +35,7 @@ namespace GalneRa
                         {
                             break;
                         }
-                        Presentation.NonVisualDrawingProperties nvPr = (Presentation.NonVisualDrawingProperties)(GetPictureDrawingProperties(nvPicPr));
+                        Presentation.NonVisualDrawingProperties nvPr = (Presentation.NonVisualDrawingProperties)(GetNonVisualDrawingProperties2(nvPicPr));
                         if (nvPr == null)
                         {
                             break;

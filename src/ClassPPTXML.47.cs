@@ -49,7 +49,7 @@ internal partial class ClassPPTXML
                                 {
                                     if (ClassPPTXML.GetNonVisualPictureProperties(picture) != null)
                                     {
-                                        nonVisualDrawingProperties = (NonVisualDrawingProperties)ClassPPTXML.GetPictureDrawingProperties(ClassPPTXML.GetNonVisualPictureProperties(picture));
+                                        nonVisualDrawingProperties = (NonVisualDrawingProperties)ClassPPTXML.GetNonVisualDrawingProperties2(ClassPPTXML.GetNonVisualPictureProperties(picture));
                                     }
                                 }
                                 else

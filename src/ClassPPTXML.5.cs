@@ -119,7 +119,7 @@ namespace GalneRa
                                 // value of 3 must equal a width of 38100 exactly; 38099 fails. An
                                 // outline with no width attribute leaves Width null and lands in
                                 // the catch.
-                                if (myOutline.Width.Value == ParseDoubleValue(strShape) * 12700d)
+                                if (myOutline.Width.Value == ParseDouble(strShape) * 12700d)
                                 {
                                     IsMatched = true;
                                 }
@@ -164,7 +164,7 @@ namespace GalneRa
                                 }
                                 // Same exact EMU check as for ungrouped shapes: a target of 2
                                 // points needs a width of 25400.
-                                if (ln.Width.Value == ParseDoubleValue(strShape) * 12700d)
+                                if (ln.Width.Value == ParseDouble(strShape) * 12700d)
                                 {
                                     IsMatched = true;
                                 }
@@ -218,7 +218,7 @@ namespace GalneRa
                                             }
                                             // Exact EMU comparison again: 1.5 points needs a width
                                             // of 19050.
-                                            if (ln.Width.Value == ParseDoubleValue(strShape) * 12700d)
+                                            if (ln.Width.Value == ParseDouble(strShape) * 12700d)
                                             {
                                                 IsMatched = true;
                                             }

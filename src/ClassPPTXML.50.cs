@@ -117,12 +117,6 @@ namespace GalneRa
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ParseDoubleValue(object value)
-        {
-            return Convert.ToDouble(value);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static uint ParseUIntValue(object value)
         {
             return Convert.ToUInt32(value);
@@ -186,12 +180,6 @@ namespace GalneRa
         internal static object GetNonVisualPictureProperties(object picture)
         {
             return ((OpenXmlElement)picture).GetFirstChild<P.NonVisualPictureProperties>();
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetPictureDrawingProperties(object properties)
-        {
-            return ((OpenXmlElement)properties).GetFirstChild<P.NonVisualDrawingProperties>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -360,12 +348,6 @@ namespace GalneRa
         internal static object GetFontSize(object runProperties)
         {
             return ((D.TextCharacterPropertiesType)runProperties).FontSize;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetStyleMatrixSchemeColor(object reference)
-        {
-            return ((OpenXmlElement)reference).GetFirstChild<D.SchemeColor>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

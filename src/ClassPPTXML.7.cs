@@ -108,15 +108,15 @@ namespace GalneRa
                                     // its Val enum member is taken; a result of another type, or
                                     // null, throws and leads to the catch.
                                     if (line != null)
-                                        lineColor = ((DocumentFormat.OpenXml.Drawing.SchemeColor)GetStyleMatrixSchemeColor(line)).Val.Value.ToString();
+                                        lineColor = ((DocumentFormat.OpenXml.Drawing.SchemeColor)GetSchemeColor(line)).Val.Value.ToString();
 
                                     DocumentFormat.OpenXml.Drawing.FillReference pa = s.Elements<DocumentFormat.OpenXml.Drawing.FillReference>().FirstOrDefault();
                                     if (pa != null)
-                                        fillColor = ((DocumentFormat.OpenXml.Drawing.SchemeColor)GetStyleMatrixSchemeColor(pa)).Val.Value.ToString();
+                                        fillColor = ((DocumentFormat.OpenXml.Drawing.SchemeColor)GetSchemeColor(pa)).Val.Value.ToString();
 
                                     DocumentFormat.OpenXml.Drawing.EffectReference elements = s.Elements<DocumentFormat.OpenXml.Drawing.EffectReference>().FirstOrDefault();
                                     if (line != null)
-                                        effectColor = ((DocumentFormat.OpenXml.Drawing.SchemeColor)GetStyleMatrixSchemeColor(elements)).Val.Value.ToString();
+                                        effectColor = ((DocumentFormat.OpenXml.Drawing.SchemeColor)GetSchemeColor(elements)).Val.Value.ToString();
 
                                     DocumentFormat.OpenXml.Drawing.FontReference font = s.Elements<DocumentFormat.OpenXml.Drawing.FontReference>().FirstOrDefault();
                                     // The font colour comes from GetFontReferenceSchemeColor
@@ -171,15 +171,15 @@ namespace GalneRa
 
                                     DocumentFormat.OpenXml.Drawing.LineReference line = s.Elements<DocumentFormat.OpenXml.Drawing.LineReference>().FirstOrDefault();
                                     if (line != null)
-                                        lineColor = ((DocumentFormat.OpenXml.Drawing.SchemeColor)GetStyleMatrixSchemeColor(line)).Val.Value.ToString();
+                                        lineColor = ((DocumentFormat.OpenXml.Drawing.SchemeColor)GetSchemeColor(line)).Val.Value.ToString();
 
                                     DocumentFormat.OpenXml.Drawing.FillReference pa = s.Elements<DocumentFormat.OpenXml.Drawing.FillReference>().FirstOrDefault();
                                     if (pa != null)
-                                        fillColor = ((DocumentFormat.OpenXml.Drawing.SchemeColor)GetStyleMatrixSchemeColor(pa)).Val.Value.ToString();
+                                        fillColor = ((DocumentFormat.OpenXml.Drawing.SchemeColor)GetSchemeColor(pa)).Val.Value.ToString();
 
                                     DocumentFormat.OpenXml.Drawing.EffectReference elements = s.Elements<DocumentFormat.OpenXml.Drawing.EffectReference>().FirstOrDefault();
                                     if (line != null)
-                                        effectColor = ((DocumentFormat.OpenXml.Drawing.SchemeColor)GetStyleMatrixSchemeColor(elements)).Val.Value.ToString();
+                                        effectColor = ((DocumentFormat.OpenXml.Drawing.SchemeColor)GetSchemeColor(elements)).Val.Value.ToString();
 
                                     DocumentFormat.OpenXml.Drawing.FontReference font = s.Elements<DocumentFormat.OpenXml.Drawing.FontReference>().FirstOrDefault();
                                     if (line != null)
@@ -243,15 +243,15 @@ namespace GalneRa
 
                                 DocumentFormat.OpenXml.Drawing.LineReference line = s.Elements<DocumentFormat.OpenXml.Drawing.LineReference>().FirstOrDefault();
                                 if (line != null)
-                                    lineColor = ((DocumentFormat.OpenXml.Drawing.SchemeColor)GetStyleMatrixSchemeColor(line)).Val.Value.ToString();
+                                    lineColor = ((DocumentFormat.OpenXml.Drawing.SchemeColor)GetSchemeColor(line)).Val.Value.ToString();
 
                                 DocumentFormat.OpenXml.Drawing.FillReference pa = s.Elements<DocumentFormat.OpenXml.Drawing.FillReference>().FirstOrDefault();
                                 if (pa != null)
-                                    fillColor = ((DocumentFormat.OpenXml.Drawing.SchemeColor)GetStyleMatrixSchemeColor(pa)).Val.Value.ToString();
+                                    fillColor = ((DocumentFormat.OpenXml.Drawing.SchemeColor)GetSchemeColor(pa)).Val.Value.ToString();
 
                                 DocumentFormat.OpenXml.Drawing.EffectReference elements = s.Elements<DocumentFormat.OpenXml.Drawing.EffectReference>().FirstOrDefault();
                                 if (line != null)
-                                    effectColor = ((DocumentFormat.OpenXml.Drawing.SchemeColor)GetStyleMatrixSchemeColor(elements)).Val.Value.ToString();
+                                    effectColor = ((DocumentFormat.OpenXml.Drawing.SchemeColor)GetSchemeColor(elements)).Val.Value.ToString();
 
                                 DocumentFormat.OpenXml.Drawing.FontReference font = s.Elements<DocumentFormat.OpenXml.Drawing.FontReference>().FirstOrDefault();
                                 if (line != null)

@@ -177,7 +177,7 @@ namespace GalneRa
                     WriteError((string)strBackError, (string)strError);
                     return 0;
                 }
-                pro = (ParagraphProperties)FindParagraphPropertiesByText(wd, strOld, Convert.ToInt32(strNew3));
+                pro = (ParagraphProperties)GetAppointedParagraphPropertyByText(wd, strOld, Convert.ToInt32(strNew3));
                 if ((pro != null))
                 {
                     indentation = pro.Indentation;

@@ -50,7 +50,7 @@ namespace GalneRa
                 int intCount = GetSectionIndexByText(wd, strOld, Convert.ToInt32(strNew3));//增加回答區塊
                 if (intCount != -1)
                 {
-                    SectionProperties secProps = (SectionProperties)GetSectionPropertiesByIndex(wd, intCount);
+                    SectionProperties secProps = (SectionProperties)FindSectionPropertiesByIndex(wd, intCount);
                     if (secProps != null)
                     {
 
@@ -162,7 +162,7 @@ namespace GalneRa
 
                 if (intCount != -1)
                 {
-                    SectionProperties secProps = (SectionProperties)GetSectionPropertiesByIndex(wd, intCount);
+                    SectionProperties secProps = (SectionProperties)FindSectionPropertiesByIndex(wd, intCount);
                     if (secProps != null)
                     {
 

@@ -275,7 +275,7 @@ namespace GalneRa
                             // Each of the three checks runs only when its requirement is present
                             // and non-empty. The first mismatch returns zero at once, and each
                             // check that passes sets matched.
-                            if (strNew1 != null && NotEqualStrings(strNew1, ""))
+                            if (strNew1 != null && StringNotEquals(strNew1, ""))
                             {
                                 if (!StringEquals(borderStyle, strNew1))
                                 {
@@ -285,7 +285,7 @@ namespace GalneRa
                                 matched = true;
                             }
 
-                            if (strNew2 != null && NotEqualStrings(strNew2, ""))
+                            if (strNew2 != null && StringNotEquals(strNew2, ""))
                             {
                                 // This is an exact equality between the whole-number size and the
                                 // computed double. A width such as 1.3 gives 10.4, which no stored
@@ -298,7 +298,7 @@ namespace GalneRa
                                 matched = true;
                             }
 
-                            if (strNew3 != null && NotEqualStrings(strNew3, ""))
+                            if (strNew3 != null && StringNotEquals(strNew3, ""))
                             {
                                 // The stored colour text must equal the translated code exactly,
                                 // or the given text if no name matched.

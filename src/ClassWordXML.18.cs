@@ -116,7 +116,7 @@ namespace GalneRa
             }
 
             // 颜色名称转换
-            if (strNew3 != null && NotEqualStrings(strNew3, ""))
+            if (strNew3 != null && StringNotEquals(strNew3, ""))
             {
                 // Unlike the line tables, the value table is declared first here. Index j of
                 // strColorNames still maps to index j of this array, so the two must stay the same
@@ -252,7 +252,7 @@ namespace GalneRa
                                 // Colour is graded only when an expectation is given and it is not
                                 // empty. An empty colour text leaves the border's colour
                                 // unchecked.
-                                if (strNew3 != null && NotEqualStrings(strNew3, ""))
+                                if (strNew3 != null && StringNotEquals(strNew3, ""))
                                 {
                                     // The border's colour attribute is turned into text and
                                     // compared with the mapped expected colour.
@@ -318,7 +318,7 @@ namespace GalneRa
                                     }
                                     bolLast = true;
                                 }
-                                if (strNew3 != null && NotEqualStrings(strNew3, ""))
+                                if (strNew3 != null && StringNotEquals(strNew3, ""))
                                 {
                                     if (!StringEquals(ToStringValue(GetBorderColor(leftBorder)), strNew3))
                                     {
@@ -361,7 +361,7 @@ namespace GalneRa
                             if (topBorder != null)
                             {
                                 string strLine = topBorder.Val.Value.ToString();
-                                if (strNew1 != null && NotEqualStrings(strNew2, ""))
+                                if (strNew1 != null && StringNotEquals(strNew2, ""))
                                 {
                                     if (!StringEquals(strLine, strNew1))
                                     {
@@ -372,7 +372,7 @@ namespace GalneRa
                                 }
                                 // Width is skipped when strNew2 is empty, so an empty width text
                                 // never reaches the size comparison.
-                                if (strNew2 != null && NotEqualStrings(strNew2, ""))
+                                if (strNew2 != null && StringNotEquals(strNew2, ""))
                                 {
                                     if (GetUInt32Value(GetBorderSize(topBorder)) != dblSize)
                                     {
@@ -381,7 +381,7 @@ namespace GalneRa
                                     }
                                     bolLast = true;
                                 }
-                                if (strNew3 != null && NotEqualStrings(strNew3, ""))
+                                if (strNew3 != null && StringNotEquals(strNew3, ""))
                                 {
                                     if (!StringEquals(ToStringValue(GetBorderColor(topBorder)), strNew3))
                                     {
@@ -422,7 +422,7 @@ namespace GalneRa
                             if (bottomBorder != null)
                             {
                                 string strLine = bottomBorder.Val.Value.ToString();
-                                if (strNew1 != null && NotEqualStrings(strNew2, ""))
+                                if (strNew1 != null && StringNotEquals(strNew2, ""))
                                 {
                                     if (!StringEquals(strLine, strNew1))
                                     {
@@ -432,7 +432,7 @@ namespace GalneRa
                                     bolLast = true;
                                 }
                                 // Width is graded only when strNew2 is present and not empty.
-                                if (strNew2 != null && NotEqualStrings(strNew2, ""))
+                                if (strNew2 != null && StringNotEquals(strNew2, ""))
                                 {
                                     if (GetUInt32Value(GetBorderSize(bottomBorder)) != dblSize)
                                     {
@@ -441,7 +441,7 @@ namespace GalneRa
                                     }
                                     bolLast = true;
                                 }
-                                if (strNew3 != null && NotEqualStrings(strNew3, ""))
+                                if (strNew3 != null && StringNotEquals(strNew3, ""))
                                 {
                                     if (!StringEquals(ToStringValue(GetBorderColor(bottomBorder)), strNew3))
                                     {
@@ -544,7 +544,7 @@ namespace GalneRa
                                     // The inside-border checks skip empty expectations as well as
                                     // null ones, so an empty style, width or colour text is simply
                                     // not graded.
-                                    if (strNew1 != null && NotEqualStrings(strNew1, ""))
+                                    if (strNew1 != null && StringNotEquals(strNew1, ""))
                                     {
                                         if (!StringEquals(strLine, strNew1))
                                         {
@@ -553,7 +553,7 @@ namespace GalneRa
                                         }
                                         bolLast = true;
                                     }
-                                    if (strNew2 != null && NotEqualStrings(strNew2, ""))
+                                    if (strNew2 != null && StringNotEquals(strNew2, ""))
                                     {
                                         // The inside horizontal border's size is compared with
                                         // dblSize in eighths of a point. For example, an expected
@@ -565,7 +565,7 @@ namespace GalneRa
                                         }
                                         bolLast = true;
                                     }
-                                    if (strNew3 != null && NotEqualStrings(strNew3, ""))
+                                    if (strNew3 != null && StringNotEquals(strNew3, ""))
                                     {
                                         if (!StringEquals(ToStringValue(GetBorderColor(horBorder)), strNew3))
                                         {
@@ -584,7 +584,7 @@ namespace GalneRa
                                 if (verBorder != null)
                                 {
                                     string strLine = verBorder.Val.Value.ToString();
-                                    if (strNew1 != null && NotEqualStrings(strNew1, ""))
+                                    if (strNew1 != null && StringNotEquals(strNew1, ""))
                                     {
                                         if (!StringEquals(strLine, strNew1))
                                         {
@@ -593,7 +593,7 @@ namespace GalneRa
                                         }
                                         bolLast = true;
                                     }
-                                    if (strNew2 != null && NotEqualStrings(strNew2, ""))
+                                    if (strNew2 != null && StringNotEquals(strNew2, ""))
                                     {
                                         // The inside vertical border's size must equal dblSize
                                         // exactly.
@@ -604,7 +604,7 @@ namespace GalneRa
                                         }
                                         bolLast = true;
                                     }
-                                    if (strNew3 != null && NotEqualStrings(strNew3, ""))
+                                    if (strNew3 != null && StringNotEquals(strNew3, ""))
                                     {
                                         if (!StringEquals(ToStringValue(GetBorderColor(verBorder)), strNew3))
                                         {

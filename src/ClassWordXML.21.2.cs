@@ -25,7 +25,7 @@ namespace GalneRa
             {
                 List<DocumentFormat.OpenXml.Wordprocessing.SectionProperties> lstSetp = GetSectionPropertiesCollectionInDoc(wd);
 
-                if (GetSectionPropertiesCount(lstSetp) >= ParseInt(strNew3))
+                if (GetElementCount(lstSetp) >= ParseInt(strNew3))
                 {
                     DocumentFormat.OpenXml.Packaging.MainDocumentPart mainDocPart = (DocumentFormat.OpenXml.Packaging.MainDocumentPart)GetMainDocumentPart(wd);
                     if (mainDocPart != null)

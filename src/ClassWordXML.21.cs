@@ -77,7 +77,7 @@ namespace GalneRa
                 if (ParseInt(strNew3) == 0)
                 {
                     //非节页码，取第一个带页码属性的节
-                    for (int j = 0; j < GetSectionPropertiesCount(sectionProperties); j++)
+                    for (int j = 0; j < GetElementCount(sectionProperties); j++)
                     {
                         IEnumerable<PageNumberType> pageNumberTypeCollection = sectionProperties[j].Elements<PageNumberType>();
                         if (pageNumberTypeCollection == null || pageNumberTypeCollection.Count() <= 0)
@@ -89,7 +89,7 @@ namespace GalneRa
                         // w:pgNumType has no format attribute is skipped rather than failed, but
                         // the first section with a format either matches both values or fails the
                         // whole check.
-                        if (strNew1 != null && NotEqualStrings(strNew1, "") && strNew2 != null && NotEqualStrings(strNew2, ""))
+                        if (strNew1 != null && StringNotEquals(strNew1, "") && strNew2 != null && StringNotEquals(strNew2, ""))
                         {
                             if (pt.Format == null)
                             {
@@ -111,7 +111,7 @@ namespace GalneRa
                             istate = true;
                             break;
                         }
-                        else if (strNew1 != null && NotEqualStrings(strNew1, ""))
+                        else if (strNew1 != null && StringNotEquals(strNew1, ""))
                         {
                             if (strNew2 != null && !StringEquals(strNew2, ""))
                             {
@@ -154,7 +154,7 @@ namespace GalneRa
                 else
                 {
                     //对象节页码
-                    if (sectionProperties != null && GetSectionPropertiesCount(sectionProperties) >= ParseInt(strNew3))
+                    if (sectionProperties != null && GetElementCount(sectionProperties) >= ParseInt(strNew3))
                     {
                         // strNew3 counts sections from 1. For example, "2" reads
                         // sectionProperties[1], and a value above the section count leaves istate

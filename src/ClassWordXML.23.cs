@@ -56,7 +56,7 @@ namespace GalneRa
                     // run properties. In this method they are used only for their style id. If no
                     // paragraph properties are found, the whole check is skipped and the item
                     // fails, even when the run itself carries the formatting.
-                    ParagraphProperties paragraphspr = (ParagraphProperties)GetParagraphPropertiesByText(wd, strNew2, ParseInt(strNew3));
+                    ParagraphProperties paragraphspr = (ParagraphProperties)GetAppointedParagraphPropertyByText(wd, strNew2, ParseInt(strNew3));
                     if (paragraphspr != null)
                     {
                         // strKey keeps the original option text for every comparison in the chain,
@@ -151,7 +151,7 @@ namespace GalneRa
 
                         // This is the two-fragment case. strNew1 and stylenew must both be found,
                         // and both must come from the same source XML.
-                        if (NotEqualStrings(stylenew, ""))
+                        if (StringNotEquals(stylenew, ""))
                         {
                             // When the paragraph names a style, that style's run properties also
                             // count as a source, so formatting inherited from the style is

@@ -50,7 +50,7 @@ namespace GalneRa
                             if (old == StringResources.Literals.GetString(6010))
                             {
                                 if (StringEquals(ReplaceText(ToLowerText(p.InnerText.ToString()), "", ""), ReplaceText(ToLowerText(rowvs), "", ""))
-                                    && StringContains(ReplaceText(ToLowerText(GetParagraphFormatText(p).ToString()), "", ""), ReplaceText(ToLowerText(strNew2), "", "")))
+                                    && StringContains(ReplaceText(ToLowerText(GetElementXml(p).ToString()), "", ""), ReplaceText(ToLowerText(strNew2), "", "")))
                                 {
                                     isIncludeOldStr = true;
                                     break;
@@ -59,7 +59,7 @@ namespace GalneRa
                             else if (old == StringResources.Literals.GetString(6018))
                             {
                                 if (StringContains(ReplaceText(ToLowerText(p.InnerText.ToString()), "", ""), ReplaceText(ToLowerText(rowvs.ToString()), "", ""))
-                                    && StringContains(ReplaceText(ToLowerText(GetParagraphFormatText(p).ToString()), "", ""), ReplaceText(ToLowerText(strNew2.ToString()), "", "")))
+                                    && StringContains(ReplaceText(ToLowerText(GetElementXml(p).ToString()), "", ""), ReplaceText(ToLowerText(strNew2.ToString()), "", "")))
                                 {
                                     isIncludeOldStr = true;
                                     break;
@@ -68,7 +68,7 @@ namespace GalneRa
                             else if (old == StringResources.Literals.GetString(22218))
                             {
                                 if (!StringContains(ReplaceText(ToLowerText(p.InnerText.ToString()), "", ""), ReplaceText(ToLowerText(rowvs.ToString()), "", ""))
-                                    && !StringContains(ReplaceText(ToLowerText(GetParagraphFormatText(p).ToString()), "", ""), ReplaceText(ToLowerText(strNew2.ToString()), "", "")))
+                                    && !StringContains(ReplaceText(ToLowerText(GetElementXml(p).ToString()), "", ""), ReplaceText(ToLowerText(strNew2.ToString()), "", "")))
                                 {
                                     isIncludeOldStr = true;
                                     break;

@@ -200,7 +200,7 @@ namespace GalneRa
                         {
                             if (rbt.VerticalTextAlignment != null)
                             {
-                                if (GetRunFormatElement(rbt) == null)
+                                if (GetRunPropertyElement(rbt) == null)
                                 {
                                     fltR = 0;
                                     WriteError(strBackError, strTipError);

@@ -83,7 +83,7 @@ namespace GalneRa
                         int by = 0;
                         int cg = 0;
                         int cq = 0;
-                        Paragraph[] pp = (Paragraph[])GetDocParagraphArray(wd);
+                        Paragraph[] pp = (Paragraph[])GetDocParagraphs(wd);
                         if (pp != null)
                         {
                             foreach (Paragraph p in pp)

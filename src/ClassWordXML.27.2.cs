@@ -273,7 +273,7 @@ namespace GalneRa
             }
             try
             {
-                ParagraphProperties paragprop = (ParagraphProperties)FindParagraphPropertiesByText(wd, strOld, Convert.ToInt32(strNew3));
+                ParagraphProperties paragprop = (ParagraphProperties)GetAppointedParagraphPropertyByText(wd, strOld, Convert.ToInt32(strNew3));
                 if (paragprop != null)
                 {
                     int ilvlid = -1;
@@ -298,11 +298,11 @@ namespace GalneRa
                     if (numberingId != null && numberingId.Val != null)
                     {
                         numid = numberingId.Val;
-                        NumberingInstance numberingInstance = (NumberingInstance)FindNumberingInstanceById(wd, numid);
+                        NumberingInstance numberingInstance = (NumberingInstance)GetAppointedNumbering(wd, numid);
                         if (numberingInstance != null && numberingInstance.AbstractNumId != null && numberingInstance.AbstractNumId.Val != null)
                         {
                             int abstractNumId = numberingInstance.AbstractNumId.Val;
-                            OpenXmlElement abstractNum = (OpenXmlElement)FindAbstractNumObjectById(wd, abstractNumId);
+                            OpenXmlElement abstractNum = (OpenXmlElement)GetAppointedAbstractNumbering(wd, abstractNumId);
 
                             if (numberingLevelReference == null)
                             {

@@ -41,7 +41,7 @@ namespace GalneRa
             {
                 // The name lookup runs only when an expected name is present; otherwise strNew1
                 // reaches the comparison unchanged.
-                if (NotEqualStrings(strNew1, ""))
+                if (StringNotEquals(strNew1, ""))
                 {
                     // Holds the names to match; each entry lines up by index with the entry in s
                     // at the same position.

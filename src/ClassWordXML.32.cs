@@ -88,7 +88,7 @@ namespace GalneRa
                             // Each branch compares strOld with one fixed resource string and
                             // applies one condition to this border. A strOld that matches no
                             // branch adds no condition.
-                            if (NotEqualStrings(TrimString(strOld), ""))
+                            if (StringNotEquals(TrimString(strOld), ""))
                             {
                                 // For this strOld value the border fails if IsOnValue reports its
                                 // shadow as on.
@@ -117,7 +117,7 @@ namespace GalneRa
                                     // Here the border's Val text must equal one fixed resource
                                     // string exactly, case included. Any other style fails the
                                     // item.
-                                    if (NotEqualStrings(lpp1.Val.ToString(), StringResources.Texts.GetString(46292)))
+                                    if (StringNotEquals(lpp1.Val.ToString(), StringResources.Texts.GetString(46292)))
                                     {
                                         WriteError(strBackError, strError);
                                         y = 0.0f;
@@ -139,7 +139,7 @@ namespace GalneRa
                                 {
                                     // This works like the Val test above but with a different
                                     // required string.
-                                    if (NotEqualStrings(lpp1.Val.ToString(), StringResources.Texts.GetString(46374)))
+                                    if (StringNotEquals(lpp1.Val.ToString(), StringResources.Texts.GetString(46374)))
                                     {
                                         WriteError(strBackError, strError);
                                         y = 0.0f;
@@ -186,7 +186,7 @@ namespace GalneRa
                                             break;
                                         }
                                     }
-                                    else if (NotEqualStrings(lpp1.Val.ToString(), StringResources.Texts.GetString(46332)))
+                                    else if (StringNotEquals(lpp1.Val.ToString(), StringResources.Texts.GetString(46332)))
                                     {
                                         // When strStar selects neither edge, every non-skipped
                                         // border must carry the required Val, and the first that
@@ -199,7 +199,7 @@ namespace GalneRa
                             }
 
                             //边框宽度
-                            if (NotEqualStrings(strNew1, ""))
+                            if (StringNotEquals(strNew1, ""))
                             {
                                 // sizeValues and sizeKeys are parallel arrays: sizeKeys[g] is an
                                 // accepted form of the expected width, and sizeValues[g] is the
@@ -242,7 +242,7 @@ namespace GalneRa
                                         // or an object that is not OpenXmlSimpleValue<uint>. The
                                         // catch turns either case into a zero score.
                                         kd_uint = ((OpenXmlSimpleValue<uint>)GetBorderSize(lpp1)).Value;
-                                        if (NotEqualStrings(kd_uint.ToString(), strNew1.ToString()))
+                                        if (StringNotEquals(kd_uint.ToString(), strNew1.ToString()))
                                         {
                                             WriteError(strBackError, strError);
                                             y = 0.0f;
@@ -257,7 +257,7 @@ namespace GalneRa
                                         // This is the same size read and comparison, limited to
                                         // the other edge strStar can select.
                                         kd_uint = ((OpenXmlSimpleValue<uint>)GetBorderSize(lpp1)).Value;
-                                        if (NotEqualStrings(kd_uint.ToString(), strNew1.ToString()))
+                                        if (StringNotEquals(kd_uint.ToString(), strNew1.ToString()))
                                         {
                                             WriteError(strBackError, strError);
                                             y = 0.0f;
@@ -270,7 +270,7 @@ namespace GalneRa
                                     // With no edge chosen by strStar, every non-skipped border
                                     // must have exactly the expected size.
                                     kd_uint = ((OpenXmlSimpleValue<uint>)GetBorderSize(lpp1)).Value;
-                                    if (NotEqualStrings(kd_uint.ToString(), strNew1.ToString()))
+                                    if (StringNotEquals(kd_uint.ToString(), strNew1.ToString()))
                                     {
                                         WriteError(strBackError, strError);
                                         y = 0.0f;
@@ -280,7 +280,7 @@ namespace GalneRa
                             }
 
                             //边框颜色
-                            if (NotEqualStrings(TrimString(strNew2), ""))
+                            if (StringNotEquals(TrimString(strNew2), ""))
                             {
                                 // colorValues and colorKeys are parallel, with 36 entries each.
                                 // colorKeys[g] is an accepted form of the expected colour, and
@@ -362,7 +362,7 @@ namespace GalneRa
                             }
 
                             //边框样式
-                            if (NotEqualStrings(TrimString(strNew3), ""))
+                            if (StringNotEquals(TrimString(strNew3), ""))
                             {
                                 // styleKeys and styleValues are parallel, with 25 entries each.
                                 // Note that here the key array is declared before the value array,

@@ -193,9 +193,9 @@ namespace GalneRa
                             {
                                 // A non-empty strNew2 means an ASCII (Western) font name is
                                 // expected alongside the East Asian one.
-                                if (NotEqualStrings(TrimString(strNew2), ""))
+                                if (StringNotEquals(TrimString(strNew2), ""))
                                 {
-                                    if (NotEqualStrings(TrimString(strNew1), ""))
+                                    if (StringNotEquals(TrimString(strNew1), ""))
                                     {
                                         // When strNew1 contains sep, it holds two acceptable East
                                         // Asian names.
@@ -345,7 +345,7 @@ namespace GalneRa
                                 // In mode 1, a single matching comparison fails the cell: either
                                 // East Asian alternative or the ASCII name. The cell passes only
                                 // when all of them differ.
-                                if (NotEqualStrings(TrimString(strNew2), ""))
+                                if (StringNotEquals(TrimString(strNew2), ""))
                                 {
                                     // strNew1 is not required to be non-empty here; an empty
                                     // strNew1 is compared as it stands.

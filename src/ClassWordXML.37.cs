@@ -144,7 +144,7 @@ namespace GalneRa
 					{
 						// Fallback path: the paragraph is found again, this time for its paragraph
 						// properties, using the same text and index.
-						paragraphProperties = (ParagraphProperties)GetParagraphPropertiesByText(wd, this.strNew1, ParseInt(this.strNew2));
+						paragraphProperties = (ParagraphProperties)GetAppointedParagraphPropertyByText(wd, this.strNew1, ParseInt(this.strNew2));
 						// Each link in the style chain is null-checked, so a paragraph with no
 						// named style scores zero.
 						if (paragraphProperties != null && paragraphProperties.ParagraphStyleId != null && paragraphProperties.ParagraphStyleId.Val != null)

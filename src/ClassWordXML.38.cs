@@ -92,7 +92,7 @@ namespace GalneRa
                     }
                 }
                 // Convert.ToInt32 throws on a non-numeric strNew3, and the catch then scores 0.
-                ParagraphProperties paraPr = (ParagraphProperties)GetParagraphPropertiesByText(wd, strNew1, Convert.ToInt32(strNew3));
+                ParagraphProperties paraPr = (ParagraphProperties)GetAppointedParagraphPropertyByText(wd, strNew1, Convert.ToInt32(strNew3));
                 if (paraPr != null)
                 {
                     // num is the level to look up and num2 the numbering id; -1 marks "not found".

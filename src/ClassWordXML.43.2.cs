@@ -54,7 +54,7 @@ private bool CheckDrawingPositionTwo(WordprocessingDocument wd)
     }
     else
     {
-        sectionProperties = (Wordprocessing.SectionProperties)FindFinalSectionProperties(wd);
+        sectionProperties = (Wordprocessing.SectionProperties)GetFinalSectionProperties(wd);
     }
     if (sectionProperties == null)
     {
@@ -124,7 +124,7 @@ private bool CheckAllDrawingsPositionTwo(WordprocessingDocument wd, double conte
     List<OpenXmlElement> pictures = new List<OpenXmlElement>();
     Wordprocessing.Drawing drawingTemplate = new Wordprocessing.Drawing();
     GetAppointedSlidePartElementListpicsize(body, ref pictures, drawingTemplate);
-    if (GetOpenXmlElementCount(pictures) <= 0)
+    if (GetElementCount(pictures) <= 0)
     {
         return false;
     }

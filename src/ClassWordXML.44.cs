@@ -264,7 +264,7 @@ namespace GalneRa
                 }
 
                 // A null array skips the count entirely, so the item fails.
-                tlis = (Paragraph[])GetDocParagraphArray(wd);
+                tlis = (Paragraph[])GetDocParagraphs(wd);
                 if (tlis != null)
                 {
                     string strMark = (string)strNew3;

@@ -24,7 +24,7 @@ namespace GalneRa
                     if (anchor != null)
                     {
                         string str = (string)strNew3;
-                        if (str == "rect" && getContent(anchor).ToString().ToLower().Contains("inline"))
+                        if (str == "rect" && GetElementXml(anchor).ToString().ToLower().Contains("inline"))
                         {
                             return fltScor;
                         }
@@ -54,7 +54,7 @@ namespace GalneRa
                                             bool cropping = ((OpenXmlSimpleValue<bool>)IsAnchorBehindDoc(anchor)).Value;
                                             if (cropping.ToString() == StringResources.Literals.Get(11246))
                                             {
-                                                if (getContent(anchor).ToString().Replace("{", "").ToLower().Contains("inline"))
+                                                if (GetElementXml(anchor).ToString().Replace("{", "").ToLower().Contains("inline"))
                                                 {
                                                     return fltScor;
                                                 }
@@ -103,7 +103,7 @@ namespace GalneRa
                                             {
                                                 if ((string)strNew2 != "")
                                                 {
-                                                    if (getContent(anchor).ToString().Replace("{", "").ToLower().Contains(((string)strNew2).Replace("{", "").ToLower()))
+                                                    if (GetElementXml(anchor).ToString().Replace("{", "").ToLower().Contains(((string)strNew2).Replace("{", "").ToLower()))
                                                     {
                                                         return fltScor;
                                                     }

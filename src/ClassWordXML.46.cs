@@ -167,7 +167,7 @@ namespace GalneRa
 
                 // The document needs at least strNew1 sections. For example, strNew1 "2" with a
                 // single section skips the whole search and ends at the error below.
-                if (GetSectionPropertiesCount(oSectProList) >= ParseInt(strNew1))
+                if (GetElementCount(oSectProList) >= ParseInt(strNew1))
                 {
                     MainDocumentPart mainPart = (MainDocumentPart)GetMainDocumentPart(wd);
                     if (mainPart != null)
@@ -197,7 +197,7 @@ namespace GalneRa
                                     // A reference whose id differs from the resource text is
                                     // resolved through the main part to its HeaderPart. Otherwise
                                     // a new, empty Header is used.
-                                    if (NotEqualStrings(ToStringValue(GetHeaderFooterReferenceId(oHeaderReference)), StringResources.Texts.e8Z2cyNK3(3590)))
+                                    if (StringNotEquals(ToStringValue(GetHeaderFooterReferenceId(oHeaderReference)), StringResources.Texts.e8Z2cyNK3(3590)))
                                     {
                                         stringId = ((OpenXmlComparableSimpleReference<string>)GetHeaderFooterReferenceId(oHeaderReference)).Value;
                                         oHeader = (Header)GetHeader(GetPartByReferenceId(mainPart, stringId) as HeaderPart);
@@ -232,7 +232,7 @@ namespace GalneRa
                                         // inner text, which is lowercased and has the same
                                         // resource text removed. strNew3 itself is used exactly as
                                         // given.
-                                        if (NotEqualStrings(strNew3, "") && StringContains(ReplaceText(ToLowerText(GetInnerText(oHeader)), StringResources.Texts.e8Z2cyNK3(630), ""), strNew3))
+                                        if (StringNotEquals(strNew3, "") && StringContains(ReplaceText(ToLowerText(GetInnerText(oHeader)), StringResources.Texts.e8Z2cyNK3(630), ""), strNew3))
                                         {
                                             isTrue = true;
                                         }

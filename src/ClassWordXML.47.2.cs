@@ -40,7 +40,7 @@ namespace GalneRa
                             sName = (string)strNew3;
                             if (StringEquals(sName, StringResources.Literals.GetString(24680)))
                             {
-                                object sEffect = ReplaceText(ToLowerText(GetXmlText(fte).ToString()), StringResources.Literals.GetString(630), "");
+                                object sEffect = ReplaceText(ToLowerText(GetElementXml(fte).ToString()), StringResources.Literals.GetString(630), "");
                                 if (StringContains(sEffect, StringResources.Literals.GetString(58430))
                                     && StringContains(sEffect, StringResources.Literals.GetString(58486))
                                     && StringContains(sEffect, StringResources.Literals.GetString(58530))
@@ -52,7 +52,7 @@ namespace GalneRa
                             }
                             else if (StringEquals(sName, StringResources.Literals.GetString(58374)))
                             {
-                                object sEffect = ReplaceText(ToLowerText(GetXmlText(fte).ToString()), StringResources.Literals.GetString(630), "");
+                                object sEffect = ReplaceText(ToLowerText(GetElementXml(fte).ToString()), StringResources.Literals.GetString(630), "");
                                 if (StringContains(sEffect, StringResources.Literals.GetString(58680))
                                     && StringContains(sEffect, StringResources.Literals.GetString(58736)))
                                 {
@@ -61,7 +61,7 @@ namespace GalneRa
                             }
                             else if (StringEquals(sName, StringResources.Literals.GetString(58402)))
                             {
-                                object sEffect = ReplaceText(ToLowerText(GetXmlText(fte).ToString()), StringResources.Literals.GetString(630), "");
+                                object sEffect = ReplaceText(ToLowerText(GetElementXml(fte).ToString()), StringResources.Literals.GetString(630), "");
                                 if (StringContains(sEffect, StringResources.Literals.GetString(58766))
                                     && StringContains(sEffect, StringResources.Literals.GetString(58736)))
                                 {
@@ -77,7 +77,7 @@ namespace GalneRa
                     sName = (string)strNew3;
                     if (StringEquals(sName, StringResources.Literals.GetString(24680)))
                     {
-                        object sRun = ReplaceText(ToLowerText(GetXmlText(run).ToString()), StringResources.Literals.GetString(630), "");
+                        object sRun = ReplaceText(ToLowerText(GetElementXml(run).ToString()), StringResources.Literals.GetString(630), "");
                         if (StringContains(sRun, StringResources.Literals.GetString(58430))
                             && StringContains(sRun, StringResources.Literals.GetString(58486))
                             && StringContains(sRun, StringResources.Literals.GetString(58530))
@@ -89,7 +89,7 @@ namespace GalneRa
                     }
                     else if (StringEquals(sName, StringResources.Literals.GetString(58374)))
                     {
-                        object sRun = ReplaceText(ToLowerText(GetXmlText(run).ToString()), StringResources.Literals.GetString(630), "");
+                        object sRun = ReplaceText(ToLowerText(GetElementXml(run).ToString()), StringResources.Literals.GetString(630), "");
                         if (StringContains(sRun, StringResources.Literals.GetString(58820))
                             && StringContains(sRun, StringResources.Literals.GetString(58860)))
                         {
@@ -98,7 +98,7 @@ namespace GalneRa
                     }
                     else if (StringEquals(sName, StringResources.Literals.GetString(58402)))
                     {
-                        object sRun = ReplaceText(ToLowerText(GetXmlText(run).ToString()), StringResources.Literals.GetString(630), "");
+                        object sRun = ReplaceText(ToLowerText(GetElementXml(run).ToString()), StringResources.Literals.GetString(630), "");
                         if (StringContains(sRun, StringResources.Literals.GetString(58766))
                             && StringContains(sRun, StringResources.Literals.GetString(58736)))
                         {

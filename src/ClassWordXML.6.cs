@@ -112,7 +112,7 @@ namespace GalneRa
                 {
                     // This level is reached only if the run level left strFont empty. It needs a
                     // paragraph style id; without one, the default style is tried next.
-                    paraProps = (ParagraphProperties)GetParagraphPropertiesByText(doc, strNew2, ParseInt(strNew3));
+                    paraProps = (ParagraphProperties)GetAppointedParagraphPropertyByText(doc, strNew2, ParseInt(strNew3));
                     if (paraProps != null && paraProps.ParagraphStyleId != null)
                     {
                         // The style's run properties are fetched by the paragraph's style id, and

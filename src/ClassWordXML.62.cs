@@ -333,7 +333,7 @@ namespace GalneRa
 
         internal static object GetTableInDocument(object value, int tableIndex)
         {
-            return GetAppointedTableInDoc(value, tableIndex);
+            return GetTableInDoc2(value, tableIndex);
         }
 
         internal static object GetTableWidth(object tableProperties)

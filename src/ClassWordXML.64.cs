@@ -34,7 +34,7 @@ namespace GalneRa
 
             try
             {
-                ParagraphProperties pp = (ParagraphProperties)FindParagraphPropertiesByText(wd,
+                ParagraphProperties pp = (ParagraphProperties)GetAppointedParagraphPropertyByText(wd,
                     (string)strNew1, Convert.ToInt32((string)strNew3));
 
                 //段落属性找不到
@@ -147,7 +147,7 @@ namespace GalneRa
                                 foreach (Paragraph tEle2 in tbls)
                                 {
                                     //清除多余内容后进行比较
-                                    string strXml = ((string)GetParagraphXml(tEle2)).ToLower().Replace(StringTable.Strings.e8Z2cyNK3(630), "");
+                                    string strXml = ((string)GetElementXml(tEle2)).ToLower().Replace(StringTable.Strings.e8Z2cyNK3(630), "");
 
                                     if (tEle2.InnerText == null || tEle2.InnerText == string.Empty)
                                     {
@@ -242,7 +242,7 @@ namespace GalneRa
                                         continue;
 
                                     //清除多余内容后进行比较
-                                    string strXml = ((string)GetParagraphXml(tEle2)).ToLower().Replace(StringTable.Strings.e8Z2cyNK3(630), "");
+                                    string strXml = ((string)GetElementXml(tEle2)).ToLower().Replace(StringTable.Strings.e8Z2cyNK3(630), "");
 
                                     if (tEle2.InnerText == null || tEle2.InnerText == string.Empty)
                                     {

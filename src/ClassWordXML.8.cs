@@ -39,7 +39,7 @@ namespace GalneRa
 				if (StringEquals(strNew3, StringResources.Texts.e8Z2cyNK3(30060)))
 				{
 					RunProperties runProperties = (RunProperties)GetAppointedParagraphAppointedInterTextRunProperties(doc, strStar, ParseInt(strEnd));
-					if (strOld != null && NotEqualStrings(strOld, ""))
+					if (strOld != null && StringNotEquals(strOld, ""))
 					{
 						double expectedSize;
 						// Without the marker, another suffix is stripped and the number is used as
@@ -63,7 +63,7 @@ namespace GalneRa
 						}
 						passed = true;
 					}
-					if (strNew2 != null && NotEqualStrings(strNew2, ""))
+					if (strNew2 != null && StringNotEquals(strNew2, ""))
 					{
 						if (!StringEquals(ToStringValue(GetBorderColor(GetRunBorder(runProperties))), strNew2))
 						{
@@ -72,14 +72,14 @@ namespace GalneRa
 						}
 						passed = true;
 					}
-					if (strNew1 != null && NotEqualStrings(strNew1, ""))
+					if (strNew1 != null && StringNotEquals(strNew1, ""))
 					{
 						string shadowOption = strNew1;
 						// One option requires a specific shadow value, and the other two require
 						// the shadow attribute to be absent, so any shadow that is set fails.
 						if (StringEquals(shadowOption, StringResources.Texts.e8Z2cyNK3(30080)))
 						{
-							if (!StringEquals(GetSimpleTypeValue(GetBorderShadow(GetRunBorder(runProperties))), StringResources.Texts.e8Z2cyNK3(8796)))
+							if (!StringEquals(ToStringValue(GetBorderShadow(GetRunBorder(runProperties))), StringResources.Texts.e8Z2cyNK3(8796)))
 							{
 								WriteError(strBackError, strError);
 								return 0f;
@@ -100,7 +100,7 @@ namespace GalneRa
 				}
 				else
 				{
-					ParagraphProperties paragraphProperties = (ParagraphProperties)GetParagraphPropertiesByText(doc, strStar, ParseInt(strEnd));
+					ParagraphProperties paragraphProperties = (ParagraphProperties)GetAppointedParagraphPropertyByText(doc, strStar, ParseInt(strEnd));
 					Paragraph paragraph = (Paragraph)GetParagraphByText(doc, strStar, ParseInt(strEnd));
 					object borders = null;
 					StyleParagraphProperties styleProperties = null;
@@ -111,9 +111,9 @@ namespace GalneRa
 					{
 						borders = GetParagraphBorders(paragraphProperties);
 					}
-					else if (paragraphProperties != null && g5XBljRZbve9Tcaiks6(paragraphProperties) != null)
+					else if (paragraphProperties != null && GetParagraphStyleIdElement(paragraphProperties) != null)
 					{
-						styleProperties = (StyleParagraphProperties)GetStyleParagraphProperties(doc, ((OpenXmlComparableSimpleReference<string>)GetStringTypeValue(g5XBljRZbve9Tcaiks6(GetParagraphProperties(paragraph)))).Value);
+						styleProperties = (StyleParagraphProperties)GetStyleParagraphProperties(doc, ((OpenXmlComparableSimpleReference<string>)GetStringTypeValue(GetParagraphStyleIdElement(GetParagraphProperties(paragraph)))).Value);
 						if (styleProperties != null)
 						{
 							borders = GetStyleParagraphBorders(styleProperties);

@@ -58,7 +58,7 @@ namespace GalneRa
                 if (txt == "" || strInd == "")
                     return 0f;
 
-                paragraphProperties1 = (ParagraphProperties)GetParagraphPropertiesByText(doc, strOld, ParseInt(strNew3));
+                paragraphProperties1 = (ParagraphProperties)GetAppointedParagraphPropertyByText(doc, strOld, ParseInt(strNew3));
                 if (paragraphProperties1 != null && paragraphProperties1.Indentation != null)
                 {
                     num = 0;

@@ -33,12 +33,6 @@ namespace GalneRa
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool NotEqualStrings(object c, object e)
-        {
-            return (string)c != (string)e;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool StringNotEquals(object c, object e)
         {
             return (string)c != (string)e;
@@ -105,25 +99,7 @@ namespace GalneRa
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetSimpleTypeValue(object value)
-        {
-            return Convert.ToString(value);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetElementCount(object list)
-        {
-            return ((IEnumerable<object>)list).Count();
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetOpenXmlElementCount(object list)
-        {
-            return ((IEnumerable<object>)list).Count();
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetSectionPropertiesCount(object list)
         {
             return ((IEnumerable<object>)list).Count();
         }
@@ -219,31 +195,7 @@ namespace GalneRa
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object getContent(object element)
-        {
-            return ((OpenXmlElement)element).OuterXml;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetXmlText(object element)
-        {
-            return ((OpenXmlElement)element).OuterXml;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetElementXml(object element)
-        {
-            return ((OpenXmlElement)element).OuterXml;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetParagraphXml(object element)
-        {
-            return ((OpenXmlElement)element).OuterXml;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetParagraphFormatText(object element)
         {
             return ((OpenXmlElement)element).OuterXml;
         }
@@ -327,19 +279,7 @@ namespace GalneRa
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetRunFormatElement(object runProperties)
-        {
-            return ((RunProperties)runProperties).Position;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetParagraphStyleIdElement(object paragraphProperties)
-        {
-            return ((ParagraphProperties)paragraphProperties).ParagraphStyleId;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object g5XBljRZbve9Tcaiks6(object paragraphProperties)
         {
             return ((ParagraphProperties)paragraphProperties).ParagraphStyleId;
         }
@@ -443,12 +383,6 @@ namespace GalneRa
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Paragraph[] GetDocParagraphArray(object wd)
-        {
-            return GetDocParagraphs(wd);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static IEnumerable<Paragraph> GetAppointedParagraphCollectionByText(object wd, object text)
         {
             return GetDocParagraphs(wd).Where(p => p.InnerText.Contains((string)text));
@@ -465,18 +399,6 @@ namespace GalneRa
         internal static object GetAppointedParagraphPropertyByText(object wd, object text, int textIndex)
         {
             return GetAppointedParagraphByText(wd, text, textIndex)?.ParagraphProperties;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetParagraphPropertiesByText(object wd, object text, int textIndex)
-        {
-            return GetAppointedParagraphPropertyByText(wd, text, textIndex);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object FindParagraphPropertiesByText(object wd, object text, int textIndex)
-        {
-            return GetAppointedParagraphPropertyByText(wd, text, textIndex);
         }
 
         /// <summary>The first run of the textIndex-th paragraph containing text whose own text contains it (else the paragraph's first run).</summary>
@@ -514,21 +436,9 @@ namespace GalneRa
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object FindFinalSectionProperties(object wd)
-        {
-            return GetFinalSectionProperties(wd);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object FindSectionPropertiesByIndex(object wd, int index)
         {
             return GetSectionPropertiesCollectionInDoc(wd).ElementAtOrDefault(index);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetSectionPropertiesByIndex(object wd, int index)
-        {
-            return FindSectionPropertiesByIndex(wd, index);
         }
 
         /// <summary>The 0-based section holding the textIndex-th paragraph containing text (the section whose properties come next in the body), or -1.</summary>
@@ -553,12 +463,6 @@ namespace GalneRa
         internal static object GetTableInDoc2(object wd, int tableIndex)
         {
             return GetBodyOf(wd)?.Elements<Table>().ElementAtOrDefault(tableIndex - 1);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetAppointedTableInDoc(object wd, int tableIndex)
-        {
-            return GetTableInDoc2(wd, tableIndex);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -594,21 +498,9 @@ namespace GalneRa
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object FindNumberingInstanceById(object wd, object id)
-        {
-            return GetAppointedNumbringInstanceById(wd, Convert.ToInt32(id));
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetAppointedNumbering(object wd, object id)
         {
             return GetAppointedNumbringInstanceById(wd, Convert.ToInt32(id));
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object FindAbstractNumObjectById(object wd, object id)
-        {
-            return GetAppointedAbstractNumObjectById(wd, Convert.ToInt32(id));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

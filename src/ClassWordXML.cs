@@ -48,7 +48,7 @@ namespace GalneRa
             {
                 // The paragraph is located using strNew1 and the parsed strNew2; a null result
                 // means no match and leaves bo false.
-                var paragraphPropertiesherter = (ParagraphProperties)GetParagraphPropertiesByText(wd, strNew1, ParseInt(strNew2));
+                var paragraphPropertiesherter = (ParagraphProperties)GetAppointedParagraphPropertyByText(wd, strNew1, ParseInt(strNew2));
                 // Each link of the chain is null-checked before Value is read, so a paragraph
                 // without a style reference scores 0 instead of throwing.
                 if (paragraphPropertiesherter != null
@@ -133,7 +133,7 @@ namespace GalneRa
             i = 1;
             endparagra = 0;
             strInner = "";
-            Paragraphs = (Paragraph[])GetDocParagraphArray(doc);
+            Paragraphs = (Paragraph[])GetDocParagraphs(doc);
             // An end of 0 makes the range run to the last paragraph.
             if (ParseInt(strEnd) == 0)
             {
