@@ -1,5 +1,5 @@
 /*
- * ClassCommonFunction.CheckRegStringIsContainMatch: the regular-expression test that ClassExcelXML.30.cs calls.
+ * ClassCommonFunction.CheckRegStringIsContainMatch: a regular-expression test that ignores case.
  */
 using System.Text.RegularExpressions;
 
@@ -8,6 +8,9 @@ namespace GalneRa
     internal static class ClassCommonFunction
     {
         /// <summary>True when text holds a match of pattern, ignoring case.</summary>
-        internal static bool CheckRegStringIsContainMatch(object text, object pattern) { return Regex.IsMatch((string)text, (string)pattern, RegexOptions.IgnoreCase); }
+        internal static bool CheckRegStringIsContainMatch(object text, object pattern)
+        {
+            return Regex.IsMatch((string)text, (string)pattern, RegexOptions.IgnoreCase);
+        }
     }
 }

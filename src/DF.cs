@@ -8,8 +8,14 @@ namespace GalneRa
     {
         private static readonly DF instance = new DF();
 
-        internal static DF getInstance() => instance;
+        internal static DF getInstance()
+        {
+            return instance;
+        }
 
-        internal object pubGetPartById(object pd, object index) => ClassPPTXML.GetSlidePart(pd, index);
+        internal object pubGetPartById(object pd, object index)
+        {
+            return ClassPPTXML.GetSlidePart(pd, index);
+        }
     }
 }

@@ -5,7 +5,14 @@ namespace GalneRa
 {
     public class MyTimer : System.Windows.Forms.Timer
     {
-        public void setInterval(int second) { Interval = second * 1000; }
-        public void start() { Start(); }
+        public void setInterval(int second)
+        {
+            Interval = second * 1000;
+        }
+
+        public void start()
+        {
+            Start();
+        }
     }
 }

@@ -10,12 +10,24 @@ namespace GalneRa
     {
         private readonly PresentationDocument document;
 
-        internal PD(PresentationDocument document) { this.document = document; }
+        internal PD(PresentationDocument document)
+        {
+            this.document = document;
+        }
 
-        public static implicit operator PD(PresentationDocument document) => new PD(document);
+        public static implicit operator PD(PresentationDocument document)
+        {
+            return new PD(document);
+        }
 
-        internal object GetAppointedSlidePart(int slidePartIndex) => ClassPPTXML.GetSlidePart(document, slidePartIndex);
+        internal object GetAppointedSlidePart(int slidePartIndex)
+        {
+            return ClassPPTXML.GetSlidePart(document, slidePartIndex);
+        }
 
-        internal object GetSlideMasterPartBySlidePartIndex(int slidePartIndex) => ClassPPTXML.GetSlidePart(document, slidePartIndex)?.SlideLayoutPart?.SlideMasterPart;
+        internal object GetSlideMasterPartBySlidePartIndex(int slidePartIndex)
+        {
+            return ClassPPTXML.GetSlidePart(document, slidePartIndex)?.SlideLayoutPart?.SlideMasterPart;
+        }
     }
 }
