@@ -20,9 +20,11 @@ namespace GalneRa
         internal FrmPelteTiaMain pFrmPelteTiaMain;
         internal List<ChooseQuestion> questions;
         internal int current;
-        internal Label labTitle, labResult;
+        internal Label labTitle;
+        internal Label labResult;
         internal RadioButton[] options;
-        internal Button butPrevious, butNext;
+        internal Button butPrevious;
+        internal Button butNext;
 
         public FrmChapterPractice(FrmPelteTiaMain owner)
         {
@@ -37,16 +39,32 @@ namespace GalneRa
 
         private void InitializeComponent()
         {
-            labTitle = new Label { Location = new Point(20, 15), Size = new Size(640, 60), Font = new Font("宋体", 12F, FontStyle.Bold) };
+            labTitle = new Label();
+            labTitle.Location = new Point(20, 15);
+            labTitle.Size = new Size(640, 60);
+            labTitle.Font = new Font("宋体", 12F, FontStyle.Bold);
             options = new RadioButton[4];
             for (int k = 0; k < 4; k++)
             {
-                options[k] = new RadioButton { Location = new Point(40, 85 + k * 35), Size = new Size(600, 30), Font = new Font("宋体", 11F), Tag = ((char)('A' + k)).ToString() };
+                options[k] = new RadioButton();
+                options[k].Location = new Point(40, 85 + k * 35);
+                options[k].Size = new Size(600, 30);
+                options[k].Font = new Font("宋体", 11F);
+                options[k].Tag = ((char)('A' + k)).ToString();
                 options[k].Click += option_Click;
             }
-            labResult = new Label { Location = new Point(20, 230), Size = new Size(640, 60), Font = new Font("宋体", 11F) };
-            butPrevious = new Button { Location = new Point(440, 300), Size = new Size(100, 30), Text = "上一题" };
-            butNext = new Button { Location = new Point(560, 300), Size = new Size(100, 30), Text = "下一题" };
+            labResult = new Label();
+            labResult.Location = new Point(20, 230);
+            labResult.Size = new Size(640, 60);
+            labResult.Font = new Font("宋体", 11F);
+            butPrevious = new Button();
+            butPrevious.Location = new Point(440, 300);
+            butPrevious.Size = new Size(100, 30);
+            butPrevious.Text = "上一题";
+            butNext = new Button();
+            butNext.Location = new Point(560, 300);
+            butNext.Size = new Size(100, 30);
+            butNext.Text = "下一题";
             butPrevious.Click += butPrevious_Click;
             butNext.Click += butNext_Click;
             Controls.Add(labTitle);
