@@ -1,6 +1,6 @@
 /*
  * Looks up a data series by its title text in the first chart of a sheet's drawing. Each series
- * finder calls GetAppointedChart, which gets the worksheet part through GetWorkSheetPart and then
+ * finder calls GetAppointedChart, which gets the worksheet part through GetWorksheetPartByName and then
  * walks to the drawing, the first chart part, its chart space and the first Chart element. It
  * returns null at the first missing step. The finder then takes the first bar, 3D bar or 3D pie
  * group in the plot area and compares each series title, read through GetBarSeriesText or

@@ -4,7 +4,7 @@
  * alignment of one cell. Each method follows the same path. It writes an error and returns 0 when
  * the score point is null. It calls getruler(r) before reading the rule values (strSheet, strNew1,
  * strNew2, strOld, strStar, fltScor), then takes the first '|'-separated sheet name that
- * GetExcelPathIndex resolves and inspects that sheet. A match returns fltScor, while no match or
+ * GetSheetDataByName resolves and inspects that sheet. A match returns fltScor, while no match or
  * any exception writes strBackError and strError through WriteError and returns 0.
  */
 using System;
@@ -55,7 +55,7 @@ namespace GalneRa
                 string temppoint = "";
 
                 // strSheet may list several candidate sheet names, and the first one
-                // GetExcelPathIndex resolves wins: with "Sheet1|Data", Data is used only when
+                // GetSheetDataByName resolves wins: with "Sheet1|Data", Data is used only when
                 // Sheet1 does not resolve. If none resolves, temppoint stays empty.
                 string[] strSheets = ((string)strSheet).Split('|');        //新建一个对象，把传入的选择范围分开
                 for (int x = 0; x < strSheets.Length; x++)                  //如果x小于选择范围
@@ -193,7 +193,7 @@ namespace GalneRa
                         break;
                     }
                 }
-                // The rows are the direct Row children of the element GetExcelPathIndex returns
+                // The rows are the direct Row children of the element GetSheetDataByName returns
                 // for the chosen sheet.
                 var row1 = ((OpenXmlElement)GetSheetDataByName(sd, strfirst)).Elements<Row>();
 

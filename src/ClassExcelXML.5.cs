@@ -111,7 +111,7 @@ namespace GalneRa
 
                                 // When strEnd equals the fixed table string, having a formula is
                                 // enough. Otherwise the formula text must match strEnd through
-                                // IsTextMatch.
+                                // ContainsText.
                                 if (StringEquals(strEnd, StringTable.Strings.Get(3864)))
                                 {
                                     bEquCond = true;
