@@ -166,7 +166,7 @@ namespace GalneRa
                                 var listeleobj = new List<OpenXmlElement>();
                                 // listeleobj is filled through the ref parameter; the loop below
                                 // keeps only its TargetElement entries.
-                                GetAppointedSlidePartElementListNote(nTiming, ref listeleobj, targetElement);
+                                GetAppointedSlidePartElementListPic(nTiming, ref listeleobj, targetElement);
 
                                 foreach (var whateleobj in listeleobj)
                                 {

@@ -32,7 +32,7 @@ namespace GalneRa
                             {
                                 ParallelTimeNode parallelTimeNode = new ParallelTimeNode();
                                 List<OpenXmlElement> list = new List<OpenXmlElement>();
-                                GetAppointedSlidePartElementListAnimation(timeNodeList, ref list, parallelTimeNode);
+                                GetAppointedSlidePartElementListPic(timeNodeList, ref list, parallelTimeNode);
                                 if (list.Count > 0)
                                 {
                                     foreach (OpenXmlElement openXmlElement in list)
@@ -71,7 +71,7 @@ namespace GalneRa
                                         {
                                             ParallelTimeNode parallelTimeNode2 = new ParallelTimeNode();
                                             List<OpenXmlElement> list2 = new List<OpenXmlElement>();
-                                            GetAppointedSlidePartElementListAnimation(timeNodeList2, ref list2, parallelTimeNode2);
+                                            GetAppointedSlidePartElementListPic(timeNodeList2, ref list2, parallelTimeNode2);
                                             if (list2.Count > 0)
                                             {
                                                 foreach (OpenXmlElement openXmlElement2 in list2)
@@ -113,7 +113,7 @@ namespace GalneRa
                                         {
                                             ParallelTimeNode parallelTimeNode3 = new ParallelTimeNode();
                                             List<OpenXmlElement> list3 = new List<OpenXmlElement>();
-                                            GetAppointedSlidePartElementListAnimation(timeNodeList3, ref list3, parallelTimeNode3);
+                                            GetAppointedSlidePartElementListPic(timeNodeList3, ref list3, parallelTimeNode3);
                                             if (list3.Count > 0)
                                             {
                                                 foreach (OpenXmlElement openXmlElement3 in list3)
@@ -179,7 +179,7 @@ namespace GalneRa
                             {
                                 ParallelTimeNode parallelTimeNode = new ParallelTimeNode();
                                 List<OpenXmlElement> list = new List<OpenXmlElement>();
-                                GetAppointedSlidePartElementListAnimation(timeNodeList, ref list, parallelTimeNode);
+                                GetAppointedSlidePartElementListPic(timeNodeList, ref list, parallelTimeNode);
                                 if (list.Count >= 1)
                                 {
                                     foreach (OpenXmlElement openXmlElement in list)

@@ -63,7 +63,7 @@ namespace GalneRa
                                 }
                                 List<OpenXmlElement> elementList_Exist = new List<OpenXmlElement>();
                                 DocumentFormat.OpenXml.Drawing.HyperlinkOnClick run_Exist_Hy = new DocumentFormat.OpenXml.Drawing.HyperlinkOnClick();
-                                GetAppointedSlidePartElementListHyperLink(r_Exist, ref elementList_Exist, run_Exist_Hy);
+                                GetAppointedSlidePartElementListPic(r_Exist, ref elementList_Exist, run_Exist_Hy);
 
                                 // If the matching point has no hyperlink, the loop stops instead
                                 // of trying later points.
@@ -127,7 +127,7 @@ namespace GalneRa
                         {
                             List<OpenXmlElement> elementList_Exist = new List<OpenXmlElement>();
                             DocumentFormat.OpenXml.Drawing.HyperlinkOnClick run_Exist_Hy = new DocumentFormat.OpenXml.Drawing.HyperlinkOnClick();
-                            GetAppointedSlidePartElementListHyperLink(p, ref elementList_Exist, run_Exist_Hy);
+                            GetAppointedSlidePartElementListPic(p, ref elementList_Exist, run_Exist_Hy);
                             if (elementList_Exist.Count >= 1)
                             {
                                 string hyid;

@@ -71,7 +71,7 @@ namespace GalneRa
 
                 P.TargetElement targetElement = new P.TargetElement();
                 List<OpenXmlElement> list = new List<OpenXmlElement>();
-                GetAppointedSlidePartElementListNote(timing, ref list, targetElement);
+                GetAppointedSlidePartElementListPic(timing, ref list, targetElement);
 
                 if (list.Count < 1)
                 {

@@ -453,24 +453,6 @@ namespace GalneRa
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void GetAppointedSlidePartElementListNote(OpenXmlElement element, ref List<OpenXmlElement> elementList, OpenXmlElement sample)
-        {
-            GetAppointedSlidePartElementList(element, ref elementList, sample.GetType());
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void GetAppointedSlidePartElementListAnimation(OpenXmlElement element, ref List<OpenXmlElement> elementList, OpenXmlElement sample)
-        {
-            GetAppointedSlidePartElementList(element, ref elementList, sample.GetType());
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void GetAppointedSlidePartElementListHyperLink(OpenXmlElement element, ref List<OpenXmlElement> elementList, OpenXmlElement sample)
-        {
-            GetAppointedSlidePartElementList(element, ref elementList, sample.GetType());
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetAppointedOpenXmlElemnetInAppointedChildParentsNode(object element, Type parentNodeType)
         {
             OpenXmlElement e = ((OpenXmlElement)element).Parent;
