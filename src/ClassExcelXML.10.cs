@@ -1,6 +1,6 @@
 /*
  * Looks up a data series by its title text in the first chart of a sheet's drawing. Each series
- * finder calls GetAppointedChart, which gets the worksheet part through GetWorkSheetPart and then
+ * finder calls GetAppointedChart, which gets the worksheet part through GetWorksheetPartByName and then
  * walks to the drawing, the first chart part, its chart space and the first Chart element. It
  * returns null at the first missing step. The finder then takes the first bar, 3D bar or 3D pie
  * group in the plot area and compares each series title, read through GetBarSeriesText or
@@ -175,7 +175,7 @@ namespace GalneRa
             var chart = (DocumentFormat.OpenXml.Drawing.Charts.Chart)null;
             // Null arguments pass through the casts as null, while arguments of another runtime
             // type throw InvalidCastException here before any lookup.
-            var worksheetPart = (WorksheetPart)GetWorkSheetPart((SpreadsheetDocument)SpreadSheet, (string)sheetName);
+            var worksheetPart = (WorksheetPart)GetWorksheetPartByName((SpreadsheetDocument)SpreadSheet, (string)sheetName);
             if (worksheetPart == null)
                 return chart;
 

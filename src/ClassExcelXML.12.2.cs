@@ -26,10 +26,10 @@ namespace GalneRa
                 foreach (string i in strSheet.Split('|'))
                 {//寻找合适的sheet
                     
-                    {if (GetAppointedSheet(sd, i) != null) { sheetpath = i; break; }}
+                    {if (GetAppointedOpenXmlPartBySheetName(sd, i) != null) { sheetpath = i; break; }}
                 }
                 if (sheetpath == "") { WriteError(strBackError, strError); return 0; }
-                OpenXmlPart openxmlpart = GetAppointedSheet(sd, sheetpath);
+                OpenXmlPart openxmlpart = GetAppointedOpenXmlPartBySheetName(sd, sheetpath);
                 if (openxmlpart == null) { WriteError(strBackError, strError); return 0; }
                 DocumentFormat.OpenXml.Packaging.DrawingsPart drawingsPart =null;
                 if (openxmlpart is DocumentFormat.OpenXml.Packaging.WorksheetPart) 
@@ -39,7 +39,7 @@ namespace GalneRa
                 IEnumerable<ChartPart> chartParts = drawingsPart.ChartParts;
                 if (chartParts == null) { WriteError(strBackError, strError); return 0; }
                 ChartPart chartPart = chartParts.FirstOrDefault(); if (chartPart == null) { WriteError(strBackError, strError); return 0; }
-                ChartSpace chartSpace = (ChartSpace)ViewChartSpace(chartPart); if (chartSpace == null) { WriteError(strBackError, strError); return 0; }
+                ChartSpace chartSpace = (ChartSpace)getChartSpace(chartPart); if (chartSpace == null) { WriteError(strBackError, strError); return 0; }
                 IEnumerable<Chart> chart = chartSpace.Elements<Chart>(); if (chart == null) { WriteError(strBackError, strError); return 0; }
                 Chart chart0 = chart.FirstOrDefault(); if (chart0 == null) { WriteError(strBackError, strError); return 0; }
                 PlotArea plotArea = (PlotArea)FindPlotArea(chart0); if (plotArea == null) { WriteError(strBackError, strError); return 0; }
@@ -125,10 +125,10 @@ namespace GalneRa
                 foreach (string i in strSheet.Split('|'))
                 {//寻找合适的sheet
 
-                    { if (GetAppointedSheet(sd, i) != null) { sheetpath = i; break; } }
+                    { if (GetAppointedOpenXmlPartBySheetName(sd, i) != null) { sheetpath = i; break; } }
                 }
                 if (sheetpath == "") { WriteError(strBackError, strError); return 0; }
-                OpenXmlPart openxmlpart = GetAppointedSheet(sd, sheetpath);
+                OpenXmlPart openxmlpart = GetAppointedOpenXmlPartBySheetName(sd, sheetpath);
                 if (openxmlpart == null) { WriteError(strBackError, strError); return 0; }
                 DocumentFormat.OpenXml.Packaging.DrawingsPart drawingsPart = null;
                 if (openxmlpart is DocumentFormat.OpenXml.Packaging.WorksheetPart)
@@ -138,7 +138,7 @@ namespace GalneRa
                 IEnumerable<ChartPart> chartParts = drawingsPart.ChartParts;
                 if (chartParts == null) { WriteError(strBackError, strError); return 0; }
                 ChartPart chartPart = chartParts.FirstOrDefault(); if (chartPart == null) { WriteError(strBackError, strError); return 0; }
-                ChartSpace chartSpace = (ChartSpace)ViewChartSpace(chartPart); if (chartSpace == null) { WriteError(strBackError, strError); return 0; }
+                ChartSpace chartSpace = (ChartSpace)getChartSpace(chartPart); if (chartSpace == null) { WriteError(strBackError, strError); return 0; }
                 IEnumerable<Chart> chart = chartSpace.Elements<Chart>(); if (chart == null) { WriteError(strBackError, strError); return 0; }
                 Chart chart0 = chart.FirstOrDefault(); if (chart0 == null) { WriteError(strBackError, strError); return 0; }
                 PlotArea plotArea = (PlotArea)FindPlotArea(chart0); if (plotArea == null) { WriteError(strBackError, strError); return 0; }

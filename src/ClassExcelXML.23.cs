@@ -90,7 +90,7 @@ namespace GalneRa
                 for (k = 0; k < arrLink.Length; ++k)
                 {
                     clVal = arrLink[k];
-                    if (GetAppointedSheet(sd, clVal) != null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, clVal) != null)
                     {
                         strSheetName = clVal;
                         break;
@@ -104,7 +104,7 @@ namespace GalneRa
                 else
                 {
                     //找出哪一頁的Excel Sheet
-                    wsPart = GetWorksheetPart(sd, strSheetName);
+                    wsPart = GetWorksheetPartByName(sd, strSheetName);
                     if (wsPart != null)
                     {
                         dP = null;

@@ -4,7 +4,7 @@
  * alignment of one cell. Each method follows the same path. It writes an error and returns 0 when
  * the score point is null. It calls getruler(r) before reading the rule values (strSheet, strNew1,
  * strNew2, strOld, strStar, fltScor), then takes the first '|'-separated sheet name that
- * GetExcelPathIndex resolves and inspects that sheet. A match returns fltScor, while no match or
+ * GetSheetDataByName resolves and inspects that sheet. A match returns fltScor, while no match or
  * any exception writes strBackError and strError through WriteError and returns 0.
  */
 using System;
@@ -55,14 +55,14 @@ namespace GalneRa
                 string temppoint = "";
 
                 // strSheet may list several candidate sheet names, and the first one
-                // GetExcelPathIndex resolves wins: with "Sheet1|Data", Data is used only when
+                // GetSheetDataByName resolves wins: with "Sheet1|Data", Data is used only when
                 // Sheet1 does not resolve. If none resolves, temppoint stays empty.
                 string[] strSheets = ((string)strSheet).Split('|');        //新建一个对象，把传入的选择范围分开
                 for (int x = 0; x < strSheets.Length; x++)                  //如果x小于选择范围
                 {
                     string strtemp = strSheets[x];                          //strtemp赋值为范围数组里的x
 
-                    if (GetExcelPathIndex(sd, strtemp) != null)             //如果获得到Excel的sheet表格
+                    if (GetSheetDataByName(sd, strtemp) != null)             //如果获得到Excel的sheet表格
                     {
                         temppoint = strtemp;                                //temppoint储存表格
                         break;
@@ -187,15 +187,15 @@ namespace GalneRa
                 string[] strSheets = ((string)strSheet).Split('|');
                 foreach (string strtemp in strSheets)
                 {
-                    if (GetExcelPathIndex(sd, strtemp) != null)
+                    if (GetSheetDataByName(sd, strtemp) != null)
                     {
                         strfirst = strtemp;
                         break;
                     }
                 }
-                // The rows are the direct Row children of the element GetExcelPathIndex returns
+                // The rows are the direct Row children of the element GetSheetDataByName returns
                 // for the chosen sheet.
-                var row1 = ((OpenXmlElement)GetExcelPathIndex(sd, strfirst)).Elements<Row>();
+                var row1 = ((OpenXmlElement)GetSheetDataByName(sd, strfirst)).Elements<Row>();
 
                 if (row1 != null)
                 {
@@ -283,7 +283,7 @@ namespace GalneRa
                 for (int x = 0; x < strSheets.Length; x++)        //如果x小于选择范围
                 {
                     string strtemp = strSheets[x];                //strtemp赋值为范围数组里的x
-                    if (GetExcelPathIndex(sd, strtemp) != null)   //如果获得到Excel的sheet表格
+                    if (GetSheetDataByName(sd, strtemp) != null)   //如果获得到Excel的sheet表格
                     {
                         str = strtemp;
                         break;

@@ -111,14 +111,14 @@ namespace GalneRa
 
                                 // When strEnd equals the fixed table string, having a formula is
                                 // enough. Otherwise the formula text must match strEnd through
-                                // IsTextMatch.
+                                // ContainsText.
                                 if (StringEquals(strEnd, StringTable.Strings.Get(3864)))
                                 {
                                     bEquCond = true;
                                 }
                                 else
                                 {
-                                    bEquCond = IsTextMatch(copyTemp, strEnd);
+                                    bEquCond = ContainsText(copyTemp, strEnd);
                                 }
                             }
                         }

@@ -1,5 +1,5 @@
 /*
- * Grader of the simulated-browser task, written from ScoreForm's calls. CheckInternet reads the
+ * Grader of the simulated-browser task. CheckInternet reads the
  * teacher file (a List<ScorePoint> of Internet_ScorePoint: [0] key, [1]-[2] expected values,
  * [3] score, [4] error hint) and keeps the result file. Each WebPage_* check finds the point by its
  * key, compares what FrmPelteTiaIEMain recorded (passed in from PublicCls) with the expected values
@@ -32,12 +32,12 @@ namespace GalneRa
             return this.points.Find(p => p[0] == key);
         }
 
-        private static bool Same(string recorded, string expected)
+        internal static bool Same(string recorded, string expected)
         {
             return string.Equals(recorded, expected, StringComparison.OrdinalIgnoreCase);
         }
 
-        private float Mark(string key, Func<ScorePoint, bool> passed)
+        internal float Mark(string key, Func<ScorePoint, bool> passed)
         {
             ScorePoint point = Point(key);
             if (point == null)

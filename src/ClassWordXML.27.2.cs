@@ -155,7 +155,7 @@ namespace GalneRa
                     }
                 }
 
-                Paragraph para = (Paragraph)FindParagraphByText(wd, strOld, Convert.ToInt32(strNew3));
+                Paragraph para = (Paragraph)GetParagraphByText(wd, strOld, Convert.ToInt32(strNew3));
                 double lay = 0;
                 SpacingBetweenLines Styl = null;
                 StyleParagraphProperties stylePprop = null;
@@ -164,7 +164,7 @@ namespace GalneRa
                     // 当前段落自定义样式
                     if (para.ParagraphProperties.ParagraphStyleId != null)
                     {
-                        stylePprop = (StyleParagraphProperties)FindStyleParagraphProperties(wd, (string)para.ParagraphProperties.ParagraphStyleId.Val);
+                        stylePprop = (StyleParagraphProperties)GetStyleParagraphProperties(wd, (string)para.ParagraphProperties.ParagraphStyleId.Val);
                     }
                     else
                     {
@@ -273,7 +273,7 @@ namespace GalneRa
             }
             try
             {
-                ParagraphProperties paragprop = (ParagraphProperties)FindParagraphPropertiesByText(wd, strOld, Convert.ToInt32(strNew3));
+                ParagraphProperties paragprop = (ParagraphProperties)GetAppointedParagraphPropertyByText(wd, strOld, Convert.ToInt32(strNew3));
                 if (paragprop != null)
                 {
                     int ilvlid = -1;
@@ -288,7 +288,7 @@ namespace GalneRa
                     }
                     else if (paragprop.ParagraphStyleId != null)
                     {
-                        Style strStyl = (Style)FindStyleById(wd, paragprop.ParagraphStyleId.Val.Value);
+                        Style strStyl = (Style)GetStyleById(wd, paragprop.ParagraphStyleId.Val.Value);
                         if (strStyl != null && strStyl.StyleParagraphProperties != null && strStyl.StyleParagraphProperties.NumberingProperties != null)
                         {
                             numberingId = (NumberingId)strStyl.StyleParagraphProperties.NumberingProperties.NumberingId;
@@ -298,11 +298,11 @@ namespace GalneRa
                     if (numberingId != null && numberingId.Val != null)
                     {
                         numid = numberingId.Val;
-                        NumberingInstance numberingInstance = (NumberingInstance)FindNumberingInstanceById(wd, numid);
+                        NumberingInstance numberingInstance = (NumberingInstance)GetAppointedNumbering(wd, numid);
                         if (numberingInstance != null && numberingInstance.AbstractNumId != null && numberingInstance.AbstractNumId.Val != null)
                         {
                             int abstractNumId = numberingInstance.AbstractNumId.Val;
-                            OpenXmlElement abstractNum = (OpenXmlElement)FindAbstractNumObjectById(wd, abstractNumId);
+                            OpenXmlElement abstractNum = (OpenXmlElement)GetAppointedAbstractNumbering(wd, abstractNumId);
 
                             if (numberingLevelReference == null)
                             {

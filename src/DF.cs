@@ -1,6 +1,6 @@
 /*
- * DF: the shared slide lookup that ClassPPTXML calls through DF.getInstance() (written from its
- * callers): the slide part of the slide numbered from 1 in show order.
+ * DF: one shared instance (DF.getInstance()) that finds the slide part of the slide numbered from 1
+ * in show order.
  */
 namespace GalneRa
 {
@@ -8,8 +8,14 @@ namespace GalneRa
     {
         private static readonly DF instance = new DF();
 
-        internal static DF getInstance() => instance;
+        internal static DF getInstance()
+        {
+            return instance;
+        }
 
-        internal object pubGetPartById(object pd, object index) => ClassPPTXML.GetSlidePart(pd, index);
+        internal object pubGetPartById(object pd, object index)
+        {
+            return ClassPPTXML.GetSlidePart(pd, index);
+        }
     }
 }
