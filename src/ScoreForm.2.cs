@@ -292,12 +292,12 @@ namespace GalneRa
 
         /// <summary>
         /// Splits line at the first resource 608 separator. The text before it becomes the top node
-        /// at nodeIndex. The text after it, starting one character past the separator's position,
-        /// is inserted at position 1 among the children of the node at parentIndex.
+        /// at nodeIndex. The text after the separator is inserted at position 1 among the children
+        /// of the node at parentIndex.
         /// </summary>
         private void InsertRuleNode(int nodeIndex, int parentIndex, string line) {
             InsertTreeNode(GetTreeNodes(this.TrViewErr), nodeIndex, ConvertToText(SubstringObject(line, 0, FindTextIndex(line, StringResources.Texts.GetString(608)))));
-            InsertTreeNode(GetChildNodes(GetTreeNodeAt(GetTreeNodes(this.TrViewErr), parentIndex)), 1, ConvertToText(SubstringObject(line, FindTextIndex(line, StringResources.Texts.GetString(608)) + 1, GetStringLength(line) - FindTextIndex(line, StringResources.Texts.GetString(608)) - 1)));
+            InsertTreeNode(GetChildNodes(GetTreeNodeAt(GetTreeNodes(this.TrViewErr), parentIndex)), 1, ConvertToText(SubstringObject(line, FindTextIndex(line, StringResources.Texts.GetString(608)) + GetStringLength(StringResources.Texts.GetString(608)), GetStringLength(line) - FindTextIndex(line, StringResources.Texts.GetString(608)) - GetStringLength(StringResources.Texts.GetString(608)))));
         }
     }
 }

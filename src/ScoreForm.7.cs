@@ -144,9 +144,9 @@ namespace GalneRa
                         firstIndex + 1,
                         ConvertToText(SubstringObject(firstLines[firstIndex], 0, FindTextIndex(firstLines[firstIndex], StringResources.Texts.GetString(608))))
                     );
-                    // The detail is the text after the separator, skipping exactly one character.
-                    // For a 10-character line with the separator at 4, the label is characters 0–3
-                    // and the detail starts at 5 with length 10-4-1=5, covering characters 5–9.
+                    // The detail is the text after the separator. For a 10-character line with a
+                    // one-character separator at 4, the label is characters 0–3 and the detail
+                    // starts at 5 with length 10-4-1=5, covering characters 5–9.
                     // The detail is attached to the node read back at firstIndex, which is this
                     // pass's heading when each heading lands at the end of the list.
                     InsertTreeNode(
@@ -156,9 +156,9 @@ namespace GalneRa
                         1,
                         ConvertToText(
                             SubstringObject(firstLines[firstIndex],
-                            FindTextIndex(firstLines[firstIndex], StringResources.Texts.GetString(608)) + 1,
+                            FindTextIndex(firstLines[firstIndex], StringResources.Texts.GetString(608)) + GetStringLength(StringResources.Texts.GetString(608)),
                             GetStringLength(firstLines[firstIndex]) -
-                            FindTextIndex(firstLines[firstIndex], StringResources.Texts.GetString(608)) - 1)
+                            FindTextIndex(firstLines[firstIndex], StringResources.Texts.GetString(608)) - GetStringLength(StringResources.Texts.GetString(608)))
                         )
                     );
                     // After the loop this holds the last index, for example 2 for a three-line
@@ -236,7 +236,7 @@ namespace GalneRa
                                 FindTextIndex(
                                     secondLines[secondIndex],
                                     StringResources.Texts.GetString(608)
-                                ) + 1,
+                                ) + GetStringLength(StringResources.Texts.GetString(608)),
                                 GetStringLength(secondLines[secondIndex])
                                 -
                                 FindTextIndex(
@@ -244,7 +244,7 @@ namespace GalneRa
                                     StringResources.Texts.GetString(608)
                                 )
                                 -
-                                1
+                                GetStringLength(StringResources.Texts.GetString(608))
                             )
                         )
                     );
@@ -376,8 +376,8 @@ namespace GalneRa
                             )
                         )
                     );
-                    // The detail is the text from one character past the separator to the end of
-                    // the line, attached under the heading read back at firstIndex.
+                    // The detail is the text from the end of the separator to the end of the
+                    // line, attached under the heading read back at firstIndex.
                     InsertTreeNode(
                         GetChildNodes(
                             GetTreeNodeAt(GetTreeNodes(TrViewErr), firstIndex)
@@ -388,13 +388,13 @@ namespace GalneRa
                                 firstLines[firstIndex],
                                 FindTextIndex(
                                     firstLines[firstIndex],
-                                    StringResources.Texts.GetString(608)) + 1,
+                                    StringResources.Texts.GetString(608)) + GetStringLength(StringResources.Texts.GetString(608)),
                                 GetStringLength(
                                     firstLines[firstIndex]
                                 ) - FindTextIndex(
                                     firstLines[firstIndex],
                                     StringResources.Texts.GetString(608)
-                                ) - 1
+                                ) - GetStringLength(StringResources.Texts.GetString(608))
                             )
                         )
                     );
@@ -467,13 +467,13 @@ namespace GalneRa
                                 secondLines[secondIndex],
                                 FindTextIndex(
                                     secondLines[secondIndex],
-                                    StringResources.Texts.GetString(608)) + 1,
+                                    StringResources.Texts.GetString(608)) + GetStringLength(StringResources.Texts.GetString(608)),
                                 GetStringLength(
                                     secondLines[secondIndex]
                                 ) - FindTextIndex(
                                     secondLines[secondIndex],
                                     StringResources.Texts.GetString(608)
-                                ) - 1
+                                ) - GetStringLength(StringResources.Texts.GetString(608))
                             )
                         )
                     );
