@@ -196,16 +196,16 @@ namespace GalneRa
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98862))
                         {
                             // When EmailRAnName is empty, that empty value is passed twice.
-                            // Otherwise EmailRAnName1 must have at least 16 characters, or
-                            // Substring throws ArgumentOutOfRangeException and the rest of the
-                            // method does not run.
+                            // Otherwise EmailRAnName1 is cut at the exam folder's length (the
+                            // drive plus resource 54192); a shorter value makes Substring throw
+                            // ArgumentOutOfRangeException and the rest of the method does not run.
                             if (PublicCls.EmailRAnName == "")
                             {
                                 PublicCls.IntScore = PublicCls.IntScore + ReceiveEmailInstAnnex(outLook, PublicCls.EmailRAnName, PublicCls.EmailRAnName, webAddress);
                             }
                             else
                             {
-                                PublicCls.IntScore = PublicCls.IntScore + ReceiveEmailInstAnnex(outLook, PublicCls.EmailRAnName1.Substring(0, 16), PublicCls.EmailRAnName, webAddress);
+                                PublicCls.IntScore = PublicCls.IntScore + ReceiveEmailInstAnnex(outLook, PublicCls.EmailRAnName1.Substring(0, (Application.StartupPath.Substring(0, 2) + StringResources.Texts.e8Z2cyNK3(54192)).Length), PublicCls.EmailRAnName, webAddress);
                             }
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98906))
@@ -219,11 +219,10 @@ namespace GalneRa
                             }
                             else
                             {
-                                // StrEmailAnnAde is split at character 16: the first 16 go as one
-                                // argument and the remainder as the next, so a 20-character value
-                                // gives parts of 16 and 4. A value of 1 to 15 characters makes
-                                // Substring throw.
-                                PublicCls.IntScore = PublicCls.IntScore + ReceiveEmailDownAnnex(outLook, PublicCls.StrEmailAnnBoo, PublicCls.StrEmailAnnAde.Substring(0, 16), PublicCls.StrEmailAnnAde.Substring(16, PublicCls.StrEmailAnnAde.Length - 16), webAddress);
+                                // StrEmailAnnAde is split at the length of annexPath, the exam
+                                // folder: the folder part goes as one argument and the remainder as
+                                // the next. A value shorter than the folder makes Substring throw.
+                                PublicCls.IntScore = PublicCls.IntScore + ReceiveEmailDownAnnex(outLook, PublicCls.StrEmailAnnBoo, PublicCls.StrEmailAnnAde.Substring(0, annexPath.Length), PublicCls.StrEmailAnnAde.Substring(annexPath.Length, PublicCls.StrEmailAnnAde.Length - annexPath.Length), webAddress);
                             }
                         }
                         else if (webAddress == StringResources.Texts.e8Z2cyNK3(98950))

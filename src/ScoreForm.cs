@@ -471,12 +471,13 @@ namespace GalneRa
                             }
                             else if (StringEquals(pointName, StringResources.Texts.e8Z2cyNK3(98862)))
                             {
-                                // When EmailRAnName is non-empty, the first argument is the first
-                                // 16 characters of EmailRAnName1. Otherwise EmailRAnName is passed
-                                // as both the first and second argument.
+                                // When EmailRAnName is non-empty, the first argument is the part of
+                                // EmailRAnName1 as long as the exam folder (drive prefix plus
+                                // resource 54192). Otherwise EmailRAnName is passed as both the
+                                // first and second argument.
                                 if (!StringEquals(PublicCls.EmailRAnName, ""))
                                 {
-                                    PublicCls.IntScore = ToSingle(PublicCls.IntScore + ToSingle(ReceiveEmailInstAnnex(clsOutLook, SubstringObject(PublicCls.EmailRAnName1, 0, 16), PublicCls.EmailRAnName, pointName)));
+                                    PublicCls.IntScore = ToSingle(PublicCls.IntScore + ToSingle(ReceiveEmailInstAnnex(clsOutLook, SubstringObject(PublicCls.EmailRAnName1, 0, GetStringLength(JoinTwoStrings(SubstringObject(GetStartupPath(), 0, 2), StringResources.Texts.e8Z2cyNK3(54192)))), PublicCls.EmailRAnName, pointName)));
                                 }
                                 else
                                 {
@@ -517,16 +518,15 @@ namespace GalneRa
                             }
                             else if (StringEquals(pointName, StringResources.Texts.e8Z2cyNK3(98906)))
                             {
-                                // strAnnexPath is used only in the else branch below, when
-                                // StrEmailAnnAde is empty.
+                                // strAnnexPath is the exam folder: its length splits a saved path
+                                // below, and it is passed itself when StrEmailAnnAde is empty.
                                 string strAnnexPath = (string)JoinTwoStrings(SubstringObject(GetStartupPath(), 0, 2), StringResources.Texts.e8Z2cyNK3(54192));
-                                // A non-empty StrEmailAnnAde is split at character 16. For a
-                                // 25-character value, SubstringObject(0, 16) gives characters 0 to
-                                // 15 and SubstringObject(16, 25 - 16) gives the last 9. These are
+                                // A non-empty StrEmailAnnAde is split at the length of
+                                // strAnnexPath, the exam folder: the folder part and the rest are
                                 // passed as two separate arguments.
                                 if (!StringEquals(PublicCls.StrEmailAnnAde, ""))
                                 {
-                                    PublicCls.IntScore = ToSingle(PublicCls.IntScore + ToSingle(ReceiveEmailDownAnnex(clsOutLook, PublicCls.StrEmailAnnBoo, SubstringObject(PublicCls.StrEmailAnnAde, 0, 16), SubstringObject(PublicCls.StrEmailAnnAde, 16, GetStringLength(PublicCls.StrEmailAnnAde) - 16), pointName)));
+                                    PublicCls.IntScore = ToSingle(PublicCls.IntScore + ToSingle(ReceiveEmailDownAnnex(clsOutLook, PublicCls.StrEmailAnnBoo, SubstringObject(PublicCls.StrEmailAnnAde, 0, GetStringLength(strAnnexPath)), SubstringObject(PublicCls.StrEmailAnnAde, GetStringLength(strAnnexPath), GetStringLength(PublicCls.StrEmailAnnAde) - GetStringLength(strAnnexPath)), pointName)));
                                 }
                                 else
                                 {
