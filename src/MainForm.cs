@@ -672,6 +672,10 @@ namespace GalneRa
             }
             else if (PublicCls.BoolMNLXNCRE)
             {
+                // The mock exam's topic (its basic item, whose number every section has) and its
+                // first section, which the submit restores for the score window.
+                PublicCls.TempOperID = PublicCls.BasicID;
+                PublicCls.TempSubID = 1;
                 SetToolItemVisible(选择题ToolStripMenuItem, true);
                 SetToolItemVisible(基本操作ToolStripMenuItem, true);
                 SetToolItemVisible(字处理ToolStripMenuItem, true);
