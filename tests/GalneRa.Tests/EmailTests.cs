@@ -1,5 +1,6 @@
-// Tests of the simulated e-mail (FrmEmailMain, FrmWriteMail) scored by ClassOutLook with the shipped
-// teacher file (Data/Beside/S98060, read by the score window at the program folder + S98060).
+// Tests of the simulated e-mail (FrmEmailMain, FrmWriteMail) scored by the score window's e-mail
+// section with the shipped teacher file (Data/Beside/S98060), put where the score window reads it
+// (the program folder + S98060).
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -13,11 +14,16 @@ namespace GalneRa.Tests
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "mail" + Guid.NewGuid().ToString("N"));
         private readonly string annex = Application.StartupPath + "S72956S73914";
+        private readonly string teacher = Application.StartupPath + "S98060";
+        // The exam folder: the drive plus S54192, where the task asks for the attachment.
+        private readonly string exam = Application.StartupPath.Substring(0, 2) + "S54192";
         private readonly bool ownAnnex;
 
         public EmailTests()
         {
             Directory.CreateDirectory(this.dir);
+            Directory.CreateDirectory(this.exam);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Beside", "S98060"), this.teacher, true);
             if (this.ownAnnex = !File.Exists(this.annex))
             {
                 File.WriteAllText(this.annex, "attachment");
@@ -27,6 +33,8 @@ namespace GalneRa.Tests
         public void Dispose()
         {
             Directory.Delete(this.dir, true);
+            Directory.Delete(this.exam, true);
+            File.Delete(this.teacher);
             if (this.ownAnnex)
             {
                 File.Delete(this.annex);
@@ -47,7 +55,7 @@ namespace GalneRa.Tests
             form.toolStripButton54.PerformClick();
             form.ListViewScore.Items[0].Selected = true;
             Handler(form, "ListViewScore_Click", EventArgs.Empty);
-            form.saveFileDialog1.FileName = Path.Combine(this.dir, "S73914");
+            form.saveFileDialog1.FileName = Path.Combine(this.exam, "S73914");
             Handler(form, "saveFileDialog1_FileOk", new CancelEventArgs());
             form.toolStripButton44.PerformClick();
             form.pFrmWriteMail.textBox1.Text = replyTo;
@@ -56,15 +64,18 @@ namespace GalneRa.Tests
             return form;
         }
 
-        private float Score(ClassOutLook grader)
+        // Scores the e-mail section as the practice window's section menu does.
+        private ScoreForm Score()
         {
-            grader.CheckOutLook(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Beside", "S98060"), Path.Combine(this.dir, "result.txt"));
-            return grader.RecepEmail_SMTP(PublicCls.IntEmailSend, "S98746")
-                + grader.RecepEmail_Openread(PublicCls.StrEmailRAde, PublicCls.StrEmailRTheme, PublicCls.EmailFRBoo, "S98780")
-                + grader.RecepEmail_DownAnnex(PublicCls.StrEmailAnnBoo, PublicCls.StrEmailAnnAde.Substring(0, 16), PublicCls.StrEmailAnnAde.Substring(16), "S98906")
-                + grader.SendEmail_Address(PublicCls.EmailSAde, "S98562")
-                + grader.SendEmail_Theme(PublicCls.EmailRTheme, "S98640")
-                + grader.RecepEmail_AddressBook(PublicCls.EmailContactName, PublicCls.EmailContactAddress, PublicCls.EmailContactGroup, "S98984");
+            PublicCls.PELTETIATemp = true;
+            PublicCls.PubSubID = 7;
+            PublicCls.PublicTopicID = PublicCls.InternetID;
+            PublicCls.IntScore = 0f;
+            PublicCls.practiceFilePath = this.dir;
+            PublicCls.practiceFileName = "p.dat";
+            ScoreForm form = ScoreFormTests.NewForm();
+            ScoreFormTests.Load(form);
+            return form;
         }
 
         [Fact]
@@ -72,19 +83,24 @@ namespace GalneRa.Tests
         {
             FrmEmailMain form = this.ReceiveAndReply("S73758");
             form.将发件人添加到通讯簿DCtrlShiftBToolStripMenuItem.PerformClick();
-            Assert.Equal(10f, this.Score(new ClassOutLook()));
+            using (ScoreForm score = this.Score())
+            {
+                Assert.Equal("10", score.ListViewScore.Items[0].SubItems[3].Text);
+                Assert.Empty(score.TrViewErr.Nodes);
+            }
             Assert.Equal("Re: S73844", PublicCls.EmailRTheme);
-            Assert.False(File.Exists(Path.Combine(this.dir, "result.txt")));
         }
 
         [Fact]
         public void ReplyToWrongAddressScoresNothingForThatPoint()
         {
             this.ReceiveAndReply("someone@example.com");
-            ClassOutLook grader = new ClassOutLook();
-            this.Score(grader);
-            Assert.Equal(0f, grader.SendEmail_Address(PublicCls.EmailSAde, "S98562"));
-            Assert.Contains("回复邮件的收件人地址不正确S608S73758", File.ReadAllText(Path.Combine(this.dir, "result.txt")));
+            using (ScoreForm score = this.Score())
+            {
+                Assert.Equal("6", score.ListViewScore.Items[0].SubItems[3].Text);
+                Assert.Equal("回复邮件的收件人地址不正确", score.TrViewErr.Nodes[0].Text);
+                Assert.Equal("S73758", score.TrViewErr.Nodes[0].Nodes[0].Text);
+            }
         }
     }
 }

@@ -1,5 +1,6 @@
-// Tests of the score window: choice scoring, the full run's caps and total with its saved records,
-// the error tree, teacher files of mixed point types, and the basic-operation grader.
+// Tests of the score window: choice scoring, the full run's caps and total with its saved records and
+// a row's task text (shipped in Data/Operation) with its failed points, PowerPoint from the practice
+// window's section menu, the submit from the answer progress window, and the basic-operation grader.
 using System;
 using System.IO;
 using System.Linq;
@@ -17,15 +18,35 @@ namespace GalneRa.Tests
     {
         const string Xsi = "xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\"";
 
-        static ScoreForm NewForm()
+        static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory, Start = Application.StartupPath;
+
+        // The practice window as the score window reads it: only its task-text folder, the shipped one.
+        static MainForm Owner()
         {
             var owner = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
             GC.SuppressFinalize(owner);
-            return new ScoreForm(owner) { operationFilePath = "op" };
+            owner.operationFilePath = Path.Combine(Bin, "Operation");
+            return owner;
         }
 
-        static void Handler(ScoreForm form, string name) =>
-            typeof(ScoreForm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        internal static ScoreForm NewForm() => new ScoreForm(Owner());
+
+        static void Handler(object form, string name) =>
+            form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+
+        // Load ends by listing every running process after all grading and the detail view: a process
+        // that exits between the listing and the reading of its name makes that line throw, so only
+        // that exception is let through here.
+        internal static void Load(ScoreForm form)
+        {
+            try
+            {
+                Handler(form, "FrmPelteTiaSO_Load");
+            }
+            catch (TargetInvocationException e) when (e.InnerException is InvalidOperationException && e.InnerException.StackTrace.Contains("System.Diagnostics.Process.ToString"))
+            {
+            }
+        }
 
         static string TempDir()
         {
@@ -61,7 +82,7 @@ namespace GalneRa.Tests
             File.WriteAllText(record, "<S98466><S1003247><S59796>t</S59796><S105154>2</S105154></S1003247></S98466>");
             using (ScoreForm form = NewForm())
             {
-                Handler(form, "FrmPelteTiaSO_Load");
+                Load(form);
                 Assert.Equal(13, PublicCls.LisChoicScore);
                 Assert.Equal(21, form.ListViewScore.Items.Count);
                 Assert.Equal("1", form.ListViewScore.Items[13].SubItems[3].Text);
@@ -74,7 +95,7 @@ namespace GalneRa.Tests
         }
 
         [Fact]
-        public void FullRun_CapsBaseAtTenSavesTheTotalAndShowsBaseErrorsInTheTree()
+        public void FullRun_CapsBaseAtTenSavesTheTotalAndShowsARowsTaskTextAndFailedPoints()
         {
             Answers(5);
             PublicCls.PELTETIATemp = false;
@@ -84,92 +105,94 @@ namespace GalneRa.Tests
             PublicCls.practiceFilePath = TempDir();
             PublicCls.ExamFileName = "ExamRecords.xml";
             PublicCls.practiceFileName = "p.dat";
-            string startup = Application.StartupPath;
-            File.WriteAllText(startup + "S97514", $"<ArrayOfScorePoint {Xsi}>{Point("Shanchu", "old1", "", "6", "H0")}{Point("Shanchu", "old2", "", "6", "H0")}{Point("Cunzai", "need.txt", "", "1", "H1")}</ArrayOfScorePoint>");
-            Directory.CreateDirectory(Path.Combine(startup, "op", "S751103"));
-            File.WriteAllText(Path.Combine(startup, "op", "S751103", "S918143S75122"), @"{\rtf1\ansi task}");
+            File.WriteAllText(Start + "S97514", $"<ArrayOfScorePoint {Xsi}>{Point("Shanchu", "old1", "", "6", "H0")}{Point("Shanchu", "old2", "", "6", "H0")}{Point("Cunzai", "need.txt", "", "1", "H1")}</ArrayOfScorePoint>");
             using (ScoreForm form = NewForm())
             {
-                Handler(form, "FrmPelteTiaSO_Load");
+                Load(form);
                 Assert.Equal("10", form.ListViewScore.Items[21].SubItems[3].Text);
                 Assert.Equal("15", form.ListViewScore.Items[26].SubItems[3].Text);
                 Assert.Equal("S9913415S99128", form.label5.Text);
 
                 form.ListViewScore.Items[21].Selected = true;
                 Handler(form, "ListViewScore_SelectedIndexChanged");
-                Assert.StartsWith("task", form.richTextBox1.Text);
+                Assert.StartsWith("Basic operation 3: in the practice folder", form.richTextBox1.Text);
                 Assert.Equal("H1", form.TrViewErr.Nodes[0].Text);
-                Assert.EndsWith("need.txt", form.TrViewErr.Nodes[0].Nodes[0].Text);
+                Assert.Equal("need.txt", form.TrViewErr.Nodes[0].Nodes[0].Text);
+                form.ListViewScore.Items[21].Selected = false;
+                form.ListViewScore.Items[25].Selected = true;
+                Handler(form, "ListViewScore_SelectedIndexChanged");
+                Assert.StartsWith("Internet 3:", form.richTextBox1.Text);
             }
+            File.Delete(Start + "S97514");
             Assert.Equal("15", XDocument.Load(Path.Combine(PublicCls.practiceFilePath, "p.dat")).Root.Element("S1003243").Element("S105154").Value);
             XElement exam = XDocument.Load(Path.Combine(PublicCls.practiceFilePath, PublicCls.ExamFileName)).Root.Elements().Single();
             Assert.Equal("S1003241", exam.Name.LocalName);
             Assert.Equal("15", exam.Element("S105154").Value);
         }
 
-        static void Teacher(string file, params ScorePoint[] points)
-        {
-            using (FileStream fs = File.Create(file))
-                new System.Xml.Serialization.XmlSerializer(typeof(System.Collections.Generic.List<ScorePoint>)).Serialize(fs, points.ToList());
-        }
-
         [Fact]
-        public void FullRun_GradesWordExcelAndPptDocumentsAndShowsTheirErrorLines()
+        public void SectionMenu_ScoresAPowerPointDocumentAndShowsItsTaskAndFailedPoints()
         {
-            Answers(0);
-            PublicCls.PELTETIATemp = false;
-            PublicCls.PublicTopicID = 4;
-            PublicCls.StrWordPathCount = PublicCls.StrExcelPathCount = 1;
-            PublicCls.WordScore = PublicCls.ExcelScore = PublicCls.PPTScore = PublicCls.IntScore = 0f;
+            // Where the section menu's PowerPoint grading reads: the candidate's document beside the
+            // student folder, the shipped teacher rules under NCREONE in the program's folder.
+            PublicCls.TestID = "ppt" + Guid.NewGuid().ToString("N");
+            string student = Start.Substring(0, 2) + "S91920" + PublicCls.TestID + ".xml", ncreone = Path.Combine(Start, "NCREONE");
+            File.Copy(PptGradingTests.MakePresentation(TempDir()), student);
+            Directory.CreateDirectory(Path.Combine(ncreone, "Teacher", "Exam"));
+            Directory.CreateDirectory(Path.Combine(ncreone, "Student", "Exam"));
+            File.Copy(Path.Combine(Bin, "NCREONE", "Teacher", "Exam", "Teacher.xml"), Path.Combine(ncreone, "Teacher", "Exam", "Teacher.xml"), true);
+            PublicCls.PubSubID = 6;
+            PublicCls.PublicTopicID = 5;
+            PublicCls.BoolScoreSS = false;
             PublicCls.practiceFilePath = TempDir();
-            PublicCls.ExamFileName = "ExamRecords.xml";
-            string startup = Application.StartupPath, student = startup.Substring(0, 2) + "S91920" + PublicCls.TestID;
-            Teacher(startup + "S97514");
-            File.Copy(new WordGradingTests().MakeDocument(), student + "S97550", true);
-            Teacher(startup + "S92898", WordGradingTests.Replace("2", "", "3", "E1"), WordGradingTests.Replace("5", "", "4", "E2"));
-            File.Copy(new ExcelGradingTests().MakeWorkbook(), student + "S97908", true);
-            Teacher(startup + "S93076", ExcelGradingTests.Point("Biaoge_wenzi", "Sheet1", "False", "", "0", "A1", "Sales", "", "2", "X1", "Text"),
-                ExcelGradingTests.Point("Danyuange_Zit", "Sheet1", "A1", "", "0", "Calibri", "", "", "3", "X2", "Font"));
-            File.Copy(PptGradingTests.MakePresentation(TempDir()), student + "S97994", true);
-            Teacher(startup + "S93114", PptGradingTests.Point("x", "2", "5", "left"), PptGradingTests.Point("", "4", "30", "topS608"));
-            Directory.CreateDirectory(Path.Combine(startup, "op", "S751104"));
-            File.WriteAllText(Path.Combine(startup, "op", "S751104", "S918324S75122"), @"{\rtf1\ansi word task}");
+            PublicCls.practiceFileName = "p.dat";
             try
             {
-                using (ScoreForm form = NewForm())
+                Handler(Owner(), "DQTPFToolMenu_Click");
+                using (ScoreForm form = Application.OpenForms.OfType<ScoreForm>().Last())
                 {
-                    Handler(form, "FrmPelteTiaSO_Load");
-                    Assert.Equal(new[] { "3", "2", "5" }, new[] { 22, 23, 24 }.Select(i => form.ListViewScore.Items[i].SubItems[3].Text));
-                    Assert.Equal(new[] { "E2S608应改为：电脑" }, File.ReadAllLines(startup + "S97168"));
-                    Assert.Equal(new[] { "X2S608Font" }, File.ReadAllLines(startup + "S97264"));
-                    form.ListViewScore.Items[22].Selected = true;
-                    Handler(form, "ListViewScore_SelectedIndexChanged");
-                    Assert.Equal("E2", form.TrViewErr.Nodes[0].Text);
-                    Assert.EndsWith("应改为：电脑", form.TrViewErr.Nodes[0].Nodes[0].Text);
+                    Assert.Equal("5", form.ListViewScore.Items[0].SubItems[3].Text);
+                    Assert.StartsWith("PowerPoint 5:", form.richTextBox1.Text);
+                    Assert.Equal("Notes box left", form.TrViewErr.Nodes[0].Text);
+                    Assert.Equal("1.5 cm", form.TrViewErr.Nodes[0].Nodes[0].Text);
                 }
+                Assert.Equal("5", XDocument.Load(Path.Combine(PublicCls.practiceFilePath, "p.dat")).Root.Element("S1003245").Element("S105154").Value);
             }
             finally
             {
-                foreach (string file in new[] { "S97550", "S97908", "S97994" }) File.Delete(student + file);
-                foreach (string file in new[] { "S97514", "S92898", "S93076", "S93114", "S97168", "S97264", "S97364" }) File.Delete(startup + file);
+                File.Delete(student);
+                Directory.Delete(ncreone, true);
             }
         }
 
         [Fact]
-        public void TeacherFile_ReadsPointsOfEveryKind()
+        public void AnswerProgressSubmitScoresTheMockExamUnderItsTopic()
         {
-            string file = Path.Combine(TempDir(), "t.xml");
-            File.WriteAllText(file, $"<ArrayOfScorePoint {Xsi}>"
-                + "<ScorePoint xsi:type=\"Word_ScorePoint\"><Name>S1</Name><ScoreValue>2</ScoreValue></ScorePoint>"
-                + Point("S98100", "x", "", "1", "h")
-                + "<ScorePoint xsi:type=\"Outlook_ScorePoint\"><WebAddress>S98640</WebAddress></ScorePoint></ArrayOfScorePoint>");
-            using (ScoreForm form = NewForm())
+            Answers(4);
+            PublicCls.NoteExeBoTwo = true;
+            PublicCls.BoolScoreSS = false;
+            PublicCls.TempOperID = 2;
+            PublicCls.TempSubID = 1;
+            PublicCls.StrWordPathCount = PublicCls.StrExcelPathCount = 0;
+            PublicCls.BaseScore = PublicCls.WordScore = PublicCls.ExcelScore = PublicCls.PPTScore = 0f;
+            PublicCls.practiceFilePath = TempDir();
+            PublicCls.ExamFileName = "ExamRecords.xml";
+            PublicCls.practiceFileName = "p.dat";
+            // Answers yes to the confirmation that the submit asks for.
+            using (Timer yes = new Timer { Interval = 100 })
             {
-                var points = form.deSerializeScorePoint(file);
-                Assert.IsType<Word_ScorePoint>(points[0]);
-                Assert.Equal("2", points[0][7]);
-                Assert.Equal("S98100", ((Internet_ScorePoint)points[1]).WebAddress);
-                Assert.Equal("S98640", ((Outlook_ScorePoint)points[2])[0]);
+                yes.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+                yes.Start();
+                Handler(new FrmAnsPro(Owner()), "button2_Click");
+            }
+            PublicCls.NoteExeBoTwo = false;
+            Assert.True(PublicCls.BoolScoreSS);
+            Assert.Equal(4, PublicCls.LisChoicScore);
+            using (ScoreForm form = Application.OpenForms.OfType<ScoreForm>().Last())
+            {
+                Assert.Equal("S940342S94040", form.ListViewScore.Items[21].SubItems[1].Text);
+                string total = form.ListViewScore.Items[26].SubItems[3].Text;
+                Assert.Equal(total, XDocument.Load(Path.Combine(PublicCls.practiceFilePath, PublicCls.ExamFileName)).Root.Elements().Single().Element("S105154").Value);
             }
         }
 
