@@ -54,8 +54,10 @@ namespace GalneRa.Tests
             PublicCls.PubSubID = 7;
             PublicCls.BoolScoreSS = false;
             PublicCls.practiceFilePath = this.dir;
+            PublicCls.PublicTopicID = 1;
             using (MainForm window = new MainForm(new FrmPelteTiaMain()))
             {
+                window.operationFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Operation");
                 typeof(MainForm).GetMethod("DQTPFToolMenu_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { null, EventArgs.Empty });
                 using (ScoreForm score = Application.OpenForms.OfType<ScoreForm>().Last())
                 {

@@ -36,8 +36,8 @@ namespace GalneRa.Tests
 
         // Load ends by listing every running process after all grading and the detail view: a process
         // that exits between the listing and the reading of its name makes that line throw, so only
-        // that exception is let through here. The tests that open the window with Show don't see it
-        // (Windows Forms reports an exception of Load) and read only what Load set before the listing.
+        // that exception is let through here (for a window opened with Show, StartWindowTests'
+        // handler of Load's exceptions does the same).
         internal static void Load(ScoreForm form)
         {
             try

@@ -10,10 +10,34 @@ using Xunit;
 // Windows Forms under Mono runs one message loop: the test classes run one after another.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    sealed class ModuleInitializerAttribute : Attribute
+    {
+    }
+}
+
 namespace GalneRa.Tests
 {
     public class StartWindowTests
     {
+        /// <summary>
+        /// Windows Forms hands an exception of a shown window's Load to this handler. The score
+        /// window's Load ends by listing every running process, and a process that exits between the
+        /// listing and the reading of its name makes that line throw: only that is let through; any
+        /// other exception goes on to the code that showed the window.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void ReportLoadExceptions()
+        {
+            Application.ThreadException += (sender, e) =>
+            {
+                if (!(e.Exception is InvalidOperationException && e.Exception.StackTrace.Contains("System.Diagnostics.Process.ToString")))
+                    System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.Exception).Throw();
+            };
+        }
+
         internal static void Invoke(object target, string handler)
         {
             target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
