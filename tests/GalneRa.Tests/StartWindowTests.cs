@@ -109,5 +109,19 @@ namespace GalneRa.Tests
                 Assert.Equal(main.PowerPointLabel.Text + ": 0, 0", lines[4]);
             }
         }
+
+        [Fact]
+        public void UserNoteTileReopensTheNotesAsTheyWereLeft()
+        {
+            using (FrmPelteTiaMain main = new FrmPelteTiaMain())
+            {
+                Invoke(main, "pb_userNote_Click");
+                FrmUserNote note = Application.OpenForms.OfType<FrmUserNote>().Single();
+                note.txtNote.Text = "remember";
+                note.Close();
+                Invoke(main, "pb_userNote_Click");
+                Assert.Equal("remember", Application.OpenForms.OfType<FrmUserNote>().Single(f => f.Visible).txtNote.Text);
+            }
+        }
     }
 }
