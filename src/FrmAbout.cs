@@ -10,7 +10,10 @@ namespace GalneRa
         public FrmAbout()
         {
             StartPosition = FormStartPosition.CenterScreen;
-            Controls.Add(new Label { Dock = DockStyle.Fill, Text = Application.ProductName + " " + Application.ProductVersion });
+            Label label = new Label();
+            label.Dock = DockStyle.Fill;
+            label.Text = Application.ProductName + " " + Application.ProductVersion;
+            Controls.Add(label);
         }
     }
 }

@@ -165,15 +165,29 @@ namespace GalneRa
 		// The address book: a contact sheet with name, address and group.
 		private void toolStripButton55_Click(object sender, EventArgs e)
 		{
-			Form form = new Form { Text = "联系人", ClientSize = new Size(300, 130), FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent };
+			Form form = new Form();
+			form.Text = "联系人";
+			form.ClientSize = new Size(300, 130);
+			form.FormBorderStyle = FormBorderStyle.FixedDialog;
+			form.StartPosition = FormStartPosition.CenterParent;
 			string[] names = { "姓名:", "电子邮件:", "组:" };
 			TextBox[] boxes = new TextBox[3];
 			for (int i = 0; i < 3; i++)
 			{
-				form.Controls.Add(new Label { Text = names[i], Location = new Point(10, 13 + i * 28), AutoSize = true });
-				form.Controls.Add(boxes[i] = new TextBox { Location = new Point(90, 10 + i * 28), Width = 200 });
+				Label label = new Label();
+				label.Text = names[i];
+				label.Location = new Point(10, 13 + i * 28);
+				label.AutoSize = true;
+				form.Controls.Add(label);
+				boxes[i] = new TextBox();
+				boxes[i].Location = new Point(90, 10 + i * 28);
+				boxes[i].Width = 200;
+				form.Controls.Add(boxes[i]);
 			}
-			Button ok = new Button { Text = "确定", Location = new Point(215, 96), DialogResult = DialogResult.OK };
+			Button ok = new Button();
+			ok.Text = "确定";
+			ok.Location = new Point(215, 96);
+			ok.DialogResult = DialogResult.OK;
 			form.Controls.Add(ok);
 			form.AcceptButton = ok;
 			if (form.ShowDialog(this) == DialogResult.OK)

@@ -8,11 +8,13 @@ namespace GalneRa
     public class FrmText : Form
     {
         internal FrmPelteTiaMain pFrmPelteTiaMain;
-        internal RichTextBox richTextBox1 = new RichTextBox { Dock = DockStyle.Fill, ReadOnly = true };
+        internal RichTextBox richTextBox1 = new RichTextBox();
 
         public FrmText(FrmPelteTiaMain owner)
         {
             pFrmPelteTiaMain = owner;
+            richTextBox1.Dock = DockStyle.Fill;
+            richTextBox1.ReadOnly = true;
             Controls.Add(richTextBox1);
         }
     }

@@ -9,10 +9,13 @@ namespace GalneRa
     public class FrmUserNote : Form
     {
         private static FrmUserNote instance;
-        internal TextBox txtNote = new TextBox { Multiline = true, Dock = DockStyle.Fill, ScrollBars = ScrollBars.Vertical };
+        internal TextBox txtNote = new TextBox();
 
         private FrmUserNote()
         {
+            txtNote.Multiline = true;
+            txtNote.Dock = DockStyle.Fill;
+            txtNote.ScrollBars = ScrollBars.Vertical;
             Controls.Add(txtNote);
             FormClosing += (s, e) => { if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; Hide(); } };
         }

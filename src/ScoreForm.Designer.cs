@@ -34,7 +34,12 @@ namespace GalneRa
             this.TrViewErr = new TreeView();
             this.PicAnswerCmd = new LinkLabel();
             this.SuspendLayout();
-            this.ListViewScore.Columns.AddRange(new[] { new ColumnHeader { Width = 90 }, new ColumnHeader { Width = 40 }, new ColumnHeader { Width = 70 }, new ColumnHeader { Width = 50 }, new ColumnHeader { Width = 40 }, new ColumnHeader { Width = 40 } });
+            this.ListViewScore.Columns.Add("", 90);
+            this.ListViewScore.Columns.Add("", 40);
+            this.ListViewScore.Columns.Add("", 70);
+            this.ListViewScore.Columns.Add("", 50);
+            this.ListViewScore.Columns.Add("", 40);
+            this.ListViewScore.Columns.Add("", 40);
             this.ListViewScore.FullRowSelect = true;
             this.ListViewScore.GridLines = true;
             this.ListViewScore.HideSelection = false;

@@ -14,7 +14,7 @@ namespace GalneRa
         internal FrmPelteTiaMain pFrmPelteTiaMain;
         internal MainForm pMainForm;
         internal MyTimer exameTimer;
-        internal Label labTime = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
+        internal Label labTime = new Label();
 
         public TipForm(FrmPelteTiaMain main, MainForm owner, MyTimer timer)
         {
@@ -26,6 +26,8 @@ namespace GalneRa
             TopMost = true;
             StartPosition = FormStartPosition.Manual;
             Bounds = new Rectangle(0, 0, Screen.PrimaryScreen.WorkingArea.Width, 40);
+            labTime.Dock = DockStyle.Fill;
+            labTime.TextAlign = ContentAlignment.MiddleCenter;
             Controls.Add(labTime);
             exameTimer.Tick += exameTimer_Tick;
             ShowTime();
