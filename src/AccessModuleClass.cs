@@ -231,6 +231,10 @@ namespace GalneRa
         {
             if (WhereRows != 0)
             {
+                if (WhereRows > outputLines.Length)
+                {
+                    return "";
+                }
                 return Clean(outputLines[WhereRows - 1].Trim());
             }
             string text = "";
@@ -256,7 +260,12 @@ namespace GalneRa
         private static bool HasFlaggedSetting(string text, object Para6)
         {
             string key = Clean(Para6).ToLower();
-            return text.Substring(text.IndexOf(key + Text(64)) + key.Length, 2) == Text(70);
+            int index = text.IndexOf(key + Text(64));
+            if (index < 0 || index + key.Length + 2 > text.Length)
+            {
+                return false;
+            }
+            return text.Substring(index + key.Length, 2) == Text(70);
         }
     }
 }
