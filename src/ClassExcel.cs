@@ -93,6 +93,8 @@ namespace GalneRa
 
 
             returnvalue = 0.0f;
+            intKG = 2;
+            fltPz = 0.0f;
 
             if (this.ls_excelScorePoint == null || this.ls_excelScorePoint.Count <= 0)
                 return 0.0f;
@@ -114,6 +116,8 @@ namespace GalneRa
             strBackError = strError;
             // foreach inserts an explicit cast from ScorePoint to Excel_ScorePoint, so an element
             // of another type throws InvalidCastException.
+            try
+            {
             foreach (Excel_ScorePoint r in this.ls_excelScorePoint)
             {                
                 string key;
@@ -183,9 +187,20 @@ namespace GalneRa
                 // A rule with an empty key also reaches this line with flt 0, so it adds nothing.
                 returnvalue += flt;
             }
+            // A group still open at the end of the list is closed the same way as above.
+            if (intKG == 0)
+            {
+                returnvalue -= fltPz;
+            }
+            intKG = 2;
+            fltPz = 0.0f;
+            }
+            finally
+            {
             // Saves and closes Excel before returning, so the next call starts with a new
             // Application.
             this.closemyword();
+            }
 
             return returnvalue;
         }
@@ -195,7 +210,8 @@ namespace GalneRa
             // nothing.
             if (myexcel != null)
             {
-                ((Excel._Application)myexcel).ActiveWorkbook.Save();
+                if (((Excel._Application)myexcel).ActiveWorkbook != null)
+                    ((Excel._Application)myexcel).ActiveWorkbook.Save();
                 ((Excel._Application)myexcel).Quit();
                 myexcel = null;
             }
