@@ -123,6 +123,8 @@ namespace GalneRa
             bool boolCheck = false;
             int index = 0;
             uint bt2 = 0;
+            bool[] found = null;
+            bool mismatch = false;
 
             try
             {
@@ -138,6 +140,7 @@ namespace GalneRa
                 string sheetDataFinded = "";
                 string[] firstChar1Array = strSheet.ToString().Split('|');
                 string[] firstChar2Array = strNew1.ToString().Split('|');
+                found = new bool[firstChar2Array.Length];
 
                 // Find valid sheet data
                 for (int l = 0; l < firstChar1Array.Length; l++)
@@ -175,20 +178,28 @@ namespace GalneRa
                                         {
                                             for (index = 0; index < firstChar2Array.Length; index++)
                                             {
-                                                // Compare the first column number with the appointed one
+                                                // Check whether the appointed column lies in the column range
                                                 bt2 = ((UInt32Value)GetColumnMin(item)).Value;
-                                                if (!bt2.ToString().Equals(firstChar2Array[index]))
+                                                uint appointed;
+                                                if (!uint.TryParse(firstChar2Array[index], out appointed) || appointed < bt2 || appointed > (item.Max != null ? item.Max.Value : bt2))
                                                     continue;
 
                                                 // Check the hidden property of the column
                                                 if (Equals(strNew2, 0.ToString()))
                                                 {
                                                     if (GetColumnHidden(item) != null && ((BooleanValue)GetColumnHidden(item)).Value)
+                                                    {
                                                         boolCheck = true;
+                                                        found[index] = true;
+                                                    }
                                                 }
-                                                else if (GetColumnHidden(item) == null)
+                                                else if (GetColumnHidden(item) == null || !((BooleanValue)GetColumnHidden(item)).Value)
                                                 {
                                                     boolCheck = true;
+                                                }
+                                                else
+                                                {
+                                                    mismatch = true;
                                                 }
                                             }
                                         }
@@ -206,7 +217,7 @@ namespace GalneRa
                 return 0;
             }
 
-            if (!boolCheck)
+            if (!boolCheck || mismatch || (Equals(strNew2, 0.ToString()) && found.Contains(false)))
             {
                 // Validation failed, deduct score
                 WriteError((string)strBackError, (string)strError);
