@@ -99,17 +99,17 @@ namespace GalneRa
             if (_barChartSeries == null)
                 return bcs;
 
-            // Unlike the 2D lookup, bcs is set before the title test. When no title matches, the
-            // loop leaves the last series in bcs: with series "Sales" and "Cost" and the name
-            // "Profit", the "Cost" series is returned. Only a group with no series gives null.
+            // As in the 2D lookup, bcs is set only when a title matches, so null is returned when
+            // no title matches.
             foreach (var reportItem in _barChartSeries)
             {
-                bcs = reportItem;
-                // A series without title text is never matched, but it still becomes the result if
-                // it is the last one.
+                // A series without title text is never matched.
                 if (GetBarSeriesText(reportItem) != null)
                     if ((string)GetInnerText(GetBarSeriesText(reportItem)) == (string)barChartSeriesName)
+                    {
+                        bcs = reportItem;
                         break;
+                    }
             }
 
             return bcs;
@@ -148,14 +148,16 @@ namespace GalneRa
             if (SeriesList == null)
                 return pcs;
 
-            // Same assignment pattern as the 3D bar lookup: with no matching title the last pie
-            // series is returned, and only a group with no series gives null.
+            // Same assignment pattern as the 3D bar lookup: with no matching title null is
+            // returned.
             foreach (var reportItem in SeriesList)
             {
-                pcs = reportItem;
                 if (GetPieSeriesText(reportItem) != null)
                     if ((string)GetInnerText(GetPieSeriesText(reportItem)) == (string)barChartSeriesName)
+                    {
+                        pcs = reportItem;
                         break;
+                    }
             }
 
             return pcs;
