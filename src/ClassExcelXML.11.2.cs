@@ -132,6 +132,7 @@ namespace GalneRa
                             else
                             {
                                 isBing = false;
+                                break;
                             }
                         }
                         var i1 = b3.Elements<BarChartSeries>();
@@ -160,6 +161,7 @@ namespace GalneRa
                             if (w1.NumericValue.Text == strNew3)
                             {
                                 isBing = true;
+                                break;
                             }
                             else
                             {
@@ -197,6 +199,7 @@ namespace GalneRa
                             else
                             {
                                 isBing = false;
+                                break;
                             }
                         }
                         var i1 = b3.Elements<BarChartSeries>();
@@ -258,6 +261,10 @@ namespace GalneRa
                             }
 
                             lineGrouping = sb.Val.Value.ToString();
+                            if (lineGrouping == strNew2)
+                            {
+                                isBing = true;
+                            }
                         }
                         else
                         {
@@ -310,15 +317,15 @@ namespace GalneRa
                                 switch (strOld)
                                 {
                                     case "?":
-                                        if (lineGrouping == strNew2 && markerSymbol != Localization.Messages.GetString(5760))
+                                        if (lineGrouping != strNew2 || markerSymbol == Localization.Messages.GetString(5760))
                                         {
-                                            isBing = true;
+                                            isBing = false;
                                         }
                                         break;
                                     case "=":
-                                        if (lineGrouping.Contains(strNew2))
+                                        if (!lineGrouping.Contains(strNew2))
                                         {
-                                            isBing = true;
+                                            isBing = false;
                                         }
                                         break;
                                 }
@@ -356,6 +363,10 @@ namespace GalneRa
                             }
 
                             lineGrouping = sb.Val.Value.ToString();
+                            if (lineGrouping == strNew2)
+                            {
+                                isBing = true;
+                            }
                         }
                         else
                         {
@@ -408,15 +419,15 @@ namespace GalneRa
                                 switch (strOld)
                                 {
                                     case "?":
-                                        if (lineGrouping == strNew2 && markerSymbol != Localization.Messages.GetString(5760))
+                                        if (lineGrouping != strNew2 || markerSymbol == Localization.Messages.GetString(5760))
                                         {
-                                            isBing = true;
+                                            isBing = false;
                                         }
                                         break;
                                     case "=":
-                                        if (lineGrouping.Contains(strNew2))
+                                        if (!lineGrouping.Contains(strNew2))
                                         {
-                                            isBing = true;
+                                            isBing = false;
                                         }
                                         break;
                                 }
@@ -454,6 +465,10 @@ namespace GalneRa
                             }
 
                             lineGrouping = sb.Val.Value.ToString();
+                            if (lineGrouping == strNew2)
+                            {
+                                isBing = true;
+                            }
                         }
                         else
                         {
@@ -506,15 +521,15 @@ namespace GalneRa
                                 switch (strOld)
                                 {
                                     case "?":
-                                        if (lineGrouping == strNew2 && markerSymbol != Localization.Messages.GetString(5760))
+                                        if (lineGrouping != strNew2 || markerSymbol == Localization.Messages.GetString(5760))
                                         {
-                                            isBing = true;
+                                            isBing = false;
                                         }
                                         break;
                                     case "=":
-                                        if (lineGrouping.Contains(strNew2))
+                                        if (!lineGrouping.Contains(strNew2))
                                         {
-                                            isBing = true;
+                                            isBing = false;
                                         }
                                         break;
                                 }
@@ -894,6 +909,11 @@ namespace GalneRa
                                 if (w1 == null)
                                 {
                                     break;
+                                }
+                                if (!w1.NumericValue.Text.Contains(strNew3))
+                                {
+                                    isBing = false;
+                                    continue;
                                 }
                             }
                             if (strStar != "" && strEnd != "")
