@@ -161,8 +161,8 @@ namespace GalneRa
                             if (asd == null) continue;
                             if (strNew1 != "" && strNew1 != null)
                             {
-                                if (!ContainsText(Regex.Replace(GetElementInnerXml(asd).ToString().ToLower(), Localization.Messages.e8Z2cyNK3(630), ""), "")
-                                    || !ContainsText(Regex.Replace(GetElementInnerXml(asd).ToString().ToLower(), Localization.Messages.e8Z2cyNK3(630), ""), ""))
+                                if (!ContainsText(Regex.Replace(GetElementInnerXml(asd).ToString().ToLower(), Localization.Messages.e8Z2cyNK3(630), ""), Regex.Replace(strNew1.ToLower(), Localization.Messages.e8Z2cyNK3(630), ""))
+                                    || !ContainsText(Regex.Replace(GetElementInnerXml(asd).ToString().ToLower(), Localization.Messages.e8Z2cyNK3(630), ""), Regex.Replace(strNew1.ToLower(), Localization.Messages.e8Z2cyNK3(630), "")))
                                 {
                                     isunsame = false; continue;
                                 }
@@ -170,8 +170,8 @@ namespace GalneRa
                             }
                             if (strNew2 != "" && strNew2 != null)
                             {
-                                if (!ContainsText(Regex.Replace(GetElementInnerXml(asd).ToString().ToLower(), Localization.Messages.e8Z2cyNK3(630), ""), "")
-                                    || !ContainsText(Regex.Replace(GetElementInnerXml(asd).ToString().ToLower(), Localization.Messages.e8Z2cyNK3(630), ""), ""))
+                                if (!ContainsText(Regex.Replace(GetElementInnerXml(asd).ToString().ToLower(), Localization.Messages.e8Z2cyNK3(630), ""), Regex.Replace(strNew2.ToLower(), Localization.Messages.e8Z2cyNK3(630), ""))
+                                    || !ContainsText(Regex.Replace(GetElementInnerXml(asd).ToString().ToLower(), Localization.Messages.e8Z2cyNK3(630), ""), Regex.Replace(strNew2.ToLower(), Localization.Messages.e8Z2cyNK3(630), "")))
                                 {
                                     isunsame = false; continue;
                                 }
