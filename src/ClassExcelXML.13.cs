@@ -202,7 +202,7 @@ namespace GalneRa
                                         sb = cs.Elements<DocumentFormat.OpenXml.Drawing.Charts.ShapeProperties>();
                                         if (sb != null)
                                         {
-                                            sc = sb.FirstOrDefault().Elements<DocumentFormat.OpenXml.Drawing.SolidFill>();
+                                            sc = sb.FirstOrDefault()?.Elements<DocumentFormat.OpenXml.Drawing.SolidFill>() ?? Enumerable.Empty<DocumentFormat.OpenXml.Drawing.SolidFill>();
                                             if (sc != null)
                                             {
                                                 sf = sc.FirstOrDefault();
@@ -210,7 +210,7 @@ namespace GalneRa
                                                 if (strType == Localization.Messages.GetString(5320) || strType == Localization.Messages.GetString(6004))
                                                 {
                                                     string strSpace = Localization.Messages.GetString(630);
-                                                    string strFill = GetElementInnerXml(sf).ToString().Replace(strSpace, "").ToLower();
+                                                    string strFill = sf == null ? "" : GetElementInnerXml(sf).ToString().Replace(strSpace, "").ToLower();
                                                     string strColor1 = (string)strNew1;
                                                     string strColor2 = (string)strNew2;
                                                     string strColor3 = (string)strNew3;
