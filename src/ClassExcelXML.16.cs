@@ -247,7 +247,18 @@ namespace GalneRa
                                                 }
                                                 else
                                                 {
-                                                    IsOK = Newlegend != null;
+                                                    // The expected position is named as in Biaoge_TLWeiZhi; a legend without a position is on the right.
+                                                    string position = D.LegendPositionValues.Right.ToString();
+                                                    if (Newlegend != null && Newlegend.LegendPosition != null && Newlegend.LegendPosition.Val != null)
+                                                    {
+                                                        position = Newlegend.LegendPosition.Val.Value.ToString();
+                                                    }
+                                                    string expected = (string)strNew1;
+                                                    IsOK = Newlegend != null
+                                                        && ((expected == Localization.Messages.e8Z2cyNK3(11300) && position == Localization.Messages.e8Z2cyNK3(11316))
+                                                        || (expected == Localization.Messages.e8Z2cyNK3(11308) && position == Localization.Messages.e8Z2cyNK3(11332))
+                                                        || (expected == Localization.Messages.e8Z2cyNK3(5370) && position == Localization.Messages.e8Z2cyNK3(11342))
+                                                        || (expected == Localization.Messages.e8Z2cyNK3(5378) && position == Localization.Messages.e8Z2cyNK3(11354)));
                                                 }
                                             }
                                         }
