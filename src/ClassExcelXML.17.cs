@@ -367,6 +367,7 @@ namespace GalneRa
                     {
                         break;
                     }
+                    bool hit = false;
                     foreach (DefinedName definedName in enumerable)
                     {
                         if (definedName == null)
@@ -389,7 +390,12 @@ namespace GalneRa
                                 }
                                 break;
                             case 2:
-                                if (!ContainsText(((string)GetElementInnerText(definedName)).Replace(Localization.Messages.GetString(630), ""), text + Localization.Messages.GetString(10886) + this.strNew1))
+                                if (ContainsText(((string)GetElementInnerText(definedName)).Replace(Localization.Messages.GetString(630), ""), text + Localization.Messages.GetString(10886) + this.strNew1))
+                                {
+                                    hit = true;
+                                    k = false;
+                                }
+                                else if (!hit)
                                 {
                                     k = true;
                                 }
