@@ -39,7 +39,7 @@ namespace GalneRa
                     if (sheetNameArray[i] != null)
                     {
                         string value = sheetNameArray[i];
-                        if (sd.GetPartById(value) != null)
+                        if (GetAppointedOpenXmlPartBySheetName(sd, value) != null)
                         {
                             tempSheetName = value;
                             break;
@@ -48,11 +48,11 @@ namespace GalneRa
                 }
                 if (tempSheetName != "")
                 {
-                    tempXmlPart = sd.GetPartById(tempSheetName);
+                    tempXmlPart = GetAppointedOpenXmlPartBySheetName(sd, tempSheetName);
 
                     // Get the pageSetup from the Worksheet
                     temWorksheetPart = tempXmlPart as WorksheetPart;
-                    temWorksheet = temWorksheetPart.Worksheet;
+                    temWorksheet = temWorksheetPart != null ? temWorksheetPart.Worksheet : null;
                     if (temWorksheet != null)
                     {
                         pageSetup = temWorksheet.Elements<PageSetup>();
@@ -140,7 +140,7 @@ namespace GalneRa
                         if (sheetNameArray[i] != null)
                         {
                             string value = sheetNameArray[i];
-                            if (sd.GetPartById(value) != null)
+                            if (GetAppointedOpenXmlPartBySheetName(sd, value) != null)
                             {
                                 tempTargetScheetName = value;
                                 break;
@@ -153,7 +153,7 @@ namespace GalneRa
                         return 0.0f;
                     }
                     //get OpenXmlPart from a SheetName
-                    TemOpenXmlPart1 = sd.GetPartById(tempTargetScheetName);
+                    TemOpenXmlPart1 = GetAppointedOpenXmlPartBySheetName(sd, tempTargetScheetName);
                    
                     // Identify the first HeaderFooter
                     WorksheetPart tempWorksheetPart = null;
@@ -278,7 +278,7 @@ namespace GalneRa
                 String[] sheetNameArray = strSheet.ToString().Split('|');
                 foreach (var sheetName in sheetNameArray)
                 {
-                    if (sd.GetPartById(sheetName) != null)
+                    if (GetAppointedOpenXmlPartBySheetName(sd, sheetName) != null)
                     {
                         tempTargetSheetName = sheetName;//当两个sheet页都有PrintTitles时，只对第一个进行检查~
                         break;
