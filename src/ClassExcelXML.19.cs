@@ -125,8 +125,8 @@ namespace GalneRa
                                             }
                                         }
 
-                                        insExwEndColExcel = Convert.ToInt32(MyEndToMarker.ColumnId.InnerText);
-                                        insExwEndRowExcel = Convert.ToInt32(MyEndToMarker.RowId.InnerText);
+                                        insExwEndColExcel = Convert.ToInt32(MyEndToMarker.ColumnId.InnerText) + 65;
+                                        insExwEndRowExcel = Convert.ToInt32(MyEndToMarker.RowId.InnerText) + 1;
 
                                         letterIndex = -1;
                                         for (i = 0; i < strNew2.Length; i++)
@@ -142,7 +142,7 @@ namespace GalneRa
                                             MaxPictureCol = Convert.ToChar(strNew2.Substring(0, letterIndex + 1));
                                             MaxPictureRow = Convert.ToInt32(strNew2.Substring(letterIndex + 1));
 
-                                            if (insExwStartColExcel > MaxPictureCol || insExwStartRowExcel > MaxPictureRow)
+                                            if (insExwEndColExcel > MaxPictureCol || insExwEndRowExcel > MaxPictureRow)
                                             {
                                                 returnCode = false;
                                             }
