@@ -62,7 +62,7 @@ namespace GalneRa
 
                 if (compareKind == 0)
                 {
-                    if (aligment.WrapText == null)
+                    if (aligment == null || aligment.WrapText == null)
                     {
                         canWrap = true;
                     }
@@ -160,7 +160,7 @@ namespace GalneRa
                                     {
                                         if (s.PageSetupProperties.FitToPage != null)
                                         {
-                                            if (p.FitToHeight == null)
+                                            if (p.FitToHeight == null && s.PageSetupProperties.FitToPage.Value == true)
                                             {
                                                 z = true;
                                             }
@@ -381,10 +381,7 @@ namespace GalneRa
                                                 // 比對來源範圍
                                                 if (strNew2 != "")
                                                 {
-                                                    if (wsource.Reference.Value.Equals(strNew2))
-                                                    {
-                                                        z = true;
-                                                    }
+                                                    z = wsource.Reference.Value.Equals(strNew2) && (strNew1 == "" || z);
                                                 }
                                             }
                                         }
