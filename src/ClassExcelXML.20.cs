@@ -19,6 +19,7 @@ namespace GalneRa
 		{
 			bool flag = false;
 			double num = 0.0;
+			bool flag2 = false;
 			try
 			{
 				if (r == null)
@@ -133,6 +134,7 @@ namespace GalneRa
 					if (GetMinAxisValue(scaling) != null && (DoubleValue)GetDoubleValue(GetMinAxisValue(scaling)) != null)
 					{
 						num = ((DoubleValue)GetDoubleValue(GetMinAxisValue(scaling))).Value;
+						flag2 = true;
 					}
 				}
 				else if (strNew == Localization.Messages.e8Z2cyNK3(10908))
@@ -140,6 +142,7 @@ namespace GalneRa
 					if (GetMaxAxisValue(scaling) != null && (DoubleValue)GetDoubleValue(GetMaxAxisValue(scaling)) != null)
 					{
 						num = ((DoubleValue)GetDoubleValue(GetMaxAxisValue(scaling))).Value;
+						flag2 = true;
 					}
 				}
 				else if (strNew == Localization.Messages.e8Z2cyNK3(10918))
@@ -158,7 +161,7 @@ namespace GalneRa
 						flag = true;
 					}
 				}
-				if (num == ParseDouble(strNew3))
+				if (flag2 && num == ParseDouble(strNew3))
 				{
 					flag = true;
 				}
