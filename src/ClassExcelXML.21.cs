@@ -30,14 +30,14 @@ namespace GalneRa
                 {
                     if (GetAppointedOpenXmlPartBySheetName(sd, strName) != null)
                     {
-                        strRelationshipId = strName;
+                        strRelationshipId = sd.WorkbookPart.Workbook.Descendants<DocumentFormat.OpenXml.Spreadsheet.Sheet>().First(s => s.Name != null && s.Name.Value == strName).Id.Value;
                         break;
                     }
                 }
 
                 if (strRelationshipId != "")
                 {
-                    OpenXmlPart openXmlPart = sd.GetPartById(strRelationshipId);
+                    OpenXmlPart openXmlPart = sd.WorkbookPart.GetPartById(strRelationshipId);
 
                     if (openXmlPart != null)
                     {
