@@ -41,17 +41,18 @@ namespace GalneRa
                 for (int i = 0; i < sht.Length; i++)
                 {
                     string name = sht[i];
-                    if (sd.Parts.FirstOrDefault(p => p.RelationshipId == name) != null)
+                    DocumentFormat.OpenXml.Spreadsheet.Sheet sh = sd.WorkbookPart.Workbook.Descendants<DocumentFormat.OpenXml.Spreadsheet.Sheet>().FirstOrDefault(p => (string)p.Name == name);
+                    if (sh != null)
                     {
                         //シート名設定
-                        sridx = name;
+                        sridx = (string)sh.Id;
                         break;
                     }
                 }
 
                 if (sridx != "")
                 {
-                    DocumentFormat.OpenXml.Packaging.OpenXmlPart sp = (DocumentFormat.OpenXml.Packaging.OpenXmlPart)sd.GetPartById(sridx);
+                    DocumentFormat.OpenXml.Packaging.OpenXmlPart sp = (DocumentFormat.OpenXml.Packaging.OpenXmlPart)sd.WorkbookPart.GetPartById(sridx);
 
                     if (sp != null)
                     {
