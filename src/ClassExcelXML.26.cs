@@ -165,7 +165,8 @@ namespace GalneRa
                                                 IEnumerable<LegendPosition> charts3 = chartlegend.Elements<LegendPosition>();
                                                 if (charts3 != null)
                                                 {
-                                                    LegendPositionValues legendPosition = charts3.FirstOrDefault<LegendPosition>().Val.Value;
+                                                    LegendPosition legendPos = charts3.FirstOrDefault<LegendPosition>();
+                                                    LegendPositionValues legendPosition = (legendPos != null && legendPos.Val != null) ? legendPos.Val.Value : LegendPositionValues.Right;
                                                     position = legendPosition.ToString();
                                                     string expected = (string)strNew1;
                                                     if (expected == Localization.Messages.GetString(11300))
