@@ -279,6 +279,8 @@ namespace GalneRa
                         if (myChartShapeProperties == null)
                             continue;
                         SolidFill mySolidFill = myChartShapeProperties.Elements<SolidFill>().FirstOrDefault();//填充
+                        if (mySolidFill == null)
+                            continue;
                         strNewCopy = (string)strNew2;
                         //----基础填充颜色
                         if (strNewCopy == Localization.Messages.GetString(11402)
@@ -319,6 +321,8 @@ namespace GalneRa
                         if (myChartShapeProperties == null)
                             continue;
                         SolidFill mySolidFill = myChartShapeProperties.Elements<SolidFill>().FirstOrDefault();//填充
+                        if (mySolidFill == null)
+                            continue;
                         strNewCopy = (string)strNew2;
                         if (strNewCopy == Localization.Messages.GetString(11472))
                         {
