@@ -29,7 +29,7 @@ namespace GalneRa
 
             CellFormat style = styles[StyleIndex];
 
-            if (style.FontId == null) return null;
+            if (style.FillId == null) return null;
 
             uint FillIndex = style.FillId.Value;
 
@@ -66,7 +66,7 @@ namespace GalneRa
 
                         if (cellfill != null)
                         {
-                            fillarr = new Fill[(uint)cellfill.Count];
+                            fillarr = new Fill[cellfill.ChildElements.Count];
 
                             int i = 0;
 
