@@ -59,7 +59,7 @@ namespace GalneRa
                                                     dxfId = (int)((UInt32Value)(rule.FormatId)).Value;
                                                 }
                                                 result = true;
-                                                break;
+                                                return result;
                                             }
                                             else if(sttype.Equals("ContainsBlanks"))
                                             {
@@ -88,6 +88,8 @@ namespace GalneRa
                                                 Spreadsheet.DataBar firstDataBar = (Spreadsheet.DataBar)((Spreadsheet.ConditionalFormattingRule)rule).Elements<Spreadsheet.DataBar>().FirstOrDefault();
 
                                                 if (!(firstDataBar != null &&
+                                                    firstDataBar.Elements<Spreadsheet.Color>().FirstOrDefault() != null &&
+                                                    firstDataBar.Elements<Spreadsheet.Color>().FirstOrDefault().Rgb != null &&
                                                     ((Spreadsheet.Color)firstDataBar.Elements<Spreadsheet.Color>().FirstOrDefault()).Rgb.Value.ToString().Equals(operate.ToString())))
                                                 {
                                                     break;
@@ -101,13 +103,17 @@ namespace GalneRa
                                                 {
                                                     dxfId = (int)((UInt32Value)(rule.FormatId)).Value;
                                                 }
-                                                if (dxfId != System.Convert.ToInt32(formula[formulaIndex++]))
+                                                if (formulaIndex >= formula.Length || dxfId != System.Convert.ToInt32(formula[formulaIndex++]))
                                                 {
                                                     continue;
                                                 }
                                                 else
                                                 {
                                                     //判断重复类型 //judgement Repeat Format
+                                                    if (rule.Rank == null)
+                                                    {
+                                                        continue;
+                                                    }
                                                     uint uniqueType = rule.Rank.Value;
 
                                                     if (uniqueType.ToString().Equals(operate.ToString()))
@@ -206,7 +212,7 @@ namespace GalneRa
                                                         return result;
                                                     }
                                                     result = false;
-                                                    return result;
+                                                    continue;
                                                 }
                                             }
                                             else if (sttype.Equals("IconSet"))
@@ -246,6 +252,10 @@ namespace GalneRa
                                                 for (int j = 0; j < ary2.Length; j++)
                                                 {
                                                     string iconSetType = ary2[j];
+                                                    if (firstIconSet == null || firstIconSet.IconSetValue == null)
+                                                    {
+                                                        break;
+                                                    }
                                                     Spreadsheet.IconSetValues value1 = firstIconSet.IconSetValue.Value;
                                                     if (iconSetType.Equals(value1.ToString()))
                                                     {
@@ -253,7 +263,7 @@ namespace GalneRa
                                                         return result;
                                                     }
                                                     result = false;
-                                                    return result;
+                                                    continue;
                                                 }
                                             }
                                             else if (sttype.Equals("DataBarNegativeFillColor"))
@@ -318,11 +328,15 @@ namespace GalneRa
                                                         if (ContainsText(form.InnerText.ToLower(), formula[i2++].ToLower()))
                                                         {
                                                             //比较sequenceofreferences
-                                                            if (ContainsText(r.SequenceOfReferences.ToString().ToLower(), ConditionsArea.ToString().ToLower()))
+                                                            if (i2 == formula.Length && ContainsText(r.SequenceOfReferences.ToString().ToLower(), ConditionsArea.ToString().ToLower()))
                                                             {
                                                                 result = true;
                                                                 return result;
                                                             }
+                                                        }
+                                                        else
+                                                        {
+                                                            break;
                                                         }
                                                     }
                                                 }
