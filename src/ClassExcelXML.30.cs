@@ -206,7 +206,7 @@ namespace GalneRa
                         result = false;
                     }
                 }
-                if (ClassCommonFunction.CheckRegStringIsContainMatch(fillColor, ""))
+                if (ClassCommonFunction.CheckRegStringIsContainMatch(fillColor, "") && (result || (string)fontColor == ""))
                 {
                     if (format.GetType().InvokeMember("Fill", System.Reflection.BindingFlags.GetProperty, null,
                                                     format,
@@ -216,7 +216,7 @@ namespace GalneRa
                             (Fill) format.GetType().InvokeMember("Fill",
                                                                  System.Reflection.BindingFlags.
                                                                      GetProperty, null, format, null);
-                        if (((PatternFill)fill.GetType().InvokeMember("PatternFill",System.Reflection.BindingFlags.GetProperty,null, fill, null)).BackgroundColor != null)
+                        if (fill.GetType().InvokeMember("PatternFill", System.Reflection.BindingFlags.GetProperty, null, fill, null) != null && ((PatternFill)fill.GetType().InvokeMember("PatternFill",System.Reflection.BindingFlags.GetProperty,null, fill, null)).BackgroundColor != null)
                         {
                             try
                             {
@@ -230,7 +230,7 @@ namespace GalneRa
                                     }
                                     else if (((PatternFill)fill.GetType().InvokeMember("PatternFill", System.Reflection.BindingFlags.GetProperty, null, fill, null)).ForegroundColor.Rgb != null)
                                     {
-                                        c = ((PatternFill)fill.GetType().InvokeMember("PatternFill", System.Reflection.BindingFlags.GetProperty, null, fill, null)).ForegroundColor.Rgb.Value.ToString();
+                                        c = ((PatternFill)fill.GetType().InvokeMember("PatternFill", System.Reflection.BindingFlags.GetProperty, null, fill, null)).ForegroundColor.Rgb.Value.ToString().Substring(2);
                                     }
                                     else if (((PatternFill)fill.GetType().InvokeMember("PatternFill", System.Reflection.BindingFlags.GetProperty, null, fill, null)).PatternType != null)
                                     {
