@@ -29,7 +29,7 @@ namespace GalneRa
 
                         if (formats != null)
                         {
-                            arrFormats = new DifferentialFormat[(int)formats.Count.Value];
+                            arrFormats = new DifferentialFormat[formats.ChildElements.Count];
 
                             int index = 0;
 
@@ -70,6 +70,8 @@ namespace GalneRa
                             {
                                 foreach (var column in columns)
                                 {
+                                    if (column.Min == null || column.Max == null || rowIndex < column.Min.Value || rowIndex > column.Max.Value) continue;
+
                                     switch (campareKind)
                                     {
                                         case 0: //等于
