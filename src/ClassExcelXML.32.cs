@@ -58,8 +58,8 @@ namespace GalneRa
                                             //如果当前柱形图系列的系列名称为空，进行条件判断
                                             if (currentBarChartSeries.SeriesText == null)
                                             {
-                                                //记录当前柱形图系列
-                                                appointedBarChartSeries = currentBarChartSeries;
+                                                //不记录当前柱形图系列
+                                                appointedBarChartSeries = null;
                                             }
                                             else  //否则，如果当前柱形图系列的系列名称非空，进行条件判断
                                             {
@@ -71,8 +71,8 @@ namespace GalneRa
                                                     break;
                                                 }
 
-                                                //记录当前柱形图系列
-                                                appointedBarChartSeries = currentBarChartSeries;
+                                                //不记录当前柱形图系列
+                                                appointedBarChartSeries = null;
                                             }
                                          }
                                     }
