@@ -102,7 +102,7 @@ namespace GalneRa
                 {
                     _isAppointedBorderFindInSlectedWpBorderOrNot = true;
                 }
-                else if (((_BorderProperties.Style).ToString().Replace("\"", "").Replace(@"""", "").Equals((_BorderStyle.ToString()).Replace("\"", "").Replace(@"""", ""))) == _isNeedSet)
+                else if (((_BorderProperties.Style == null ? "" : (_BorderProperties.Style).ToString()).Replace("\"", "").Replace(@"""", "").Equals((_BorderStyle.ToString()).Replace("\"", "").Replace(@"""", ""))) == _isNeedSet)
                 {
                     _isAppointedBorderFindInSlectedWpBorderOrNot = true;
                 }
