@@ -330,11 +330,10 @@ namespace GalneRa
                 {
                     strCellName = arrayCell[i];
                     font = (Excel.Font)GetCellFont(sd, strSheetName, strCellName);
-                    // A missing font or font name ends the loop without touching the flag, so the
-                    // result is whatever the previous cell left. That is false when it happens on
-                    // the first cell, and true when an earlier cell passed.
-                    if (font == null) break;
-                    if (font.FontName == null) break;
+                    // A missing font or font name counts as a failing cell, so it sets the flag
+                    // false and ends the loop.
+                    if (font == null) { bolLoopEnd = false; break; }
+                    if (font.FontName == null) { bolLoopEnd = false; break; }
 
                     strBold = (string)strNew1;
                     // strNew1 chooses the rule by matching string table entries 3838 or 3852. Any
