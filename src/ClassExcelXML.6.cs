@@ -237,8 +237,8 @@ namespace GalneRa
                                         {
                                             int iStartCol = ParseChar(((string)strNew1).Substring(0, iLetters + 1));
                                             int iStartRow = Int32.Parse((string)SubstringFrom(strNew1, iLetters + 1));
-                                            // Only the picture's from marker is compared, both
-                                            // against the start cell in strNew1 here and against
+                                            // The picture's from marker is compared against the
+                                            // start cell in strNew1 here, and its to marker against
                                             // the end cell in strNew2 below. For example, with
                                             // strNew1 "B2", a from marker at row index 0 gives row
                                             // 1 and fails because 1 < 2.
@@ -264,11 +264,11 @@ namespace GalneRa
                                         {
                                             int iEndCol = ParseChar(((string)strNew2).Substring(0, iLetters + 1));
                                             int iEndRow = Int32.Parse((string)SubstringFrom(strNew2, iLetters + 1));
-                                            // The from column must not exceed the ParseChar value
-                                            // of the end letters, and the from row must not exceed
+                                            // The to column must not exceed the ParseChar value
+                                            // of the end letters, and the to row must not exceed
                                             // the end row. Passing here sets true only when the
                                             // start test did not fail.
-                                            if (iFromCol > iEndCol || iFromRow > iEndRow)
+                                            if (iToCol > iEndCol || iToRow > iEndRow)
                                                 blResult = false;
                                             else if (blStartInRange)
                                                 blResult = true;
