@@ -81,7 +81,7 @@ namespace GalneRa
                     }
                 }
                 catch
-                { }
+                { isWin = false; }
             }
             catch
             {
@@ -218,7 +218,7 @@ namespace GalneRa
                         }
                     }
                 }
-                catch { }
+                catch { isWin = false; }
             }
             catch
             {
