@@ -94,9 +94,8 @@ namespace GalneRa
                 return fillArray;
             }
 
-            // The array is sized from the Count attribute, so Count must be present and equal to
-            // the number of Fill children.
-            fillArray = new Fill[fills.Count.Value];
+            // The array is sized from the number of child elements, not from the Count attribute.
+            fillArray = new Fill[fills.ChildElements.Count];
             int fillsCount = 0;
             foreach(Fill f in fills)
             {
