@@ -116,7 +116,8 @@ namespace GalneRa
                             databar = conditionalFormattingRule.Elements<DataBar>().FirstOrDefault();
                             if (databar == null)
                                 break;
-                            if (databar.Elements<DocumentFormat.OpenXml.Spreadsheet.Color>().FirstOrDefault().Rgb.Value.ToString() != operate.ToString())
+                            DocumentFormat.OpenXml.Spreadsheet.Color barColor = databar.Elements<DocumentFormat.OpenXml.Spreadsheet.Color>().FirstOrDefault();
+                            if (barColor == null || barColor.Rgb == null || barColor.Rgb.Value.ToString() != operate.ToString())
                                 break;
                             result = true;
                             break;
@@ -152,7 +153,8 @@ namespace GalneRa
                                     {
                                         if (conditionalFormattingRule.OuterXml.Replace(StringResources.Texts.GetString(630), "").Contains(form))
                                         {
-                                            dxfId = (int)conditionalFormattingRule.FormatId.Value;
+                                            if (conditionalFormattingRule.FormatId != null)
+                                                dxfId = (int)conditionalFormattingRule.FormatId.Value;
                                             result = true;
                                             return result;
                                         }
@@ -182,7 +184,8 @@ namespace GalneRa
                                     {
                                         if (conditionalFormattingRule.OuterXml.Replace(StringResources.Texts.GetString(630), "").Contains(form))
                                         {
-                                            dxfId = (int)conditionalFormattingRule.FormatId.Value;
+                                            if (conditionalFormattingRule.FormatId != null)
+                                                dxfId = (int)conditionalFormattingRule.FormatId.Value;
                                             result = true;
                                             return result;
                                         }
@@ -235,10 +238,9 @@ namespace GalneRa
                             // When a Priority is present, a match on the priority text against
                             // operate returns true at once. With a non-empty area, the block's
                             // sqref text must also equal ConditionsArea exactly. On a mismatch
-                            // result is false and the icon test runs. That test compares only
-                            // formula[0] with the IconSet's IconSetValue text and returns either
-                            // way, so with any formula the first rule of this type ends the
-                            // method.
+                            // result is false and the icon test runs. That test returns true
+                            // when any formula equals the IconSet's IconSetValue text; otherwise
+                            // scanning continues with the next rule.
                             DocumentFormat.OpenXml.Spreadsheet.IconSet icon = conditionalFormattingRule.Elements<DocumentFormat.OpenXml.Spreadsheet.IconSet>().FirstOrDefault();
                             if (conditionalFormattingRule.Priority != null)
                             {
@@ -266,15 +268,16 @@ namespace GalneRa
                                     result = false;
                                 }
                             }
+                            string iconSetText = icon == null ? null : (icon.IconSetValue == null ? IconSetValues.ThreeTrafficLights1.ToString() : icon.IconSetValue.Value.ToString());
                             foreach (string fo in formula)
                             {
-                                if (fo == icon.IconSetValue.Value.ToString())
+                                if (fo == iconSetText)
                                 {
                                     result = true;
                                     return result;
                                 }
                                 result = false;
-                                return result;
+                                continue;
                             }
                         }
                         else if (Equals(type, StringResources.Texts.GetString(9800)))
@@ -330,8 +333,8 @@ namespace GalneRa
                             IEnumerable<Formula> forms;
                             // The rule must have exactly as many Formula children as strings
                             // passed. Each child's text must contain the string at the same index,
-                            // since i advances on every child, and the first such child whose
-                            // block sqref text contains ConditionsArea returns true. For example,
+                            // since i advances on every child, and once the last child matches,
+                            // true is returned if the block sqref text contains ConditionsArea. For example,
                             // {"10","20"} matches children "10" and "20" on sqref "A1:A5" with
                             // area "A1:A5". An empty array never returns true here.
                             forms = conditionalFormattingRule.Elements<Formula>();
@@ -344,11 +347,14 @@ namespace GalneRa
                                     {
                                         if (f.InnerText.Contains(formula[i++].ToString()))
                                         {
+                                            if (i < formula.Length)
+                                                continue;
                                             if (!conditionalFormattingElement.SequenceOfReferences.InnerText.Contains(ConditionsArea.ToString()))
                                                 continue;
                                             result = true;
                                             return result;
                                         }
+                                        break;
                                     }
                                 }
                             }
