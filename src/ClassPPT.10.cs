@@ -120,10 +120,10 @@ namespace GalneRa
                     // slide.
                     num = this.fltScor;
                 }
-                else if (ppt.Slides.Count <= Conversions.ToInteger(Conversions.ToString(this.strSlider)))
+                else if (ppt.Slides.Count < Conversions.ToInteger(Conversions.ToString(this.strSlider)))
                 {
-                    // When strSlider is at or beyond the slide count, every slide is scanned
-                    // instead. For example, with 3 slides and strSlider "3" or "5", points start
+                    // When strSlider is beyond the slide count, every slide is scanned
+                    // instead. For example, with 3 slides and strSlider "5", points start
                     // at fltScor and drop to 0 on the first slide whose shape strShape equals
                     // strNew1.
                     num = this.fltScor;
@@ -210,7 +210,7 @@ namespace GalneRa
                 {
                     foreach (PPT.Shape shape in slide.Shapes)
                     {
-                        if (Operators.CompareString(shape.TextFrame.TextRange.Text, Conversions.ToString(this.strNew3), false) != 0)
+                        if (shape.HasTextFrame != MsoTriState.msoTrue || Operators.CompareString(shape.TextFrame.TextRange.Text, Conversions.ToString(this.strNew3), false) != 0)
                         {
                             continue;
                         }
