@@ -112,11 +112,12 @@ namespace GalneRa
                     }
 
                     PowerPoint.Slide slide = ppt.Slides[Convert.ToInt32(strSlider)];
-                    // In the "str_7898" mode the slide check compares the fill Type, not the
-                    // mapped strNew1. The translated name is only used in the master branch.
+                    // In the "str_7898" mode the slide check compares the fill Type and the
+                    // slide's PresetTexture against the mapped strNew1.
                     if (strOld.ToString() == "str_7898")
                     {
-                        if (slide.Background.Fill.Type.ToString() == "str_36124")
+                        if (slide.Background.Fill.Type.ToString() == "str_36124"
+                            && slide.Background.Fill.PresetTexture.ToString() == strNew1.ToString())
                         {
                             return fltScor;
                         }
