@@ -47,9 +47,9 @@ namespace GalneRa
 				{
 					Microsoft.Office.Interop.PowerPoint.Shape shape = slide.Shapes[Conversions.ToInteger(strShape)];
 					MsoTriState hasText = shape.TextFrame.HasText;
-					// Only a HasText whose string form is exactly "-1" continues. Any other value
-					// scores zero.
-					if (Operators.CompareString(hasText.ToString(), "-1", false) != 0)
+					// Only a HasText whose numeric string form is exactly "-1" continues. Any other
+					// value scores zero.
+					if (Operators.CompareString(((int)hasText).ToString(), "-1", false) != 0)
 					{
 						WriteError((string)strBackError, (string)strError);
 						return 0f;
@@ -95,7 +95,7 @@ namespace GalneRa
 					{
 						Microsoft.Office.Interop.PowerPoint.Shape shape = (Microsoft.Office.Interop.PowerPoint.Shape)enumerator.Current;
 						MsoTriState hasText = shape.TextFrame.HasText;
-						if (Operators.CompareString(hasText.ToString(), "-1", false) != 0)
+						if (Operators.CompareString(((int)hasText).ToString(), "-1", false) != 0)
 						{
 							WriteError((string)strBackError, (string)strError);
 							return 0f;
@@ -170,7 +170,7 @@ namespace GalneRa
 				Microsoft.Office.Interop.PowerPoint.Slide slide = ppt.Slides[Conversions.ToInteger(strSlider)];
 				// Rejects a shape number greater than the number of shapes on the slide before any
 				// shape is indexed.
-				if (slide.Shapes.Count < Conversions.ToInteger(strShape))
+				if (Operators.CompareString(Conversions.ToString(strShape), "All", false) != 0 && slide.Shapes.Count < Conversions.ToInteger(strShape))
 				{
 					WriteError((string)strBackError, (string)strError);
 					return 0f;
@@ -187,7 +187,7 @@ namespace GalneRa
 						{
 							Microsoft.Office.Interop.PowerPoint.Shape shape = (Microsoft.Office.Interop.PowerPoint.Shape)enumerator.Current;
 							MsoTriState hasText = shape.TextFrame.HasText;
-							if (Operators.CompareString(hasText.ToString(), "-1", false) != 0)
+							if (Operators.CompareString(((int)hasText).ToString(), "-1", false) != 0)
 							{
 								continue;
 							}
@@ -221,7 +221,7 @@ namespace GalneRa
 				{
 					Microsoft.Office.Interop.PowerPoint.Shape shape = slide.Shapes[Conversions.ToInteger(strShape)];
 					MsoTriState hasText = shape.TextFrame.HasText;
-					if (Operators.CompareString(hasText.ToString(), "-1", false) == 0)
+					if (Operators.CompareString(((int)hasText).ToString(), "-1", false) == 0)
 					{
 						float size = shape.TextFrame.TextRange.Font.Size;
 						if (Operators.CompareString(size.ToString(), Conversions.ToString(strNew1), false) == 0)
@@ -241,7 +241,7 @@ namespace GalneRa
 					{
 						Microsoft.Office.Interop.PowerPoint.Shape shape = (Microsoft.Office.Interop.PowerPoint.Shape)enumerator.Current;
 						MsoTriState hasText = shape.TextFrame.HasText;
-						if (Operators.CompareString(hasText.ToString(), "-1", false) != 0)
+						if (Operators.CompareString(((int)hasText).ToString(), "-1", false) != 0)
 						{
 							continue;
 						}
