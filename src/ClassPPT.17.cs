@@ -59,9 +59,9 @@ namespace GalneRa
 					foreach (Microsoft.Office.Interop.PowerPoint.Shape sp in slide.Shapes)
 					{
 						mTS = sp.TextFrame.HasText;
-						// A shape is considered only when HasText reports msoTriStateToggle; any
+						// A shape is considered only when HasText reports msoTrue; any
 						// other value skips it.
-						if (mTS.ToString() != "msoTriStateToggle")
+						if (mTS.ToString() != "msoTrue")
 						{
 							continue;
 						}
@@ -132,7 +132,7 @@ namespace GalneRa
 					// strNew3 is made.
 					Microsoft.Office.Interop.PowerPoint.Shape sp2 = slide.Shapes[Conversions.ToInteger(strShape)];
 					mTS = sp2.TextFrame.HasText;
-					if (mTS.ToString() == "msoTriStateToggle")
+					if (mTS.ToString() == "msoTrue")
 					{
 						string farEast = Strings.LCase(Strings.Replace(Conversions.ToString(sp2.TextFrame.TextRange.Font.NameFarEast), "", ""));
 						string ascii = Strings.LCase(Strings.Replace(Conversions.ToString(sp2.TextFrame.TextRange.Font.NameAscii), "", ""));
@@ -184,7 +184,7 @@ namespace GalneRa
 					foreach (Microsoft.Office.Interop.PowerPoint.Shape sp3 in slide.Shapes)
 					{
 						mTS = sp3.TextFrame.HasText;
-						if (mTS.ToString() != "msoTriStateToggle")
+						if (mTS.ToString() != "msoTrue")
 						{
 							continue;
 						}
