@@ -31,7 +31,7 @@ namespace GalneRa
         /// returns 0f without calling WriteError, while every other failure goes through WriteError
         /// or the catch. The kind of check is picked by a chain of tests: a slide number of at
         /// least 1, then a shape number no greater than the shape count, then which of strOld,
-        /// strShape, strSlider or strNew2 is filled.
+        /// strShape or strNew2 is filled.
         /// </summary>
         private float Huandengpian_Neir(Microsoft.Office.Interop.PowerPoint.Presentation ppt, GalneRa.PPT_ScorePoint r)
         {
@@ -154,7 +154,7 @@ namespace GalneRa
                                 }
                             }
                         }
-                        else if (strSlider.ToString() == "0")
+                        else if (strShape.ToString() == "0")
                         {
                             int num = 1;
                             while (num <= slider.Shapes.Count)
@@ -280,7 +280,7 @@ namespace GalneRa
                                 }
                                 shape = null;
                             }
-                            else if (strShape.ToString() == "")
+                            else if (strOld.ToString() == "")
                             {
                                 bool flag7 = strNew2.ToString() != "";
                                 if (!flag7)
