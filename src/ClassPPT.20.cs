@@ -78,18 +78,14 @@ namespace GalneRa
         private Presentation GetPPT(string strFile)
         {
             if (GetStringLength(TrimString(strFile)) < 1) { return null; }
-            // The COM Presentations indexer takes a variant and counts from 1, so this boxed 1
-            // selects the first presentation in the collection.
-            object nUll = 1;
-
             // The three msoFalse arguments open the file as not read-only, not untitled and
             // without a window.
             try
             {
-                ((_Application)myppt).Presentations.Open(strFile, MsoTriState.msoFalse, MsoTriState.msoFalse, MsoTriState.msoFalse);
-                // Count is checked so that an empty collection yields null instead of an indexing
-                // error.
-                if (((_Application)myppt).Presentations.Count > 0) { return ((_Application)myppt).Presentations[nUll]; } else { return null; }
+                Presentation opened = ((_Application)myppt).Presentations.Open(strFile, MsoTriState.msoFalse, MsoTriState.msoFalse, MsoTriState.msoFalse);
+                // The presentation Open returned is the one graded; an empty collection yields
+                // null.
+                if (((_Application)myppt).Presentations.Count > 0) { return opened; } else { return null; }
             }
             catch (Exception c) { throw c; }
         }
