@@ -110,6 +110,10 @@ namespace GalneRa
 				};
 				for (int index = 1; index <= vUsoibQQwUq88WHkE4Y(ppt.Slides); index++)
 				{
+					if (index >= slideValues.Length)
+					{
+						System.Array.Resize(ref slideValues, index + 1);
+					}
 					slideValues[index] = oX0tBiQO95tA9B3tCJ1(ppt.Slides[index]).ToString();
 				}
 				// The font check on the master shape selected by strSlider compares the helper's
