@@ -62,14 +62,14 @@ namespace GalneRa
                     }
 
                     // Walks line indexes from 1 up to one less than the shape's character count.
-                    // It looks for a line whose text equals strOld and whose click action type
-                    // prints as "17"; the first such line ends the search.
+                    // It looks for a line whose text equals strOld and whose click action is a
+                    // hyperlink; the first such line ends the search.
                     for (j = 1; j < ppt.Slides.Range(Convert.ToInt32(strSlider)).Shapes[count].TextFrame.TextRange.Text.Length; j++)//循环遍历查找文本对象中是否有超链接
                     {
                         if (Equals(ppt.Slides.Range(Convert.ToInt32(strSlider)).Shapes[count].TextFrame.TextRange.Lines(j, 1).Text, strOld))
                         {
                             chaolianjie = ppt.Slides.Range(Convert.ToInt32(strSlider)).Shapes[count].TextFrame.TextRange.Lines(j, 1).ActionSettings[Microsoft.Office.Interop.PowerPoint.PpMouseActivation.ppMouseClick].ActionType;
-                            if (chaolianjie.ToString() == "17")
+                            if (chaolianjie == Microsoft.Office.Interop.PowerPoint.PpActionType.ppActionHyperlink)
                             {
                                 ishave = true;
                                 break;
@@ -127,7 +127,7 @@ namespace GalneRa
                     {
                         // A shape counts only when it is named "图片 1" and the click hyperlink
                         // sub-address of its first group item is "目录".
-                        if (ppt.Slides.Range(QD).Shapes[WS].Name == "图片 1" && ppt.Slides.Range(QD).Shapes[WS].GroupItems[1].ActionSettings[Microsoft.Office.Interop.PowerPoint.PpMouseActivation.ppMouseClick].Hyperlink.SubAddress.ToString() == "目录")
+                        if (ppt.Slides.Range(QD).Shapes[WS].Name == "图片 1" && (ppt.Slides.Range(QD).Shapes[WS].Type == MsoShapeType.msoGroup ? ppt.Slides.Range(QD).Shapes[WS].GroupItems[1] : ppt.Slides.Range(QD).Shapes[WS]).ActionSettings[Microsoft.Office.Interop.PowerPoint.PpMouseActivation.ppMouseClick].Hyperlink.SubAddress.ToString() == "目录")
                             WK++;
                     }
                     // The count is compared as text, so strNew2 "2" passes with two such shapes
@@ -189,10 +189,10 @@ namespace GalneRa
                                         if (!Equals(strNew1, ""))
                                         {
                                             j = 1;
-                                            while (j < ppt.Slides.Range(a).Shapes[b].Nodes.Count)
+                                            while (j <= ppt.Slides.Range(a).Shapes[b].TextFrame.TextRange.Lines().Count)
                                             {
                                                 chaolianjie = ppt.Slides.Range(a).Shapes[b].TextFrame.TextRange.Lines(j, 1).ActionSettings[Microsoft.Office.Interop.PowerPoint.PpMouseActivation.ppMouseClick].ActionType;
-                                                if (chaolianjie.ToString() == "17")
+                                                if (chaolianjie == Microsoft.Office.Interop.PowerPoint.PpActionType.ppActionHyperlink)
                                                 {
                                                     num = num + 1;
                                                 }
@@ -210,9 +210,8 @@ namespace GalneRa
                                     }
                                     catch
                                     {
-                                        // Advancing b here, as well as in the for header, means
-                                        // the shape after a failing one is not examined.
-                                        b++;
+                                        // On failure the loop moves on to the next shape.
+                                        continue;
                                     }
                                 }
                                 else
@@ -226,9 +225,9 @@ namespace GalneRa
                                     }
                                     catch
                                     {
-                                        // Same as the text case: a failure here also skips the
-                                        // following shape.
-                                        b++;
+                                        // Same as the text case: a failure here moves on to the
+                                        // next shape.
+                                        continue;
                                     }
                                 }
                             }
