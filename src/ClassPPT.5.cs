@@ -206,9 +206,9 @@ namespace GalneRa
                     // count throws and scores zero.
                     string name = slide.Shapes[Convert.ToInt32(this.strShape)].Name.ToString();
                     bool matches;
-                    // With strNew2 empty, the name may match strNew3 or strNew2; otherwise only
+                    // With strNew2 non-empty, the name may match strNew3 or strNew2; otherwise only
                     // strNew3 counts.
-                    if (object.Equals(this.strNew2, ""))
+                    if (!object.Equals(this.strNew2, ""))
                     {
                         matches = name.Equals(this.strNew3) || name.Equals(this.strNew2);
                     }
