@@ -215,8 +215,8 @@ namespace GalneRa
                 }
                 // strNew1 is scaled by 28.34 and 28.35 points per centimetre to form a narrow band
                 // for BoundWidth. For example, 5 gives 141.7 to 141.75 points.
-                if (shape.TextFrame.TextRange.BoundWidth >= Convert.ToDouble(strNew1) * 28.34 &&
-                    shape.TextFrame.TextRange.BoundWidth <= Convert.ToDouble(strNew1) * 28.35)
+                if (shape.TextFrame.TextRange.BoundWidth < Convert.ToDouble(strNew1) * 28.34 ||
+                    shape.TextFrame.TextRange.BoundWidth > Convert.ToDouble(strNew1) * 28.35)
                 {
                     WriteError((string)strBackError, (string)strError);
                     return 0;
