@@ -91,7 +91,7 @@ namespace GalneRa
                     return 0;                   
                 }
                 // Same bound check for the shape number against that slide's Shapes.Count.
-                if (ppt.Slides[Convert.ToInt32(strSlider.Trim())].Shapes.Count < Convert.ToInt32(strShape.Trim()))
+                if (strShape != "all" && ppt.Slides[Convert.ToInt32(strSlider.Trim())].Shapes.Count < Convert.ToInt32(strShape.Trim()))
                 {
                     this.WriteError(strBackError, strError);
                     return 0;
@@ -115,10 +115,10 @@ namespace GalneRa
                                 // strNew1 or is empty.
                                 if (shs.AnimationSettings.EntryEffect.ToString() == strNew1.Trim() || shs.AnimationSettings.EntryEffect.ToString() == "")
                                 {
-                                    // A matching effect passes if Animate reads "false". Otherwise
+                                    // A matching effect passes if Animate is msoFalse. Otherwise
                                     // it passes only when strNew2 is "all" and TextUnitEffect
                                     // reads empty.
-                                    if (shs.AnimationSettings.Animate.ToString() == "false")
+                                    if (shs.AnimationSettings.Animate == MsoTriState.msoFalse)
                                     {
                                         return fltScor;
                                     }
@@ -133,11 +133,11 @@ namespace GalneRa
                         {
                             // Unlike the TextBox branch, the shape is picked by its text frame
                             // content rather than its name.
-                            if (shs.HasTextFrame.ToString() == "false" && shs.TextFrame.TextRange.Text.Contains(strNew2))
+                            if (shs.HasTextFrame == MsoTriState.msoTrue && shs.TextFrame.TextRange.Text.Contains(strNew2))
                             {
                                 if (shs.AnimationSettings.EntryEffect.ToString() == strNew1.Trim() || shs.AnimationSettings.EntryEffect.ToString() == "")
                                 {
-                                    if (shs.AnimationSettings.Animate.ToString() == "false")
+                                    if (shs.AnimationSettings.Animate == MsoTriState.msoFalse)
                                     {
                                         return fltScor;
                                     }
@@ -148,10 +148,10 @@ namespace GalneRa
                                 }
                             }
                         }
-                        else if ((shs.AnimationSettings.EntryEffect.ToString() == strNew1.Trim() || shs.AnimationSettings.EntryEffect.ToString() == "") && shs.AnimationSettings.Animate.ToString() == "false")
+                        else if ((shs.AnimationSettings.EntryEffect.ToString() == strNew1.Trim() || shs.AnimationSettings.EntryEffect.ToString() == "") && shs.AnimationSettings.Animate == MsoTriState.msoFalse)
                         {
                             // Without a name or text filter, a shape needs both a matching effect
-                            // and Animate reading "false".
+                            // and Animate at msoFalse.
                             return fltScor;
                         }
                     }
@@ -165,9 +165,9 @@ namespace GalneRa
                     // text to search for, the reverse of their roles in the "all" loop.
                     if (ppt.Slides[Convert.ToInt32(strSlider.Trim())].Shapes[Convert.ToInt32(strShape.Trim())].AnimationSettings.EntryEffect.ToString() == strNew1.Trim() || ppt.Slides[Convert.ToInt32(strSlider.Trim())].Shapes[Convert.ToInt32(strShape.Trim())].AnimationSettings.EntryEffect.ToString() == "")
                     {
-                        // A matching effect with Animate reading "false" passes whatever strNew2
+                        // A matching effect with Animate at msoFalse passes whatever strNew2
                         // holds.
-                        if (ppt.Slides[Convert.ToInt32(strSlider.Trim())].Shapes[Convert.ToInt32(strShape.Trim())].AnimationSettings.Animate.ToString() == "false")
+                        if (ppt.Slides[Convert.ToInt32(strSlider.Trim())].Shapes[Convert.ToInt32(strShape.Trim())].AnimationSettings.Animate == MsoTriState.msoFalse)
                         {
                             return fltScor;
                         }
@@ -195,7 +195,7 @@ namespace GalneRa
                         }
                         else
                         {
-                            // Any other strNew2 value fails once Animate is not "false".
+                            // Any other strNew2 value fails once Animate is not msoFalse.
                             this.WriteError(strBackError, strError);
                             return 0;
                         }
