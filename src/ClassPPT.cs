@@ -40,7 +40,7 @@ namespace GalneRa
         private float fltPz;
         /// <summary>
         /// Group state: 2 means outside a flagged group, 1 inside a group with no failure yet, 0 a
-        /// failed group; it starts at 0.
+        /// failed group; the constructor and CheckPPT set it to 2.
         /// </summary>
         private int intKG;
         private object myppt;
@@ -82,6 +82,8 @@ namespace GalneRa
                     }
                     this.strBackError = (object)strError;
                     float num1 = 0.0f;
+                    this.intKG = 2;
+                    this.fltPz = 0.0f;
                     foreach (PPT_ScorePoint pptScorePoint in this.ls_PPTScorePoint)
                     {
                         string str1 = pptScorePoint[0].ToString();
@@ -130,6 +132,8 @@ namespace GalneRa
                         }
                         num1 += num2;
                     }
+                    if (this.intKG == 0)
+                        num1 -= this.fltPz;
                     // Runs after every point is checked, so stud and myppt are null on return.
                     this.closePPT();
                     return num1;
