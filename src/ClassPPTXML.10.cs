@@ -334,7 +334,7 @@ namespace GalneRa
                             // exactly and case-sensitively.
                             if (style1 != null && style1.StyleName != null)
                             {
-                                if (strNew1.Equals(null))
+                                if (strNew1 == null)
                                 {
                                     if (style1.StyleName.Value != null)
                                     {
