@@ -45,7 +45,7 @@ namespace GalneRa
                     getruler(r);
 
                     // 指定スライドマスターパート
-                    var SP = (SlideMasterPart)pd.GetPartById((string)strSlider);
+                    var SP = (SlideMasterPart)pd.PresentationPart.GetPartById((string)strSlider);
 
                     if (SP == null)
                         break;
@@ -152,7 +152,7 @@ namespace GalneRa
                                                                 }
                                                             }
                                                         }
-                                                        else if (CurrentTitle.NonVisualShapeProperties.ApplicationNonVisualDrawingProperties.PlaceholderShape.Index != null)
+                                                        else if (CurrentTitle?.NonVisualShapeProperties?.ApplicationNonVisualDrawingProperties?.PlaceholderShape?.Index != null)
                                                         {
                                                             // プレースホルダーの番号で判定
                                                             LevelStyle = CurrentTitle.TextBody.Elements<Drawing.ListStyle>().FirstOrDefault();
@@ -187,7 +187,7 @@ namespace GalneRa
                                                         }
                                                     }
                                                 }
-                                                blnRunf = true;
+                                                blnRunf = false;
                                                 break;
                                             }
                                         }
