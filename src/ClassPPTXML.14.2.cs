@@ -184,7 +184,7 @@ namespace GalneRa
                                             long coordinate = isX
                                                 ? ((OpenXmlSimpleValue<long>)GetPointX(offset)).Value
                                                 : ((OpenXmlSimpleValue<long>)GetPointY(offset)).Value;
-                                            if (!(GetAbsoluteValue(LongToDouble(coordinate / 36000L) - ParseDouble(position[1])) < 0.001))
+                                            if (!(GetAbsoluteValue(LongToDouble(coordinate) / 360000.0 - ParseDouble(position[1])) < 0.001))
                                             {
                                                 WriteError((string)strBackError, (string)strError);
                                                 return 0f;
@@ -243,7 +243,7 @@ namespace GalneRa
                                                     long coordinate = isX
                                                         ? ((OpenXmlSimpleValue<long>)GetPointX(offset)).Value
                                                         : ((OpenXmlSimpleValue<long>)GetPointY(offset)).Value;
-                                                    if (!(GetAbsoluteValue(LongToDouble(coordinate / 360000L) - ParseDouble(position[1])) < 0.001))
+                                                    if (!(GetAbsoluteValue(LongToDouble(coordinate) / 360000.0 - ParseDouble(position[1])) < 0.001))
                                                     {
                                                         WriteError((string)strBackError, (string)strError);
                                                         return 0f;
