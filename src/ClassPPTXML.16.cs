@@ -123,9 +123,9 @@ namespace GalneRa
                         {
                             try
                             {
-                                // Any strNew2 other than the exact text 位置x compares the X offset,
-                                // and 位置x itself compares the Y offset.
-                                if (!strNew2.ToString().Equals("位置x"))
+                                // The exact text 位置x compares the X offset, and any other
+                                // strNew2 compares the Y offset.
+                                if (strNew2.ToString().Equals("位置x"))
                                 {
                                     // EMU are converted to centimetres (360000 per cm) and rounded
                                     // to two places away from zero, so the tolerance amounts to an
@@ -189,9 +189,9 @@ namespace GalneRa
                         {
                             try
                             {
-                                // Any strNew2 other than the exact text 宽 compares Cx, and 宽
-                                // itself compares Cy.
-                                if (!strNew2.ToString().Equals("宽"))
+                                // The exact text 宽 compares Cx, and any other strNew2 compares
+                                // Cy.
+                                if (strNew2.ToString().Equals("宽"))
                                 {
                                     // The extent is converted the same way: Cx = 720000 gives 2.00
                                     // cm, which matches strNew3 "2".
