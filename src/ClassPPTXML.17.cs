@@ -44,7 +44,7 @@ namespace GalneRa
                     getruler(r);
                     // The cast throws if the relationship id leads to a part of another type; the
                     // catch below turns that into a zero score.
-                    SlidePart slidePart = (SlidePart)pd.GetPartById(strSlider);
+                    SlidePart slidePart = (SlidePart)pd.PresentationPart.GetPartById(strSlider);
                     if (slidePart != null)
                     {
                         SlideLayoutPart slideLayoutPart = slidePart.SlideLayoutPart;
