@@ -212,6 +212,10 @@ namespace GalneRa
 				int num2 = 0;
 				foreach (string relId in appointedSlidePartDifferentTargetElementShapeIdList)
 				{
+					if (num2 == ((Array)this.strArrayValue).Length)
+					{
+						break;
+					}
 					string text = (string)((object[])this.strArrayValue)[num2];
 					b = (string)ResolveSlideShapeNameById(pd, this.strSlider, relId);
 					if (FindIndexOf(text, "|") > 0)
@@ -239,6 +243,10 @@ namespace GalneRa
 					int num3 = 0;
 					foreach (string relId2 in appointedSlideLayoutDifferentTargetElementShapeIdList)
 					{
+						if (num3 == ((Array)this.strArrayValue).Length)
+						{
+							break;
+						}
 						string text3 = (string)((object[])this.strArrayValue)[num3];
 						b2 = (string)ResolveLayoutShapeNameById(pd, this.strSlider, relId2);
 						if (FindIndexOf(text3, "|") > 0)
@@ -267,6 +275,10 @@ namespace GalneRa
 					int num4 = 0;
 					foreach (string relId3 in appointedSlideMasterDifferentTargetElementShapeIdList)
 					{
+						if (num4 == ((Array)this.strArrayValue).Length)
+						{
+							break;
+						}
 						string text5 = (string)((object[])this.strArrayValue)[num4];
 						b3 = (string)ResolveMasterShapeNameById(pd, this.strSlider, relId3);
 						if (FindIndexOf(text5, "|") > 0)
