@@ -91,8 +91,13 @@ namespace GalneRa
                                     continue;
                                 }
                                 // The hyperlink Id is a relationship id, so it is resolved against
-                                // the current slide's relationships to reach the target part.
-                                p_SlideId = (OpenXmlPart)sp_Current.GetPartById(hyid);
+                                // the relationships of the slide's diagram data parts to reach the
+                                // target part.
+                                p_SlideId = sp_Current.DiagramDataParts
+                                    .SelectMany(d => d.Parts)
+                                    .Where(pp => pp.RelationshipId == hyid)
+                                    .Select(pp => pp.OpenXmlPart)
+                                    .FirstOrDefault();
                                 if (p_SlideId == null || p_SlideId.Uri == null)
                                 {
                                     continue;
