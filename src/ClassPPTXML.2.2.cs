@@ -58,7 +58,7 @@ namespace GalneRa
                                         int index = FindIndexOf(this.strNew2, Localization.Messages.e8Z2cyNK3(608));
                                         if (index > 0)
                                         {
-                                            flag = AreStringsEqual(GetSubstring(this.strNew2, 0, index - 1), text2)
+                                            flag = AreStringsEqual(GetSubstring(this.strNew2, 0, index), text2)
                                                 || AreStringsEqual(GetSubstring(this.strNew2, index + 1, GetStringLength2(this.strNew2) - index - 1), text2);
                                         }
                                         else
@@ -89,7 +89,7 @@ namespace GalneRa
                                             int index = FindIndexOf(this.strNew2, Localization.Messages.e8Z2cyNK3(608));
                                             if (index > 0)
                                             {
-                                                flag = AreStringsDifferent(GetSubstring(this.strNew2, 0, index - 1), text2)
+                                                flag = AreStringsDifferent(GetSubstring(this.strNew2, 0, index), text2)
                                                     && AreStringsDifferent(GetSubstring(this.strNew2, index + 1, GetStringLength2(this.strNew2) - index - 1), text2)
                                                     && AreStringsDifferent(text2, Localization.Messages.e8Z2cyNK3(22308));
                                             }
@@ -146,7 +146,7 @@ namespace GalneRa
                                     int index = FindIndexOf(this.strNew2, Localization.Messages.e8Z2cyNK3(608));
                                     if (index > 0)
                                     {
-                                        flag = AreStringsEqual(GetSubstring(this.strNew2, 0, index - 1), themeName)
+                                        flag = AreStringsEqual(GetSubstring(this.strNew2, 0, index), themeName)
                                             || AreStringsEqual(GetSubstring(this.strNew2, index + 1, GetStringLength2(this.strNew2) - index - 1), themeName);
                                     }
                                     else
@@ -159,7 +159,7 @@ namespace GalneRa
                                     int index = FindIndexOf(this.strNew2, Localization.Messages.e8Z2cyNK3(608));
                                     if (index > 0)
                                     {
-                                        flag = AreStringsDifferent(GetSubstring(this.strNew2, 0, index - 1), themeName)
+                                        flag = AreStringsDifferent(GetSubstring(this.strNew2, 0, index), themeName)
                                             && AreStringsDifferent(GetSubstring(this.strNew2, index + 1, GetStringLength2(this.strNew2) - index - 1), themeName);
                                     }
                                     else
