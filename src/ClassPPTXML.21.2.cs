@@ -41,7 +41,7 @@ namespace GalneRa
                     if (AreStringsDifferent(strNew3, "") && (strNew3 != null))
                     {
                         var groupShapes = sTree.Elements<Presentation.GroupShape>();
-                        if (groupShapes == null || groupShapes.Count() < 1)
+                        // トップレベルの図形を確認する
                         {
                             var shapes = sTree.Elements<Presentation.Shape>();
                             if (shapes != null && shapes.Count() > 0)
@@ -72,7 +72,7 @@ namespace GalneRa
                                 }
                             }
                         }
-                        else
+                        if (!check)
                         {
                             foreach (var groupShape in groupShapes)
                             {
