@@ -47,7 +47,7 @@ namespace GalneRa
             }
             try
             {
-                SlidePart slidePart = (SlidePart)pd.GetPartById((string)strSlider);
+                SlidePart slidePart = (SlidePart)pd.PresentationPart.GetPartById((string)strSlider);
                 DocumentFormat.OpenXml.Presentation.Slide slide = slidePart != null ? slidePart.Slide : null;
                 DocumentFormat.OpenXml.Presentation.CommonSlideData commonSlideData = slide != null ? slide.CommonSlideData : null;
                 DocumentFormat.OpenXml.Presentation.ShapeTree shapeTree = commonSlideData != null ? commonSlideData.ShapeTree : null;
@@ -98,7 +98,7 @@ namespace GalneRa
                         {
                             foreach (GroupShape g in gs)
                             {
-                                IEnumerable<Shape> shapes = g.Elements<Shape>();
+                                IEnumerable<Shape> shapes = g.Elements<Shape>().Concat(shapeTree.Elements<Shape>());
                                 foreach (Shape item in shapes)
                                 {
                                     nonVisualShapeProperties1 = item.NonVisualShapeProperties;
@@ -168,7 +168,7 @@ namespace GalneRa
                                     }
                                     else if (cockos == Localization.Messages.e8Z2cyNK3(6040))
                                     {
-                                        if (shapeProperties2.Elements<DocumentFormat.OpenXml.Drawing.Fill>().FirstOrDefault() != null) isDoneFlag = true;
+                                        if (shapeProperties2.Elements<DocumentFormat.OpenXml.Drawing.SolidFill>().FirstOrDefault() != null) isDoneFlag = true;
                                     }
                                 }
                                 break;
