@@ -274,10 +274,10 @@ namespace GalneRa
                                         continue;
                                     }
                                     // This branch runs only for code 4 and requires the run text,
-                                    // with the token removed, to equal both strNew2 and text.
+                                    // with the token removed, to equal either strNew2 or text.
                                     if (ObjectNotEqual(text, ""))
                                     {
-                                        if (ObjectEqual(ReplaceText(getP_r(textBody).ToString(), "21B6E0BF22E9431B5B64B076308454DD3345CF0A17A5D48622D6C0112B6F40D7A07B8344", ""), strNew2) && ObjectEqual(ReplaceText(getP_r(textBody).ToString(), "21B6E0BF22E9431B5B64B076308454DD3345CF0A17A5D48622D6C0112B6F40D7A07B8344", ""), text))
+                                        if (ObjectEqual(ReplaceText(getP_r(textBody).ToString(), "21B6E0BF22E9431B5B64B076308454DD3345CF0A17A5D48622D6C0112B6F40D7A07B8344", ""), strNew2) || ObjectEqual(ReplaceText(getP_r(textBody).ToString(), "21B6E0BF22E9431B5B64B076308454DD3345CF0A17A5D48622D6C0112B6F40D7A07B8344", ""), text))
                                         {
                                             flag = true;
                                             break;
@@ -367,8 +367,8 @@ namespace GalneRa
                         flag = true;
                     }
                 }
-                // Height is checked on its own whenever strNew2 holds a value, whatever the width
-                // result was.
+                // Height is checked whenever strNew2 holds a value; the check then passes only
+                // when the height matches and a width given in strNew1 matched too.
                 if (ObjectNotEqual(this.strNew2, "") && this.strNew2 != null)
                 {
                     IEnumerable<TableRow> enumerable3 = table.Elements<TableRow>();
@@ -386,9 +386,13 @@ namespace GalneRa
                     int num3 = Convert.ToInt32(this.strOld);
                     // Same rule as the width: strOld 0 and an exact match, so strNew2 of 5 needs
                     // rows summing to 1800000.
-                    if (num3 == 0 && num2 == ParseDoubleValue(this.strNew2) * 360000.0)
+                    if (num3 == 0 && num2 == ParseDoubleValue(this.strNew2) * 360000.0 && (flag || this.strNew1 == null || ObjectEqual(this.strNew1, "")))
                     {
                         flag = true;
+                    }
+                    else
+                    {
+                        flag = false;
                     }
                 }
             }
