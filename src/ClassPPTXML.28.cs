@@ -90,7 +90,7 @@ namespace GalneRa
                     }
                     else continue;
 
-                    if (blFound)
+                    if (blFound && str3 != "")
                     {
                         para = textBody.Elements<Paragraph>().FirstOrDefault();
                          TextBoxPositinoSize(r,shape);
