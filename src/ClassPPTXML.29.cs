@@ -149,7 +149,7 @@ namespace GalneRa
                             }
                             return true;
                         }
-                        return true;
+                        return false;
                     }
                     return false;
                 case 5:
