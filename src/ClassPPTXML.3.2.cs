@@ -78,7 +78,7 @@ namespace GalneRa
                                                 if (null == phs || null == phs.Type)
                                                 {
                                                     // Placeholder without a type: only its list style matters
-                                                    if (null == (UInt32Value)GetPlaceholderIndex(GetPlaceholderShape(GetApplicationNonVisualDrawingProperties(GetNonVisualShapeProperties(ss)))))
+                                                    if (null == phs || null == (UInt32Value)GetPlaceholderIndex(phs))
                                                     {
                                                         continue;
                                                     }
