@@ -151,7 +151,7 @@ namespace GalneRa
                                     {
                                         continue;
                                     }
-                                    string placeholderType = current.NonVisualShapeProperties.ApplicationNonVisualDrawingProperties.PlaceholderShape.Type.InnerText;
+                                    string placeholderType = current.NonVisualShapeProperties.ApplicationNonVisualDrawingProperties.PlaceholderShape?.Type?.InnerText;
                                     if (placeholderType == null)
                                     {
                                         continue;
