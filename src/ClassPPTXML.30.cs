@@ -149,6 +149,7 @@ namespace GalneRa
                             inforStream = tt.GetStream(FileMode.Open, FileAccess.Read);
                             byte[] imageBytes = new byte[inforStream.Length];
                             inforStream.Read(imageBytes, 0, (int)inforStream.Length);
+                            inforStream.Dispose();
                             string imageBase64 = Convert.ToBase64String(imageBytes);
                             //0为完全相同 1为包含
                             int compareMode = ParseInt(strOld);
@@ -208,6 +209,7 @@ namespace GalneRa
                                 inforStream = tt.GetStream(FileMode.Open, FileAccess.Read);
                                 byte[] imageBytes = new byte[inforStream.Length];
                                 inforStream.Read(imageBytes, 0, (int)inforStream.Length);
+                                inforStream.Dispose();
                                 string imageBase64 = Convert.ToBase64String(imageBytes);
                                 //0为完全相同 1为包含
                                 int compareMode = ParseInt(strOld);
@@ -387,6 +389,7 @@ namespace GalneRa
                                 inforStream = tt.GetStream(FileMode.Open, FileAccess.Read);
                                 byte[] imageBytes = new byte[inforStream.Length];
                                 inforStream.Read(imageBytes, 0, (int)inforStream.Length);
+                                inforStream.Dispose();
                                 string imageBase64 = Convert.ToBase64String(imageBytes);
                                 //0为完全相同 1为包含
                                 int compareMode = ParseInt(strOld);
@@ -450,6 +453,7 @@ namespace GalneRa
                                         inforStream = tt.GetStream(FileMode.Open, FileAccess.Read);
                                         byte[] imageBytes = new byte[inforStream.Length];
                                         inforStream.Read(imageBytes, 0, (int)inforStream.Length);
+                                        inforStream.Dispose();
                                         string imageBase64 = Convert.ToBase64String(imageBytes);
                                         //0为完全相同 1为包含
                                         int compareMode = ParseInt(strOld);
@@ -482,6 +486,7 @@ namespace GalneRa
                                     inforStream = tt.GetStream(FileMode.Open, FileAccess.Read);
                                     byte[] imageBytes = new byte[inforStream.Length];
                                     inforStream.Read(imageBytes, 0, (int)inforStream.Length);
+                                    inforStream.Dispose();
                                     string imageBase64 = Convert.ToBase64String(imageBytes);
                                     //0为完全相同 1为包含
                                     int compareMode = ParseInt(strOld);
