@@ -329,7 +329,7 @@ namespace GalneRa
                                                         break;
                                                     case strNoFill:
                                                         //母版中的图片背景
-                                                        if (background12 != null)
+                                                        if (background12 != null && background12.BackgroundProperties != null)
                                                         {
                                                             var blipFill25 = background12.BackgroundProperties.Elements<BlipFill>();
                                                             if (blipFill25 != null)
