@@ -32,9 +32,9 @@ namespace GalneRa
                 }
                 getruler(r);
                 Presentation p1 = pd.PresentationPart.Presentation;
-                if (p1 != null && p1.FirstSlideNum != null)
+                if (p1 != null)
                 {
-                    int iSlideIDIncremental = p1.FirstSlideNum.Value;
+                    int iSlideIDIncremental = p1.FirstSlideNum != null ? p1.FirstSlideNum.Value : 1;
                     if (iSlideIDIncremental.ToString() == (string)strNew2)
                         blnSlp = true;
                 }
