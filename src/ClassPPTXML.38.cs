@@ -57,7 +57,7 @@ namespace GalneRa
                                     {
                                         if ((Math.Abs(Convert.ToDouble(size.Cx.Value) / 360000d - Convert.ToDouble(strNew1)) > 0.01
                                             || Math.Abs(Convert.ToDouble(size.Cy.Value) / 360000d - Convert.ToDouble(strNew2)) > 0.01)
-                                            && !size.Type.Value.ToString().Contains((string)strNew3))
+                                            && (size.Type == null || !size.Type.Value.ToString().Contains((string)strNew3)))
                                         {
                                             b = true;
                                         }
@@ -77,7 +77,7 @@ namespace GalneRa
                                     else if (nCompare == 1)
                                     {
                                         if (Math.Abs(Convert.ToDouble(size.Cx.Value) / 360000d - Convert.ToDouble(strNew1)) > 0.01
-                                            && !size.Type.Value.ToString().Contains((string)strNew3))
+                                            && (size.Type == null || !size.Type.Value.ToString().Contains((string)strNew3)))
                                         {
                                             b = true;
                                         }
@@ -97,7 +97,7 @@ namespace GalneRa
                                     else if (nCompare == 1)
                                     {
                                         if (Math.Abs(Convert.ToDouble(size.Cy.Value) / 360000d - Convert.ToDouble(strNew2)) > 0.01
-                                            && !size.Type.Value.ToString().Contains((string)strNew3))
+                                            && (size.Type == null || !size.Type.Value.ToString().Contains((string)strNew3)))
                                         {
                                             b = true;
                                         }
