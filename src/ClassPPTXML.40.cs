@@ -188,43 +188,43 @@ namespace GalneRa
                     {
                         if (textValue == Localization.Messages.e8Z2cyNK3(5320))
                         {
-                            bodyStyle.Level1ParagraphProperties.InnerXml.ToString();
+                            bl2 = bodyStyle.Level1ParagraphProperties.InnerXml.ToString().ToLower().Replace(Localization.Messages.e8Z2cyNK3(630), "").Contains(Localization.Messages.e8Z2cyNK3(31160));
                         }
                         else if (textValue == Localization.Messages.e8Z2cyNK3(5708))
                         {
-                            bodyStyle.Level2ParagraphProperties.InnerXml.ToString();
+                            bl2 = bodyStyle.Level2ParagraphProperties.InnerXml.ToString().ToLower().Replace(Localization.Messages.e8Z2cyNK3(630), "").Contains(Localization.Messages.e8Z2cyNK3(31160));
                         }
                         else if (textValue == Localization.Messages.e8Z2cyNK3(10866))
                         {
-                            bodyStyle.Level3ParagraphProperties.InnerXml.ToString();
+                            bl2 = bodyStyle.Level3ParagraphProperties.InnerXml.ToString().ToLower().Replace(Localization.Messages.e8Z2cyNK3(630), "").Contains(Localization.Messages.e8Z2cyNK3(31160));
                         }
                         else if (textValue == Localization.Messages.e8Z2cyNK3(22524))
                         {
-                            bodyStyle.Level4ParagraphProperties.InnerXml.ToString();
+                            bl2 = bodyStyle.Level4ParagraphProperties.InnerXml.ToString().ToLower().Replace(Localization.Messages.e8Z2cyNK3(630), "").Contains(Localization.Messages.e8Z2cyNK3(31160));
                         }
                         else if (textValue == Localization.Messages.e8Z2cyNK3(10812))
                         {
-                            bodyStyle.Level5ParagraphProperties.InnerXml.ToString();
+                            bl2 = bodyStyle.Level5ParagraphProperties.InnerXml.ToString().ToLower().Replace(Localization.Messages.e8Z2cyNK3(630), "").Contains(Localization.Messages.e8Z2cyNK3(31160));
                         }
                         else if (textValue == Localization.Messages.e8Z2cyNK3(10818))
                         {
-                            bodyStyle.Level6ParagraphProperties.InnerXml.ToString();
+                            bl2 = bodyStyle.Level6ParagraphProperties.InnerXml.ToString().ToLower().Replace(Localization.Messages.e8Z2cyNK3(630), "").Contains(Localization.Messages.e8Z2cyNK3(31160));
                         }
                         else if (textValue == Localization.Messages.e8Z2cyNK3(6004))
                         {
-                            bodyStyle.Level7ParagraphProperties.InnerXml.ToString();
+                            bl2 = bodyStyle.Level7ParagraphProperties.InnerXml.ToString().ToLower().Replace(Localization.Messages.e8Z2cyNK3(630), "").Contains(Localization.Messages.e8Z2cyNK3(31160));
                         }
                         else if (textValue == Localization.Messages.e8Z2cyNK3(22570))
                         {
-                            bodyStyle.Level8ParagraphProperties.InnerXml.ToString();
+                            bl2 = bodyStyle.Level8ParagraphProperties.InnerXml.ToString().ToLower().Replace(Localization.Messages.e8Z2cyNK3(630), "").Contains(Localization.Messages.e8Z2cyNK3(31160));
                         }
                         else if (textValue == Localization.Messages.e8Z2cyNK3(22576))
                         {
-                            bodyStyle.Level9ParagraphProperties.InnerXml.ToString();
+                            bl2 = bodyStyle.Level9ParagraphProperties.InnerXml.ToString().ToLower().Replace(Localization.Messages.e8Z2cyNK3(630), "").Contains(Localization.Messages.e8Z2cyNK3(31160));
                         }
                         else
                         {
-                            bodyStyle.DefaultParagraphProperties.InnerXml.ToString();
+                            bl2 = bodyStyle.DefaultParagraphProperties.InnerXml.ToString().ToLower().Replace(Localization.Messages.e8Z2cyNK3(630), "").Contains(Localization.Messages.e8Z2cyNK3(31160));
                         }
                     }
                 }
