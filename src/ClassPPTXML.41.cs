@@ -90,9 +90,9 @@ namespace GalneRa
                                     }
                                     break;
                             }
-                            if ((string)strNew3 != "")
+                            if (isequal && (string)strNew3 != "")
                             {
-                                var sldpart = (SlidePart)pd.GetPartById((string)strSlider);
+                                var sldpart = (SlidePart)pd.PresentationPart.GetPartById((string)strSlider);
                                 if (sldpart != null)
                                 {
                                     var slide = (DocumentFormat.OpenXml.Presentation.Slide)sldpart.Slide;
@@ -177,7 +177,7 @@ namespace GalneRa
             getruler(r);
             try
             {
-                var sldpart = (SlidePart)pd.GetPartById((string)strSlider);
+                var sldpart = (SlidePart)pd.PresentationPart.GetPartById((string)strSlider);
                 if (sldpart != null)
                 {
                     var slide = (DocumentFormat.OpenXml.Presentation.Slide)sldpart.Slide;
