@@ -52,7 +52,7 @@ namespace GalneRa
                                 }
                                 else if (tempNumber == 5)
                                 {
-                                    if (AreStringsDifferent(strXml, strNew1))
+                                    if (!ContainsText(strXml, strNew1))
                                     {
                                         flag = true;
                                     }
@@ -323,9 +323,13 @@ namespace GalneRa
                         }
                     }
 
-                    if (ParseInt(strOld) == 0 && sum_row == ParseDouble(strNew2) * 360000)
+                    if (ParseInt(strOld) == 0 && sum_row == ParseDouble(strNew2) * 360000 && (flag || strNew1 == null || !AreStringsDifferent(strNew1, "")))
                     {
                         flag = true;
+                    }
+                    else
+                    {
+                        flag = false;
                     }
 
                 }
