@@ -154,7 +154,7 @@ internal partial class ClassPPTXML
         {
             return table;
         }
-        graphicFrame = myShapeTreeGraphicFrames.FirstOrDefault();
+        graphicFrame = myShapeTreeGraphicFrames.FirstOrDefault(f => f.Graphic != null && f.Graphic.GraphicData != null && f.Graphic.GraphicData.Elements<Drawing.Table>().Any());
         if (graphicFrame == null)
         {
             return table;
