@@ -63,7 +63,7 @@ namespace GalneRa
                                         for (int i = 0; i < strArray.Length; i++)
                                         {
                                             string str = strArray[i];
-                                            if (!ContainsText(ReplaceText(ToLowerCase(((StringValue)GetShapeName(GetNonVisualDrawingProperties2(GetNonVisualShapeProperties(current)))).Value.ToString()), Localization.Messages.e8Z2cyNK3(630), ""), str))
+                                            if (!ContainsText(ReplaceText(ToLowerCase(((StringValue)GetShapeName(GetNonVisualDrawingProperties2(GetNonVisualShapeProperties(current)))).Value.ToString()), Localization.Messages.e8Z2cyNK3(630), ""), ReplaceText(ToLowerCase(str), Localization.Messages.e8Z2cyNK3(630), "")))
                                             {
                                                 continue;
                                             }
