@@ -36,7 +36,7 @@ namespace GalneRa
             // NonVisualDrawingProperties or no Name, ends in the catch, which scores 0.
             try
             {
-                SlidePart slidePart = (SlidePart)pd.GetPartById((string)strSlider); 
+                SlidePart slidePart = (SlidePart)pd.PresentationPart.GetPartById((string)strSlider); 
                 // The slide, its common data and its shape tree are each checked in turn. A
                 // missing level records the error and scores 0.
                 if (slidePart == null) {
@@ -66,13 +66,11 @@ namespace GalneRa
                 if ((string)strNew3 != "" &&strNew3 != null)
                 {   
                     IEnumerable<GroupShape> GroupShapes = shapeTree.Elements<GroupShape>();
-                    // When the tree holds at least one group, only shapes directly inside groups
-                    // are searched and top-level shapes are not. Groups nested inside a group are
-                    // not entered either.
-                    if (GroupShapes == null || GroupShapes.Count() < 1)
+                    // Top-level shapes are searched first; when none matches, shapes directly
+                    // inside groups are searched. Groups nested inside a group are not entered.
                     {
                         IEnumerable<DocumentFormat.OpenXml.Presentation.Shape> Shapes = shapeTree.Elements<DocumentFormat.OpenXml.Presentation.Shape>();
-                        if (Shapes == null || Shapes.Count() < 1)
+                        if ((Shapes == null || Shapes.Count() < 1) && GroupShapes.Count() < 1)
                         {
                             WriteError((string)strBackError, (string)strError);
                             return 0;
@@ -103,8 +101,9 @@ namespace GalneRa
                                     continue;
                                 }
                                 // From here the first shape with the right name and text decides
-                                // the result. A missing spPr or outline, or a width mismatch, ends
-                                // the loop with IsMatched still false; later shapes are not tried.
+                                // the top-level result. A missing spPr or outline, or a width
+                                // mismatch, ends the loop with IsMatched still false; later
+                                // top-level shapes are not tried.
                                 P.ShapeProperties myShapeProperties = shape.Elements<P.ShapeProperties>().FirstOrDefault();
                                 if (myShapeProperties == null)
                                 {
@@ -127,7 +126,7 @@ namespace GalneRa
                             }
                         }
                     }
-                    else
+                    if (!IsMatched)
                     {
                         // Each break leaves only the inner loop, so every group gets its own first
                         // match. A later group can still set IsMatched after an earlier group
