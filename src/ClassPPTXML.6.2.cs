@@ -79,7 +79,7 @@ namespace GalneRa
 
                                                         var outline = connectionShapeProperties
                                                             .Elements<Drawing.Outline>().FirstOrDefault();
-                                                        if (outline == null) continue;
+                                                        if (outline == null || outline.Width == null) continue;
 
                                                         if (Math.Abs(outline.Width.Value / 12700.0 -
                                                                      Convert.ToDouble(strNew3)) < 0.01)
