@@ -68,7 +68,7 @@ namespace GalneRa
 
                                                                         if (ext != null && offset != null)
                                                                         {
-                                                                            if (Math.Abs(offset.X.Value / 360000.00 * 2 - presentationPart.Presentation.SlideSize.Cx.Value / 360000.00) < 0.01)
+                                                                            if (Math.Abs((offset.X.Value * 2 + ext.Cx.Value) / 360000.00 - presentationPart.Presentation.SlideSize.Cx.Value / 360000.00) < 0.01)
                                                                             {
                                                                                 return fltScor;
                                                                             }
@@ -166,7 +166,8 @@ namespace GalneRa
                                                                         Drawing.Offset offset = xfrm.Elements<Drawing.Offset>().FirstOrDefault();
                                                                         
 
-                                                                        if (offset != null && offset.Y.Value == 0)
+                                                                        Drawing.Extents ext = xfrm.Elements<Drawing.Extents>().FirstOrDefault();
+                                                                        if (offset != null && ext != null && Math.Abs((offset.Y.Value * 2 + ext.Cy.Value) / 360000.00 - pd.PresentationPart.Presentation.SlideSize.Cy.Value / 360000.00) < 0.01)
                                                                         {
                                                                             return fltScor;
                                                                         }
