@@ -45,7 +45,7 @@ namespace GalneRa
             {
                 // strSlider is used as a relationship id of the presentation part; the cast throws
                 // if that id points at a part that is not a slide.
-                DocumentFormat.OpenXml.Packaging.SlidePart sprt = (DocumentFormat.OpenXml.Packaging.SlidePart)pd.GetPartById(strSlider);
+                DocumentFormat.OpenXml.Packaging.SlidePart sprt = (DocumentFormat.OpenXml.Packaging.SlidePart)pd.PresentationPart.GetPartById(strSlider);
                 // Each step yields null when the level above is null, so a slide without common
                 // data or a shape tree simply leaves haveStyle false.
                 DocumentFormat.OpenXml.Presentation.Slide sld = sprt == null ? null : sprt.Slide;
@@ -231,9 +231,9 @@ namespace GalneRa
                                 DocumentFormat.OpenXml.Presentation.ShapeProperties spp = item_10.Elements<DocumentFormat.OpenXml.Presentation.ShapeProperties>().FirstOrDefault();
                                 if (spp == null) break;
 
-                                // In this mode the style is looked for among the children of spp,
-                                // as a Drawing ShapeStyle.
-                                DocumentFormat.OpenXml.Drawing.ShapeStyle s = spp.Elements<DocumentFormat.OpenXml.Drawing.ShapeStyle>().FirstOrDefault();
+                                // In this mode too the style is read from the shape's own
+                                // children, beside spp.
+                                DocumentFormat.OpenXml.Presentation.ShapeStyle s = item_10.Elements<DocumentFormat.OpenXml.Presentation.ShapeStyle>().FirstOrDefault();
                                 if (s == null) break;
 
                                 string lineColor = "";
