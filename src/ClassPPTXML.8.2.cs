@@ -49,7 +49,7 @@ namespace GalneRa
                                 foreach (SlideLayoutPart slideLayout in layoutPPTP.SlideLayoutParts)
                                 {
                                     P.CommonSlideData tempCSData = ((OpenXmlElement)GetSlideLayout(slideLayout)).Elements<P.CommonSlideData>().FirstOrDefault();
-                                    if (tempCSData != null && AreStringsEqual(((StringValue)GetSlideDataName(tempCSData)).Value.ToString(), strNew2))
+                                    if (tempCSData != null && GetSlideDataName(tempCSData) != null && AreStringsEqual(((StringValue)GetSlideDataName(tempCSData)).Value.ToString(), strNew2))
                                     {
                                         P.ShapeTree shapeTree = tempCSData.Elements<P.ShapeTree>().FirstOrDefault();
                                         if (shapeTree != null)
