@@ -32,7 +32,7 @@ namespace GalneRa
                 getruler(r);
                 // strSlider serves as a relationship id; an unknown id, or a part that is not a
                 // slide, throws and the catch turns it into zero.
-                SlidePart slidePart1 = (SlidePart)pd.GetPartById((string)strSlider);
+                SlidePart slidePart1 = (SlidePart)pd.PresentationPart.GetPartById((string)strSlider);
                 if (slidePart1 != null)
                 {
                     Slide slide = slidePart1.Slide;
