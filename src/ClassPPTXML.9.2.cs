@@ -108,8 +108,8 @@ namespace GalneRa
                                                     }
                                                     else
                                                     {
-                                                        Presentation.PlaceholderShape phs = shape.NonVisualShapeProperties.ApplicationNonVisualDrawingProperties.PlaceholderShape;
-                                                        if (phs.Index == null)
+                                                        Presentation.PlaceholderShape phs = shape?.NonVisualShapeProperties?.ApplicationNonVisualDrawingProperties?.PlaceholderShape;
+                                                        if (phs == null || phs.Index == null)
                                                         {
                                                             continue;
                                                         }
