@@ -137,7 +137,7 @@ namespace GalneRa
                                 int index = strExpected.IndexOf(@"－");
                                 if (index > 0)
                                 {
-                                    if (strExpected.Substring(0, index - 1) != strCompareContent
+                                    if (strExpected.Substring(0, index) != strCompareContent
                                         && strExpected.Substring(index + 1) != strCompareContent)
                                     {
                                         flag = true;
@@ -183,7 +183,7 @@ namespace GalneRa
                             int index = strExpected.IndexOf(@"－");
                             if (index > 0)
                             {
-                                flag = strExpected.Substring(0, index - 1) == strCompareContent
+                                flag = strExpected.Substring(0, index) == strCompareContent
                                     || strExpected.Substring(index + 1) == strCompareContent;
                             }
                             else
@@ -198,7 +198,7 @@ namespace GalneRa
                             int index = strExpected.IndexOf(@"－");
                             if (index > 0)
                             {
-                                flag = strExpected.Substring(0, index - 1) != strCompareContent
+                                flag = strExpected.Substring(0, index) != strCompareContent
                                     && strExpected.Substring(index + 1) != strCompareContent;
                             }
                             else
