@@ -164,7 +164,7 @@ namespace GalneRa
 			}
 			getruler(r);
 			string countStr = strStar.ToString().Replace("TABLE_TAG", "");
-			if (countStr.Length == strNew1.ToString().Length)
+			if (countStr.Length == strStar.ToString().Length)
 			{
 				WriteError((string)strBackError, (string)strError);
 				return 0;
