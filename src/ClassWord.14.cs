@@ -57,7 +57,7 @@ namespace GalneRa
                 WriteError((string)strBackError, (string)strError);
                 return 0;
             }
-            if (int.Parse(strTargetTable) < doc.Tables.Count)
+            if (int.Parse(strTargetTable) < 1)
             {
                 WriteError((string)strBackError, (string)strError);
                 return 0;
