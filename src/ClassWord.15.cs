@@ -59,7 +59,7 @@ namespace GalneRa
 				// index back into strStar; with [1, 0, 2] and strStar "2", x stops at 2 and
 				// strStar becomes "3". A non-numeric strStar makes Convert.ToInt32 throw, and the
 				// catch scores that as 0.
-				for (int x = 0; x <= paragraphNumbers.Length; x++)
+				for (int x = 0; x < paragraphNumbers.Length; x++)
 				{
 					if (paragraphNumbers[x] == Convert.ToInt32(strStar.Trim()))
 					{
