@@ -112,7 +112,7 @@ namespace GalneRa
                     return setN;
                 }
 
-                flag7 = true;
+                flag7 = false;
 
                 // A reversed span scores zero without logging, unlike the shortage case above.
                 if (flag6 < flag4)
@@ -154,22 +154,23 @@ namespace GalneRa
                     }
 
                     //换算成实际的段落
-                    for (var k = 0; k <= paraMap.Length; k++)
+                    var docIndex = paraIndex;
+                    for (var k = 0; k < paraMap.Length; k++)
                     {
                         // Turns the counted number paraIndex into the 1-based document position of
                         // the first paragraph carrying it, so counted 2 becomes paragraph 3 in the
-                        // example. Because paraIndex is the loop variable, the next pass starts
-                        // after the converted position.
+                        // example. The position is kept in docIndex, so paraIndex still counts
+                        // the span.
                         if (paraMap[k] == paraIndex)
                         {
-                            paraIndex = k + 1;
+                            docIndex = k + 1;
                             break;
                         }
                     }
 
                     // These are offsets within this paragraph's text. A paragraph without the text
                     // is skipped and does not advance the occurrence count.
-                    flag1 = doc.Paragraphs[paraIndex].Range.Text.IndexOf(Convert.ToString(strOld));
+                    flag1 = doc.Paragraphs[docIndex].Range.Text.IndexOf(Convert.ToString(strOld));
                     flag2 = flag1 + Convert.ToString(strOld).Length;
 
                     if (flag1 < 0)
@@ -179,7 +180,7 @@ namespace GalneRa
 
                     // flag3 counts occurrences across every paragraph of the span, so flag8
                     // numbers occurrences in the whole span, not per paragraph.
-                    for (var found = 0; found <= flag8; found++)
+                    for (var found = 0; found <= flag8 && flag1 >= 0; found++)
                     {
                         flag3++;
 
@@ -190,7 +191,7 @@ namespace GalneRa
                             // earlier lengths of 10 and 6 and a 4-character match at offset 3 give
                             // flag1 19 and flag2 23. That makes paraRange 19–23, endRange 19–24
                             // and startRange 18–23.
-                            for (var k = 1; k < paraIndex; k++)
+                            for (var k = 1; k < docIndex; k++)
                             {
                                 flag5 += doc.Paragraphs[k].Range.Text.Length;
                             }
@@ -251,6 +252,8 @@ namespace GalneRa
                                     }
                                 }
 
+                                flag7 = true;
+
                                 //出错计数
                                 if (borderWrong(b => b.LineStyle.ToString(), strNew1))
                                 {
@@ -301,6 +304,8 @@ namespace GalneRa
                                     }
                                 }
 
+                                flag7 = true;
+
                                 //出错计数
                                 if (borderWrong(b => b.Color.ToString(), strNew2))
                                 {
@@ -337,6 +342,8 @@ namespace GalneRa
                                     }
                                 }
 
+                                flag7 = true;
+
                                 //出错计数
                                 if (borderWrong(b => b.LineWidth.ToString(), strNew3))
                                 {
@@ -348,7 +355,7 @@ namespace GalneRa
                         }
 
                         //查找下一次出现的位置
-                        flag1 = doc.Paragraphs[paraIndex].Range.Text.IndexOf(
+                        flag1 = doc.Paragraphs[docIndex].Range.Text.IndexOf(
                             Convert.ToString(strOld), flag1 + Convert.ToString(strOld).Length);
                         // If the text does not occur again in this paragraph, IndexOf returns -1
                         // and flag1 becomes negative.
@@ -357,9 +364,10 @@ namespace GalneRa
                 }
 
                 //没有找到文字
-                if (flag1 < 0)
+                if (flag1 < 0 && flag3 < flag8)
                 {
-                    // A negative flag1 left by the last paragraph examined fails the item.
+                    // A negative flag1 left by the last paragraph examined fails the item when the
+                    // wanted occurrence was not reached.
                     flag7 = false;
                 }
 
