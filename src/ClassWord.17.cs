@@ -53,7 +53,8 @@ namespace GalneRa
             // Word's Tables collection is 1-based, so a number greater than the table count cannot
             // be indexed. A zero or negative number passes this test, but the indexer then throws
             // inside the try and the catch returns zero.
-            if (doc.Tables.Count < Convert.ToInt32(a1))
+            int tableNo;
+            if (!int.TryParse(a1, out tableNo) || doc.Tables.Count < tableNo)
             {
                 WriteError((string)strBackError, (string)strError);
                 return 0;
@@ -72,7 +73,7 @@ namespace GalneRa
                             // The left case compares text rather than numbers. It passes only when
                             // the float's string form is exactly "1.95".
                             c1 = doc.Tables[Convert.ToInt32(a1)].Rows.HorizontalPosition;
-                            if (c1.ToString() != "1.95")
+                            if (c1.ToString(System.Globalization.CultureInfo.InvariantCulture) != "1.95")
                             {
                                 WriteError((string)strBackError, (string)strError);
                                 return 0;
@@ -160,7 +161,7 @@ namespace GalneRa
                             // The top case checks the vertical position in the same way as the
                             // left case, requiring the float's string form to be exactly "1.95".
                             d1 = doc.Tables[Convert.ToInt32(a1)].Rows.VerticalPosition;
-                            if (d1.ToString() != "1.95")
+                            if (d1.ToString(System.Globalization.CultureInfo.InvariantCulture) != "1.95")
                             {
                                 WriteError((string)strBackError, (string)strError);
                                 return 0;
