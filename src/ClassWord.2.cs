@@ -60,7 +60,7 @@ namespace GalneRa
                     // in which paragraphs 2 and 3 are empty, the start becomes 4.
                     for (int i = Paragraphstar; i <= Paragraphend; i++)//去掉首位空行
                     {
-                        if (doc.Paragraphs[i].Range.Text != "")
+                        if (doc.Paragraphs[i].Range.Text.Trim() != "")
                         {
                             break;
                         }
@@ -312,7 +312,7 @@ namespace GalneRa
                             }
                             else if (strOld.ToString() == "")
                             {
-                                PubScor = fltScor;
+                                PubScor = 0;
                                 WriteError((string)strBackError, (string)strError);
                                 goto yage;
                             }
@@ -346,6 +346,11 @@ namespace GalneRa
                                 }
                             Steps:;
                             }
+                        }
+                        if (titleCount == 0)
+                        {
+                            WriteError((string)strBackError, (string)strError);
+                            return 0;
                         }
                         // PubScor is added into fltScor before being returned, so fltScor changes
                         // on every successful call.
@@ -428,21 +433,21 @@ namespace GalneRa
                     // strZhanwei is passed to Cell as the row and strrow as the column.
                     strZhanwei = Convert.ToInt32(strArryS1[1]);
                     strrow = Convert.ToInt32(strArryS1[2]);
-                    // Each failed comparison writes the error here and again at Err.
+                    // Each failed comparison writes the error and returns 0.
                     if (Convert.ToInt32(strArryS2[0]) < Convert.ToInt32(strArryS1[0]))
                     {
                         WriteError((string)strBackError, (string)strError);
-                        goto Err;
+                        return 0;
                     }
                     else if (Convert.ToInt32(strArryS2[1]) < Convert.ToInt32(strArryS1[1]))
                     {
                         WriteError((string)strBackError, (string)strError);
-                        goto Err;
+                        return 0;
                     }
                     else if (Convert.ToInt32(strArryS2[2]) < Convert.ToInt32(strArryS1[2]))
                     {
                         WriteError((string)strBackError, (string)strError);
-                        goto Err;
+                        return 0;
                     }
 
                     // The comparison on the next line sees the value just assigned, so strNew1
@@ -473,9 +478,8 @@ namespace GalneRa
                             catch
                             {
                                 WriteError((string)strBackError, (string)strError);
-                                // The catch writes the error and reads the same cell again, so a
-                                // second failure reaches the outer catch.
-                                aa = doc.Tables[strcolumn].Cell(strZhanwei, strrow).Range.ParagraphFormat.Alignment;
+                                // The catch writes the error and returns 0.
+                                return 0;
                             }
                         }
                         else
@@ -545,7 +549,7 @@ namespace GalneRa
                 WriteError((string)strBackError, (string)strError);
                 return 0;
             }
-        // Shared exit for a missing rule or an out-of-order triple.
+        // Shared exit for a missing rule or a missing table.
         Err:
             WriteError((string)strBackError, (string)strError);
             return 0;
