@@ -53,9 +53,9 @@ namespace GalneRa
                 Convert.ToInt32(strNew2);
             }
 
-            // If strNew1 equals one of these section names, it is replaced by the entry at the
-            // same index of array2 before it is compared with the page-number style; any other
-            // value is kept as given.
+            // If strNew1 equals one of these section names that has an entry at the same index of
+            // array2, it is replaced by that entry before it is compared with the page-number
+            // style; any other value is kept as given.
             string[] array = new string[] { "封面", "扉页", "前言", "致谢", "目录", "声明", "摘要", "附件", "附录", "references", "summary", "reference", "附表" };
             string[] array2 = new string[]
             {
@@ -66,7 +66,7 @@ namespace GalneRa
 
             for (int num = 0; num < array.Length; num++)
             {
-                if (array[num].ToString() == strNew1.ToString())
+                if (num < array2.Length && array[num].ToString() == strNew1.ToString())
                 {
                     strNew1 = array2[num].ToString();
                     break;
