@@ -42,7 +42,7 @@ namespace GalneRa
             // 1-based table index; a non-numeric remainder throws on the next check, which is not
             // caught here.
             string sTable = strStar.Replace(StringTable.Get(57848), "");
-            if (sTable.Trim().Length == strNew1.Trim().Length)
+            if (sTable.Trim().Length == strStar.Trim().Length)
             {
                 WriteError(strBackError, strError);
                 return 0;
