@@ -94,13 +94,13 @@ namespace GalneRa
                 // Both border checks read the same table and must both equal strNew1 as strings;
                 // the first mismatch returns 0 without reading the second border.
                 WdLineWidth lineWidth = doc.Tables[Convert.ToInt32(text)].Borders[WdBorderType.wdBorderVertical].LineWidth;
-                if (lineWidth.ToString() != this.strNew1.ToString())
+                if (((int)lineWidth).ToString() != this.strNew1.ToString().Trim())
                 {
                     this.WriteError((string)this.strBackError, (string)this.strError);
                     return 0f;
                 }
                 lineWidth = doc.Tables[Convert.ToInt32(text)].Borders[WdBorderType.wdBorderHorizontal].LineWidth;
-                if (lineWidth.ToString() != this.strNew1.ToString())
+                if (((int)lineWidth).ToString() != this.strNew1.ToString().Trim())
                 {
                     this.WriteError((string)this.strBackError, (string)this.strError);
                     return 0f;
