@@ -64,7 +64,8 @@ namespace GalneRa
             }
             // Each part of the end triple must be at least the matching start part. Equal parts
             // are allowed, so identical start and end strings check a single cell.
-            if (int.Parse(array[0]) < int.Parse(val[0]) || int.Parse(array[1]) < int.Parse(val[1]) || int.Parse(array[2]) < int.Parse(val[2]))
+            int s0, s1, s2, e0, e1, e2;
+            if (!int.TryParse(val[0], out s0) || !int.TryParse(val[1], out s1) || !int.TryParse(val[2], out s2) || !int.TryParse(array[0], out e0) || !int.TryParse(array[1], out e1) || !int.TryParse(array[2], out e2) || e0 < s0 || e1 < s1 || e2 < s2)
             {
                 WriteError((string)strBackError, (string)strError);
                 return 0f;
