@@ -176,16 +176,16 @@ namespace GalneRa
                                 string x = strNew1.ToString();
                                 if (x == "字形1")
                                 {
-                                    // Mode 字形1 fails a cell only when both Bold and Italic are
-                                    // nonzero, so a cell with either flag at zero passes.
-                                    if (doc.Tables[i].Cell(r1, y).Range.Font.Bold != 0 && doc.Tables[i].Cell(r1, y).Range.Font.Italic != 0)
+                                    // Mode 字形1 fails a cell when either Bold or Italic is
+                                    // nonzero, so only a cell with both flags at zero passes.
+                                    if (doc.Tables[i].Cell(r1, y).Range.Font.Bold != 0 || doc.Tables[i].Cell(r1, y).Range.Font.Italic != 0)
                                     { WriteError((string)strBackError, (string)strError); return 0; }
                                 }
                                 else if (x == "字形2")
                                 {
                                     // The other modes fail a cell when the tested flag is zero or
                                     // positive, so only negative values let it pass. Mode 字形4
-                                    // fails a cell only when both flags are zero or positive.
+                                    // fails a cell when either flag is zero or positive.
                                     if (doc.Tables[i].Cell(r1, y).Range.Font.Italic >= 0)
                                     { WriteError((string)strBackError, (string)strError); return 0; }
                                 }
@@ -196,7 +196,7 @@ namespace GalneRa
                                 }
                                 else if (x == "字形4")
                                 {
-                                    if (doc.Tables[i].Cell(r1, y).Range.Font.Bold >= 0 && doc.Tables[i].Cell(r1, y).Range.Font.Italic >= 0)
+                                    if (doc.Tables[i].Cell(r1, y).Range.Font.Bold >= 0 || doc.Tables[i].Cell(r1, y).Range.Font.Italic >= 0)
                                     { WriteError((string)strBackError, (string)strError); return 0; }
                                 }
                             }
