@@ -237,8 +237,8 @@ namespace GalneRa
             sNEW = StringCount((Microsoft.Office.Interop.Word.Document)stud, Convert.ToInt32(strStar), Convert.ToInt32(strEnd), (string)strNew1);
             if ((string)strNew3 == "-1")
             {   //-1表示可有可无
-                // In this mode, both texts must be present at least once.
-                if (sOLD > 0 && sNEW > 0)
+                // In this mode, the new text must be present at least once; the old text may remain.
+                if (sNEW > 0)
                 {
                     return fltScor;
                 }
