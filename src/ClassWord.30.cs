@@ -84,7 +84,7 @@ namespace GalneRa
                     // This starts as the raw number and is replaced by the 1-based position whose
                     // ordinal equals number.
                     int paragraphIndex = number;
-                    for (int k = 0; k <= ar.Length; k++)
+                    for (int k = 0; k < ar.Length; k++)
                     {
                         if (ar[k] == number)
                         {
@@ -174,7 +174,7 @@ namespace GalneRa
                     }
 
                     int paragraphIndex = number;
-                    for (int k = 0; k <= ar.Length; k++)
+                    for (int k = 0; k < ar.Length; k++)
                     {
                         if (ar[k] == number)
                         {
