@@ -73,8 +73,9 @@ namespace GalneRa
                     int intEndIndex = 0;
                     int intCount = 0;
                     int intOffset = 0;
-                    for (int intRow = intStar; intRow <= intEnd; intRow++)
+                    for (int intReq = intStar; intReq <= intEnd; intReq++)
                     {
+                        int intRow = intReq;
                         int intHBH = 1;
                         // intsHBH is indexed by document paragraph minus one, and skipped
                         // paragraphs keep 0. Example: with four paragraphs where paragraph 2 is
@@ -89,7 +90,7 @@ namespace GalneRa
                                 continue;
                             intsHBH[j - 1] = intHBH++;
                         }
-                        for (int g = 0; g <= intsHBH.Length; g++)
+                        for (int g = 0; g < intsHBH.Length; g++)
                         {
                             if (intsHBH[g] == intRow)
                             {
@@ -162,8 +163,12 @@ namespace GalneRa
                             // The next search starts just past the current match, so overlapping
                             // matches are not counted twice.
                             intIndex = UGGxREv5FeHLikALUHq(doc.Paragraphs[intRow].Range.Text, EfZHg2ceXJvhLyX8K9V(strOld), intIndex + n70rlgcmP0g97DALVTM(EfZHg2ceXJvhLyX8K9V(strOld)));
+                            if (intIndex < 0)
+                                break;
                             intEndIndex = intIndex + n70rlgcmP0g97DALVTM(EfZHg2ceXJvhLyX8K9V(strOld));
                         }
+                        if (intCount == intNum)
+                            break;
                     }
                     // A negative intIndex left by the last lookup counts as a failure.
                     if (intIndex < 0)
@@ -171,8 +176,9 @@ namespace GalneRa
                 }
                 else
                 {
-                    for (int intRow = intStar; intRow <= intEnd; intRow++)
+                    for (int intReq = intStar; intReq <= intEnd; intReq++)
                     {
+                        int intRow = intReq;
                         int intHBH = 1;
                         int[] intsHBH = new int[T16VukcJ8PjTdLB7nFm(doc.Paragraphs)];
                         for (int j = 1; j <= T16VukcJ8PjTdLB7nFm(doc.Paragraphs); j++)
@@ -183,7 +189,7 @@ namespace GalneRa
                                 continue;
                             intsHBH[j - 1] = intHBH++;
                         }
-                        for (int g = 0; g <= intsHBH.Length; g++)
+                        for (int g = 0; g < intsHBH.Length; g++)
                         {
                             if (intsHBH[g] == intRow)
                             {
@@ -250,8 +256,9 @@ namespace GalneRa
                 if (intEnd < intStar)
                     return 0;
 
-                for (int intRow = intStar; intRow <= intEnd; intRow++)
+                for (int intReq = intStar; intReq <= intEnd; intReq++)
                 {
+                    int intRow = intReq;
                     int intHBH = 1;
                     // The same table remaps the requested number to a document paragraph index,
                     // skipping paragraphs that fail the two text checks.
@@ -264,7 +271,7 @@ namespace GalneRa
                             continue;
                         intsHBH[j - 1] = intHBH++;
                     }
-                    for (int a = 0; a <= intsHBH.Length; a++)
+                    for (int a = 0; a < intsHBH.Length; a++)
                     {
                         if (intsHBH[a] == intRow)
                         {
