@@ -121,8 +121,9 @@ namespace GalneRa
                         return 0f;
                     }
                     bool ok = true;
-                    for (int para = start; para <= end; para++)
+                    for (int reqPara = start; reqPara <= end; reqPara++)
                     {
+                        int para = reqPara;
                         int number = 1;
                         // ids maps Word index k to its counted number, and skipped paragraphs stay
                         // 0. For example, paragraphs [text, blank, text] give ids [1, 0, 2], so
@@ -145,8 +146,8 @@ namespace GalneRa
                             ids[k - 1] = number++;
                         }
                         // para is overwritten with the Word index k+1, and the outer loop
-                        // continues counting from that new value.
-                        for (int k = 0; k <= ids.Length; k++)
+                        // keeps counting requested paragraphs.
+                        for (int k = 0; k < ids.Length; k++)
                         {
                             if (ids[k] == para)
                             {
@@ -187,7 +188,7 @@ namespace GalneRa
                                 // The range normally extends one character past the match. It
                                 // stays at endPos when the match reaches the paragraph's final
                                 // characters.
-                                if (!(endPos < doc.Paragraphs[para].Range.Text.Length - 1))
+                                if (!(endPos - offset < doc.Paragraphs[para].Range.Text.Length - 1))
                                 {
                                     pastEnd = endPos;
                                 }
@@ -220,10 +221,18 @@ namespace GalneRa
                             // overlap.
                             found = doc.Paragraphs[para].Range.Text.IndexOf(((string)strOld).Trim(), found + ((string)strOld).Trim().Length);
                             endPos = found + ((string)strOld).Trim().Length;
+                            if (found < 0)
+                            {
+                                break;
+                            }
+                        }
+                        if (occurrence == target)
+                        {
+                            break;
                         }
                     }
-                    // found holds the result of the last search only, so a missing match there
-                    // fails the point even if earlier checks passed.
+                    // found is negative only when the searches ran out before the target
+                    // occurrence, which fails the point.
                     if (found < 0)
                     {
                         ok = false;
@@ -239,8 +248,9 @@ namespace GalneRa
                 {
                     // In this mode the whole paragraph's font is checked instead of a matched
                     // substring.
-                    for (int para = start; para <= end; para++)
+                    for (int reqPara = start; reqPara <= end; reqPara++)
                     {
+                        int para = reqPara;
                         int number = 1;
                         // This is the same counted-to-Word index mapping as in the occurrence
                         // branch, rebuilt for every requested paragraph.
@@ -261,7 +271,7 @@ namespace GalneRa
                             }
                             order[k - 1] = number++;
                         }
-                        for (int k = 0; k <= order.Length; k++)
+                        for (int k = 0; k < order.Length; k++)
                         {
                             if (order[k] == para)
                             {
@@ -270,10 +280,9 @@ namespace GalneRa
                             }
                         }
 
-                        // Unlike the occurrence branch, the underline is compared untrimmed and
-                        // always, even when strNew1 is empty.
+                        // Unlike the occurrence branch, the underline is compared untrimmed.
                         WdUnderline underline = doc.Paragraphs[para].Range.Font.Underline;
-                        if (underline.ToString() != (string)strNew1)
+                        if ((string)strNew1 != "" && underline.ToString() != (string)strNew1)
                         {
                             // The first failing paragraph logs the error and stops the loop, so
                             // later paragraphs are never read.
