@@ -226,7 +226,7 @@ namespace GalneRa
                     // The texture is read from the shading of the paragraph range's font, not from
                     // paragraph shading.
                     WdTextureIndex wdTextureIndex = doc.Paragraphs[num3].Range.Font.Shading.Texture;
-                    if (wdTextureIndex.ToString().Equals(text))
+                    if (wdTextureIndex.ToString().ToUpperInvariant().Equals(text))
                     {
                         this.WriteError((string)this.strBackError, (string)this.strError);
                         return 0f;
