@@ -42,7 +42,7 @@ namespace GalneRa
                 string[] strColorNames = { "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", 
                                     "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" };
                 string strColor = "";
-                int intStar = 0, intEnd = 0, i = 0, j = 0, index = 0, intNo = 1;
+                int intStar = 0, intEnd = 0, i = 0, j = 0, index = 0, intNo = 1, intPos = 0;
                 int[] intIndex;
 
                 WdColor TC = new WdColor();
@@ -93,20 +93,19 @@ namespace GalneRa
                     }
                     for (j = 1; j <= doc.Paragraphs.Count; j++)
                     {
-                        if (doc.Paragraphs[j].Range.Text.ToString() == "" || doc.Paragraphs[j].Range.Text == "")
+                        if (doc.Paragraphs[j].Range.Text.TrimEnd('\r', '\a') == "" || doc.Paragraphs[j].Range.Text == "")
                         {
                             continue;
                         }
                         intIndex[j - 1] = intNo++;
                     }
                     // Finds the document position whose ordinal equals i; with the map {1,0,2,3}
-                    // and i = 3 it sets i to 4. The loop variable is overwritten, so the outer
-                    // loop continues from that document position.
+                    // and i = 3 it sets intPos to 4. The loop variable keeps the ordinal.
                     for (j = 0; j <= intIndex.Length; j++)
                     {
                         if (intIndex[j] == i)
                         {
-                            i = j + 1;
+                            intPos = j + 1;
                             break;
                         }
                     }
@@ -117,33 +116,34 @@ namespace GalneRa
                         // strNew2 holds three 3-digit groups starting at offsets 4, 7 and 10,
                         // packed as first + second×256 + third×65536. For example, 255, 000, 000
                         // gives 255.
-                        strNew2 = Convert.ToDouble(strNew2.ToString().Substring(4, 3))
+                        if (i == intStar)
+                            strNew2 = Convert.ToDouble(strNew2.ToString().Substring(4, 3))
                             + Convert.ToDouble(strNew2.ToString().Substring(7, 3)) * 256
                             + Convert.ToDouble(strNew2.ToString().Substring(10, 3)) * 65536;
-                        // In this branch only the first paragraph of the range is compared, and
-                        // the method returns right after it.
-                        TC = doc.Paragraphs[i].Range.Font.Color;
-                        if (TC.ToString() != strNew2.ToString())
+                        // In this branch every paragraph of the range is compared by its
+                        // numeric colour value.
+                        TC = doc.Paragraphs[intPos].Range.Font.Color;
+                        if (((int)TC).ToString() != strNew2.ToString())
                         {
                             WriteError(strBackError.ToString(), strError.ToString());
                             return 0;
                         }
-                        return fltScor;
+                        continue;
                     }
 
                     // A paragraph passes if the text of either its Font.Color or its
                     // Font.ColorIndex equals the chosen colour name.
-                    TC = doc.Paragraphs[i].Range.Font.Color;
+                    TC = doc.Paragraphs[intPos].Range.Font.Color;
                     if (TC.ToString() == strColor)
                     {
                         continue;
                     }
-                    TCIndex = doc.Paragraphs[i].Range.Font.ColorIndex;
+                    TCIndex = doc.Paragraphs[intPos].Range.Font.ColorIndex;
                     if (TCIndex.ToString() == strColor)
                     {
                         continue;
                     }
-                    TCIndex = doc.Paragraphs[i].Range.Font.ColorIndex;
+                    TCIndex = doc.Paragraphs[intPos].Range.Font.ColorIndex;
                     if (TCIndex.ToString() == strColor.Replace("", ""))
                     {
                         continue;
@@ -184,7 +184,7 @@ namespace GalneRa
                 // expected orientation text from strOrientations.
                 string[] strWillWord = { "知礼明德 严辨黑白", "宪法之光 温暖心田", "法律如磐 信念坚定", "普法提升 公平正义", "法随时代 与时俱进" };
                 string strWord;
-                int intStar = 0, i = 0, j = 0, m = 0, scope = 1;
+                int intStar = 0, i = 0, j = 0, m = 0, scope = 1, intPos = 0;
                 WdTextOrientation TX = new WdTextOrientation();
 
                 int[] intIndex;
@@ -230,26 +230,26 @@ namespace GalneRa
                     // mapping as the colour check.
                     for (j = 1; j <= doc.Paragraphs.Count; j++)
                     {
-                        if (doc.Paragraphs[j].Range.Text.ToString() == "" || doc.Paragraphs[j].Range.Text == "")
+                        if (doc.Paragraphs[j].Range.Text.TrimEnd('\r', '\a') == "" || doc.Paragraphs[j].Range.Text == "")
                         {
                             continue;
                         }
                         intIndex[j - 1] = scope++;
                     }
-                    // Replaces the ordinal in indent with its document position, and the outer
-                    // loop goes on counting from there.
+                    // Keeps the document position of the ordinal in indent in intPos, and the
+                    // outer loop goes on counting ordinals.
                     for (i = 0; i <= intIndex.Length; i++)
                     {
                         if (intIndex[i] == indent)
                         {
-                            indent = i + 1;
+                            intPos = i + 1;
                             break;
                         }
                     }
 
                     // The paragraph range's orientation is compared by its enum text with the
                     // expected value.
-                    TX = doc.Paragraphs[indent].Range.Orientation;
+                    TX = doc.Paragraphs[intPos].Range.Orientation;
                     if (TX.ToString() != strWord)
                     {
                         WriteError(strBackError.ToString(), strError.ToString());
