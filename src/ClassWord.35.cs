@@ -81,9 +81,10 @@ namespace GalneRa
             }
 
 
-            // Reached only when strNew1 matches neither key: no location is read and the full
-            // score is returned.
-            return fltScor;
+            // Reached only when strNew1 matches neither key: no location is read and 0 is
+            // returned.
+            WriteError((string)strBackError, (string)strError);
+            return 0;
         }
 
 
@@ -420,10 +421,9 @@ namespace GalneRa
                 }
                 else
                 {
-                    // Paragraph strStar is searched from character 1, so an occurrence at
-                    // character 0 is not found. The found index must equal strNew2 as text: a
-                    // match at 5 needs strNew2 "5".
-                    x = doc.Paragraphs[Convert.ToInt32(strStar.ToString())].Range.Text.IndexOf(strNew1.ToString(), 1);
+                    // Paragraph strStar is searched from character 0. The found index must equal
+                    // strNew2 as text: a match at 5 needs strNew2 "5".
+                    x = doc.Paragraphs[Convert.ToInt32(strStar.ToString())].Range.Text.IndexOf(strNew1.ToString(), 0);
 
                     if (x.ToString() != strNew2.ToString())
                     {
