@@ -24,7 +24,7 @@ partial class ClassWord
 
     /// <summary>
     /// Reads the endnote location only when strNew1 is 尾注 or 脚注. When strNew1 is neither, no
-    /// location is read and the full fltScor is returned.
+    /// location is read and 0 is returned.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     float Wenben_weizhuszwz(Word.Document doc, Word_ScorePoint r)
@@ -45,7 +45,7 @@ partial class ClassWord
             if ((string)strNew1 == "尾注")
             {
                 wdEndnote = doc.Endnotes.Location;
-                strId = wdEndnote.ToString();
+                strId = ((int)wdEndnote).ToString();
                 if (strId == "0")
                 {
                     WriteError((string)strBackError, (string)strError);
@@ -55,12 +55,17 @@ partial class ClassWord
             else if ((string)strNew1 == "脚注")
             {
                 wdEndnote = doc.Endnotes.Location;
-                strId = wdEndnote.ToString();
+                strId = ((int)wdEndnote).ToString();
                 if (strId == "1")
                 {
                     WriteError((string)strBackError, (string)strError);
                     return 0;
                 }
+            }
+            else
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0;
             }
 
             return this.fltScor;
@@ -97,7 +102,7 @@ partial class ClassWord
             };
             string[] strwd = new string[]
             {
-                "wdNoteNumberStyleSymbol","wdNoteNumberStyleArabicFullWidth","wdNoteNumberStyleArabic", "wdNoteNumberStyleNumberInCircle", "wdRestartSection",
+                "wdNoteNumberStyleSymbol","wdNoteNumberStyleArabicFullWidth","wdNoteNumberStyleArabic", "wdNoteNumberStyleNumberInCircle", "wdNoteNumberStyleArabic",
                 "wdNoteNumberStyleSimpChinNum1","wdNoteNumberStyleSimpChinNum2","wdNoteNumberStyleUppercaseRoman", "wdNoteNumberStyleUppercaseLetter", "wdNoteNumberStyleLowercaseLetter",
                 "wdNoteNumberStyleKanjiDigit","wdNoteNumberStyleKanji", "wdNoteNumberStyleHanjaRead"
             };
@@ -118,7 +123,7 @@ partial class ClassWord
             Word.WdNoteNumberStyle wd;
             wd = doc.Endnotes.NumberStyle;
 
-            if (!wd.ToString().Equals(strNew1))
+            if (wd.ToString().Equals(strNew1))
                 return this.fltScor;
 
             WriteError((string)strBackError, (string)strError);
@@ -149,7 +154,7 @@ partial class ClassWord
 
             ci = doc.Endnotes.StartingNumber;
 
-            if (!ci.ToString().Equals(strNew1))
+            if (ci.ToString().Equals(strNew1))
             {
                 return this.fltScor;
             }
@@ -193,7 +198,7 @@ partial class ClassWord
 
             w = doc.Endnotes.NumberingRule;
 
-            if (!w.ToString().Equals(strNew1))
+            if (w.ToString().Equals(strNew1))
                 return this.fltScor;
 
             WriteError((string)strBackError, (string)strError);
@@ -267,6 +272,7 @@ partial class ClassWord
             for (m = z1; m <= z2; m++)
             {
                 o = 1;
+                int p = m;
                 // b1 is rebuilt on every pass. It gives each paragraph with text its 1-based
                 // ordinal and leaves 0 for paragraphs whose text is empty or only a paragraph
                 // mark; for example, paragraphs A, empty, B get 1, 0, 2.
@@ -286,17 +292,17 @@ partial class ClassWord
                 }
 
                 // Finds the entry whose ordinal equals m and stores its 1-based Word paragraph
-                // index in m; with ordinals 1, 0, 2 and m equal to 2, m becomes 3.
+                // index in p; with ordinals 1, 0, 2 and m equal to 2, p becomes 3.
                 for (j = 0; j <= b1.Length; j++)
                 {
                     if (b1[j] == m)
                     {
-                        m = j + 1;
+                        p = j + 1;
                         break;
                     }
                 }
 
-                d_text = doc.Paragraphs[m].Range.Text;
+                d_text = doc.Paragraphs[p].Range.Text;
 
                 int chang = d_text.Length;
                 kai = 0;
@@ -312,7 +318,7 @@ partial class ClassWord
                         i = chang;
                         continue;
                     }
-                    if (kai <= i)
+                    if (kai < i)
                     {
                         continue;
                     }
@@ -324,7 +330,7 @@ partial class ClassWord
                         // kai 4 with length 2 checks characters 5 and 6.
                         for (int n = 1; n <= ((string)strNew2).Length; n++)
                         {
-                            if (doc.Paragraphs[m].Range.Characters[kai + n].Font.Superscript >= 0)
+                            if (doc.Paragraphs[p].Range.Characters[kai + n].Font.Superscript >= 0)
                             {
                                 WriteError((string)strBackError, (string)strError);
                                 return 0;
@@ -336,7 +342,7 @@ partial class ClassWord
                     {
                         for (int n = 1; n <= ((string)strNew2).Length; n++)
                         {
-                            if (doc.Paragraphs[m].Range.Characters[kai + n].Font.Subscript >= 0)
+                            if (doc.Paragraphs[p].Range.Characters[kai + n].Font.Subscript >= 0)
                             {
                                 WriteError((string)strBackError, (string)strError);
                                 return 0;
