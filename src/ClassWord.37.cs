@@ -60,6 +60,7 @@ namespace GalneRa
                             for (int qi = noWenStart; qi <= noWenEnd; qi++)
                             {
                                 int y = 1;
+                                int pi = qi;
                                 // The map is rebuilt for each target ordinal: one slot per
                                 // paragraph, starting at zero.
                                 int[] countRange = new int[doc.Paragraphs.Count];
@@ -85,7 +86,7 @@ namespace GalneRa
                                 {
                                     if (countRange[cg] == qi)
                                     {
-                                        qi = cg + 1;
+                                        pi = cg + 1;
                                         break;
                                     }
                                 }
@@ -93,14 +94,14 @@ namespace GalneRa
                                 // checks the paragraph's own bottom border.
                                 if (strNew3.Equals("F1"))
                                 {
-                                    WdColor c1 = doc.Paragraphs[qi].Range.Font.Borders[WdBorderType.wdBorderTop].Color;
+                                    WdColor c1 = doc.Paragraphs[pi].Range.Font.Borders[WdBorderType.wdBorderTop].Color;
                                     // Compares the enum member's name, such as wdColorRed, with
                                     // the expected text.
                                     if (c1.ToString().Equals(strNew2))
                                     {
                                         continue;
                                     }
-                                    WdColorIndex ci1 = doc.Paragraphs[qi].Range.Font.Borders[WdBorderType.wdBorderTop].ColorIndex;
+                                    WdColorIndex ci1 = doc.Paragraphs[pi].Range.Font.Borders[WdBorderType.wdBorderTop].ColorIndex;
                                     // As a fallback, "Color" is removed from the expected text and
                                     // the result is matched against the colour-index name, so
                                     // wdColorRed becomes wdRed.
@@ -111,12 +112,12 @@ namespace GalneRa
                                 }
                                 else
                                 {
-                                    WdColor c2 = doc.Paragraphs[qi].Borders[WdBorderType.wdBorderBottom].Color;
+                                    WdColor c2 = doc.Paragraphs[pi].Borders[WdBorderType.wdBorderBottom].Color;
                                     if (c2.ToString().Equals(strNew2))
                                     {
                                         continue;
                                     }
-                                    WdColorIndex ci2 = doc.Paragraphs[qi].Borders[WdBorderType.wdBorderBottom].ColorIndex;
+                                    WdColorIndex ci2 = doc.Paragraphs[pi].Borders[WdBorderType.wdBorderBottom].ColorIndex;
                                     // The bottom-border check uses the same two comparisons as the
                                     // top-border branch.
                                     if (ci2.ToString().Equals(strNew2.ToString().Replace("Color", "")))
