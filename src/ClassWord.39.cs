@@ -3,8 +3,9 @@
  * and one compares paragraph alignment against a target held in the shared fields after
  * getruler(r). Both first check the range against doc.Paragraphs.Count and translate the target
  * code through a lookup table. They then renumber the document so that range numbers count only
- * non-empty paragraphs. Each returns fltScor when no paragraph matches the target; otherwise, or
- * on any exception, it calls WriteError with strBackError and strError and returns zero.
+ * non-empty paragraphs. The width grader returns fltScor when no paragraph matches the target, the
+ * alignment grader when every paragraph does; otherwise, or on any exception, each calls
+ * WriteError with strBackError and strError and returns zero.
  */
 using System;
 using System.Linq;
@@ -79,8 +80,8 @@ namespace GalneRa
                 #region
                 // Each pass rebuilds intPan: entry i holds the rank of paragraph i+1 among
                 // non-empty paragraphs, or 0 if it is empty. Example: paragraphs "x", "", "y" give
-                // {1,0,2}, so y=2 is found at m=2 and becomes document paragraph 3. Because y is
-                // overwritten, the next pass starts from that document position plus one.
+                // {1,0,2}, so y=2 is found at m=2 and maps to document paragraph 3. The next pass
+                // takes the next rank; a rank with no paragraph ends the loop.
                 for (int y = intStar; y <= intEnd; y++)
                 {
                     int intLable = 1;
@@ -96,32 +97,37 @@ namespace GalneRa
                             intPan[z - 1] = intLable++;
                         }
                     }
-                    for (int m = 0; m <= intPan.Length; m++)
+                    int p = 0;
+                    for (int m = 0; m < intPan.Length; m++)
                     {
                         if (intPan[m] == y)
                         {
-                            y = m + 1;
+                            p = m + 1;
                             break;
                         }
                     }
+                    if (p == 0)
+                    {
+                        break;
+                    }
 
-                    // Only when strNew3 is the full-width less-than sign is the font border width
-                    // of paragraph y compared, by its enum name text, with strNew1; for any other
-                    // strNew3, a stays 0.
+                    // When strNew3 is the full-width less-than sign the font border width, and when
+                    // it is the full-width equals sign the paragraph border width, of paragraph p is
+                    // compared, by its enum name text, with strNew1; for any other strNew3, a stays 0.
                     if (object.Equals(strNew3, "＜"))
                     {
-                        WdLineWidth s = doc.Paragraphs[y].Range.Font.Borders.OutsideLineWidth;
+                        WdLineWidth s = doc.Paragraphs[p].Range.Font.Borders.OutsideLineWidth;
                         if (s.ToString().Equals(strNew1))
                         {
                             a = 1;
                         }
-                        else if (object.Equals(strNew3, "＝"))
+                    }
+                    else if (object.Equals(strNew3, "＝"))
+                    {
+                        WdLineWidth u = doc.Paragraphs[p].Borders.OutsideLineWidth;
+                        if (u.ToString().Equals(strNew1))
                         {
-                            WdLineWidth u = doc.Paragraphs[y].Borders.OutsideLineWidth;
-                            if (u.ToString().Equals(strNew1))
-                            {
-                                a = 1;
-                            }
+                            a = 1;
                         }
                     }
                 }//-------------------------------循环1
@@ -165,6 +171,7 @@ namespace GalneRa
                 // becomes the second entry; an unlisted name leaves strNew1 as read.
                 string[] c = new string[] { "两端对齐", "居中", "左对齐", "分散对齐", "右对齐" };
                 string[] e = new string[] { "＞", "﹤", "﹥", "﹦", "α" };
+                WdParagraphAlignment[] g = new WdParagraphAlignment[] { WdParagraphAlignment.wdAlignParagraphJustify, WdParagraphAlignment.wdAlignParagraphCenter, WdParagraphAlignment.wdAlignParagraphLeft, WdParagraphAlignment.wdAlignParagraphDistribute, WdParagraphAlignment.wdAlignParagraphRight };
                 for (int s = 0; s <= 4; s++)
                 {
                     if (CharToStr(c[s]) == CharToStr(strNew1))
@@ -190,8 +197,8 @@ namespace GalneRa
                 #endregion
 
                 #region
-                // br starts true and is cleared at the first paragraph whose WdParagraphAlignment
-                // name equals strNew1; the loop then stops, so later paragraphs are never read.
+                // br starts true and is cleared at the first paragraph whose alignment differs
+                // from strNew1; the loop then stops, so later paragraphs are never read.
                 bool br = true;
                 for (int y = intStar; y <= intEnd; y++)
                 {
@@ -208,17 +215,23 @@ namespace GalneRa
                             intPan[z - 1] = intLable++;
                         }
                     }
-                    for (int m = 0; m <= intPan.Length; m++)
+                    int p = 0;
+                    for (int m = 0; m < intPan.Length; m++)
                     {
                         if (intPan[m] == y)
                         {
-                            y = m + 1;
+                            p = m + 1;
                             break;
                         }
                     }
+                    if (p == 0)
+                    {
+                        break;
+                    }
 
-                    WdParagraphAlignment a = doc.Paragraphs[y].Alignment;
-                    if (a.ToString().Equals(strNew1))
+                    WdParagraphAlignment a = doc.Paragraphs[p].Alignment;
+                    int k = Array.IndexOf(e, strNew1 as string);
+                    if (!(k >= 0 ? a == g[k] : a.ToString().Equals(strNew1)))
                     {
                         br = false;
                         break;
@@ -226,7 +239,7 @@ namespace GalneRa
                 }/////////////////////////////////循环1
                 #endregion
 
-                // Full score only if no paragraph in the range matched the target.
+                // Full score only if every paragraph in the range matched the target.
                 if (br)
                 {
                     x = fltScor;
