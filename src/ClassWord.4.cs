@@ -99,6 +99,7 @@ namespace GalneRa
                     // x is turned from a non-empty ordinal into a physical paragraph number. With
                     // the table [1, 0, 2], x = 2 is found at index 2, so x becomes 3. If no slot
                     // holds x, x is left unchanged.
+                    int ordinal = x;
                     for (int index = 0; index < paragraphNumbers.Length; index++)
                     {
                         if (paragraphNumbers[index] == x)
@@ -237,8 +238,8 @@ namespace GalneRa
                         // text. It starts at the last character of the found text and runs strNew3
                         // characters on. Example: itt 4, length 3 and strNew3 5 give itt 6 and ff
                         // 11.
-                        if (TextEquals(strNew1, ProtectedStrings.Get(51394))
-                            || TextEquals(strNew1, ProtectedStrings.Get(51402)))
+                        if (itt >= 0 && (TextEquals(strNew1, ProtectedStrings.Get(51394))
+                            || TextEquals(strNew1, ProtectedStrings.Get(51402))))
                         {
                             itt = itt + GetTextLength(ToText(strOld)) - 1;
                             ff = itt + ToNumber(ToText(strNew3));
@@ -255,11 +256,9 @@ namespace GalneRa
                             if (found == occurrence)
                             {
                                 // The paragraph-relative positions become document character
-                                // positions. offset is added, plus the text length of every
-                                // paragraph before x, so the Range calls below address the right
+                                // positions. The text length of every paragraph before x is
+                                // added, so the Range calls below address the right
                                 // characters.
-                                itt = offset + itt;
-                                ff = offset + ff;
                                 for (int previous = 1; previous < x; previous++)
                                 {
                                     itt += GetTextLength(doc.Paragraphs[previous].Range.Text);
@@ -432,9 +431,10 @@ namespace GalneRa
                         }
                     }
                     // The length of the paragraph just visited, at its physical number x, is added
-                    // to offset. Later matches then shift by this amount when they are turned into
-                    // document positions.
+                    // to offset. Later matches take their document positions from the paragraphs
+                    // before them. x then returns to its non-empty ordinal.
                     offset += GetTextLength(doc.Paragraphs[x].Range.Text);
+                    x = ordinal;
                 }
             }
             catch
