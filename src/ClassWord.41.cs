@@ -103,8 +103,9 @@ namespace GalneRa
                     return returnval;
                 }
 
-                for (S = intStar; S <= intParagraphs; S++)
+                for (int n = intStar; n <= intParagraphs; n++)
                 {
+                    S = n;
                     x = 1;
                     // The lookup table is rebuilt for each S. Entry k holds the ordinal of
                     // paragraph k+1 among the counted paragraphs, or 0 if it is skipped.
@@ -168,7 +169,7 @@ namespace GalneRa
                         {
                             // With the third unit, the line-unit property is compared directly
                             // with the expected number, without scaling.
-                            if (Convert.ToDouble(doc.Paragraphs[S].Range.ParagraphFormat.LineUnitBefore) != Convert.ToDouble(duanjj))
+                            if (doc.Paragraphs[S].Range.ParagraphFormat.LineUnitBefore != Convert.ToSingle(duanjj))
                             {
                                 WriteError((string)strBackError, (string)strError);
                                 returnval = 0;
@@ -202,7 +203,7 @@ namespace GalneRa
                         }
                         if (Dr == e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(2258))
                         {
-                            if (Convert.ToDouble(doc.Paragraphs[S].Range.ParagraphFormat.LineUnitAfter) != Convert.ToDouble(duanjj))
+                            if (doc.Paragraphs[S].Range.ParagraphFormat.LineUnitAfter != Convert.ToSingle(duanjj))
                             {
                                 WriteError((string)strBackError, (string)strError);
                                 returnval = 0;
@@ -307,8 +308,9 @@ namespace GalneRa
 
                 // This uses the same non-empty-paragraph mapping as the spacing check, so S ends
                 // up as a document paragraph index.
-                for (S = intStar; S <= intParagraphs; S++)
+                for (int n = intStar; n <= intParagraphs; n++)
                 {
+                    S = n;
                     x = 1;
                     Arrays = new int[doc.Paragraphs.Count];
                     for (sl = 1; sl <= doc.Paragraphs.Count; sl++)
