@@ -73,7 +73,7 @@ namespace GalneRa
                     // order maps each document paragraph to its ordinal among the paragraphs not
                     // skipped by the text tests, and skipped ones stay 0; it is rebuilt on every
                     // pass of the while loop. For four paragraphs with the second skipped, order
-                    // is {1,0,2,3}, so x = 2 is found at cg = 2 and becomes document paragraph 3.
+                    // is {1,0,2,3}, so x = 2 is found at cg = 2 and reads document paragraph 3.
                     int[] order = new int[doc.Paragraphs.Count];
                     int y = 1;
                     for (int cb = 1; cb <= doc.Paragraphs.Count; cb++)
@@ -90,16 +90,17 @@ namespace GalneRa
                         order[cb - 1] = y++;
                     }
 
+                    int p = x;
                     for (int cg = 0; cg <= order.Length; cg++)
                     {
                         if (order[cg] == x)
                         {
-                            x = cg + 1;
+                            p = cg + 1;
                             break;
                         }
                     }
 
-                    ParagraphFormat format = doc.Paragraphs[x].Range.ParagraphFormat;
+                    ParagraphFormat format = doc.Paragraphs[p].Range.ParagraphFormat;
                     // For the fifth and sixth rule entries the spacing value is checked as well;
                     // every other rule is judged by LineSpacingRule alone.
                     if (strNew1.ToString() == ruleNames[4])
@@ -220,18 +221,19 @@ namespace GalneRa
                         order[cb - 1] = y++;
                     }
 
+                    int p = x;
                     for (int cg = 0; cg <= order.Length; cg++)
                     {
                         if (order[cg] == x)
                         {
-                            x = cg + 1;
+                            p = cg + 1;
                             break;
                         }
                     }
 
                     // The comparison uses the enum's ToString, which gives the member name, so the
                     // translated strNew1 must be spelled as that name.
-                    WdOutlineLevel level = doc.Paragraphs[x].Range.ParagraphFormat.OutlineLevel;
+                    WdOutlineLevel level = doc.Paragraphs[p].Range.ParagraphFormat.OutlineLevel;
                     if (level.ToString() != strNew1.ToString())
                     {
                         WriteError((string) strBackError, (string) strError);
