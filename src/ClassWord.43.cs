@@ -77,6 +77,7 @@ namespace GalneRa
                 {
                     // number the non-empty paragraphs
                     int number = 1;
+                    int intOrdinal = j;
                     // The numbering is rebuilt on every pass. Each slot holds 0 for an empty
                     // paragraph or the paragraph's running number among the non-empty ones.
                     int[] intNumberPara = new int[doc.Paragraphs.Count];
@@ -129,6 +130,7 @@ namespace GalneRa
                         WriteError((string)strBackError, (string)strError);
                         return 0;
                     }
+                    j = intOrdinal;
                 }
                 return fltScor;
             }
@@ -179,6 +181,7 @@ namespace GalneRa
                 {
                     // number the non-empty paragraphs
                     int number = 1;
+                    int intOrdinal = j;
                     int[] intNumberPara = new int[doc.Paragraphs.Count];
                     for (int k = 1; k <= doc.Paragraphs.Count; k++)
                     {
@@ -273,6 +276,7 @@ namespace GalneRa
                             return 0;
                         }
                     }
+                    j = intOrdinal;
                 }
                 // Reached only when every paragraph in the range passed all four checks.
                 return fltScor;
