@@ -51,6 +51,7 @@ namespace GalneRa
                 {
                     // 跳过空段落，给其余段落编号
                     int numInt = 1;
+                    int p = i;
                     // Gives each paragraph that is neither empty nor the table's blank text a
                     // running ordinal, leaving 0 for skipped ones, then finds the array slot
                     // holding ordinal i and turns it into a 1-based paragraph index. For example,
@@ -72,12 +73,12 @@ namespace GalneRa
                     {
                         if (iTmp[k] == i)
                         {
-                            i = k + 1;
+                            p = k + 1;
                             break;
                         }
                     }
 
-                    Word.DropCap dropCap = doc.Paragraphs[i].DropCap;
+                    Word.DropCap dropCap = doc.Paragraphs[p].DropCap;
                     Word.WdDropPosition pos = dropCap.Position;
                     // The position's enum name must match the table string, the font and lines to
                     // drop must match exactly, and the expected distance must lie between
@@ -204,6 +205,7 @@ namespace GalneRa
                 {
                     // 跳过空段落，给其余段落编号
                     int numInt = 1;
+                    int p = i;
                     int[] iTmp = new int[doc.Paragraphs.Count];
                     for (int j = 1; j <= doc.Paragraphs.Count; j++)
                     {
@@ -221,13 +223,13 @@ namespace GalneRa
                     {
                         if (iTmp[k] == i)
                         {
-                            i = k + 1;
+                            p = k + 1;
                             break;
                         }
                     }
 
                     int found = 0;
-                    string s = doc.Paragraphs[i].Range.Text;
+                    string s = doc.Paragraphs[p].Range.Text;
                     for (int k = 0; k < strA.Length; k++)
                     {
                         // A piece is present when removing it makes the text shorter. An empty
