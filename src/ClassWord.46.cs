@@ -29,7 +29,7 @@ namespace GalneRa
                     // final else and loses the point.
                     if (strNew1.Equals("21A"))
                     {
-                        if (doc.PageSetup.Orientation >= 0)
+                        if (doc.PageSetup.Orientation != Word.WdOrientation.wdOrientPortrait)
                         {
                             WriteError((string)strBackError, (string)strError);
                             fltScor = 0;
@@ -37,7 +37,7 @@ namespace GalneRa
                     }
                     else if (strNew1.Equals("24A"))
                     {
-                        if (doc.PageSetup.Orientation >= 0)
+                        if (doc.PageSetup.Orientation != Word.WdOrientation.wdOrientLandscape)
                         {
                             WriteError((string)strBackError, (string)strError);
                             fltScor = 0;
