@@ -85,7 +85,7 @@ namespace GalneRa
                     float second = Convert.ToSingle(rest.Substring(0, rest.IndexOf(separator)));
                     sizeOk = portrait
                         ? (width == first && height == second)
-                        : (height == first && height == second);
+                        : (width == second && height == first);
                 }
                 else
                 {
