@@ -73,7 +73,7 @@ namespace GalneRa
                     }
                     // Reads the column count from the page setup of the paragraph's range.
                     int lanshu = doc.Paragraphs[y].Range.PageSetup.TextColumns.Count;
-                    if (lanshu.ToString().Equals(strNew1))
+                    if (!lanshu.ToString().Equals(strNew1))
                     {
                         h = 0;
                     }
