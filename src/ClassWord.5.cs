@@ -77,9 +77,9 @@ namespace GalneRa
                                 wdFieldType = (doc.ActiveWindow.Selection.Fields[1].Type);
                                 if (wdFieldType.ToString() != "wdFieldPage")
                                 {
-                                    // The even-page branch returns fltScor at this point, whereas
-                                    // the odd-page branch below returns 0.
-                                    return fltScor;
+                                    // The even-page branch returns 0 at this point, as does
+                                    // the odd-page branch below.
+                                    return 0;
                                 }
                             }
                         }
