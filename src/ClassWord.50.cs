@@ -107,7 +107,7 @@ namespace GalneRa {
                 {
                     if (sect[ci - 1] < i || sect[ci - 1] > m)
                         continue;
-                    if (!strOld.Equals(""))
+                    if (strOld.Equals(""))
                     {
                         // The column width in points is divided by 10.6 and by 9.9 to give two
                         // bounds for the required value; a width of 212 points gives 20 and about
@@ -121,7 +121,7 @@ namespace GalneRa {
                         fltMax = doc.Paragraphs[ci].Range.PageSetup.TextColumns[Convert.ToInt32(strOld)].Width / 9.9f;
                     }
                     float fltValue = Convert.ToSingle(o);
-                    if (fltValue <= fltMax && fltValue <= fltMin)
+                    if (fltValue < fltMin || fltValue > fltMax)
                         e = 0;
                 }
                 // e is still 1 only when no paragraph in range met the condition above, and then
