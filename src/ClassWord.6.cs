@@ -79,8 +79,8 @@ namespace GalneRa
                     }
                     // Converts ordinal y to a 1-based paragraph index: with [1, 0, 2], y = 2
                     // becomes 3. If no slot holds y, cq reaches cs_appear.Length, the index
-                    // throws, and the catch scores zero. From here on y holds the paragraph index,
-                    // which the y++ and the loop test also use.
+                    // throws, and the catch scores zero. Until the end of this pass y holds the
+                    // paragraph index; it is turned back into the next ordinal before the loop test.
                     for (int cq = 0; cq <= cs_appear.Length; cq++)
                     {
                         if (cs_appear[cq] == y)
@@ -193,10 +193,10 @@ namespace GalneRa
                     }
                     else if (strN1 == e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(6890))
                     {
-                        // The expected number comes from the paragraph index, not from cnts. With
-                        // lens = 3 and y = 5, the prefix, 3 and the suffix are concatenated.
+                        // The expected number comes from the paragraph's ordinal, not from cnts. With
+                        // lens = 3 and ordinal 5, the prefix, 3 and the suffix are concatenated.
                         if (doc.Paragraphs[y].Range.ListFormat.ListString.ToString()
-                            != e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(6232) + (y - lens + 1) + e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(52150))
+                            != e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(6232) + (cs_appear[y - 1] - lens + 1) + e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(52150))
                         {
                             WriteError((string)strBackError, (string)strError);
                             return 0f;
@@ -227,7 +227,7 @@ namespace GalneRa
                         // anything. The error is raised once after the loop.
                         Flage = false;
                     }
-                    y++;
+                    y = cs_appear[y - 1] + 1;
                 }
             }
             catch
