@@ -49,9 +49,9 @@ namespace GalneRa
                 return 0f;
             }
             // strArray0 holds the style names a score point may give and strArray1 holds the list
-            // text at the same index. The loop rewrites strNew1 in place, and each later index is
-            // compared against the current value, so a value rewritten at one index is tested
-            // again at the following ones. A value not in strArray0 is left as it is.
+            // text at the same index. The loop rewrites strNew1 in place and stops at the first
+            // match, so a rewritten value is not tested again. A value not in strArray0 is left
+            // as it is.
             strArray1 = new string[] { "一、", "（一）", "1.", "（1）", "①", "A.", "a.", "(1)" };
             strArray0 = new string[] { "数字编号", "一、", "（一）", "1.", "（1）", "①", "A.", "a." };
             for (int nameIndex = 0; nameIndex < 8; nameIndex++)
@@ -59,14 +59,16 @@ namespace GalneRa
                 if (strArray0[nameIndex] == (string)strNew1)
                 {
                     strNew1 = strArray1[nameIndex];
+                    break;
                 }
             }
             try
             {
-                int paragraph = startIndex;
-                while (paragraph <= endIndex)
+                int ordinal = startIndex;
+                while (ordinal <= endIndex)
                 {
                     int order = 1;
+                    int paragraph = ordinal;
                     // The map is rebuilt on every pass; the document is not changed inside the
                     // loop, so each pass yields the same map.
                     paragraphOrder = new int[doc.Paragraphs.Count];
@@ -91,7 +93,7 @@ namespace GalneRa
                     {
                         // The ordinal is matched back to a 1-based Word index. With [1, 0, 2],
                         // ordinal 2 is found at i = 2, so paragraph becomes 3.
-                        if (paragraphOrder[i] == paragraph)
+                        if (paragraphOrder[i] == ordinal)
                         {
                             paragraph = i + 1;
                             break;
@@ -118,7 +120,7 @@ namespace GalneRa
                             break;
 
                         case "1.":
-                            if (doc.Paragraphs[paragraph].Range.ListFormat.ListString.ToString() != "（一）")
+                            if (doc.Paragraphs[paragraph].Range.ListFormat.ListString.ToString() != "1.")
                             {
                                 WriteError((string)strBackError, (string)strError);
                                 return 0f;
@@ -163,7 +165,7 @@ namespace GalneRa
                                 WriteError((string)strBackError, (string)strError);
                                 return 0f;
                             }
-                            if (doc.Paragraphs[paragraph].Range.ListFormat.ListString.ToString() != "")
+                            if (doc.Paragraphs[paragraph].Range.ListFormat.ListString.ToString() != "(1)")
                             {
                                 WriteError((string)strBackError, (string)strError);
                                 return 0f;
@@ -174,7 +176,7 @@ namespace GalneRa
                             flag = false;
                             break;
                     }
-                    paragraph++;
+                    ordinal++;
                 }
             }
             catch
@@ -239,10 +241,11 @@ namespace GalneRa
             partIndex = 0;
             try
             {
-                int paragraph = startIndex;
-                while (paragraph <= endIndex)
+                int ordinal = startIndex;
+                while (ordinal <= endIndex)
                 {
                     int order = 1;
+                    int paragraph = ordinal;
                     paragraphOrder = new int[doc.Paragraphs.Count];
                     for (int i = 1; i <= doc.Paragraphs.Count; i++)
                     {
@@ -258,7 +261,7 @@ namespace GalneRa
                     }
                     for (int i = 0; i <= paragraphOrder.Length; i++)
                     {
-                        if (paragraphOrder[i] == paragraph)
+                        if (paragraphOrder[i] == ordinal)
                         {
                             paragraph = i + 1;
                             break;
@@ -266,12 +269,12 @@ namespace GalneRa
                     }
                     // StringCount is given the trimmed paragraph text and the fragment, and any
                     // result below 1 counts as the fragment being absent.
-                    if (StringCount(doc.Paragraphs[paragraph + 1].Range.Text.Trim(), strArray[partIndex++]) < 1)
+                    if (StringCount(doc.Paragraphs[paragraph].Range.Text.Trim(), strArray[partIndex++]) < 1)
                     {
                         WriteError((string)strBackError, (string)strError);
                         return 0f;
                     }
-                    paragraph++;
+                    ordinal++;
                 }
             }
             catch
