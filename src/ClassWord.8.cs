@@ -167,9 +167,10 @@ namespace GalneRa
 
             try
             {
-                int s = startIndex;
-                while (s <= endIndex)
+                int n = startIndex;
+                while (n <= endIndex)
                 {
+                    int s = n;
                     // shuzhu is rebuilt on each pass: slot k-1 holds the running order of Word
                     // paragraph k, or 0 when its text is empty or equals the skipped text, so
                     // order numbers count only content paragraphs.
@@ -221,13 +222,13 @@ namespace GalneRa
                             }
                         }
                     }
-                    // Under 行首缩进 the first unit compares the SpaceAfter text with the formatted
+                    // Under 行首缩进 the first unit compares the FirstLineIndent text with the formatted
                     // value, and the other unit compares FirstLineIndent numerically.
                     if ((string)strNew1 == "行首缩进")
                     {
                         if (unit == "<text 4>")
                         {
-                            spacingAfter = doc.Paragraphs[s].Range.ParagraphFormat.SpaceAfter;
+                            spacingAfter = doc.Paragraphs[s].Range.ParagraphFormat.FirstLineIndent;
                             if (spacingAfter.ToString() != Convert.ToDecimal(value).ToString("<text 5>"))
                             {
                                 return 0f;
@@ -241,9 +242,9 @@ namespace GalneRa
                             }
                         }
                     }
-                    // Continues from the Word index just checked; the loop ends once s exceeds
+                    // Moves to the next order number; the loop ends once n exceeds
                     // endIndex.
-                    s++;
+                    n++;
                 }
             }
             catch
@@ -289,14 +290,13 @@ namespace GalneRa
 
             try
             {
-                // length accumulates the text lengths of the paragraphs passed so far, turning a
-                // position inside one paragraph into a document character offset; found counts the
-                // occurrences seen.
+                // length accumulates the text lengths of the paragraphs passed so far; found counts
+                // the occurrences seen.
                 int length = 0;
                 int found = 0;
                 occurrence = Convert.ToInt32(strNew2);
-                x = startIndex;
-                while (x <= endIndex)
+                int n = startIndex;
+                while (n <= endIndex)
                 {
                     // Uses the same content-only order mapping as wenben_jianju, rebuilt on every
                     // pass.
@@ -314,31 +314,36 @@ namespace GalneRa
                         }
                         shuzhua[k - 1] = order++;
                     }
-                    for (int k = 0; k <= shuzhua.Length; k++)
+                    x = 0;
+                    for (int k = 0; k < shuzhua.Length; k++)
                     {
-                        if (shuzhua[k] == x)
+                        if (shuzhua[k] == n)
                         {
                             x = k + 1;
                             break;
                         }
                     }
+                    if (x == 0)
+                    {
+                        break;
+                    }
 
                     // IndexOf gives only the first match within the paragraph, so at most one
                     // occurrence is counted per paragraph.
-                    position = doc.Paragraphs[x + 1].Range.Text.IndexOf(strOld.ToString());
-                    rangeEnd = startIndex + strOld.ToString().Length;
-                    if (position > 0)
+                    position = doc.Paragraphs[x].Range.Text.IndexOf(strOld.ToString());
+                    rangeEnd = position + strOld.ToString().Length;
+                    if (position >= 0)
                     {
                         found++;
                         // Only the requested occurrence is examined; earlier ones just raise
                         // found.
                         if (found == occurrence)
                         {
-                            // Offsets are shifted by length into document positions; with length
+                            // Offsets are shifted by the paragraph start into document positions; with start
                             // 30 and position 4, position becomes 34 and k4 becomes 33, one
                             // character earlier.
-                            position = length + position;
-                            rangeEnd = length + rangeEnd;
+                            position = doc.Paragraphs[x].Range.Start + position;
+                            rangeEnd = doc.Paragraphs[x].Range.Start + rangeEnd;
                             k1 = position;
                             k2 = rangeEnd;
                             k3 = rangeEnd + 1;
@@ -386,10 +391,14 @@ namespace GalneRa
                             }
                         }
                     }
-                    // The paragraph's length is added whether or not it matched, keeping later
-                    // offsets in step with document positions.
-                    length += doc.Paragraphs[x + 1].Range.Text.Length;
-                    x++;
+                    // The paragraph's length is added whether or not it matched.
+                    length += doc.Paragraphs[x].Range.Text.Length;
+                    n++;
+                }
+                if (found < occurrence)
+                {
+                    WriteError((string)strBackError, (string)strError);
+                    return 0f;
                 }
             }
             catch
@@ -399,8 +408,7 @@ namespace GalneRa
                 WriteError((string)strBackError, (string)strError);//写日志
                 return 0f;
             }
-            // Full points are also returned when the requested occurrence is never reached, since
-            // no check fails in that case.
+            // Full points are returned once the requested occurrence has passed its border check.
             return fltScor;
         }
     }
