@@ -31,7 +31,7 @@ namespace GalneRa
             string strCompare = "";
             int iStar = 0, iEnd = 0, iIndex = 0;
             int[] intColors;
-            int i = 0, j = 0, k = 0, iTotal = 0;
+            int i = 0, j = 0, k = 0, iTotal = 0, iLogic = 0, iRgb = 0;
             float fltScore = 0f;
             WdColor iDocColor;
             WdColorIndex iDocColorIndex;
@@ -152,7 +152,7 @@ namespace GalneRa
                     return fltScore;
                 }
 
-                for (i = iStar; i <= iEnd; i++)
+                for (iLogic = iStar; iLogic <= iEnd; iLogic++)
                 {
                     //给非空段落编号
                     iIndex = 1;
@@ -175,7 +175,7 @@ namespace GalneRa
                     }
                     for (iTotal = 0; iTotal <= intColors.Length; iTotal++)
                     {
-                        if (intColors[iTotal] == i)
+                        if (intColors[iTotal] == iLogic)
                         {
                             i = iTotal + 1;
                             break;
@@ -184,7 +184,7 @@ namespace GalneRa
 
                     if (Convert.ToString(strOld) == "OLD_MARK")
                     {
-                        strNew2 = Convert.ToInt32(Convert.ToDouble(Convert.ToString(strNew2).Substring(4, 3))
+                        iRgb = Convert.ToInt32(Convert.ToDouble(Convert.ToString(strNew2).Substring(4, 3))
                             + Convert.ToDouble(Convert.ToString(strNew2).Substring(7, 3)) * 256d
                             + Convert.ToDouble(Convert.ToString(strNew2).Substring(10, 3)) * 65536d);
                         if (Convert.ToString(strNew3) == "NEW3_MARK")
@@ -195,7 +195,7 @@ namespace GalneRa
                         {
                             iDocColor = doc.Paragraphs[i].Range.Font.Shading.BackgroundPatternColor;
                         }
-                        if (iDocColor.ToString() != Convert.ToString(strNew2))
+                        if ((int)iDocColor != iRgb)
                         {
                             WriteError((string)strBackError, (string)strError);
                             fltScore = 0f;
