@@ -88,6 +88,12 @@ namespace GalneRa
             // Each part of the end address is compared separately with the start, so the range is
             // a block of rows and columns repeated over a run of tables. Example: "1-2-1" to
             // "2-3-2" visits rows 2–3 and columns 1–2 in both table 1 and table 2, eight cells.
+            if (!strs14.Concat(strs15).All(s => { int n; return int.TryParse(s, out n); }))
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0;
+            }
+
             if (Convert.ToInt32(strs15[0]) < Convert.ToInt32(strs14[0]))
             {
 
@@ -135,9 +141,9 @@ namespace GalneRa
                         while (intCol <= Convert.ToInt32(strs15[2]))
                         {
 
-                            // With strNew2 empty, the cell's East Asian and ASCII font names are
+                            // With strNew2 set, the cell's East Asian and ASCII font names are
                             // both checked; otherwise only Font.Name is compared.
-                            if (strNew2.ToString() == "")
+                            if (strNew2.ToString() != "")
                             {
 
                                 if ((strNew1.ToString().IndexOf("@") < 0))
@@ -284,6 +290,12 @@ namespace GalneRa
                 return 0;
             }
 
+            if (!str16.Concat(str17).All(s => { int n; return int.TryParse(s, out n); }))
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0;
+            }
+
             if (Convert.ToInt32(str17[0]) < Convert.ToInt32(str16[0]))
             {
 
@@ -426,6 +438,12 @@ namespace GalneRa
             if (str20.Length != 3)
             {
 
+                WriteError((string)strBackError, (string)strError);
+                return 0;
+            }
+
+            if (!str19.Concat(str20).All(s => { int n; return int.TryParse(s, out n); }))
+            {
                 WriteError((string)strBackError, (string)strError);
                 return 0;
             }
