@@ -3,7 +3,7 @@
  * marks. CheckWord loads the points, opens the document, deletes any old error file, then checks
  * each point in order. Starred points form groups tracked by intKG and fltPz: once a starred point
  * in a run scores zero, the rest of the run is not checked. The marks already earned in that run
- * are taken back at the next unstarred point.
+ * are taken back at the next unstarred point, or after the last point.
  */
 using Microsoft.Office.Interop.Word;
 using System;
@@ -72,6 +72,10 @@ namespace GalneRa
 			{
 				return 0f;
 			}
+			this.intKG = 2;
+			this.fltPz = 0f;
+			try
+			{
 			this.stud = this.GetDocument(strFile);
             try
             {
@@ -154,7 +158,18 @@ namespace GalneRa
 				}
 				result += fltScore;
 			}
+			bool flag14 = this.intKG == 0;
+			if (flag14)
+			{
+				result -= this.fltPz;
+				this.intKG = 2;
+				this.fltPz = 0f;
+			}
+			}
+			finally
+			{
             this.closemyword();
+			}
 			return result;
         }
         /// <summary>
