@@ -115,7 +115,7 @@ namespace GalneRa
                             {
                                 spacing = ((OpenXmlSimpleValue<int>)GetSpacingBeforeLines(GetStyleSpacingBetweenLines(styleProperties))).Value;
                             }
-                            else if (GetStyleSpacingBetweenLines(styleProperties) != null
+                            else if (styleProperties != null && GetStyleSpacingBetweenLines(styleProperties) != null
                                 && (OpenXmlComparableSimpleReference<string>)GetSpacingBefore(GetStyleSpacingBetweenLines(styleProperties)) != null)
                             {
                                 spacing = ParseInt(((OpenXmlComparableSimpleReference<string>)GetSpacingBefore(GetStyleSpacingBetweenLines(styleProperties))).Value);
