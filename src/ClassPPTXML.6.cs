@@ -62,11 +62,10 @@ namespace GalneRa
                                 // branch.
                                 if (!((string)strNew3 == "" || strNew3 == null))
                                 {
-                                    // When the tree holds any direct GroupShape, only shapes
-                                    // directly inside those groups are searched. Top-level shapes
-                                    // and shapes in nested groups are skipped.
+                                    // Top-level shapes are searched first; when none passes,
+                                    // shapes directly inside groups are searched. Shapes in
+                                    // nested groups are skipped.
                                     var gs = slcsp.Elements<GroupShape>();
-                                    if (gs == null || gs.Count() < 1)
                                     {
                                         var sps = slcsp.Elements<Shape>();
                                         if (!(sps == null || sps.Count() < 1))
@@ -130,13 +129,14 @@ namespace GalneRa
                                                     }
                                                 }
                                                 // The search ends after the first matching shape
-                                                // whether its fill passed or not, so later shapes
-                                                // with the same name and text are ignored.
+                                                // whether its fill passed or not, so later
+                                                // top-level shapes with the same name and text
+                                                // are ignored.
                                                 break;
                                             }
                                         }
                                     }
-                                    else
+                                    if (!pa)
                                     {
                                         // The group branch repeats the top-level name, text and
                                         // fill tests, but its break leaves only the current group.
