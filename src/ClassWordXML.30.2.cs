@@ -44,6 +44,11 @@ namespace GalneRa
                 WriteError((string)strBackError, (string)strError);
                 return 0;
             }
+            if (!strStartXYZ.Concat(strEnd_xyz).All(p => int.TryParse(p, out _)))
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0;
+            }
             if (Convert.ToInt32(strStartXYZ[0]) > Convert.ToInt32(strEnd_xyz[0]))
             {
                 WriteError((string)strBackError, (string)strError);
