@@ -30,7 +30,8 @@ namespace GalneRa
         /// <summary>
         /// Grades the document strStudent against the points of the teacher file strTeacher; failed points are
         /// written to strResult. Starred points (slot 6 == "星") form groups: once a member scores 0 the rest of
-        /// the group is not checked, and the group's marks are taken back at the next unstarred point.
+        /// the group is not checked, and the group's marks are taken back at the next unstarred point or after
+        /// the last point.
         /// </summary>
         public float ClassWord(string strStudent, string strTeacher, string strResult)
         {
@@ -96,6 +97,12 @@ namespace GalneRa
                         }
                     }
                     result += fltScore;
+                }
+                if (this.kgValue == 0)
+                {
+                    result -= this.fltPz;
+                    this.kgValue = 2;
+                    this.fltPz = 0f;
                 }
             }
             return result;
