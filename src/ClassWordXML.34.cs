@@ -70,6 +70,12 @@ namespace GalneRa
                 return 0f;
             }
 
+            if (!startPos.Concat(endPos).All(s => { int n; return int.TryParse(s, out n); }))
+            {
+                WriteError(strBackError, strError);
+                return 0f;
+            }
+
             // Each end part must be at least its start part. A start of 1-2-3 with an end of 1-4-2
             // fails on the column (2 < 3) even though the rows are in order.
             if (ParseInt(endPos[0]) < ParseInt(startPos[0]) || ParseInt(endPos[1]) < ParseInt(startPos[1]) || ParseInt(endPos[2]) < ParseInt(startPos[2]))
