@@ -40,6 +40,11 @@ namespace GalneRa
                 else
                 {
                     strEndTemp = strEnd.ToString().Split(chrFun);
+                    if (!strStrTemp.Concat(strEndTemp).All(s => { int n; return int.TryParse(s, out n); }))
+                    {
+                        WriteError(strBackError.ToString(), strError.ToString());
+                        return 0;
+                    }
                     if (Convert.ToInt32(strEndTemp[0]) >= Convert.ToInt32(strStrTemp[0]) && Convert.ToInt32(strEndTemp[1]) >= Convert.ToInt32(strStrTemp[1]))
                     {
                         if (Convert.ToInt32(strEndTemp[2]) >= Convert.ToInt32(strStrTemp[2]))
