@@ -77,6 +77,12 @@ namespace GalneRa.Tests
         }
 
         [Fact]
+        public void ClassWord_FailedStarredGroupAtTheEndGivesBackItsMarks()
+        {
+            Assert.Equal(1f, Grade(ErrorFile, Replace("2", "", "1", "E1"), Replace("2", "星", "2", "G1"), Replace("5", "星", "1", "G2")));
+        }
+
+        [Fact]
         public void ClassWord_PassingStarredGroupKeepsItsMarks()
         {
             Assert.Equal(4f, Grade(ErrorFile, Replace("2", "星", "2", "G1"), Replace("2", "星", "1", "G2"), Replace("2", "", "1", "E3")));
