@@ -91,6 +91,10 @@ namespace GalneRa
                     num1 += num2;
                 }
             }
+            if (this.intKG == 0)
+                num1 -= this.fltPz;
+            this.intKG = 2;
+            this.fltPz = 0.0f;
             return num1;
         }
 
