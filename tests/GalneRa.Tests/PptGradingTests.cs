@@ -91,6 +91,8 @@ namespace GalneRa.Tests
             string dir = NewDir();
             float score = Grade(dir, Point("x", "2", "2【算法】", "a"), Point("", "9", "2【算法】", "b"), Point("", "3", "1", "c"));
             Assert.Equal(1f, score);
+            // A failed group at the end of the list gives its points back too.
+            Assert.Equal(1f, Grade(NewDir(), Point("", "3", "1", "c"), Point("x", "2", "2【算法】", "a"), Point("", "9", "2【算法】", "b")));
         }
 
         [Fact]
