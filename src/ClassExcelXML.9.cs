@@ -263,9 +263,8 @@ namespace GalneRa
                 }
             }
 
-            // When both colours are given, this block assigns matchResult again, so the fill
-            // result replaces the font result.
-            if ((fillColor as string) != "")
+            // When both colours are given, the fill is checked only if the font check passed.
+            if ((fillColor as string) != "" && (matchResult || (fontColor as string) == ""))
             {
                 Fill fill = df.Fill;
                 // A missing fill or pattern fill skips the fill check and keeps whatever the font
