@@ -60,6 +60,8 @@ namespace GalneRa
             catch
             { }
             strBackError = strResult;
+            KgCount = 2;
+            fltPz = 0;
             using (SpreadsheetDocument sd = SpreadsheetDocument.Open(strStudent, false))
             {
                 foreach (Excel_ScorePoint r in this.ls_excelScorePoint)
@@ -104,6 +106,9 @@ namespace GalneRa
                     returnvalue += flt;
                 }
             }
+            // A failed group still open at the end of the list gives its points back too.
+            if (KgCount == 0)
+                returnvalue -= fltPz;
             return returnvalue;
         }
 
