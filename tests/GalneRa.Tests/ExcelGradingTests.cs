@@ -43,11 +43,16 @@ namespace GalneRa.Tests
 
         private float Grade(params Excel_ScorePoint[] points)
         {
+            return Grade(new ClassExcelXML(), points);
+        }
+
+        private float Grade(ClassExcelXML grader, params Excel_ScorePoint[] points)
+        {
             string teacher = Path.Combine(dir, "teacher.xml");
             string student = MakeWorkbook();
             using (FileStream fs = File.Create(teacher))
                 new XmlSerializer(typeof(List<ScorePoint>)).Serialize(fs, new List<ScorePoint>(points));
-            return new ClassExcelXML().CheckExcel(student, teacher, Path.Combine(dir, "error.txt"));
+            return grader.CheckExcel(student, teacher, Path.Combine(dir, "error.txt"));
         }
 
         private string[] ErrorLines() => File.ReadAllLines(Path.Combine(dir, "error.txt"));
@@ -72,6 +77,19 @@ namespace GalneRa.Tests
                 Point("Biaoge_wenzi", "Sheet1", "False", "", "0", "A1", "sal", "", "4", "E4", "Text"));
             Assert.Equal(5f, score);
             Assert.Equal(new[] { "E3S608Group 2" }, ErrorLines());
+        }
+
+        [Fact]
+        public void CheckExcel_FailedSystemDoubleGroupAtEndGivesBackItsPointsAndNextCallStartsClean()
+        {
+            ClassExcelXML grader = new ClassExcelXML();
+            float first = Grade(grader,
+                Point("Biaoge_wenzi", "Sheet1", "False", "", "0", "A1", "Sales", "System.Double", "2", "E1", "Group 1"),
+                Point("Biaoge_wenzi", "Sheet1", "False", "", "0", "A1", "Profit", "System.Double", "3", "E2", "Group 2"));
+            float second = Grade(grader,
+                Point("Biaoge_wenzi", "Sheet1", "False", "", "0", "A1", "Sales", "System.Double", "2", "E1", "Group 1"));
+            Assert.Equal(0f, first);
+            Assert.Equal(2f, second);
         }
     }
 }
