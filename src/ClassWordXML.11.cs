@@ -120,12 +120,12 @@ namespace GalneRa
                         this.strNew3 = this.ReplaceText(this.strNew3, StringResources.Texts.e8Z2cyNK3(30072), "");
                     }
                     distance = this.ParseDouble(this.strNew3);
-                    // The horizontal space is divided by 565 and must be within 0.01 of the
-                    // expected distance. For example, a value of "1130" gives 2.0, which matches
+                    // The horizontal space is divided by 567 and must be within 0.01 of the
+                    // expected distance. For example, a value of "1134" gives 2.0, which matches
                     // an expected 2.
                     if (!this.StringEquals(dropCap, this.strEnd)
                         || num != this.ParseInt(this.strNew2)
-                        || !(this.AbsoluteValue(this.ParseDouble(((OpenXmlComparableSimpleReference<string>)this.GetFrameHorizontalSpace(frameProperties)).Value) / 565d - distance) < 0.01))
+                        || !(this.AbsoluteValue(this.ParseDouble(((OpenXmlComparableSimpleReference<string>)this.GetFrameHorizontalSpace(frameProperties)).Value) / 567d - distance) < 0.01))
                     {
                         this.WriteError((string)this.strBackError, (string)this.strError);
                         return 0f;
@@ -206,15 +206,16 @@ namespace GalneRa
                         // strNew1 picks the hanging character count over the first-line one. These
                         // counts are in hundredths of a character, so 200 becomes 2.0.
                         object chars = hanging ? this.GetIndentationHangingChars(indentation) : this.GetIndentationFirstLineChars(indentation);
+                        object twips = hanging ? (object)indentation.Hanging : this.GetIndentationFirstLine(indentation);
                         bool measured = true;
                         double actual = 0d;
                         if ((OpenXmlComparableSimpleValue<int>)chars != null)
                         {
                             actual = this.RoundValue(((OpenXmlSimpleValue<int>)chars).Value / 100d, 1);
                         }
-                        else if ((OpenXmlComparableSimpleReference<string>)this.GetIndentationFirstLine(indentation) != null)
+                        else if ((OpenXmlComparableSimpleReference<string>)twips != null)
                         {
-                            actual = this.RoundValue(this.ParseInt(((OpenXmlComparableSimpleReference<string>)this.GetIndentationFirstLine(indentation)).Value) / 280d, 1);
+                            actual = this.RoundValue(this.ParseInt(((OpenXmlComparableSimpleReference<string>)twips).Value) / 280d, 1);
                         }
                         else
                         {
