@@ -106,7 +106,7 @@ namespace GalneRa
                                 }
                                 if (strXqf != (string)strEnd
                                     || intStar != Convert.ToInt32(strNew2)
-                                    || !(Math.Abs(Convert.ToDouble(objFra.HorizontalSpace.Value) / 565d - dblJuli) < 0.01))
+                                    || !(Math.Abs(Convert.ToDouble(objFra.HorizontalSpace.Value) / 567d - dblJuli) < 0.01))
                                 {
                                     WriteError((string)strBackError, (string)strError);
                                     return 0;
@@ -199,9 +199,9 @@ namespace GalneRa
                                 bolPd = true;
                             }
                         }
-                        else if (indentation != null && indentation.FirstLine != null)
+                        else if (indentation != null && indentation.Hanging != null)
                         {
-                            dblIndent = Math.Round(Convert.ToInt32(indentation.FirstLine.Value) / 280d, 1);
+                            dblIndent = Math.Round(Convert.ToInt32(indentation.Hanging.Value) / 280d, 1);
                             intEnd = Convert.ToInt32(strEnd);
                             if (intEnd == 0 && Math.Abs(dblIndent - Convert.ToDouble(strValue)) < 0.00001)
                             {
