@@ -129,9 +129,10 @@ namespace GalneRa
 				WriteError((string)strBackError, (string)strError);
 				return 0f;
 			}
-			// The end must not lie before the start on any of the three parts. A part that is not
-			// a number makes Convert throw here, outside the try block.
-			if (Convert.ToInt32(array2[0]) < Convert.ToInt32(array[0])
+			// Every part must be a number, and the end must not lie before the start on any of the
+			// three parts.
+			if (!array.Concat(array2).All(s => { int n; return Int32.TryParse(s, out n); })
+				|| Convert.ToInt32(array2[0]) < Convert.ToInt32(array[0])
 				|| Convert.ToInt32(array2[1]) < Convert.ToInt32(array[1])
 				|| Convert.ToInt32(array2[2]) < Convert.ToInt32(array[2]))
 			{
@@ -167,7 +168,7 @@ namespace GalneRa
 							for (int col = Convert.ToInt32(array[2]); col <= Convert.ToInt32(array2[2]); col++)
 							{
 								TableCell tableCell = cells.ElementAt<TableCell>(col - 1);
-								if (tableCell == null || tableCell.Elements<TableCellProperties>() == null)
+								if (tableCell == null || tableCell.TableCellProperties == null)
 								{
 									stop = true;
 									break;
@@ -181,7 +182,7 @@ namespace GalneRa
 								TableCellWidth tableCellWidth = widths.FirstOrDefault<TableCellWidth>();
 								// Cells whose width element has no value are skipped and decide
 								// nothing.
-								if (tableCellWidth.Width == null || tableCellWidth.Width.Value == null)
+								if (tableCellWidth == null || tableCellWidth.Width == null || tableCellWidth.Width.Value == null)
 								{
 									continue;
 								}
@@ -267,7 +268,8 @@ namespace GalneRa
 				WriteError((string)strBackError, (string)strError);
 				return 0f;
 			}
-			if (Convert.ToInt32(array2[0]) < Convert.ToInt32(array[0])
+			if (!array.Concat(array2).All(s => { int n; return Int32.TryParse(s, out n); })
+				|| Convert.ToInt32(array2[0]) < Convert.ToInt32(array[0])
 				|| Convert.ToInt32(array2[1]) < Convert.ToInt32(array[1])
 				|| Convert.ToInt32(array2[2]) < Convert.ToInt32(array[2]))
 			{
@@ -284,7 +286,7 @@ namespace GalneRa
 					for (int num = Convert.ToInt32(array[1]); num <= Convert.ToInt32(array2[1]); num++)
 					{
 						IEnumerable<TableRow> rows = table.Elements<TableRow>();
-						if (rows == null || rows.Count<TableRow>() < Convert.ToInt32(array[2]))
+						if (rows == null || rows.Count<TableRow>() < num)
 						{
 							break;
 						}
