@@ -115,7 +115,7 @@ namespace GalneRa
                             if (strNew == StringResources.Texts.e8Z2cyNK3(29976))
                             {
                                 v = tableJustification_TP.TablePositionXAlignment.Value;
-                                if (v.ToString() == null)
+                                if (v == HorizontalAlignmentValues.Left)
                                 {
                                     isg = true;
                                 }
