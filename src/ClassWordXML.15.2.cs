@@ -36,7 +36,7 @@ namespace GalneRa
                 WriteError(strBackError, strError);
                 return 0.0f;
             }
-            if (itemWeizhi.Length != 3)
+            if (itemWeizhi.Length != 3 || !itemMianjika.Concat(itemWeizhi).All(s => { int n; return Int32.TryParse(s, out n); }))
             {
                 WriteError(strBackError, strError);
                 return 0.0f;
@@ -110,8 +110,9 @@ namespace GalneRa
                                 }
 
                                 Paragraph p = Paragraphs.FirstOrDefault();
-                                if ((p == null) || (p.ParagraphProperties.Justification == null) || (p.ParagraphProperties.Justification.Val == null))
+                                if (p == null)
                                 {
+                                    st = false;
                                     bStop = true;
                                     break;
                                 }
@@ -197,7 +198,7 @@ namespace GalneRa
 
                                 if (strVAlign != null)
                                 {
-                                    if (vAlign.Val == null)
+                                    if (vAlign == null || vAlign.Val == null)
                                     {
                                         continue;
                                     }
@@ -210,7 +211,7 @@ namespace GalneRa
                                     }
                                 }
 
-                                zhongxin = p.ParagraphProperties.Justification.Val.Value;
+                                zhongxin = (p.ParagraphProperties?.Justification?.Val != null) ? p.ParagraphProperties.Justification.Val.Value : JustificationValues.Left;
                                 if (zhongxin.ToString() != strJustify)
                                 {
                                     WriteError(strBackError, strError);
