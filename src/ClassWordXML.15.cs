@@ -47,9 +47,9 @@ namespace GalneRa
             string[] pos = (string[])SplitText(strStar, c0);
             string[] pos1 = (string[])SplitText(strEnd, c0);
 
-            // Any other number of parts, such as "1-2", cannot describe a cell, so the rule is
-            // rejected.
-            if (pos.Length != 3 || pos1.Length != 3)
+            // Any other number of parts, such as "1-2", or a part that is not a number cannot
+            // describe a cell, so the rule is rejected.
+            if (pos.Length != 3 || pos1.Length != 3 || !pos.Concat(pos1).All(s => { int n; return Int32.TryParse(s, out n); }))
             {
                 WriteError(strBackError, strError);
                 return 0;
@@ -108,13 +108,7 @@ namespace GalneRa
                                 Paragraph parg = cell.Elements<Paragraph>().FirstOrDefault();
                                 if (parg == null)
                                 {
-                                    stop = true;
-                                    break;
-                                }
-                                // A paragraph with no justification value ends the scan, so later
-                                // cells are never checked.
-                                if ((object)((Justification)GetParagraphJustification(GetParagraphProperties(parg))).Val == null)
-                                {
+                                    m = false;
                                     stop = true;
                                     break;
                                 }
@@ -195,7 +189,7 @@ namespace GalneRa
                                 {
                                     // A cell with no vertical alignment value is skipped without
                                     // setting m, so a range of only such cells scores zero.
-                                    if ((object)t.Val == null)
+                                    if (t == null || (object)t.Val == null)
                                     {
                                         y++;
                                         continue;
@@ -209,8 +203,8 @@ namespace GalneRa
                                         return 0;
                                     }
                                 }
-                                // Read again here; the check above already ensured Val is present.
-                                JustificationValues justi = ((Justification)GetParagraphJustification(GetParagraphProperties(parg))).Val.Value;
+                                // A paragraph with no justification value counts as left-aligned.
+                                JustificationValues justi = (parg.ParagraphProperties?.Justification?.Val != null) ? parg.ParagraphProperties.Justification.Val.Value : JustificationValues.Left;
                                 if (NotEqualStrings(justi.ToString(), justifyText))
                                 {
                                     WriteError(strBackError, strError);
