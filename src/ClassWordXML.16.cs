@@ -138,6 +138,11 @@ namespace GalneRa
                 return 0;
             }
             bool result = false;
+            if (!strTemp.Concat(strTemp2).All(s => { int n; return Int32.TryParse(s, out n); }))
+            {
+                WriteError((string)strBackError, (string)strError);
+                return 0;
+            }
 
             if (Int32.Parse(strTemp2[0]) < Int32.Parse(strTemp[0]))
             {
@@ -225,7 +230,8 @@ namespace GalneRa
                                                         }
                                                     }
                                                 }
-                                                else if (strRunText == stringcompare || strCellText == stringcompare2)
+                                                else if (strRunText == stringcompare || strRunText == stringcompare2
+                                                    || strCellText == stringcompare || strCellText == stringcompare2)
                                                 {
                                                     result = true;
                                                 }
