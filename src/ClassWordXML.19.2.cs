@@ -32,7 +32,7 @@ namespace GalneRa
                 WriteError(strBackError,strError);
                 return 0;
             }
-            if (ne.Length != 3)
+            if (ne.Length != 3 || !ns.Concat(ne).All(s => { int n; return Int32.TryParse(s, out n); }))
             {
                 WriteError(strBackError,strError);
                 return 0;
@@ -91,7 +91,7 @@ namespace GalneRa
 
             //颜色名 对应的颜色值
             string strColor = "";
-            for (int i = 0; i < 61; i++)
+            for (int i = 0; i < colors.Length; i++)
             {
                 if (colors[i] == strNew1.Trim())
                 {
@@ -106,7 +106,7 @@ namespace GalneRa
                     { //十六进制颜色值  
                         strNew2 = Convert.ToString(Convert.ToDouble(strNew2.Trim().Substring(10, 3)) + Convert.ToDouble(strNew2.Trim().Substring(7, 3)) * 256 + Convert.ToDouble(strNew2.Trim().Substring(4, 3)) * 256 * 256); //255,255,255 三位一组 ;  转十进制 
                         Convert.ToInt32(strNew2);
-                        string hex = Convert.ToString(Convert.ToInt32(strNew2), 16);
+                        string hex = Convert.ToInt32(strNew2).ToString("x6");
                         strNew2 = hex;
                     }
                     bool bExit = false;
@@ -118,8 +118,7 @@ namespace GalneRa
                             tc = GetTable(wd, Convert.ToInt32(ns[0]), y, x);
                             if (tc == null||tc.TableCellProperties==null)
                             {
-                                bExit = true;
-                                break;
+                                continue;
                             }
                             //
                             if (strOld == StringResources.Literals.e8Z2cyNK3(40330))
@@ -129,6 +128,8 @@ namespace GalneRa
                                 {
                                     foreach (Paragraph para in p)
                                     {
+                                        if (para.ParagraphProperties == null)
+                                            continue;
                                         IEnumerable<ParagraphMarkRunProperties> runs = para.ParagraphProperties.Elements<ParagraphMarkRunProperties>();
                                         if (runs.Count() <= 0)
                                             continue;
@@ -139,13 +140,12 @@ namespace GalneRa
                                         Shading tcShading = par.FirstOrDefault();
 
                                         //判断tcShading是否为空
-                                        if (tcShading == null || tcShading.Fill == null || tcShading.ThemeFill == null)
+                                        if (tcShading == null || tcShading.Fill == null)
                                         {
-                                            bExit = true;
-                                            break;
+                                            continue;
                                         }
                                         String sDiwen = tcShading.Fill.Value;
-                                        String PatternValues = tcShading.ThemeFill.Value.ToString();
+                                        String PatternValues = tcShading.ThemeFill == null ? "" : tcShading.ThemeFill.Value.ToString();
 
                                         if (strNew3 == null || strNew3 == "")
                                         {
@@ -174,8 +174,6 @@ namespace GalneRa
                                         }
                                     }
                                 }
-                                if (bExit)
-                                    break;
                             }
                             else
                             {
