@@ -4,7 +4,7 @@
  * getruler, the method reads its range and targets from instance fields and validates the two
  * dash-separated corners. It resolves a colour name through a small lookup pair and, in one mode,
  * turns RGB text into hex. Depending on the strOld mode text, it then compares either each
- * paragraph's mark shading (fill and theme fill) or the cell's own shading pattern value. Every
+ * paragraph's mark shading (fill and theme fill) or the cell's own shading fill and pattern. Every
  * failure path calls WriteError with strBackError and strError and returns 0; a pass returns
  * fltScor.
  */
@@ -42,6 +42,7 @@ namespace GalneRa
             // Rejects a range whose end is below its start in any part. For example, start 1-2-3
             // with end 1-4-2 fails on the third part.
             if (arrStrStar.Length != 3 || arrStrEnd.Length != 3
+                || !arrStrStar.Concat(arrStrEnd).All(s => { int n; return Int32.TryParse(s, out n); })
                 || Convert.ToInt32(arrStrEnd[0]) < Convert.ToInt32(arrStrStar[0])
                 || Convert.ToInt32(arrStrEnd[1]) < Convert.ToInt32(arrStrStar[1])
                 || Convert.ToInt32(arrStrEnd[2]) < Convert.ToInt32(arrStrStar[2]))
@@ -64,8 +65,8 @@ namespace GalneRa
                     break;
                 }
             }
-            // Any exception in the conversions or element access below, such as a paragraph with
-            // no ParagraphProperties, goes to the catch, which logs the error and scores 0.
+            // Any exception in the conversions or element access below goes to the catch, which
+            // logs the error and scores 0.
             try
             {
                 //底纹
@@ -77,9 +78,9 @@ namespace GalneRa
                     strNew2 = Convert.ToString(Convert.ToDouble(strNew2.ToString().Trim().Substring(10, 3))
                        + Convert.ToDouble(strNew2.ToString().Trim().Substring(7, 3)) * 256
                        + Convert.ToDouble(strNew2.ToString().Trim().Substring(4, 3)) * 256 * 256);  //RGB色转为十进制
-                    // Base-16 text is lowercase with no leading zeros: 16711808 becomes ff0080,
-                    // and 0,0,255 becomes ff. Comparisons later upper-case it.
-                    strNew2 = Convert.ToString(Convert.ToInt32(strNew2), 16);
+                    // Base-16 text is lowercase, padded to six digits: 16711808 becomes ff0080,
+                    // and 0,0,255 becomes 0000ff. Comparisons later upper-case it.
+                    strNew2 = Convert.ToInt32(strNew2).ToString("x6");
                 }
                 for (int i = Convert.ToInt32(arrStrStar[1]); i <= Convert.ToInt32(arrStrEnd[1]); i++)
                 {
@@ -90,9 +91,8 @@ namespace GalneRa
                         TableCell CellElement = (TableCell)GetTableCellAt(wd, Convert.ToInt32(arrStrStar[0]), i, j);
                         if (CellElement == null || CellElement.TableCellProperties == null)
                         {
-                            // Jumps out of both loops straight to the verdict, keeping whatever
-                            // jSFlag already holds.
-                            goto BreakL1;
+                            // Skips this cell and moves on to the next one in the range.
+                            continue;
                         }
                         // In this mode, shading is read from each paragraph's mark run properties
                         // instead of from the cell properties.
@@ -105,6 +105,8 @@ namespace GalneRa
                                 {
                                     // Only the first ParagraphMarkRunProperties and its first
                                     // Shading are examined; paragraphs without them are skipped.
+                                    if (para.ParagraphProperties == null)
+                                        continue;
                                     var marks = para.ParagraphProperties.Elements<ParagraphMarkRunProperties>();
                                     if (marks.Count() <= 0)
                                         continue;
@@ -112,12 +114,12 @@ namespace GalneRa
                                     if (colors.Count() <= 0)
                                         continue;
                                     var color = colors.FirstOrDefault();
-                                    // A shading missing either Fill or ThemeFill ends the whole
-                                    // scan immediately rather than just skipping this paragraph.
-                                    if (color == null || color.Fill == null || color.ThemeFill == null)
-                                        goto BreakL1;
+                                    // A shading with no Fill is skipped; a missing ThemeFill
+                                    // counts as empty.
+                                    if (color == null || color.Fill == null)
+                                        continue;
                                     string strColor = color.Fill.Value;
-                                    string strThemeColor = color.ThemeFill.Value.ToString();
+                                    string strThemeColor = color.ThemeFill == null ? "" : color.ThemeFill.Value.ToString();
                                     // With no strNew3, only the fill is compared: against strNew2
                                     // upper-cased when it is set, otherwise against the looked-up
                                     // colour.
@@ -158,13 +160,13 @@ namespace GalneRa
                         }
                         else
                         {
-                            // The cell's own shading pattern value is what every comparison in
+                            // The cell's own shading fill is what every colour comparison in
                             // this branch uses as strOldStr1.
                             Shading shading = (Shading)CellElement.TableCellProperties.Shading;
                             if (shading == null || shading.Val == null) goto BreakL1;
-                            strOldStr1 = shading.Val.Value.ToString();
+                            strOldStr1 = shading.Fill == null ? "" : shading.Fill.Value;
                             strNewStr1 = "";
-                            // With strNew1 empty, the pattern value is compared with the looked-up
+                            // With strNew1 empty, the fill value is compared with the looked-up
                             // colour, or with upper-cased strNew2 when it is set.
                             if (strNew1 == null || (string)strNew1 == "")
                             {
@@ -186,7 +188,7 @@ namespace GalneRa
                             else if (strNew2 == null || (string)strNew2 == "")
                             {
                                 // When strNew3 contains the marker text, the pattern value must
-                                // equal strNew3 itself. If the lookup found a colour, the pattern
+                                // equal strNew3 itself. If the lookup found a colour, the fill
                                 // value must also equal that colour.
                                 if (strNew3.ToString().Contains("有底纹"))
                                 {
@@ -219,7 +221,7 @@ namespace GalneRa
                             }
                             else
                             {
-                                // With both strNew1 and strNew2 set, the pattern value is compared
+                                // With both strNew1 and strNew2 set, the fill value is compared
                                 // with upper-cased strNew2, and with strNew3 as well when strNew3
                                 // carries the marker text.
                                 if (strNew3.ToString().Contains("有底纹"))
