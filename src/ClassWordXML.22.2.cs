@@ -69,7 +69,7 @@ namespace GalneRa
                         int fangshi = Convert.ToInt32(strOld);
                         if (fangshi == 0)//尺寸相等
                         {
-                            if (strNew1 != null && strNew2 == null)
+                            if (strNew1 != null && string.IsNullOrEmpty((string)strNew2))
                             {
                                 for (int i = 0; i < strNew.Length; i++)
                                 {
@@ -110,7 +110,7 @@ namespace GalneRa
                         }
                         else if (fangshi == 1)//尺寸大于
                         {
-                            if (strNew1 != null && strNew2 == null)
+                            if (strNew1 != null && string.IsNullOrEmpty((string)strNew2))
                             {
                                 for (int i = 0; i < strNew.Length; i++)
                                 {
@@ -123,9 +123,9 @@ namespace GalneRa
                             }
                             else
                             {
-                                for (int i = 0; i < strNew.Length; i++)
+                                for (int i = 0; i < strOlds.Length; i++)
                                 {
-                                    if (height > Convert.ToDouble(strNew[i].Replace(unit, "")))
+                                    if (height > Convert.ToDouble(strOlds[i].Replace(unit, "")))
                                     {
                                         temsy = true;
                                         break;
