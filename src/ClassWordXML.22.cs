@@ -4,6 +4,7 @@
  * paper size held in strNew1. Every failing path records an error through WriteError and returns
  * zero, and a passing check returns fltScor.
  */
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -65,13 +66,13 @@ namespace GalneRa
 						switch (strNew1.ToString())
 						{
 							case "A3":
-								if (lsO == "Portrait" || lsO == "Landscape")
+								if ((lsO == "Portrait" || lsO == "Landscape") && Yemian_PageSizeIsMm(lxA4, lsO, 297, 420))
 								{
 									lsV = true;
 								}
 								break;
 							case "A4":
-								if (lsO == "Portrait" || lsO == "Landscape")
+								if ((lsO == "Portrait" || lsO == "Landscape") && Yemian_PageSizeIsMm(lxA4, lsO, 210, 297))
 								{
 									lsV = true;
 								}
@@ -92,6 +93,13 @@ namespace GalneRa
 				return 0;
 			}
 			return fltScor;
+		}
+
+		private static bool Yemian_PageSizeIsMm(PageSize p, string orient, double shortMm, double longMm)
+		{
+			double w = Math.Round(p.Width.Value * 25.4 / 1440);
+			double h = Math.Round(p.Height.Value * 25.4 / 1440);
+			return orient == "Landscape" ? (w == longMm && h == shortMm) : (w == shortMm && h == longMm);
 		}
 	}
 }
