@@ -112,6 +112,10 @@ namespace GalneRa
                                     matched = ContainsText(NormalizeForCompare(GetElementXml(runProperties)), NormalizeForCompare(strNew1))
                                         || ContainsText(NormalizeForCompare(GetElementXml(styleRunProperties)), NormalizeForCompare(strNew1));
                                 }
+                                else
+                                {
+                                    matched = ContainsText(NormalizeForCompare(GetElementXml(runProperties)), NormalizeForCompare(strNew1));
+                                }
                             }
                             else
                             {
@@ -130,6 +134,11 @@ namespace GalneRa
                                             && ContainsText(NormalizeForCompare(GetElementXml(runProperties)), NormalizeForCompare(expectedFormat)))
                                         || (ContainsText(NormalizeForCompare(GetElementXml(styleRunProperties)), NormalizeForCompare(strNew1))
                                             && ContainsText(NormalizeForCompare(GetElementXml(styleRunProperties)), NormalizeForCompare(expectedFormat)));
+                                }
+                                else
+                                {
+                                    matched = ContainsText(NormalizeForCompare(GetElementXml(runProperties)), NormalizeForCompare(strNew1))
+                                        && ContainsText(NormalizeForCompare(GetElementXml(runProperties)), NormalizeForCompare(expectedFormat));
                                 }
                             }
                             else
