@@ -26,8 +26,8 @@ namespace GalneRa
             char[] c = new char[] { '-' };
             string[] strHanGao = (string[])SplitText(strStar, c);
             string[] strEnds = (string[])SplitText(strEnd, c);
-            // Each position must have exactly three parts: table, row and column.
-            if (strHanGao.Length != 3 || strEnds.Length != 3)
+            // Each position must have exactly three numeric parts: table, row and column.
+            if (strHanGao.Length != 3 || strEnds.Length != 3 || !strHanGao.Concat(strEnds).All(s => { int n; return int.TryParse(s, out n); }))
             {
                 WriteError((string)strBackError, (string)strError);
                 return 0;
@@ -83,9 +83,10 @@ namespace GalneRa
                                     break;
                                 }
                                 string strMing = "";
-                                if ((string)strNew1 == StringResources.Texts.e8Z2cyNK3(36908))
+                                string strWen = (string)strNew1;
+                                if (strWen == StringResources.Texts.e8Z2cyNK3(36908))
                                 {
-                                    strNew1 = StringResources.Texts.e8Z2cyNK3(43020);
+                                    strWen = StringResources.Texts.e8Z2cyNK3(43020);
                                     strMing = StringResources.Texts.e8Z2cyNK3(39204);
                                 }
                                 // When a second text is set, the cell must contain both texts.
@@ -93,12 +94,17 @@ namespace GalneRa
                                 // before the comparison.
                                 if (strMing != "")
                                 {
-                                    Tifang = StringContains(ToLowerText(ReplaceText(GetInnerXml(CgleiMings), StringResources.Texts.e8Z2cyNK3(630), "")), ToLowerText(ReplaceText(strNew1, StringResources.Texts.e8Z2cyNK3(630), "")))
+                                    Tifang = StringContains(ToLowerText(ReplaceText(GetInnerXml(CgleiMings), StringResources.Texts.e8Z2cyNK3(630), "")), ToLowerText(ReplaceText(strWen, StringResources.Texts.e8Z2cyNK3(630), "")))
                                         && StringContains(ToLowerText(ReplaceText(GetInnerXml(CgleiMings), StringResources.Texts.e8Z2cyNK3(630), "")), ToLowerText(ReplaceText(strMing, StringResources.Texts.e8Z2cyNK3(630), "")));
                                 }
                                 else
                                 {
-                                    Tifang = StringContains(ToLowerText(ReplaceText(GetInnerXml(CgleiMings), StringResources.Texts.e8Z2cyNK3(630), "")), ToLowerText(ReplaceText(strNew1, StringResources.Texts.e8Z2cyNK3(630), "")));
+                                    Tifang = StringContains(ToLowerText(ReplaceText(GetInnerXml(CgleiMings), StringResources.Texts.e8Z2cyNK3(630), "")), ToLowerText(ReplaceText(strWen, StringResources.Texts.e8Z2cyNK3(630), "")));
+                                }
+                                if (!Tifang)
+                                {
+                                    Jieshu = true;
+                                    break;
                                 }
                                 y++;
                             }
