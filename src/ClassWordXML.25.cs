@@ -34,7 +34,9 @@ namespace GalneRa
 
                 if (rbt == null)
                 {
-                    return fltScor;
+                    fltR = 0;
+                    WriteError(strBackError, strTipError);
+                    return fltR;
                 }
 
 #if true
@@ -50,7 +52,7 @@ namespace GalneRa
                             if (rbt.VerticalTextAlignment != null)
                             {
                                 vr = rbt.VerticalTextAlignment.Val;
-                                if (vr.ToString() != strText3)
+                                if (!string.Equals(vr.ToString(), strText3, System.StringComparison.OrdinalIgnoreCase))
                                 {
                                     fltR = 0;
                                     WriteError(strBackError, strTipError);
@@ -238,7 +240,7 @@ namespace GalneRa
                             if (rbt.VerticalTextAlignment != null)
                             {
                                 vr = rbt.VerticalTextAlignment.Val;
-                                if (vr.ToString() != @"Dot")
+                                if (vr.ToString() != strText3)
                                 {
                                     fltR = 0;
                                     WriteError(strBackError, strTipError);
@@ -336,9 +338,12 @@ namespace GalneRa
                             }
                             else
                             {
-                                emk = rbt.Emphasis.Val;
+                                if (rbt.Emphasis != null)
+                                {
+                                    emk = rbt.Emphasis.Val;
+                                }
 
-                                if (emk.ToString() != "")
+                                if (rbt.Emphasis == null || emk.ToString() != strText3)
                                 {
                                     fltR = 0;
                                     WriteError(strBackError, strTipError);
@@ -398,7 +403,7 @@ namespace GalneRa
                         if (rbt.VerticalTextAlignment != null)
                         {
                             vr = rbt.VerticalTextAlignment.Val;
-                            if (vr.ToString() != "")
+                            if (vr != VerticalPositionValues.Superscript)
                             {
                                 fltR = 0;
                                 WriteError(strBackError, strTipError);
