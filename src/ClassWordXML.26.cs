@@ -42,9 +42,10 @@ namespace GalneRa
                 // strNew3 is a 1-based occurrence number among the paragraphs found for strNew1.
                 // For example, 2 selects the second match, and it must not exceed the match count.
                 IEnumerable<Paragraph> een = GetAppointedParagraphCollectionByText(wd, strNew1);
-                if (een != null && Int32.Parse(strNew3.ToString()) <= Enumerable.Count(een))
+                bool hasEp = een != null && Int32.Parse(strNew3.ToString()) <= Enumerable.Count(een);
+                if (hasEp || strNew2.ToString() == "")
                 {
-                    Paragraph ep = een.ElementAt(Int32.Parse(strNew3.ToString()) - 1);
+                    Paragraph ep = hasEp ? een.ElementAt(Int32.Parse(strNew3.ToString()) - 1) : null;
                     // An empty strNew2 selects the single-paragraph checks. The branch depends on
                     // which resource string strOld equals.
                     if (strNew2 == null || strNew2.ToString() == "")
@@ -114,7 +115,7 @@ namespace GalneRa
                             // Passes when the paragraph gap equals strEnd minus strStar. For
                             // example, strNew1 last found in paragraph 2 and strNew2 in paragraph
                             // 5 gives 3, which matches strStar 1 and strEnd 4.
-                            if (cq - cg == Int32.Parse(strEnd.ToString()) - Int32.Parse(strStar.ToString()))
+                            if (cg > 0 && cq > 0 && cq - cg == Int32.Parse(strEnd.ToString()) - Int32.Parse(strStar.ToString()))
                             {
                                 judge = true;
                             }
