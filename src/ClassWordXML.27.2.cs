@@ -205,6 +205,7 @@ namespace GalneRa
                         Styl = (SpacingBetweenLines)para.ParagraphProperties.SpacingBetweenLines;
                         if (Styl.Line != null)
                         {
+                            flg = false;
                             try
                             {
                                 lay = Convert.ToDouble(Styl.Line.Value);
