@@ -42,20 +42,20 @@ namespace GalneRa
 							bool matched = true;
 							if (text != "*" || text3 != "*")
 							{
-								flag = (text == "*" || tableLook.FirstRow.Value.ToString() == text)
-									&& (text3 == "*" || tableLook.LastRow.Value.ToString() == text3);
+								flag = (text == "*" || LookFlag(tableLook, tableLook.FirstRow, 0x0020) == text)
+									&& (text3 == "*" || LookFlag(tableLook, tableLook.LastRow, 0x0040) == text3);
 								matched = flag;
 							}
 							if (matched && (text4 != "*" || text5 != "*"))
 							{
-								flag = (text4 == "*" || tableLook.FirstColumn.Value.ToString() == text4)
-									&& (text5 == "*" || tableLook.LastColumn.Value.ToString() == text5);
+								flag = (text4 == "*" || LookFlag(tableLook, tableLook.FirstColumn, 0x0080) == text4)
+									&& (text5 == "*" || LookFlag(tableLook, tableLook.LastColumn, 0x0100) == text5);
 								matched = flag;
 							}
 							if (matched && (text6 != "*" || text7 != "*"))
 							{
-								flag = (text6 == "*" || tableLook.NoVerticalBand.Value.ToString() == text6)
-									&& (text7 == "*" || tableLook.NoHorizontalBand.Value.ToString() == text7);
+								flag = (text6 == "*" || LookFlag(tableLook, tableLook.NoVerticalBand, 0x0400) == text6)
+									&& (text7 == "*" || LookFlag(tableLook, tableLook.NoHorizontalBand, 0x0200) == text7);
 							}
 						}
 					}
@@ -70,6 +70,20 @@ namespace GalneRa
 				return 0f;
 			}
 			return fltScor;
+		}
+
+		private static string LookFlag(TableLook look, OnOffValue attr, int mask)
+		{
+			if (attr != null && attr.HasValue)
+			{
+				return attr.Value.ToString();
+			}
+			int packed = 0;
+			if (look.Val != null && look.Val.HasValue)
+			{
+				packed = Convert.ToInt32(look.Val.Value, 16);
+			}
+			return ((packed & mask) != 0).ToString();
 		}
 	}
 }
