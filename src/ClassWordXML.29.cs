@@ -46,11 +46,11 @@ namespace GalneRa
                 // If an expected field lacks "##@", IndexOf returns -1 and Substring throws; the
                 // empty catch then leaves bln false.
                 string rowFirst = strNew1.ToString().Substring(0, strNew1.ToString().IndexOf("##@"));
-                string rowLast = strNew1.ToString().Substring(strNew1.ToString().IndexOf("##@") + 1, strNew1.ToString().Length - strNew1.ToString().IndexOf("##@") - 1);
+                string rowLast = strNew1.ToString().Substring(strNew1.ToString().IndexOf("##@") + 3, strNew1.ToString().Length - strNew1.ToString().IndexOf("##@") - 3);
                 string colFirst = strNew2.ToString().Substring(0, strNew2.ToString().IndexOf("##@"));
-                string colLast = strNew2.ToString().Substring(strNew2.ToString().IndexOf("##@") + 1, strNew2.ToString().Length - strNew2.ToString().IndexOf("##@") - 1);
+                string colLast = strNew2.ToString().Substring(strNew2.ToString().IndexOf("##@") + 3, strNew2.ToString().Length - strNew2.ToString().IndexOf("##@") - 3);
                 string bandVertical = strNew3.ToString().Substring(0, strNew3.ToString().IndexOf("##@"));
-                string bandHorizontal = strNew3.ToString().Substring(strNew3.ToString().IndexOf("##@") + 1, strNew3.ToString().Length - strNew3.ToString().IndexOf("##@") - 1);
+                string bandHorizontal = strNew3.ToString().Substring(strNew3.ToString().IndexOf("##@") + 3, strNew3.ToString().Length - strNew3.ToString().IndexOf("##@") - 3);
 
                 // strStar, parsed as an integer, selects which table is read.
                 Table data = (Table)GetTableInDoc2(wd, ParseInt(strStar));
@@ -77,8 +77,8 @@ namespace GalneRa
                                 // For example, with rowFirst "True" and rowLast "@#@", only
                                 // FirstRow is compared, and a bool's ToString gives "True" or
                                 // "False", so the answers must match that casing.
-                                bln = (rowFirst == "@#@" || tableLook.FirstRow.Value.ToString() == rowFirst)
-                                    && (rowLast == "@#@" || tableLook.LastRow.Value.ToString() == rowLast);
+                                bln = (rowFirst == "@#@" || LookFlag(tableLook, tableLook.FirstRow, 0x0020) == rowFirst)
+                                    && (rowLast == "@#@" || LookFlag(tableLook, tableLook.LastRow, 0x0040) == rowLast);
                                 failed = !bln;
                             }
                             #endregion
@@ -86,8 +86,8 @@ namespace GalneRa
                             #region 第一列、最后一列
                             if (!failed && (colFirst != "@#@" || colLast != "@#@"))
                             {
-                                bln = (colFirst == "@#@" || tableLook.FirstColumn.Value.ToString() == colFirst)
-                                    && (colLast == "@#@" || tableLook.LastColumn.Value.ToString() == colLast);
+                                bln = (colFirst == "@#@" || LookFlag(tableLook, tableLook.FirstColumn, 0x0080) == colFirst)
+                                    && (colLast == "@#@" || LookFlag(tableLook, tableLook.LastColumn, 0x0100) == colLast);
                                 failed = !bln;
                             }
                             #endregion
@@ -97,8 +97,8 @@ namespace GalneRa
                             {
                                 // These answers are compared with the NoVerticalBand and
                                 // NoHorizontalBand flags, so they state that banding is absent.
-                                bln = (bandVertical == "@#@" || tableLook.NoVerticalBand.Value.ToString() == bandVertical)
-                                    && (bandHorizontal == "@#@" || tableLook.NoHorizontalBand.Value.ToString() == bandHorizontal);
+                                bln = (bandVertical == "@#@" || LookFlag(tableLook, tableLook.NoVerticalBand, 0x0400) == bandVertical)
+                                    && (bandHorizontal == "@#@" || LookFlag(tableLook, tableLook.NoHorizontalBand, 0x0200) == bandHorizontal);
                             }
                             #endregion
                         }
@@ -117,6 +117,22 @@ namespace GalneRa
 
             WriteError((string)strBackError, (string)strError);
             return 0.0f;
+        }
+
+        // A flag attribute that is absent is read from the matching bit of the packed val
+        // attribute, as Word 2007 writes only that one.
+        private static string LookFlag(TableLook look, OnOffValue attr, int mask)
+        {
+            if (attr != null && attr.HasValue)
+            {
+                return attr.Value.ToString();
+            }
+            int packed = 0;
+            if (look.Val != null && look.Val.HasValue)
+            {
+                packed = Convert.ToInt32(look.Val.Value, 16);
+            }
+            return ((packed & mask) != 0).ToString();
         }
         #endregion
     }
