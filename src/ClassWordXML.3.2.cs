@@ -145,12 +145,12 @@ namespace GalneRa
 													
 													if(strNew1 != "")
 													{
-														isfound = paraText.Contains(strNew1);
+														isfound = (strStar == "" || isfound) && paraText.Contains(strNew1);
 													}
 													
 													if(strEnd != "")
 													{
-														isfound = paraText.Contains(strEnd);
+														isfound = ((strStar == "" && strNew1 == "") || isfound) && paraText.Contains(strEnd);
 													}
 													
 													if(isfound)
@@ -231,12 +231,12 @@ namespace GalneRa
 												
 												if(strNew1 != "")
 												{
-													isfound = paraText.Contains(strNew1);
+													isfound = (strStar == "" || isfound) && paraText.Contains(strNew1);
 												}
 												
 												if(strEnd != "")
 												{
-													isfound = paraText.Contains(strEnd);
+													isfound = ((strStar == "" && strNew1 == "") || isfound) && paraText.Contains(strEnd);
 												}
 												
 												if(isfound)
