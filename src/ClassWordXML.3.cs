@@ -64,12 +64,11 @@ namespace GalneRa
                             Run run = new Run();
                             List<OpenXmlElement> list = new List<OpenXmlElement>();
                             // Collects the paragraph's elements of the type resolved from the
-                            // handle. A paragraph without any such elements ends the whole check
-                            // with zero.
+                            // handle. A paragraph without any such elements is skipped.
                             GetAppointedSlidePartElementList(current, ref list, GetTypeFromHandle(ResolveTypeHandle(16777708)));
                             if (list.Count<OpenXmlElement>() < 1)
                             {
-                                return GetFinalScore(blnMatched);
+                                continue;
                             }
                             foreach (OpenXmlElement current2 in list)
                             {
@@ -124,7 +123,7 @@ namespace GalneRa
                         GetAppointedSlidePartElementList(current3, ref list2, GetTypeFromHandle(ResolveTypeHandle(16777708)));
                         if (list2.Count<OpenXmlElement>() < 1)
                         {
-                            return GetFinalScore(blnMatched);
+                            continue;
                         }
                         foreach (OpenXmlElement current4 in list2)
                         {
