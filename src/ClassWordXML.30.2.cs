@@ -89,7 +89,7 @@ namespace GalneRa
                             string strNowOld = strOld.ToString().Trim();
                             if (strNowOld.CompareTo("$答錯$") == 0)
                             {
-                                if (Math.Abs(Convert.ToDouble(tableCellMarginDefault1.TableCellRightMargin.Width.Value) / 567 - Convert.ToDouble(strNew1)) < 0.01)
+                                if (tableCellMarginDefault1.TableCellRightMargin != null && Math.Abs(Convert.ToDouble(tableCellMarginDefault1.TableCellRightMargin.Width.Value) / 567 - Convert.ToDouble(strNew1)) < 0.01)
                                 {
                                     blnFlag = true;
                                 }
@@ -98,7 +98,7 @@ namespace GalneRa
                             {
                                 if (strNowOld.CompareTo("$空$") == 0)
                                 {
-                                    if (Math.Abs(Convert.ToDouble(tableCellMarginDefault1.TopMargin.Width.Value) / 567 - Convert.ToDouble(strNew1)) < 0.01)
+                                    if (tableCellMarginDefault1.TopMargin != null && Math.Abs(Convert.ToDouble(tableCellMarginDefault1.TopMargin.Width.Value) / 567 - Convert.ToDouble(strNew1)) < 0.01)
                                     {
                                         blnFlag = true;
                                     }
@@ -107,7 +107,7 @@ namespace GalneRa
                                 {
                                     if (strNowOld.CompareTo("$立$") == 0)
                                     {
-                                        if (Math.Abs(Convert.ToDouble(tableCellMarginDefault1.BottomMargin.Width.Value) / 567 - Convert.ToDouble(strNew1)) < 0.01)
+                                        if (tableCellMarginDefault1.BottomMargin != null && Math.Abs(Convert.ToDouble(tableCellMarginDefault1.BottomMargin.Width.Value) / 567 - Convert.ToDouble(strNew1)) < 0.01)
                                         {
                                             blnFlag = true;
                                         }
@@ -116,7 +116,7 @@ namespace GalneRa
                                     {
                                         if (strNowOld.CompareTo("$左$") == 0)
                                         {
-                                            if (Math.Abs(Convert.ToDouble(tableCellMarginDefault1.TableCellLeftMargin.Width.Value) / 567 - Convert.ToDouble(strNew1)) < 0.01)
+                                            if (tableCellMarginDefault1.TableCellLeftMargin != null && Math.Abs(Convert.ToDouble(tableCellMarginDefault1.TableCellLeftMargin.Width.Value) / 567 - Convert.ToDouble(strNew1)) < 0.01)
                                             {
                                                 blnFlag = true;
                                             }
