@@ -117,19 +117,19 @@ namespace GalneRa
 
                             if (strSide == StringResources.Texts.e8Z2cyNK3(44690))
                             {
-                                strWidth = cellMarDefault.TableCellLeftMargin.Width.Value.ToString();
+                                strWidth = cellMarDefault.TableCellLeftMargin?.Width?.Value.ToString();
                             }
                             else if (strSide == StringResources.Texts.e8Z2cyNK3(44700))
                             {
-                                strWidth = cellMarDefault.TableCellRightMargin.Width.Value.ToString();
+                                strWidth = cellMarDefault.TableCellRightMargin?.Width?.Value.ToString();
                             }
                             else if (strSide == StringResources.Texts.e8Z2cyNK3(44710))
                             {
-                                strWidth = cellMarDefault.TopMargin.Width.Value;
+                                strWidth = cellMarDefault.TopMargin?.Width?.Value;
                             }
                             else if (strSide == StringResources.Texts.e8Z2cyNK3(44720))
                             {
-                                strWidth = cellMarDefault.BottomMargin.Width.Value;
+                                strWidth = cellMarDefault.BottomMargin?.Width?.Value;
                             }
 
                             // A mismatch returns zero at once, and a match returns the score
