@@ -287,11 +287,11 @@ namespace GalneRa
 
                                     List<OpenXmlElement> vList = new List<OpenXmlElement>();
                                     GetAppointedSlidePartElementListpicsize(r1, ref vList, new DocumentFormat.OpenXml.Wordprocessing.Run());
-                                    // A paragraph in range with no runs ends the whole check with
-                                    // the full score, and later paragraphs are not examined.
+                                    // A paragraph in range with no runs is skipped, and later
+                                    // paragraphs are still examined.
                                     if (vList.Count < 1)
                                     {
-                                        return fltScor;
+                                        continue;
                                     }
 
                                     foreach (DocumentFormat.OpenXml.OpenXmlElement element in vList)
