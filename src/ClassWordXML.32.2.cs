@@ -49,7 +49,7 @@ namespace GalneRa
                                 GetAppointedSlidePartElementList(p, ref list2, typeof(Run));
                                 if (list2.Count() < 1)
                                 {
-                                    break;
+                                    continue;
                                 }
                                 Run run = null;
                                 foreach (OpenXmlElement ope in list2)
@@ -60,8 +60,9 @@ namespace GalneRa
                                         run = run2;
                                         if (run != null)
                                         {
-                                            cx = ((Emphasis)run.RunProperties.FirstChild).Val.Value;
-                                            if (cx.ToString().Equals(StringResources.Literals.e8Z2cyNK3(42216)))
+                                            Emphasis em = run.RunProperties?.GetFirstChild<Emphasis>();
+                                            cx = (em != null && em.Val != null) ? em.Val.Value : default(EmphasisMarkValues);
+                                            if (em != null && em.Val != null && cx.ToString().Equals(StringResources.Literals.e8Z2cyNK3(42216)))
                                             {
                                                 matched = true;
                                             }
