@@ -66,7 +66,7 @@ namespace GalneRa
                         }
                         else if (strOld == StringResources.Literals.e8Z2cyNK3(44780))
                         {
-                            if (pageboader.Shadow.Value)
+                            if (pageboader.Shadow != null && pageboader.Shadow.Value)
                             {
                                 WriteError(strBackError, strError);
                                 return 0;
@@ -74,7 +74,7 @@ namespace GalneRa
                         }
                         else if (strOld == StringResources.Literals.e8Z2cyNK3(40918))
                         {
-                            if (pageboader.Shadow.Value)
+                            if (pageboader.Shadow != null && pageboader.Shadow.Value)
                             {
                                 WriteError(strBackError, strError);
                                 return 0;
