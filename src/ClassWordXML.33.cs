@@ -138,26 +138,26 @@ namespace GalneRa
                     }
                     else
                     {
-                        // In absent mode, a pass needs the marker missing from only one of the two
+                        // In absent mode, a pass needs the marker missing from both of the two
                         // sources.
                         if (StringEquals(strNew1, StringResources.Texts.e8Z2cyNK3(22628)))
                         {
                             c = !StringContains(paraText, StringResources.Texts.e8Z2cyNK3(46572))
-                                || !StringContains(styText, StringResources.Texts.e8Z2cyNK3(46572));
+                                && !StringContains(styText, StringResources.Texts.e8Z2cyNK3(46572));
                         }
                         else if (StringEquals(strNew1, StringResources.Texts.e8Z2cyNK3(22620)))
                         {
                             c = !StringContains(paraText, StringResources.Texts.e8Z2cyNK3(46588))
-                                || !StringContains(styText, StringResources.Texts.e8Z2cyNK3(46588));
+                                && !StringContains(styText, StringResources.Texts.e8Z2cyNK3(46588));
                         }
                         else if (StringEquals(strNew1, StringResources.Texts.e8Z2cyNK3(22636)))
                         {
-                            // Passes when the paragraph lacks 46572, or else when the style lacks
-                            // 46572 and at least one source lacks 46588.
+                            // Passes only when both sources lack 46572 and both sources lack
+                            // 46588.
                             c = !StringContains(paraText, StringResources.Texts.e8Z2cyNK3(46572))
-                                || (!StringContains(styText, StringResources.Texts.e8Z2cyNK3(46572))
+                                && (!StringContains(styText, StringResources.Texts.e8Z2cyNK3(46572))
                                     && (!StringContains(paraText, StringResources.Texts.e8Z2cyNK3(46588))
-                                        || !StringContains(styText, StringResources.Texts.e8Z2cyNK3(46588))));
+                                        && !StringContains(styText, StringResources.Texts.e8Z2cyNK3(46588))));
                         }
                     }
                 }
