@@ -145,24 +145,27 @@ namespace GalneRa
                         }
 
                         IEnumerable<Paragraph> l_text = l_tc.ElementAt(comumn - 1).Elements<Paragraph>();
-                        IEnumerable<Run> l_run = l_text.FirstOrDefault().Elements<Run>();
-                        IEnumerable<RunProperties> l_runPr = l_run.FirstOrDefault().Elements<RunProperties>();
+                        IEnumerable<Run> l_run = l_text.FirstOrDefault()?.Elements<Run>() ?? Enumerable.Empty<Run>();
+                        IEnumerable<RunProperties> l_runPr = l_run.FirstOrDefault()?.Elements<RunProperties>() ?? Enumerable.Empty<RunProperties>();
                         RunProperties l_item = l_runPr.FirstOrDefault();
 
                         if (string.Equals(strNew1, "true"))
                         {
-                            if (l_item.Bold != null)
+                            if (l_item?.Bold == null)
                             {
-                                l_true = true;
-                                l_stop = true;
-                                break;
+                                WriteError((string)strBackError, (string)strError);
+                                return 0;
                             }
+                            l_true = true;
                         }
-                        else if (l_item.Bold == null)
+                        else if (l_item?.Bold != null)
+                        {
+                            WriteError((string)strBackError, (string)strError);
+                            return 0;
+                        }
+                        else
                         {
                             l_true = true;
-                            l_stop = true;
-                            break;
                         }
                         comumn++;
                     }
