@@ -67,13 +67,13 @@ namespace GalneRa
                                 boolEnd = true;
                                 break;
                             }
-                            IEnumerable<Run> rR = pP.FirstOrDefault().Elements<Run>();
+                            IEnumerable<Run> rR = pP.Take(1).SelectMany(p => p.Elements<Run>());
                             if (rR == null)
                             {
                                 boolEnd = true;
                                 break;
                             }
-                            IEnumerable<RunProperties> rProps = rR.FirstOrDefault().Elements<RunProperties>();
+                            IEnumerable<RunProperties> rProps = rR.Take(1).SelectMany(run => run.Elements<RunProperties>());
                             if (rProps == null)
                             {
                                 boolEnd = true;
@@ -157,7 +157,7 @@ namespace GalneRa
                                 {
                                     if (strNew2.Trim() != "")
                                     {
-                                        string strEastAsia = rRproper.RunFonts.EastAsia.ToString().Trim().Replace(strSkip, "");
+                                        string strEastAsia = rRproper.RunFonts.EastAsia == null ? null : rRproper.RunFonts.EastAsia.ToString().Trim().Replace(strSkip, "");
                                         bool boolMatch;
                                         if (strNew1.IndexOf("-") >= 0)
                                         {
@@ -182,7 +182,7 @@ namespace GalneRa
                                     }
                                     else
                                     {
-                                        string strFont = rRproper.RunFonts.EastAsia.Value;
+                                        string strFont = rRproper.RunFonts.EastAsia == null ? null : rRproper.RunFonts.EastAsia.Value;
                                         if (strNew1.IndexOf("-") >= 0)
                                         {
                                             string strTrim = strNew1.Trim();
@@ -194,7 +194,7 @@ namespace GalneRa
                                                 return 0;
                                             }
                                         }
-                                        else if (strFont.Trim() == strNew1.Trim())
+                                        else if (strFont != null && strFont.Trim() == strNew1.Trim())
                                         {
                                             WriteError(strBackError, strError);
                                             return 0;
