@@ -96,7 +96,8 @@ namespace GalneRa
                                                     break;
                                                 }
 
-                                                double dblSpacing = Math.Round(Convert.ToDouble(o.FirstOrDefault().Spacing.Val.Value) / 20d, 1);
+                                                RunProperties rpFirst = o.FirstOrDefault();
+                                                double dblSpacing = (rpFirst == null || rpFirst.Spacing == null || rpFirst.Spacing.Val == null) ? 0d : Math.Round(Convert.ToDouble(rpFirst.Spacing.Val.Value) / 20d, 1);
                                                 string strType = strNew1.ToString();
                                                 if (strType == "UNREADABLE_STRING_1")
                                                 {
