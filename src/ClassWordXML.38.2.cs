@@ -55,6 +55,7 @@ namespace GalneRa
             string[] s;
             bool fOldOrNew;
             bool finished;
+            bool cellOk;
             int indexRow;
             int indexCell;
             IEnumerable<TableRow> rows;
@@ -138,25 +139,32 @@ namespace GalneRa
                             tableindent = RoundValue(indent / 100d, 1);
 
                             strtemp = (string)strOld;
+                            cellOk = false;
                             if (StringEquals(strtemp, StringTable.Strings.e8Z2cyNK3(5320)))
                             {
                                 if (AbsoluteValue(ParseDouble(strNew1) - tableindent) < 1e-05)
-                                    fOldOrNew = true;
+                                    cellOk = true;
                             }
                             else if (StringEquals(strtemp, StringTable.Strings.e8Z2cyNK3(5708)))
                             {
                                 if (ParseDouble(strNew1) < tableindent)
-                                    fOldOrNew = true;
+                                    cellOk = true;
                             }
                             else if (StringEquals(strtemp, StringTable.Strings.e8Z2cyNK3(10866)))
                             {
                                 if (ParseDouble(strNew1) > tableindent)
-                                    fOldOrNew = true;
+                                    cellOk = true;
                             }
                             else if (StringEquals(strtemp, StringTable.Strings.e8Z2cyNK3(10818)))
                             {
                                 if (ParseDouble(strNew1) != tableindent)
-                                    fOldOrNew = true;
+                                    cellOk = true;
+                            }
+                            fOldOrNew = cellOk;
+                            if (!cellOk)
+                            {
+                                finished = true;
+                                break;
                             }
                         }
                         if (finished)
