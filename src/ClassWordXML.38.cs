@@ -164,14 +164,14 @@ namespace GalneRa
                                     // If strEnd contains the separator after its first character,
                                     // it holds two alternatives and the level text needs to
                                     // contain only one of them. With the separator at index 3 of a
-                                    // 7-character value, the parts are Substring(0, 2) and
+                                    // 7-character value, the parts are Substring(0, 3) and
                                     // Substring(4, 3). A separator at index 0, or no separator at
                                     // all, makes the whole of strEnd the required substring.
                                     // Either way, the format must match too.
                                     if (end.IndexOf(separator) > 0)
                                     {
                                         int index = end.IndexOf(separator);
-                                        if (text == (string)strNew2 && (text2.Contains(end.Substring(0, index - 1)) || text2.Contains(end.Substring(index + 1, end.Length - index - 1))))
+                                        if (text == (string)strNew2 && (text2.Contains(end.Substring(0, index)) || text2.Contains(end.Substring(index + 1, end.Length - index - 1))))
                                         {
                                             flag = true;
                                         }
@@ -232,12 +232,11 @@ namespace GalneRa
                             List<OpenXmlElement> list = new List<OpenXmlElement>();
                             Drawing drawing = new Drawing();
                             GetAppointedSlidePartElementListpicsize(body, ref list, drawing);
-                            // Only counts of at least strNew1 reach the relation tests, so a
-                            // branch can pass only when the count also satisfies this guard. With
-                            // 4 pictures and a target of 3, the equality and less-or-equal tests
-                            // fail, while the greater and greater-or-equal tests pass. With 2
-                            // pictures, every branch is skipped.
-                            if (list.Count >= Convert.ToInt32(strNew1))
+                            // Every count reaches the relation tests, and the relation named by
+                            // strOld alone decides whether the count passes. With 4 pictures and
+                            // a target of 3, the equality and less-or-equal tests fail, while the
+                            // greater and greater-or-equal tests pass.
+                            if (list != null)
                             {
                                 // An strOld that matches none of the five resource strings leaves
                                 // flag false.
@@ -284,9 +283,9 @@ namespace GalneRa
             }
             catch
             {
-                // The catch does not return; it falls through to the flag check below with flag
-                // still false, so 0 is returned.
+                // Any exception logs the error once and scores 0.
                 WriteError((string)strBackError, (string)strError);
+                return 0f;
             }
             // A pass returns the rule score without calling WriteError.
             if (flag)
