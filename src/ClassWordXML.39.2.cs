@@ -71,7 +71,7 @@ namespace GalneRa
                                     {
                                         ans = true;
                                     }
-                                    stop = true;
+                                    stop = ans;
                                     break;
                             }
                         }
@@ -133,7 +133,7 @@ namespace GalneRa
                         continue;
                     }
                     StyleRunProperties srp = (StyleRunProperties)FindStyleFontRunProperties(wd, pp.ParagraphStyleId.Val.Value);
-                    if (srp == null)
+                    if (srp == null || srp.Spacing == null)
                     {
                         continue;
                     }
@@ -225,6 +225,7 @@ namespace GalneRa
             catch
             {
                 WriteError((string)strBackError, (string)strError);
+                return 0f;
             }
 
             if (!ans)
