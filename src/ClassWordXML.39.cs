@@ -82,6 +82,7 @@ internal partial class ClassWordXML
         catch
         {
             WriteError((string)strBackError, (string)strError);
+            return 0f;
         }
 
         if (flag) return fltScor;
