@@ -65,8 +65,7 @@ namespace GalneRa
                             GetAppointedSlidePartElementListpicsize(item, ref elemList, new DocumentFormat.OpenXml.Wordprocessing.Run());
                             if (elemList.Count < 1)
                             {
-                                isStop = true;
-                                break;
+                                continue;
                             }
 
                             foreach (var element in elemList)
@@ -75,7 +74,7 @@ namespace GalneRa
 
                                 //获取图片水印
                                 listPicture = run.Elements<Picture>();
-                                if (listPicture == null)
+                                if (listPicture == null || !listPicture.Any())
                                     continue;
                                 if (listPicture.FirstOrDefault().Elements<DocumentFormat.OpenXml.Vml.Shape>() == null)
                                 {
@@ -139,14 +138,14 @@ namespace GalneRa
                             var elemList = new List<OpenXmlElement>();
                             GetAppointedSlidePartElementListpicsize(item, ref elemList, new DocumentFormat.OpenXml.Wordprocessing.Run());
                             if (elemList.Count < 1)
-                                break;
+                                continue;
 
                             bool isStop = false;
                             foreach (var element in elemList)
                             {
                                 run = element as DocumentFormat.OpenXml.Wordprocessing.Run;
                                 listPicture = run.Elements<Picture>();
-                                if (listPicture == null)
+                                if (listPicture == null || !listPicture.Any())
                                     continue;
                                 if (listPicture.FirstOrDefault().Elements<DocumentFormat.OpenXml.Vml.Shape>() == null)
                                 {
