@@ -133,17 +133,10 @@ namespace GalneRa
                         roinum = (int)rangepm.Footer.Value;
                     }
                 }
-                // Margins are stored in twentieths of a point, so dividing by 20 gives points and
-                // by 567 gives centimetres. For example Left = 1800 gives 90 without "cm", or 3.17
-                // after rounding to two places with "cm".
-                if (strNew2.ToString().IndexOf("cm") < 0)
-                {
-                    xd = Math.Round(roinum / 20.0, 2);
-                }
-                else
-                {
-                    xd = Math.Round(roinum / 567.0, 2);
-                }
+                // Margins are stored in twentieths of a point, so dividing by 567 gives centimetres,
+                // the unit sten is held in. For example Left = 1800 gives 3.17 after rounding to
+                // two places.
+                xd = Math.Round(roinum / 567.0, 2);
                 // strOld selects the comparison: 0 means equal within 0.00001, 1 means greater and
                 // 3 means less. Any other number falls through to failure, and a non-numeric
                 // strOld throws into the catch.
