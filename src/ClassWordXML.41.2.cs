@@ -174,6 +174,7 @@ namespace GalneRa
             catch
             {
                 WriteError((string)strBackError, (string)strError);
+                return 0;
             }
 
             if (!bIsFinished)
