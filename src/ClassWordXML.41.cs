@@ -29,9 +29,8 @@ namespace GalneRa
             // Set once any examined picture's name matches an entry of strEffect. Nothing ever
             // clears it afterwards, so a single match anywhere is enough.
             Boolean blnCheck = false;
-            // Holds the outcome of the most recent effect comparison. Unlike blnCheck it can be
-            // set back to false, so when several pictures carry the effect element, the last one
-            // examined decides its value.
+            // Set once an examined picture's effect matches. In the scan only the inline
+            // texturizer test can set it back to false.
             Boolean blnEqual = false;
             if (r != null)
             {
@@ -120,16 +119,15 @@ namespace GalneRa
                                                 objGraphic = objAnchor.Elements<DocumentFormat.OpenXml.Drawing.Graphic>().FirstOrDefault();
                                                 if (objGraphic == null)
                                                 {
-                                                    // Each break here leaves the whole picture loop, not
-                                                    // just this picture. Later pictures are then never
-                                                    // examined, and both flags keep whatever earlier
-                                                    // pictures set.
-                                                    break;
+                                                    // Each continue here skips a drawing that holds no
+                                                    // picture, such as a chart or a shape, and the scan
+                                                    // goes on with the next drawing.
+                                                    continue;
                                                 }
                                                 objGraphicData = (DocumentFormat.OpenXml.Drawing.GraphicData)GetGraphicData(objGraphic);
                                                 if (objGraphicData == null)
                                                 {
-                                                    break;
+                                                    continue;
                                                 }
                                                 objPicture = objGraphicData.Elements<DocumentFormat.OpenXml.Drawing.Pictures.Picture>().FirstOrDefault();
                                                 // The drawing properties are fetched twice, once to
@@ -139,7 +137,7 @@ namespace GalneRa
                                                     || GetPictureNonVisualProperties(objPicture) == null
                                                     || GetPictureDrawingProperties(GetPictureNonVisualProperties(objPicture)) == null)
                                                 {
-                                                    break;
+                                                    continue;
                                                 }
                                                 objPicName = (OpenXmlComparableSimpleReference<string>)PKIpid6NlpICelavn8E(GetPictureDrawingProperties(GetPictureNonVisualProperties(objPicture)));
                                                 if (objPicName != null)
@@ -180,18 +178,11 @@ namespace GalneRa
                                                     // 4700 becomes "4700", which must equal strNew3
                                                     // exactly under StringEquals.
                                                     intEffectChkCnt = ((OpenXmlSimpleValue<int>)CMg2X86VTRJKeZgmc0q(objColorBrightness)).Value;
+                                                    // A later picture with a different temperature
+                                                    // leaves an earlier match in place.
                                                     if (StringEquals(intEffectChkCnt.ToString(), strNew3))
                                                     {
                                                         blnEqual = true;
-                                                    }
-                                                    else
-                                                    {
-                                                        // Resetting here means that a later picture with a
-                                                        // different temperature overrides an earlier match.
-                                                        // If picture 1 has 4700 and picture 2 has 5300, with
-                                                        // strNew3 equal to "4700", the loop ends with
-                                                        // blnEqual false.
-                                                        blnEqual = false;
                                                     }
                                                 }
                                             }
@@ -208,19 +199,19 @@ namespace GalneRa
                                                 objGraphic2 = objInline.Elements<DocumentFormat.OpenXml.Drawing.Graphic>().FirstOrDefault();
                                                 if (objGraphic2 == null)
                                                 {
-                                                    break;
+                                                    continue;
                                                 }
                                                 objGraphicData2 = (DocumentFormat.OpenXml.Drawing.GraphicData)GetGraphicData(objGraphic2);
                                                 if (objGraphicData2 == null)
                                                 {
-                                                    break;
+                                                    continue;
                                                 }
                                                 objPicture2 = objGraphicData2.Elements<DocumentFormat.OpenXml.Drawing.Pictures.Picture>().FirstOrDefault();
                                                 if (objPicture2 == null
                                                     || GetPictureNonVisualProperties(objPicture2) == null
                                                     || GetPictureDrawingProperties(GetPictureNonVisualProperties(objPicture2)) == null)
                                                 {
-                                                    break;
+                                                    continue;
                                                 }
                                                 objPicName = (OpenXmlComparableSimpleReference<string>)PKIpid6NlpICelavn8E(GetPictureDrawingProperties(GetPictureNonVisualProperties(objPicture2)));
                                                 if (objPicName != null)
@@ -228,11 +219,10 @@ namespace GalneRa
                                                     for (intEffectChkCnt = 0; intEffectChkCnt < strEffect.Length; intEffectChkCnt++)
                                                     {
                                                         strEffectEachVal = strEffect[intEffectChkCnt];
-                                                        // On this inline path the name test is equality of
-                                                        // the ToLowerText forms, not the substring test used
-                                                        // on the anchored path. A picture name longer than
-                                                        // the accepted entry therefore fails here.
-                                                        if (StringEquals(ToLowerText(objPicName.Value.ToString()), ToLowerText(strEffectEachVal)))
+                                                        // On this inline path the name test is the same
+                                                        // substring test on the ToLowerText forms as on
+                                                        // the anchored path.
+                                                        if (StringContains(ToLowerText(objPicName.Value.ToString()), ToLowerText(strEffectEachVal)))
                                                         {
                                                             blnCheck = true;
                                                             break;
@@ -361,7 +351,7 @@ namespace GalneRa
                                     {
                                         strEffectEachVal = strEffect[intEffectChkCnt];
                                         // In single-picture mode the inline name test is a
-                                        // substring test, unlike the equality test used for inline
+                                        // substring test, the same as the one used for inline
                                         // pictures in the scan loop.
                                         if (StringContains(ToLowerText(objPicName.Value.ToString()), ToLowerText(strEffectEachVal)))
                                         {
