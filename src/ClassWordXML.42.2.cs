@@ -195,6 +195,7 @@ namespace GalneRa
             catch
             {
                 WriteError((string)strBackError, (string)strError);
+                return 0;
             }
 
             if (!adopt)
