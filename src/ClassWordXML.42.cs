@@ -3,7 +3,7 @@
  * getruler, inspects one part of the open WordprocessingDocument, and sets blMAA when the rule
  * holds. Text on both sides is lowercased and stripped of the resource 630 string before
  * comparing, so case and that text don't count. The methods read the shared fields strOld,
- * strNew1, strNew2, strNew3 and fltScor, and one method overwrites strNew1, so getruler must run
+ * strNew1, strNew2, strNew3 and fltScor, and one method overwrites strNew2, so getruler must run
  * first for the current rule. A pass returns fltScor. A failed test or any exception logs
  * strBackError and strError through WriteError and returns 0; a null rule returns 0 without
  * logging.
@@ -38,8 +38,8 @@ namespace GalneRa
             getruler(r);
             try
             {
-                // strNew1 is parsed into an index here, before it is reassigned below, so the
-                // reassignment never changes which drawing is picked.
+                // strNew1 is parsed into an index here; the reassignment below touches only
+                // strNew2, so it never changes which drawing is picked.
                 Drawing Img = (Drawing)GetDrawingByIndex(wd, ParseInt(strNew1));
                 if (Img != null)
                 {
@@ -48,11 +48,11 @@ namespace GalneRa
                     Anchor Anchorlm = (Anchor)GetAnchorDrawing(Img);
                     if (Anchorlm != null)
                     {
-                        // This overwrites the shared strNew1 field, so later readers of strNew1
+                        // This overwrites the shared strNew2 field, so later readers of strNew2
                         // see the resource 47014 text instead of the original value.
-                        if (StringEquals(strNew1, StringResources.Texts.GetString(3602)))
+                        if (StringEquals(strNew2, StringResources.Texts.GetString(3602)))
                         {
-                            strNew1 = StringResources.Texts.GetString(47014);
+                            strNew2 = StringResources.Texts.GetString(47014);
                         }
 
                         string strRule = (string)strOld;
