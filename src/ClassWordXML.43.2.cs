@@ -36,6 +36,7 @@ public float CheckAppointedDrawingPositionTwo(WordprocessingDocument wd, Word_Sc
     catch
     {
         WriteError(strBackError, strError);
+        return 0F;
     }
     if (isCorrect)
     {
@@ -82,11 +83,12 @@ private bool CheckDrawingPositionTwo(WordprocessingDocument wd)
     }
     double contentWidth = RoundValue((((OpenXmlSimpleValue<uint>)GetPageWidth(pageSize)).Value - ConvertUInt32Value(GetPageMarginLeft(pageMargin)) - ConvertUInt32Value(GetPageMarginRight(pageMargin))) / 567d, 2);
     double contentHeight = RoundValue(((long)((OpenXmlSimpleValue<uint>)GetPageHeight(pageSize)).Value - ConvertInt32Value(GetPageMarginTop(pageMargin)) - ConvertInt32Value(GetPageMarginBottom(pageMargin))) / 567d, 2);
+    double contentSize = StringEquals(strNew2, StringResources.Literals.GetString(22602)) ? contentHeight : contentWidth;
     string[] positionParts = (string[])SplitText(strEnd, new char[] { '|' });
 
     if (StringEquals(strNew1, StringResources.Literals.GetString(5320)))
     {
-        return CheckAllDrawingsPositionTwo(wd, contentWidth, positionParts);
+        return CheckAllDrawingsPositionTwo(wd, contentSize, positionParts);
     }
 
     Wordprocessing.Drawing drawing = (Wordprocessing.Drawing)GetDrawingByIndex(wd, ParseInt(strNew1));
@@ -101,7 +103,7 @@ private bool CheckDrawingPositionTwo(WordprocessingDocument wd)
         return false;
     }
     OpenXmlElement container = inline != null ? (OpenXmlElement)inline : anchor;
-    return CheckPicturePositionTwo(container, contentWidth, positionParts);
+    return CheckPicturePositionTwo(container, contentSize, positionParts);
 }
 
 private bool CheckAllDrawingsPositionTwo(WordprocessingDocument wd, double contentWidth, string[] positionParts)
