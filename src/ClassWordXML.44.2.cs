@@ -128,13 +128,13 @@ namespace GalneRa
                                                             DocumentFormat.OpenXml.Drawing.GraphicData graphicData = graphic1.Elements<DocumentFormat.OpenXml.Drawing.GraphicData>().FirstOrDefault();
                                                             if (graphicData != null && (string)strNew1 == ".one")
                                                             {
-                                                                DocumentFormat.OpenXml.Drawing.Picture picture = graphicData.Elements<DocumentFormat.OpenXml.Drawing.Picture>().FirstOrDefault();
+                                                                DocumentFormat.OpenXml.Drawing.Pictures.Picture picture = graphicData.Elements<DocumentFormat.OpenXml.Drawing.Pictures.Picture>().FirstOrDefault();
                                                                 if (picture != null)
                                                                 {
-                                                                    DocumentFormat.OpenXml.Drawing.NonVisualPictureProperties nvpp = picture.Elements<DocumentFormat.OpenXml.Drawing.NonVisualPictureProperties>().FirstOrDefault();
+                                                                    DocumentFormat.OpenXml.Drawing.Pictures.NonVisualPictureProperties nvpp = picture.Elements<DocumentFormat.OpenXml.Drawing.Pictures.NonVisualPictureProperties>().FirstOrDefault();
                                                                     if (nvpp != null)
                                                                     {
-                                                                        DocumentFormat.OpenXml.Drawing.NonVisualDrawingProperties nvdp = nvpp.Elements<DocumentFormat.OpenXml.Drawing.NonVisualDrawingProperties>().FirstOrDefault();
+                                                                        DocumentFormat.OpenXml.Drawing.Pictures.NonVisualDrawingProperties nvdp = nvpp.Elements<DocumentFormat.OpenXml.Drawing.Pictures.NonVisualDrawingProperties>().FirstOrDefault();
                                                                         if (nvdp != null)
                                                                         {
                                                                             if (nvdp.Name.Value.ToString() == (string)strNew2)
@@ -169,13 +169,13 @@ namespace GalneRa
                                                             {
                                                                 if ((string)strNew1 == ".one")
                                                                 {
-                                                                    DocumentFormat.OpenXml.Drawing.Picture picture = graphicData.Elements<DocumentFormat.OpenXml.Drawing.Picture>().FirstOrDefault();
+                                                                    DocumentFormat.OpenXml.Drawing.Pictures.Picture picture = graphicData.Elements<DocumentFormat.OpenXml.Drawing.Pictures.Picture>().FirstOrDefault();
                                                                     if (picture != null)
                                                                     {
-                                                                        DocumentFormat.OpenXml.Drawing.NonVisualPictureProperties nvpp = picture.Elements<DocumentFormat.OpenXml.Drawing.NonVisualPictureProperties>().FirstOrDefault();
+                                                                        DocumentFormat.OpenXml.Drawing.Pictures.NonVisualPictureProperties nvpp = picture.Elements<DocumentFormat.OpenXml.Drawing.Pictures.NonVisualPictureProperties>().FirstOrDefault();
                                                                         if (nvpp != null)
                                                                         {
-                                                                            DocumentFormat.OpenXml.Drawing.NonVisualDrawingProperties nvdp = nvpp.Elements<DocumentFormat.OpenXml.Drawing.NonVisualDrawingProperties>().FirstOrDefault();
+                                                                            DocumentFormat.OpenXml.Drawing.Pictures.NonVisualDrawingProperties nvdp = nvpp.Elements<DocumentFormat.OpenXml.Drawing.Pictures.NonVisualDrawingProperties>().FirstOrDefault();
                                                                             if (nvdp != null)
                                                                             {
                                                                                 if (nvdp.Name.Value.ToString() == (string)strNew2)
@@ -223,6 +223,7 @@ namespace GalneRa
             catch
             {
                 WriteError((string)strBackError, (string)strError);
+                return 0;
             }
             if (c == true)
             {
