@@ -63,11 +63,12 @@ namespace GalneRa
                 bool evenAndOddHeaders = false;
 
                 // Elements never yields null here. A non-empty result means the settings hold an
-                // evenAndOddHeaders element, which the lookup below receives as a flag.
+                // evenAndOddHeaders element; the flag passed to the lookup below is set only when
+                // that element is on (no value, or a true value).
                 IEnumerable<EvenAndOddHeaders> evenAndOddHeaderss = settings.Elements<EvenAndOddHeaders>();
                 if (evenAndOddHeaderss != null && evenAndOddHeaderss.Count() > 0)
                 {
-                    evenAndOddHeaders = true;
+                    evenAndOddHeaders = evenAndOddHeaderss.Any(e => e.Val == null || e.Val.Value);
                 }
 
 
@@ -80,9 +81,6 @@ namespace GalneRa
                                                                         evenAndOddHeaders);
 
                 if (headerReference == null || headerReference.Id == null) { return GetScoreOrWriteError(chkResult); }
-
-                // A reference whose id is "rId1" is scored as a failure without opening its part.
-                if (headerReference.Id.Value == "rId1") { return GetScoreOrWriteError(chkResult); }
 
                 // The cast yields null when the id names a part that is not a header, and then the
                 // flag stays false. A lookup failure ends in the catch.
