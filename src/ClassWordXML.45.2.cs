@@ -73,16 +73,16 @@ namespace GalneRa
                                                         DocumentFormat.OpenXml.Drawing.GraphicData graphicData = graphic.Elements<DocumentFormat.OpenXml.Drawing.GraphicData>().FirstOrDefault();
                                                         if (graphicData != null && (string)strNew1 == StringResources.Literals.Get(27122))
                                                         {
-                                                            DocumentFormat.OpenXml.Drawing.Picture picture = graphicData.Elements<DocumentFormat.OpenXml.Drawing.Picture>().FirstOrDefault();
+                                                            DocumentFormat.OpenXml.Drawing.Pictures.Picture picture = graphicData.Elements<DocumentFormat.OpenXml.Drawing.Pictures.Picture>().FirstOrDefault();
                                                             if (picture != null)
                                                             {
-                                                                DocumentFormat.OpenXml.Drawing.NonVisualPictureProperties nvpp = picture.Elements<DocumentFormat.OpenXml.Drawing.NonVisualPictureProperties>().FirstOrDefault();
+                                                                DocumentFormat.OpenXml.Drawing.Pictures.NonVisualPictureProperties nvpp = picture.Elements<DocumentFormat.OpenXml.Drawing.Pictures.NonVisualPictureProperties>().FirstOrDefault();
                                                                 if (nvpp != null)
                                                                 {
-                                                                    DocumentFormat.OpenXml.Drawing.NonVisualDrawingProperties nvdp = nvpp.Elements<DocumentFormat.OpenXml.Drawing.NonVisualDrawingProperties>().FirstOrDefault();
+                                                                    DocumentFormat.OpenXml.Drawing.Pictures.NonVisualDrawingProperties nvdp = nvpp.Elements<DocumentFormat.OpenXml.Drawing.Pictures.NonVisualDrawingProperties>().FirstOrDefault();
                                                                     if (nvdp != null)
                                                                     {
-                                                                        if (((OpenXmlComparableSimpleReference<string>)GetDrawingName(nvdp)).Value.ToString() == (string)strNew2)
+                                                                        if (nvdp.Name.Value.ToString() == (string)strNew2)
                                                                             return fltScor;
                                                                     }
                                                                 }
@@ -123,6 +123,7 @@ namespace GalneRa
             catch
             {
                 WriteError((string)strBackError, (string)strError);
+                return 0;
             }
 
             WriteError((string)strBackError, (string)strError);
@@ -204,6 +205,7 @@ namespace GalneRa
             catch
             {
                 WriteError((string)strBackError, (string)strError);
+                return 0;
             }
 
             if (lock_b)
