@@ -18,7 +18,7 @@ namespace GalneRa
     partial class ClassWordXML
     {
         /// <summary>
-        /// Returns fltScor only when the count n equals the number of value items. A null point
+        /// Returns fltScor only when every value item is found in the control. A null point
         /// returns zero without recording an error, while every other miss or exception calls
         /// WriteError first.
         /// </summary>
@@ -53,6 +53,7 @@ namespace GalneRa
                         if (null != body)
                         {
                             int n = 0;
+                            HashSet<int> valueHits = new HashSet<int>();
                             IEnumerable<SdtBlock> sdtBlockf = body.Elements<SdtBlock>();
                             // Only the first block-level content control directly under the body
                             // is examined, because Elements does not return controls nested inside
@@ -67,8 +68,8 @@ namespace GalneRa
                                 {
                                     foreach (Table table in tables)
                                     {
-                                        // Counts add up across every table, so an item found in
-                                        // two tables adds two to n.
+                                        // A value item counts once in valueHits, however many
+                                        // tables hold it.
                                         if (strNew1 != null && (string)strNew1 != "")
                                         {
                                             string[] PosArr = (string[])strArrayPos;
@@ -95,6 +96,7 @@ namespace GalneRa
                                             if (table.InnerXml.Contains(item2))
                                             {
                                                 n++;
+                                                valueHits.Add(i);
                                             }
                                         }
                                     }
@@ -110,14 +112,15 @@ namespace GalneRa
                                         if (first.InnerXml.Contains(item))
                                         {
                                             n++;
+                                            valueHits.Add(i);
                                         }
                                     }
                                 }
 
                                 // Example: with strNew1 empty and strNew2 "x|y" in a single table
-                                // that holds both, n is 2, which equals the two value items, so
-                                // the point is met.
-                                if (n == ((IEnumerable<string>)strArrayValue).Count())
+                                // that holds both, two distinct value items are found, which equals
+                                // the two value items, so the point is met.
+                                if (valueHits.Count == ((IEnumerable<string>)strArrayValue).Count())
                                 {
                                     bFind = true;
                                 }
