@@ -55,7 +55,7 @@ namespace GalneRa
                                             PIC.Picture picture = GetContainerPicture(anchor);
                                             if (picture == null)
                                             {
-                                                break;
+                                                continue;
                                             }
                                             string name = GetPictureNameLower(picture);
                                             if (name != null && name.Contains(strNew2.ToLower()))
@@ -73,7 +73,7 @@ namespace GalneRa
                                                 continue;
                                             }
                                             int temperature = colorTemperature.ColorTemperatureValue.Value;
-                                            judge2 = temperature.ToString() == strNew3;
+                                            judge2 |= name != null && name.Contains(strNew2.ToLower()) && temperature.ToString() == strNew3;
                                         }
                                         else
                                         {
@@ -85,10 +85,10 @@ namespace GalneRa
                                             PIC.Picture picture = GetContainerPicture(inline);
                                             if (picture == null)
                                             {
-                                                break;
+                                                continue;
                                             }
                                             string name = GetPictureNameLower(picture);
-                                            if (name != null && name == strNew2.ToLower())
+                                            if (name != null && name.Contains(strNew2.ToLower()))
                                             {
                                                 judge1 = true;
                                             }
