@@ -137,6 +137,7 @@ namespace GalneRa
             catch
             { //发现错误
                 WriteError((string)strBackError, (string)strError);
+                return 0;
             }
             if (isTrue)
             { //使用新值
@@ -178,14 +179,15 @@ namespace GalneRa
                             Settings documentSettings = (Settings)GetSettings(documentSettingsPart);
                             if (documentSettings != null)
                             {
-                                // evenVals is true when the settings hold any EvenAndOddHeaders
-                                // element. It is passed to the reference lookup together with
-                                // section number strNew1 and reference type strNew2.
+                                // evenVals is true when the settings hold an EvenAndOddHeaders
+                                // element that is on (no value, or a true value). It is passed to
+                                // the reference lookup together with section number strNew1 and
+                                // reference type strNew2.
                                 bool evenVals = false;
                                 IEnumerable<EvenAndOddHeaders> evenAndOddHeadersCollection = documentSettings.Elements<EvenAndOddHeaders>();
                                 if (evenAndOddHeadersCollection != null && evenAndOddHeadersCollection.Count() > 0)
                                 {
-                                    evenVals = true;
+                                    evenVals = evenAndOddHeadersCollection.Any(e => e.Val == null || e.Val.Value);
                                 }
 
                                 HeaderReference oHeaderReference = GetAppointedTypeHeaderReferenceInAppointedSection(oSectProList, ParseInt(strNew1), strNew2, evenVals);
@@ -236,7 +238,10 @@ namespace GalneRa
                                         {
                                             isTrue = true;
                                         }
-                                        return fltScor;
+                                        if (isTrue)
+                                        {
+                                            return fltScor;
+                                        }
                                     }
                                 }
                             }
@@ -250,7 +255,7 @@ namespace GalneRa
                 WriteError((string)strBackError, (string)strError);
                 return 0;
             }
-            // Reached only when a check above failed before a header was found.
+            // Reached when a check above failed or the header content did not match.
             if (isTrue)
             {
                 return fltScor;
