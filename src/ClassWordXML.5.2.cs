@@ -38,7 +38,7 @@ namespace GalneRa
 					text = (string)ReplaceText(strNew2, StringResources.Literals.e8Z2cyNK3(40346), "");
 					if (GetStringLength(TrimString(text)) < GetStringLength(TrimString(strNew2)))
 					{
-						double num3 = ParseDouble(text) / ToDoubleValue(28.35);
+						double num3 = ParseDouble(text);
 						text = num3.ToString(StringResources.Literals.e8Z2cyNK3(40352));
 						text2 = StringResources.Literals.e8Z2cyNK3(40346);
 					}
