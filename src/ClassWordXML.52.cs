@@ -55,7 +55,7 @@ namespace GalneRa
                                 var evenAndOddHeaderses = settings.Elements<EvenAndOddHeaders>();
                                 if (evenAndOddHeaderses != null && evenAndOddHeaderses.Count() > 0)
                                 {
-                                    isEvenAndOddHeaders = true;
+                                    isEvenAndOddHeaders = evenAndOddHeaderses.Any(e => e.Val == null || e.Val.Value);
                                 }
                                 foreach (var s in strOld.ToString().Split('|'))
                                 {
@@ -150,16 +150,16 @@ namespace GalneRa
                                                                                                                     {
                                                                                                                         foreach (var aShapeProperties in sp)
                                                                                                                         {
-                                                                                                                            IEnumerable<DocumentFormat.OpenXml.Wordprocessing.Outline> ol_Header = aShapeProperties.Elements<DocumentFormat.OpenXml.Wordprocessing.Outline>();
+                                                                                                                            IEnumerable<DocumentFormat.OpenXml.Drawing.Outline> ol_Header = aShapeProperties.Elements<DocumentFormat.OpenXml.Drawing.Outline>();
                                                                                                                             if (strNew1.ToString() == "边应远销离近")
                                                                                                                             {
-                                                                                                                                if (ol_Header == null)
+                                                                                                                                if (ol_Header == null || ol_Header.Count() == 0)
                                                                                                                                 {
                                                                                                                                     continue;
                                                                                                                                 }
                                                                                                                                 else
                                                                                                                                 {
-                                                                                                                                    return fltScor;
+                                                                                                                                    bl = true;
                                                                                                                                 }
                                                                                                                             }
                                                                                                                             if (ol_Header != null && ol_Header.Count() > 0)
