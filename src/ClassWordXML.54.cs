@@ -39,7 +39,7 @@ namespace GalneRa
                                 {
                                     if (EvenAndOddHeadersElements.Count() > 0)
                                     {
-                                        EvenAndOddHeaders = true;
+                                        EvenAndOddHeaders = EvenAndOddHeadersElements.Any(e => e.Val == null || e.Val.Value);
                                     }
                                 }
                                 foreach (string Type_Name in ((string)strOld).Split('|'))
@@ -180,7 +180,7 @@ namespace GalneRa
                                                                                                                                                                                     nameValue = (string)strEnd;
                                                                                                                                                                                     if (nameValue == "rId")
                                                                                                                                                                                     {
-                                                                                                                                                                                        if (SolidFill.ToString().Replace(@"<NoFill />", "").ToLower().Contains((string)strNew2))
+                                                                                                                                                                                        if (SolidFill.OuterXml.Replace(@"<NoFill />", "").ToLower().Contains(((string)strNew2).ToLower()))
                                                                                                                                                                                         {
                                                                                                                                                                                             jige = true;
                                                                                                                                                                                         }
@@ -197,7 +197,7 @@ namespace GalneRa
                                                                                                                                                                                     nameValue = (string)strEnd;
                                                                                                                                                                                     if (nameValue == "rId")
                                                                                                                                                                                     {
-                                                                                                                                                                                        if (SolidFill.ToString().Replace(@"<NoFill />", "").ToLower().Contains((string)strStar))
+                                                                                                                                                                                        if (SolidFill.OuterXml.Replace(@"<NoFill />", "").ToLower().Contains(((string)strStar).ToLower()))
                                                                                                                                                                                         {
                                                                                                                                                                                             jige = true;
                                                                                                                                                                                         }
