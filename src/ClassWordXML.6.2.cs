@@ -31,7 +31,7 @@ namespace GalneRa
                 if (SectionProp1 != null)
                 {
                     IEnumerable<DocumentFormat.OpenXml.Wordprocessing.TextDirection> sectionTextDirections = SectionProp1.Elements<DocumentFormat.OpenXml.Wordprocessing.TextDirection>();
-                    if (StringEquals(strNew1, "TBRL"))
+                    if (!StringEquals(strNew1, "TBRL"))
                     {
                         if (sectionTextDirections == null || sectionTextDirections.Count() < 1)
                             c = true;
