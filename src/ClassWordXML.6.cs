@@ -74,12 +74,13 @@ namespace GalneRa
                         {
                             // When the expected font is strDefaultFont, the absence of an EastAsia
                             // font counts as a match and fills strFont. An explicit EastAsia font
-                            // leaves strFont empty, so the search continues at the paragraph style
-                            // level.
+                            // fills strFont with that font.
                             if (strNew1 == strDefaultFont)
                             {
                                 if (font.EastAsia == null)
                                     strFont = strDefaultFont;
+                                else
+                                    strFont = font.EastAsia.Value;
                             }
                             else if (font.EastAsia != null)
                             {
@@ -95,13 +96,13 @@ namespace GalneRa
                                 if (font.EastAsia == null)
                                 {
                                     strFont = strDefaultFont;
-                                    strAsciiFont = font.Ascii.Value;
+                                    strAsciiFont = font.Ascii != null ? font.Ascii.Value : string.Empty;
                                 }
                             }
                             else if (font.EastAsia != null)
                             {
                                 strFont = font.EastAsia.Value;
-                                strAsciiFont = font.Ascii.Value;
+                                strAsciiFont = font.Ascii != null ? font.Ascii.Value : string.Empty;
                             }
                         }
                     }
@@ -135,6 +136,8 @@ namespace GalneRa
                                     {
                                         if (font.EastAsia == null)
                                             strFont = strDefaultFont;
+                                        else
+                                            strFont = font.EastAsia.Value;
                                     }
                                     else if (font.EastAsia != null)
                                     {
@@ -149,7 +152,7 @@ namespace GalneRa
                                     if (font.EastAsia != null)
                                     {
                                         strFont = font.EastAsia.Value;
-                                        strAsciiFont = font.Ascii.Value;
+                                        strAsciiFont = font.Ascii != null ? font.Ascii.Value : string.Empty;
                                     }
                                 }
                             }
@@ -180,6 +183,8 @@ namespace GalneRa
                                 {
                                     if (font.EastAsia == null)
                                         strFont = strDefaultFont;
+                                    else
+                                        strFont = font.EastAsia.Value;
                                 }
                                 else if (font.EastAsia != null)
                                 {
@@ -191,7 +196,7 @@ namespace GalneRa
                                 if (font.EastAsia != null)
                                 {
                                     strFont = font.EastAsia.Value;
-                                    strAsciiFont = font.Ascii.Value;
+                                    strAsciiFont = font.Ascii != null ? font.Ascii.Value : string.Empty;
                                 }
                             }
                         }
@@ -229,7 +234,7 @@ namespace GalneRa
                             if (font.EastAsia != null)
                             {
                                 strFont = font.EastAsia.Value;
-                                strAsciiFont = font.Ascii.Value;
+                                strAsciiFont = font.Ascii != null ? font.Ascii.Value : string.Empty;
                             }
                         }
                     }
@@ -288,24 +293,27 @@ namespace GalneRa
                     {
                         if (strNew1.IndexOf(strSeparator) >= 0)
                         {
-                            // In mode 5 the resolved fonts must differ from every expected value.
-                            // The combined kind also needs the ASCII font to differ from strStar.
-                            // These comparisons use the strings as stored, with strIgnored left
-                            // in.
-                            if (strFont != strExpected1 && strFont != strExpected2 && strAsciiFont != strStar)
+                            // In mode 5 the resolved font must differ from every expected value,
+                            // or, for the combined kind, the ASCII font from strStar. These
+                            // comparisons remove strIgnored from both sides.
+                            if ((strFont.Replace(strIgnored, "") != strExpected1.Replace(strIgnored, "")
+                                && strFont.Replace(strIgnored, "") != strExpected2.Replace(strIgnored, ""))
+                                || strAsciiFont.Replace(strIgnored, "") != strStar.Replace(strIgnored, ""))
                                 return fltScor;
                         }
-                        else if (strFont != strNew1 && strAsciiFont != strStar)
+                        else if (strFont.Replace(strIgnored, "") != strNew1.Replace(strIgnored, "")
+                            || strAsciiFont.Replace(strIgnored, "") != strStar.Replace(strIgnored, ""))
                         {
                             return fltScor;
                         }
                     }
                     else if (strNew1.IndexOf(strSeparator) >= 0)
                     {
-                        if (strFont != strExpected1 && strFont != strExpected2)
+                        if (strFont.Replace(strIgnored, "") != strExpected1.Replace(strIgnored, "")
+                            && strFont.Replace(strIgnored, "") != strExpected2.Replace(strIgnored, ""))
                             return fltScor;
                     }
-                    else if (strFont != strNew1)
+                    else if (strFont.Replace(strIgnored, "") != strNew1.Replace(strIgnored, ""))
                     {
                         return fltScor;
                     }
