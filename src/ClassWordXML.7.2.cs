@@ -74,13 +74,13 @@ namespace GalneRa
                                     if (styleRunFonts.EastAsia == null)
                                     {
                                         strFontName = strDefaultFont;
-                                        strAsciiName = styleRunFonts.Ascii.Value;
+                                        strAsciiName = styleRunFonts.Ascii != null ? styleRunFonts.Ascii.Value : string.Empty;
                                     }
                                 }
                                 else if (styleRunFonts.EastAsia != null)
                                 {
                                     strFontName = styleRunFonts.EastAsia.Value;
-                                    strAsciiName = styleRunFonts.Ascii.Value;
+                                    strAsciiName = styleRunFonts.Ascii != null ? styleRunFonts.Ascii.Value : string.Empty;
                                 }
                             }
                         }
@@ -114,6 +114,10 @@ namespace GalneRa
                                             {
                                                 strFontName = strDefaultFont;
                                             }
+                                            else
+                                            {
+                                                strFontName = styleRunFonts.EastAsia.Value;
+                                            }
                                         }
                                         else if (styleRunFonts.EastAsia != null)
                                         {
@@ -125,7 +129,7 @@ namespace GalneRa
                                         if (styleRunFonts.EastAsia != null)
                                         {
                                             strFontName = styleRunFonts.EastAsia.Value;
-                                            strAsciiName = styleRunFonts.Ascii.Value;
+                                            strAsciiName = styleRunFonts.Ascii != null ? styleRunFonts.Ascii.Value : string.Empty;
                                         }
                                     }
                                 }
@@ -158,6 +162,10 @@ namespace GalneRa
                                         {
                                             strFontName = strDefaultFont;
                                         }
+                                        else
+                                        {
+                                            strFontName = styleRunFonts.EastAsia.Value;
+                                        }
                                     }
                                     else if (styleRunFonts.EastAsia != null)
                                     {
@@ -169,7 +177,7 @@ namespace GalneRa
                                     if (styleRunFonts.EastAsia != null)
                                     {
                                         strFontName = styleRunFonts.EastAsia.Value;
-                                        strAsciiName = styleRunFonts.Ascii.Value;
+                                        strAsciiName = styleRunFonts.Ascii != null ? styleRunFonts.Ascii.Value : string.Empty;
                                     }
                                 }
                             }
@@ -209,7 +217,7 @@ namespace GalneRa
                                 if (styleRunFonts.EastAsia != null)
                                 {
                                     strFontName = styleRunFonts.EastAsia.Value;
-                                    strAsciiName = styleRunFonts.Ascii.Value;
+                                    strAsciiName = styleRunFonts.Ascii != null ? styleRunFonts.Ascii.Value : string.Empty;
                                 }
                             }
                         }
@@ -260,12 +268,12 @@ namespace GalneRa
                         {
                             if (blnSplit)
                             {
-                                if (strFontName != strLeft && strFontName != strRight && strAsciiName != strStar)
+                                if ((strFontName != strLeft && strFontName != strRight) || strAsciiName != strStar)
                                 {
                                     return fltScor;
                                 }
                             }
-                            else if (strFontName != strNew1 && strAsciiName != strStar)
+                            else if (strFontName != strNew1 || strAsciiName != strStar)
                             {
                                 return fltScor;
                             }
