@@ -164,9 +164,9 @@ namespace GalneRa
 								return 0f;
 							}
 							passed = true;
-							// Unlike the run branch, these checks are skipped only when the field
-							// is null, so an empty string is still processed.
-							if (strOld != null)
+							// As in the run branch, an empty width is skipped; the colour and spacing
+							// checks are skipped only when their field is null.
+							if (strOld != null && StringNotEquals(strOld, ""))
 							{
 								double expectedSize;
 								if (IndexOfText(strOld, StringResources.Texts.e8Z2cyNK3(29492)) < 0)
