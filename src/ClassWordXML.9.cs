@@ -54,9 +54,12 @@ namespace GalneRa
                     if (txt.Trim().Length < ((string)strNew2).Trim().Length)
                         strInd = "/w:pPr/w:ind/@w:leftChars";
                 }
-                // If neither path appears in strNew2, this returns zero without writing an error.
+                // If neither path appears in strNew2, this writes an error and returns zero.
                 if (txt == "" || strInd == "")
+                {
+                    WriteError((string)strBackError, (string)strError);
                     return 0f;
+                }
 
                 paragraphProperties1 = (ParagraphProperties)GetAppointedParagraphPropertyByText(doc, strOld, ParseInt(strNew3));
                 if (paragraphProperties1 != null && paragraphProperties1.Indentation != null)
