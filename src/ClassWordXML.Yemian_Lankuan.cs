@@ -76,7 +76,7 @@ namespace GalneRa
                             if (type == StringResources.Literals.Get(40894))
                             {
                                 if (Convert.ToDouble(column.Space.Value) < Convert.ToInt32(ss) * 41.5
-                                    && Convert.ToDouble(column.Space.Value) > 41)
+                                    && Convert.ToDouble(column.Space.Value) > Convert.ToInt32(ss) * 41)
                                 {
                                     scor = true;//标记为已加分
                                 }
