@@ -135,7 +135,7 @@ namespace GalneRa
             strInner = "";
             Paragraphs = (Paragraph[])GetDocParagraphs(doc);
             // An end of 0 makes the range run to the last paragraph.
-            if (ParseInt(strEnd) == 0)
+            if (Paragraphs != null && ParseInt(strEnd) == 0)
             {
                 strEnd = IntToString(Paragraphs.Length);
             }
