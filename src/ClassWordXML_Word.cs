@@ -46,7 +46,7 @@ namespace GalneRa
                                     IEnumerable<EvenAndOddHeaders> isOdEvSameColl = settings.Elements<EvenAndOddHeaders>();
                                     if (isOdEvSameColl != null && isOdEvSameColl.Count() > 0)
                                     {
-                                        isOdEvSame = true;
+                                        isOdEvSame = isOdEvSameColl.Any(e => e.Val == null || e.Val.Value);
                                     }
                                     foreach (string tempHFF in ((string)strOld).Split('|'))
                                     {
@@ -101,8 +101,8 @@ namespace GalneRa
                                                                                             {
                                                                                                 continue;
                                                                                             }
-                                                                                            strNew2 = ((string)strNew2).Replace(StringTable.Strings.e8Z2cyNK3(40338), "");
-                                                                                            if (Math.Abs(Convert.ToDouble(coord.Cy.Value) / 360000d - Convert.ToDouble(strNew2)) <= 0.01)
+                                                                                            string strSize = ((string)strNew2).Replace(StringTable.Strings.e8Z2cyNK3(40338), "");
+                                                                                            if (Math.Abs(Convert.ToDouble(coord.Cy.Value) / 360000d - Convert.ToDouble(strSize)) <= 0.01)
                                                                                             {
                                                                                                 iSc = true;
                                                                                                 continue;
@@ -114,8 +114,8 @@ namespace GalneRa
                                                                                             {
                                                                                                 continue;
                                                                                             }
-                                                                                            strNew2 = ((string)strNew2).Replace(StringTable.Strings.e8Z2cyNK3(40338), "");
-                                                                                            if (Math.Abs(Convert.ToDouble(coord.Cx.Value) / 360000d - Convert.ToDouble(strNew2)) <= 0.01)
+                                                                                            string strSize = ((string)strNew2).Replace(StringTable.Strings.e8Z2cyNK3(40338), "");
+                                                                                            if (Math.Abs(Convert.ToDouble(coord.Cx.Value) / 360000d - Convert.ToDouble(strSize)) <= 0.01)
                                                                                             {
                                                                                                 iSc = true;
                                                                                                 continue;
@@ -202,7 +202,7 @@ namespace GalneRa
                                     IEnumerable<EvenAndOddHeaders> isOdEvSameColl = settings.Elements<EvenAndOddHeaders>();
                                     if (isOdEvSameColl != null && isOdEvSameColl.Count() > 0)
                                     {
-                                        isOdEvSame = true;
+                                        isOdEvSame = isOdEvSameColl.Any(e => e.Val == null || e.Val.Value);
                                     }
                                     foreach (string tempHFF in ((string)strOld).Split('|'))
                                     {
