@@ -116,15 +116,14 @@ namespace GalneRa
         private float Biaoge_Paixu(Microsoft.Office.Interop.Word.Document doc, Word_ScorePoint r)
         {
             string h;
-            // h is read before getruler runs, so it holds whatever strStar contained at that
-            // moment.
-            h = Convert.ToString(strStar);
+            // h is read after getruler runs, so it holds this point's strStar.
             if (r != null) getruler(r);
             else
             {
                 WriteError((string)strBackError, (string)strError);
                 return 0;
             }
+            h = Convert.ToString(strStar);
             h = h.Replace("\r", "");
             while (2 != 0)
             {
@@ -184,8 +183,8 @@ namespace GalneRa
                 st1 = getnotemptycell(doc, tab, iHead + 1, iSort);
                 dobOld = 0;
                 dobS = 0;
-                // Because i stops below row, the last row is never fetched as a new value.
-                for (int i = iHead + 2; i < row; i++)
+                // i runs up to row, so the last row is also fetched as a new value.
+                for (int i = iHead + 2; i <= row; i++)
                 {
                     ss = st1.Replace("\r", "");
                     // An empty value makes Substring throw, which the catch turns into a failed
