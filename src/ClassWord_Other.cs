@@ -35,7 +35,7 @@ namespace GalneRa
 			}
 			// Runs only once r is known to be non-null, and before any shared field is read below.
 			getruler(r);
-			string strStandard = "";
+			string strStandard = (string)strNew2;
 			try
 			{
 				if (Equals(Convert.ToString(strNew1), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(37828)))
