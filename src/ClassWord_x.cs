@@ -110,7 +110,7 @@ namespace GalneRa
             // Replaces strNew2 with the paired name that the highlight's enum text is compared to.
             // Because of the break the first match wins, so a rule name listed twice maps to its
             // earlier position. A value with no match is kept unchanged.
-            for (int index = 0; index < 20; index++)
+            for (int index = 0; index < wordNames.Length; index++)
             {
                 if (TextEquals(ruleNames[index], ToText(strNew2)))
                 {
