@@ -69,7 +69,7 @@ namespace GalneRa
                         for (i1 = 1; i1 <= doc.Paragraphs.Count; i1++)
                         {
                             //去空判断
-                            if ((doc.Paragraphs[i1].Range.Text.ToString()) != "" && (doc.Paragraphs[i1].Range.Text) != null)
+                            if ((doc.Paragraphs[i1].Range.Text.ToString().TrimEnd('\r', '\a')) != "" && (doc.Paragraphs[i1].Range.Text) != null)
                             {
                                 zb[i1 - 1] = zb1;
                                 zb1++;
@@ -183,7 +183,7 @@ namespace GalneRa
                             //记录段落坐标
                             for (i = 1; i <= doc.Paragraphs.Count; i++)
                             {
-                                if ((doc.Paragraphs[i].Range.Text.ToString()!= "") && (doc.Paragraphs[i].Range.Text!=null))
+                                if ((doc.Paragraphs[i].Range.Text.ToString().TrimEnd('\r', '\a')!= "") && (doc.Paragraphs[i].Range.Text!=null))
                                 {
                                     zb[i - 1] = i1;
                                     i1++;
