@@ -28,15 +28,21 @@ namespace GalneRa
             int[] processNameIds = new int[] { 86976, 87008, 87042, 87080, 87120 };
             foreach (int processNameId in processNameIds)
             {
-                // The try wraps each whole name. If Kill throws, for example because a process has
-                // already exited or access is denied, the catch drops the remaining processes of
-                // that name, but the loop still moves on to the next name.
+                // Each Kill has its own try. If Kill throws, for example because a process has
+                // already exited or access is denied, the catch skips only that process, and the
+                // loop still moves on to the next name.
                 try
                 {
                     Process[] processes = Process.GetProcessesByName(StringResources.Texts.GetString(processNameId));
                     for (int index = 0; index < processes.Length; index++)
                     {
-                        processes[index].Kill();
+                        try
+                        {
+                            processes[index].Kill();
+                        }
+                        catch
+                        {
+                        }
                     }
                 }
                 catch
@@ -259,6 +265,7 @@ namespace GalneRa
                 StrPathCount++;
                 PublicCls.StrInterPathCount = StrPathCount;
             }
+            PublicCls.StrInterPathCount = StrPathCount;
             StrPathCount = 0;
             foreach (string file in outlookFiles)
             {
@@ -266,6 +273,7 @@ namespace GalneRa
                 StrPathCount++;
                 PublicCls.StrOutLPathCount = StrPathCount;
             }
+            PublicCls.StrOutLPathCount = StrPathCount;
             // PPTPathCount and the PPT1 button follow whatever count the loop above left, and the
             // presentation scan further down sets them again.
             PPTPathCount = StrPathCount;
