@@ -94,7 +94,7 @@ namespace GalneRa
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
 
@@ -157,7 +157,7 @@ namespace GalneRa
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
         }
