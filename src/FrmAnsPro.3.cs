@@ -60,7 +60,7 @@ namespace GalneRa
 					FileInfo wordInfo = new FileInfo(wordCheckPath);
 					DateTime wordCreated = GetFileCreationTime(wordInfo);
 					TimeSpan wordElapsed = SubtractDates(GetFileLastWriteTime(wordInfo), wordCreated);
-					if (ToInt32(ToInt32(wordElapsed.Minutes) * 10) + ToInt32(ToInt32(wordElapsed.Seconds)) >= 10)
+					if (wordElapsed.TotalSeconds >= 10)
 					{
 						SetLabelMark(label18, GetOkMark());
 						boolWEP[1] = true;
@@ -111,7 +111,7 @@ namespace GalneRa
 					FileInfo excelInfo = new FileInfo(excelCheckPath);
 					DateTime excelCreated = GetFileCreationTime(excelInfo);
 					TimeSpan excelElapsed = SubtractDates(GetFileLastWriteTime(excelInfo), excelCreated);
-					if (ToInt32(ToInt32(excelElapsed.Minutes) * 10) + ToInt32(ToInt32(excelElapsed.Seconds)) >= 10)
+					if (excelElapsed.TotalSeconds >= 10)
 					{
 						SetLabelMark(label21, GetOkMark());
 						boolWEP[2] = true;
@@ -166,7 +166,7 @@ namespace GalneRa
 					FileInfo pptInfo = new FileInfo(pptCheckPath);
 					DateTime pptCreated = GetFileCreationTime(pptInfo);
 					TimeSpan pptElapsed = SubtractDates(GetFileLastWriteTime(pptInfo), pptCreated);
-					if (ToInt32(ToInt32(pptElapsed.Minutes) * 10) + ToInt32(ToInt32(pptElapsed.Seconds)) >= 10)
+					if (pptElapsed.TotalSeconds >= 10)
 					{
 						SetLabelMark(label23, GetOkMark());
 						boolWEP[3] = true;
