@@ -70,11 +70,9 @@ namespace GalneRa
 					FileInfo wordInfo = new FileInfo(wordFile);
 					DateTime wordCreated = GetCreationTime(wordInfo);
 					TimeSpan wordSpan = SubtractDates(GetLastWriteTime(wordInfo), wordCreated);
-					// Only the Minutes and Seconds components of the span count, scored as minutes
-					// times ten plus seconds, while hours and days are ignored. A span of 0 min 7
-					// s scores 7 and fails, 1 min 0 s scores 10 and passes, and 1 h 0 min 5 s
-					// scores 5 and fails.
-					if (ToInt32Value(ToInt32Value(wordSpan.Minutes) * 10) + ToInt32Value(ToInt32Value(wordSpan.Seconds)) < 10)
+					// The whole span counts, in seconds, hours and days included. A span of 0 min
+					// 7 s fails, 1 min 0 s passes, and 1 h 0 min 5 s passes.
+					if (wordSpan.TotalSeconds < 10)
 					{
 						SetLabelImage(label18, GetPicId1Resource());
 						boolWEP[1] = false;
@@ -113,7 +111,7 @@ namespace GalneRa
 					FileInfo excelInfo = new FileInfo((string)ConcatFourStrings(SubstringOf(GetStartupPath(), 0, 2), StringResources.Texts.GetString(49134), excelName, StringResources.Texts.GetString(49222)));
 					DateTime excelCreated = GetCreationTime(excelInfo);
 					TimeSpan excelSpan = SubtractDates(GetLastWriteTime(excelInfo), excelCreated);
-					if (ToInt32Value(ToInt32Value(excelSpan.Minutes) * 10) + ToInt32Value(ToInt32Value(excelSpan.Seconds)) < 10)
+					if (excelSpan.TotalSeconds < 10)
 					{
 						SetLabelImage(label21, GetPicId1Resource());
 						boolWEP[2] = false;
@@ -149,7 +147,7 @@ namespace GalneRa
 					FileInfo pptInfo = new FileInfo((string)ConcatStrings(SubstringOf(GetStartupPath(), 0, 2), StringResources.Texts.GetString(49254)));
 					DateTime pptCreated = GetCreationTime(pptInfo);
 					TimeSpan pptSpan = SubtractDates(GetLastWriteTime(pptInfo), pptCreated);
-					if (ToInt32Value(ToInt32Value(pptSpan.Minutes) * 10) + ToInt32Value(ToInt32Value(pptSpan.Seconds)) < 10)
+					if (pptSpan.TotalSeconds < 10)
 					{
 						SetLabelImage(label23, GetPicId1Resource());
 						boolWEP[3] = false;
@@ -163,17 +161,17 @@ namespace GalneRa
 
 				SetControlVisible(label25, true);
 				SetControlVisible(pictureBox1, true);
-				// boolWEP[3] is assigned again from PublicCls.Bool_Folwer, so this flag, not the
-				// presentation time test, is what the count below reads for index 3.
+				// boolWEP[0] is assigned from PublicCls.Bool_Folwer, and the count below reads it
+				// for index 0.
 				if (PublicCls.Bool_Folwer)
 				{
 					SetLabelImage(label25, GetPicId3Resource());
-					boolWEP[3] = true;
+					boolWEP[0] = true;
 				}
 				else
 				{
 					SetLabelImage(label25, GetPicId1Resource());
-					boolWEP[3] = false;
+					boolWEP[0] = false;
 				}
 
 				SetControlVisible(label24, PublicCls.BoolDTBJ[0]);
