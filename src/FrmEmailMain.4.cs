@@ -97,13 +97,13 @@ namespace GalneRa
 				PublicCls.IntEmailSend = true;
 				break;
 			}
-			this.ListViewScore.Items.Add("");
-			this.ListViewScore.Items[0].SubItems.Add("");
-			this.ListViewScore.Items[0].SubItems.Add("");
-			this.ListViewScore.Items[0].SubItems.Add(PublicCls.StrEmailRAde);
-			this.ListViewScore.Items[0].SubItems.Add(PublicCls.StrEmailRTheme);
+			ListViewItem newItem = this.ListViewScore.Items.Add("");
+			newItem.SubItems.Add("");
+			newItem.SubItems.Add("");
+			newItem.SubItems.Add(PublicCls.StrEmailRAde);
+			newItem.SubItems.Add(PublicCls.StrEmailRTheme);
 			DateTime now = DateTime.Now;
-			this.ListViewScore.Items[0].SubItems.Add(now.ToString());
+			newItem.SubItems.Add(now.ToString());
 			PublicCls.EmailReadBoo = true;
 			this.LabTheme.Text = PublicCls.StrEmailRTheme;
 			this.LabSend.Text = PublicCls.StrEmailRAde;
