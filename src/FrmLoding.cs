@@ -241,6 +241,7 @@ namespace GalneRa
             System.Drawing.Rectangle rect = new System.Drawing.Rectangle(0, 5, this.Width, this.Height - 5);
             FormPath = GetRoundedRectPath(rect, 16);
             this.Region = new Region(FormPath);
+            FormPath.Dispose();
 
         }        
 
@@ -270,7 +271,9 @@ namespace GalneRa
         }
         protected override void OnResize(EventArgs e)
         {
+            base.OnResize(e);
             this.Region = null;
+            SetWindowRegion();
         }
         #endregion
     }
