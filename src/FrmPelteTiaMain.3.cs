@@ -152,6 +152,7 @@ namespace GalneRa
         private void WordshowExamList()
         {
             this.WordexamNumberList.Clear();
+            this.WordexamTitleList.Clear();
             XElement test = XDocument.Load(PublicCls.practiceFilePath + "\\" + PublicCls.WordFileName).Element((XName)"practice");
             this.WordaddItemToList(this.isSimulation);
             int count = this.WordexamNumberList.Count;
