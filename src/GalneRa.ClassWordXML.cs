@@ -176,6 +176,8 @@ namespace GalneRa
                                     // Only the first ParagraphMarkRunProperties and the first
                                     // Shading inside it are used. Paragraphs lacking either are
                                     // skipped without stopping the scan.
+                                    if (paragraph.ParagraphProperties == null)
+                                        continue;
                                     IEnumerable<ParagraphMarkRunProperties> markRunProperties = paragraph.ParagraphProperties.Elements<ParagraphMarkRunProperties>();
                                     if (markRunProperties.Count() <= 0)
                                         continue;
