@@ -222,7 +222,7 @@ namespace GalneRa
                         button4.Left = button7.Left + 50;
                         button5.Left = button4.Left + 50;
                         button6.Left = button5.Left + 50;
-                        button20.Left = button6.Left + button5.Width;
+                        button20.Left = button6.Left + button6.Width;
                         break;
                     case 1:
                         button2.Left = button1.Left + button1.Width;
@@ -295,6 +295,7 @@ namespace GalneRa
                 Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(this.button2.ClientRectangle, StartColor, EndColor, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
                 //绘制
                 g.FillRectangle(b, this.button2.ClientRectangle);
+                b.Dispose();
                 #endregion
             }
         }
