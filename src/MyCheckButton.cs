@@ -65,6 +65,8 @@ namespace GalneRa
             {
                 g.DrawImage(img2, rect);
             }
+            img.Dispose();
+            img2.Dispose();
         }
         private void MyCheckButton_Click(object sender, EventArgs e)
         {
