@@ -243,25 +243,25 @@ namespace GalneRa
                     {
                         output = output + readLine + "\n";
                     }
-                    if (output.ToLower().Contains("Err.txt") == false && output.ToLower().Contains("maybeErr.txt") == false)
+                    if (output.ToLower().Contains("err.txt") == false && output.ToLower().Contains("maybeerr.txt") == false)
                     {
                         testFileName = kaoShengDir + @"\" + originFilename;
                     }
                     else
                     {
-                        if (output.ToLower().Contains("Err.txt") && replaceStr == "")
+                        if (output.ToLower().Contains("err.txt") && replaceStr == "")
                         {
                             return false;
                         }
                         try
                         {
-                            string[] lines = File.ReadAllLines(originFilename, Encoding.UTF8);
+                            string[] lines = File.ReadAllLines(kaoShengDir + @"\" + originFilename, Encoding.UTF8);
                             using (var sw = new StreamWriter(kaoShengDir + @"\maybeErr\" + originFilename))
                             {
                                 int replaceCount = 0;
                                 foreach (string line in lines)
                                 {
-                                    if (line.ToLower().Contains("Err.txt"))
+                                    if (line.ToLower().Contains("err.txt"))
                                     {
                                         replaceCount++;
                                         if (replaceCount == 1)
@@ -274,7 +274,7 @@ namespace GalneRa
                                                 {
                                                     break;
                                                 }
-                                                indent = indent + "\r";
+                                                indent = indent + " ";
                                             }
                                             sw.WriteLine(indent + replaceStr);
                                         }
@@ -283,7 +283,7 @@ namespace GalneRa
                                             sw.WriteLine("");
                                         }
                                     }
-                                    else if (line.ToLower().Contains("maybeErr.txt"))
+                                    else if (line.ToLower().Contains("maybeerr.txt"))
                                     {
                                         sw.WriteLine(line.Replace("maybeErr.txt", kaoShengDir.Replace(@"\", "/")));
                                     }
@@ -436,25 +436,25 @@ namespace GalneRa
                     {
                         output = output + readLine + "\n";
                     }
-                    if (output.ToLower().Contains("Err.txt") == false && output.ToLower().Contains("maybeErr.txt") == false)
+                    if (output.ToLower().Contains("err.txt") == false && output.ToLower().Contains("maybeerr.txt") == false)
                     {
                         testFileName = kaoShengDir + @"\" + originFilename;
                     }
                     else
                     {
-                        if (output.ToLower().Contains("Err.txt") && replaceStr == "")
+                        if (output.ToLower().Contains("err.txt") && replaceStr == "")
                         {
                             return false;
                         }
                         try
                         {
-                            string[] lines = File.ReadAllLines(originFilename, Encoding.UTF8);
+                            string[] lines = File.ReadAllLines(kaoShengDir + @"\" + originFilename, Encoding.UTF8);
                             using (var sw = new StreamWriter(kaoShengDir + @"\maybeErr\" + originFilename))
                             {
                                 int replaceCount = 0;
                                 foreach (string line in lines)
                                 {
-                                    if (line.ToLower().Contains("Err.txt"))
+                                    if (line.ToLower().Contains("err.txt"))
                                     {
                                         replaceCount++;
                                         if (replaceCount == 1)
@@ -467,7 +467,7 @@ namespace GalneRa
                                                 {
                                                     break;
                                                 }
-                                                indent = indent + "\r";
+                                                indent = indent + " ";
                                             }
                                             sw.WriteLine(indent + replaceStr);
                                         }
@@ -476,7 +476,7 @@ namespace GalneRa
                                             sw.WriteLine("");
                                         }
                                     }
-                                    else if (line.ToLower().Contains("maybeErr.txt"))
+                                    else if (line.ToLower().Contains("maybeerr.txt"))
                                     {
                                         sw.WriteLine(line.Replace("maybeErr.txt", kaoShengDir.Replace(@"\", "/")));
                                     }
@@ -609,7 +609,7 @@ namespace GalneRa
                             }
                             else
                             {
-                                string str = GetTxtContentByGBK(resultFilename).Replace("\r", "").Replace("*<", "").Replace(">", "");
+                                string str = GetTxtContentByGBK(resultTestFile).Replace("\r", "").Replace("*<", "").Replace(">", "");
                                 string[] lines = fieldsTemp;
                                 for (i = 0; i < lines.Length; i++)
                                 {
@@ -626,7 +626,7 @@ namespace GalneRa
                                 }
                                 if (result == false)
                                 {
-                                    str = GetTxtContentByUTF(resultFilename).Replace("\r", "").Replace("*<", "").Replace(">", "");
+                                    str = GetTxtContentByUTF(resultTestFile).Replace("\r", "").Replace("*<", "").Replace(">", "");
                                     lines = fieldsTemp;
                                     for (i = 0; i < lines.Length; i++)
                                     {
@@ -807,6 +807,7 @@ namespace GalneRa
             Process p = new Process();
             try
             {
+                p.StartInfo.Arguments = "\"" + filepath + "\"";
                 //设置要启动的应用程序  
                 p.StartInfo.FileName = "python3";
                 //是否使用操作系统shell启动  
@@ -823,16 +824,14 @@ namespace GalneRa
                 //启动程序  
                 p.Start();
 
-                //发送输入信息  
-                p.StandardInput.WriteLine("python3 " + "\"" + filepath + "\"");
-                p.StandardInput.WriteLine("exit");
-
-                p.StandardInput.AutoFlush = true;
+                //不发送输入信息，关闭输入
+                p.StandardInput.Close();
 
                 //获取错误输出信息  
+                var outputTask = p.StandardOutput.ReadToEndAsync();
                 outputErr = p.StandardError.ReadToEnd();
                 //获取标准输出信息  
-                output = p.StandardOutput.ReadToEnd();
+                output = outputTask.Result;
                 p.WaitForExit();//等待程序执行完退出进程  
             }
             catch (Exception e)
