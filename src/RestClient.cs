@@ -69,10 +69,11 @@ namespace GalneRa
             {
                 if (response != null)
                 {
-                    var reader = new System.IO.StreamReader(response.GetResponseStream(), Encoding.UTF8);
-                    content = reader.ReadToEnd();
-                    reader.Close();
-                    response.Close();
+                    using (response)
+                    using (var reader = new System.IO.StreamReader(response.GetResponseStream(), Encoding.UTF8))
+                    {
+                        content = reader.ReadToEnd();
+                    }
                     request = null;
                 }
                 else
@@ -138,6 +139,7 @@ namespace GalneRa
             catch (WebException we)
             {
                 result = (HttpWebResponse)we.Response;
+                if (result == null) throw;
             }
 
             var reader = new StreamReader(result.GetResponseStream(), Encoding.UTF8);
@@ -169,20 +171,18 @@ namespace GalneRa
 
             request.AllowAutoRedirect = true;
 
-            var dataStream = request.GetRequestStream();
-            dataStream.Write(dataBytes, 0, dataBytes.Length);
-            dataStream.Close();
+            using (var dataStream = request.GetRequestStream())
+            {
+                dataStream.Write(dataBytes, 0, dataBytes.Length);
+            }
 
-            HttpWebResponse result = (HttpWebResponse)request.GetResponse();
+            using (HttpWebResponse result = (HttpWebResponse)request.GetResponse())
+            using (var reader = new StreamReader(result.GetResponseStream(), Encoding.UTF8))
+            {
+                string resultString = reader.ReadToEnd();
 
-            var reader = new StreamReader(result.GetResponseStream(), Encoding.UTF8);
-
-            string resultString = reader.ReadToEnd();
-            reader.Close();
-
-            result.Close();
-
-            return resultString;
+                return resultString;
+            }
         }
 
 		/// <summary>
@@ -227,6 +227,7 @@ namespace GalneRa
             catch (WebException we)
             {
                 result = (HttpWebResponse)we.Response;
+                if (result == null) throw;
                 var readerError = new StreamReader(result.GetResponseStream(), true);
             }
 
