@@ -128,7 +128,7 @@ namespace GalneRa
                                 richTextBox3.Text = richTextBox3.Text + Environment.NewLine + lines[k];
                             }
 
-                            if (lastIndex > 0)
+                            if (TrViewErr.Nodes.Count > k)
                             {
                                 InsertErrorNode(lastIndex + k + 1, lastIndex + k + 1, lines[k]);
                             }
@@ -172,7 +172,7 @@ namespace GalneRa
                                 richTextBox3.Text = richTextBox3.Text + Environment.NewLine + lines[k];
                             }
 
-                            if (lastIndex > 0)
+                            if (TrViewErr.Nodes.Count > k)
                             {
                                 InsertErrorNode(lastIndex + k + 1, lastIndex + k + 1, lines[k]);
                             }
@@ -247,7 +247,7 @@ namespace GalneRa
                                 richTextBox3.Text = richTextBox3.Text + Environment.NewLine + lines[k];
                             }
 
-                            if (lastIndex > 0)
+                            if (TrViewErr.Nodes.Count > k)
                             {
                                 InsertErrorNode(lastIndex + k + 1, lastIndex + k + 1, lines[k]);
                             }
@@ -286,6 +286,10 @@ namespace GalneRa
 
             if (question.isDescripHavePic)
             {
+                if (resultPicture != null)
+                {
+                    resultPicture.Dispose();
+                }
                 resultPicture = new PictureBox();
                 resultPicture.ImageLocation = Application.StartupPath + question.descripPicPath;
                 Controls.Add(resultPicture);
