@@ -93,6 +93,10 @@ namespace GalneRa
                 // from the startup path joined to descripPicPath, sized to richTextBox2's width
                 // and stretched.
                 if (chooseQuestion.isDescripHavePic) {
+                    if (this.QuestionPicture != null) {
+                        SetControlVisible(this.QuestionPicture, false);
+                        DisposeComponent2(this.QuestionPicture);
+                    }
                     this.QuestionPicture = new PictureBox();
                     SetPictureLocation(this.QuestionPicture, JoinTwoStrings(GetStartupPath(), chooseQuestion.descripPicPath));
                     AddControl(GetControls(this), this.QuestionPicture);
@@ -280,13 +284,13 @@ namespace GalneRa
         /// <summary>
         /// With offset &gt; 0, item k becomes node offset+k+1 and its detail goes under that same
         /// node. For example, with offset 2 and k 0, both indexes are 3. With offset 0, the node
-        /// goes at index k+1 and the detail under index k, as for the first file.
+        /// goes at index k+1 and the detail goes under the index where that node lands.
         /// </summary>
         private void InsertFollowingRuleNode(int offset, int index, string line) {
             if (offset > 0) {
                 this.InsertRuleNode(offset + index + 1, offset + index + 1, line);
             } else {
-                this.InsertRuleNode(offset + index + 1, offset + index, line);
+                this.InsertRuleNode(offset + index + 1, Math.Min(offset + index + 1, this.TrViewErr.Nodes.Count), line);
             }
         }
 
