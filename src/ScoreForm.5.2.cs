@@ -44,6 +44,10 @@ namespace GalneRa
             this.richTextBox2.AppendText(GetOptionDescription(ch));
             if (ch.isDescripHavePic == true)
             {
+                if (this.resultPicture != null)
+                {
+                    this.resultPicture.Dispose();
+                }
                 this.resultPicture = new PictureBox();
                 this.resultPicture.ImageLocation = Application.StartupPath + ch.descripPicPath;
                 this.Controls.Add(this.resultPicture);
