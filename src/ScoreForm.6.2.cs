@@ -53,7 +53,7 @@ namespace GalneRa
                     }
                     int index = itemLines[j].IndexOf(Localization.Messages.e8Z2cyNK3(608));
                     TrViewErr.Nodes.Insert(lastIndex + j + 1, itemLines[j].Substring(0, index).Trim());
-                    int parent = lastIndex > 0 ? lastIndex + j + 1 : lastIndex + j;
+                    int parent = (errorLines != null ? errorLines.Length : 0) + j;
                     TrViewErr.Nodes[parent].Nodes.Insert(1, itemLines[j].Substring(index + 1, itemLines[j].Length - index - 1).Trim());
                 }
             }
@@ -116,7 +116,7 @@ namespace GalneRa
                     }
                     int index = itemLines[li].IndexOf(Localization.Messages.e8Z2cyNK3(608));
                     TrViewErr.Nodes.Insert(lastIndex + li + 1, itemLines[li].Substring(0, index).Trim());
-                    int parent = lastIndex > 0 ? lastIndex + li + 1 : lastIndex + li;
+                    int parent = (errorLines != null ? errorLines.Length : 0) + li;
                     TrViewErr.Nodes[parent].Nodes.Insert(1, itemLines[li].Substring(index + 1, itemLines[li].Length - index - 1).Trim());
                 }
             }
