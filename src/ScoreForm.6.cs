@@ -61,6 +61,10 @@ namespace GalneRa
                 // The picture sits 50 pixels below the top of richTextBox2, as wide as it and 30
                 // pixels high, with the image stretched to fit. Its location is the startup folder
                 // joined to the question's stored path.
+                if (QuestionPicture != null)
+                {
+                    QuestionPicture.Dispose();
+                }
                 QuestionPicture = new PictureBox();
                 QuestionPicture.ImageLocation = Application.StartupPath + c.descripPicPath;
                 this.Controls.Add(QuestionPicture);
