@@ -156,7 +156,7 @@ namespace GalneRa
 					MainForm.DelDirectory(partDir);
 				}
 				CreateDirectory(partDir);
-				CopyFiles(ConcatFour(startupPath, Localization.Messages.GetString(99138), basicName, Localization.Messages.GetString(67774)), Localization.Messages.GetString(99184), IntToString(PublicCls.BasicID), false, basicDir);
+				CopyFiles(ConcatFour(startupPath, Localization.Messages.GetString(99138), basicName, Localization.Messages.GetString(67774)), Localization.Messages.GetString(99184), IntToString(PublicCls.BasicID), false, partDir);
 				StartProcess(Localization.Messages.GetString(66910), ConcatTwo(SubstringOf(startupPath, 0, 2), Localization.Messages.GetString(100726)));
 				break;
 			case 4:
@@ -166,7 +166,7 @@ namespace GalneRa
 					MainForm.DelDirectory(partDir);
 				}
 				CreateDirectory(partDir);
-				CopyFiles(ConcatFour(startupPath, Localization.Messages.GetString(99138), wordName, Localization.Messages.GetString(67774)), Localization.Messages.GetString(99184), IntToString(PublicCls.WordID), false, wordDir);
+				CopyFiles(ConcatFour(startupPath, Localization.Messages.GetString(99138), wordName, Localization.Messages.GetString(67774)), Localization.Messages.GetString(99184), IntToString(PublicCls.WordID), false, partDir);
 				StartProcess(Localization.Messages.GetString(66910), ConcatTwo(SubstringOf(startupPath, 0, 2), Localization.Messages.GetString(100872)));
 				break;
 			case 5:
@@ -176,7 +176,7 @@ namespace GalneRa
 					MainForm.DelDirectory(partDir);
 				}
 				CreateDirectory(partDir);
-				CopyFiles(ConcatFour(startupPath, Localization.Messages.GetString(99138), excelName, Localization.Messages.GetString(67774)), Localization.Messages.GetString(99184), IntToString(PublicCls.ExcelID), false, excelDir);
+				CopyFiles(ConcatFour(startupPath, Localization.Messages.GetString(99138), excelName, Localization.Messages.GetString(67774)), Localization.Messages.GetString(99184), IntToString(PublicCls.ExcelID), false, partDir);
 				StartProcess(Localization.Messages.GetString(66910), ConcatTwo(SubstringOf(startupPath, 0, 2), Localization.Messages.GetString(100950)));
 				break;
 			case 6:
@@ -186,7 +186,7 @@ namespace GalneRa
 					MainForm.DelDirectory(partDir);
 				}
 				CreateDirectory(partDir);
-				CopyFiles(ConcatFour(startupPath, Localization.Messages.GetString(99138), pptName, Localization.Messages.GetString(67774)), Localization.Messages.GetString(99184), IntToString(PublicCls.PPTID), false, pptDir);
+				CopyFiles(ConcatFour(startupPath, Localization.Messages.GetString(99138), pptName, Localization.Messages.GetString(67774)), Localization.Messages.GetString(99184), IntToString(PublicCls.PPTID), false, partDir);
 				StartProcess(Localization.Messages.GetString(66910), ConcatTwo(SubstringOf(startupPath, 0, 2), Localization.Messages.GetString(101028)));
 				break;
 			case 7:
@@ -196,7 +196,7 @@ namespace GalneRa
 					MainForm.DelDirectory(partDir);
 				}
 				CreateDirectory(partDir);
-				CopyFiles(ConcatFour(startupPath, Localization.Messages.GetString(99138), internetName, Localization.Messages.GetString(67774)), Localization.Messages.GetString(99184), IntToString(PublicCls.InternetID), false, internetDir);
+				CopyFiles(ConcatFour(startupPath, Localization.Messages.GetString(99138), internetName, Localization.Messages.GetString(67774)), Localization.Messages.GetString(99184), IntToString(PublicCls.InternetID), false, partDir);
 				StartProcess(Localization.Messages.GetString(66910), ConcatTwo(SubstringOf(startupPath, 0, 2), Localization.Messages.GetString(100794)));
 				break;
 			}
