@@ -28,9 +28,9 @@ namespace GalneRa
             {
                 return;
             }
-            // Holds the index of the last line of the first listing and stays 0 when that file is
+            // Holds the index of the last line of the first listing and stays -1 when that file is
             // absent; the second listing's node positions are computed from it.
-            int lastIndex = 0;
+            int lastIndex = -1;
 
             // The path is built from four parts: the startup path, operationFilePath, a folder
             // named by a prefix joined to PublicTopicID, and a file named by prefix, topic ID and
@@ -113,7 +113,7 @@ namespace GalneRa
 
             // The listing path is the resource text concatenated directly onto the startup path
             // rather than combined as path segments. If the file is missing, the whole block is
-            // skipped and lastIndex stays 0.
+            // skipped and lastIndex stays -1.
             if (FileExists(JoinTwoStrings(GetStartupPath(), StringResources.Texts.GetString(97168))))
             {
                 string[] firstLines = (string[])ReadFileLines(
@@ -222,9 +222,9 @@ namespace GalneRa
                     );
                     // Chooses the parent for the detail node. With lastIndex 2 and secondIndex 0
                     // it is 2+0+1=3, the heading just placed there. When the first file was
-                    // absent, lastIndex is 0 and secondIndex 0 gives node 0, the first heading in
+                    // absent, lastIndex is -1 and secondIndex 0 gives node 0, the first heading in
                     // a tree that then holds only this listing.
-                    int childTarget = lastIndex > 0 ? lastIndex + secondIndex + 1 : lastIndex + secondIndex;
+                    int childTarget = lastIndex + secondIndex + 1;
                     InsertTreeNode(
                         GetChildNodes(
                             GetTreeNodeAt(GetTreeNodes(TrViewErr), childTarget)
@@ -271,9 +271,9 @@ namespace GalneRa
             {
                 return;
             }
-            // Positions the second listing's nodes, exactly as in WordScore; it stays 0 if the
+            // Positions the second listing's nodes, exactly as in WordScore; it stays -1 if the
             // first listing file is missing.
-            int lastIndex = 0;
+            int lastIndex = -1;
 
             // Same four-part path as WordScore, with a spreadsheet-specific file-name prefix.
             SetRichText(
@@ -344,7 +344,7 @@ namespace GalneRa
             );
 
             // If the first listing file is absent, no nodes are added here and lastIndex remains
-            // 0.
+            // -1.
             if (FileExists(JoinTwoStrings(GetStartupPath(), StringResources.Texts.GetString(97264))))
             {
                 string[] firstLines = (string[])ReadFileLines(JoinTwoStrings(GetStartupPath(), StringResources.Texts.GetString(97264)));
@@ -454,9 +454,9 @@ namespace GalneRa
                             )
                         )
                     );
-                    // Same parent choice as WordScore: lastIndex+secondIndex+1 after a non-empty
-                    // first listing, otherwise secondIndex itself.
-                    int childTarget = lastIndex > 0 ? lastIndex + secondIndex + 1 : lastIndex + secondIndex;
+                    // Same parent choice as WordScore: lastIndex+secondIndex+1, the heading just
+                    // placed there.
+                    int childTarget = lastIndex + secondIndex + 1;
                     InsertTreeNode(
                         GetChildNodes(
                             GetTreeNodeAt(GetTreeNodes(TrViewErr), childTarget)
