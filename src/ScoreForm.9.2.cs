@@ -290,7 +290,7 @@ namespace GalneRa
 
         internal static void DisposeForm(object form, bool disposing)
         {
-            ((Form)form).Dispose(disposing);
+            ((ScoreForm)form).Dispose(disposing);
         }
 
         internal static RuntimeTypeHandle ResolveTypeHandle(int token)
