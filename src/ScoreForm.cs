@@ -207,7 +207,7 @@ namespace GalneRa
                     }
 
                     // 界面显示分数
-                    AddSubItem(GetSubItems(GetListViewItem(GetListViewItems(ListViewScore), 21)), FloatToString(DoubleToSingle(RoundDouble(PublicCls.BaseScore))) ?? "");
+                    AddSubItem(GetSubItems(GetListViewItem(GetListViewItems(ListViewScore), 21)), JoinObject(PublicCls.BaseScore) ?? "");
 
                     // 根据Word文件数量，相应计分
                     ClassWordXML clsWordXML = new ClassWordXML();
