@@ -69,7 +69,7 @@ namespace GalneRa
                     TestPaperPlacementFromExamination.Show();
 
                     // The flag is set only after the window is shown; if anything above throws,
-                    // the empty catch swallows it and the flag stays false, so the user can try
+                    // the catch shows the error and the flag stays false, so the user can try
                     // again.
                     PublicCls.BoolScoreSS = true;
                 }
@@ -79,8 +79,10 @@ namespace GalneRa
 
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                ShowMessageWithOwner(this, ex.Message, "闪电酷传智能教学云平台提示", MessageBoxButtons.OK);
+            }
         }
 
         private void LXQTTTooStrMen_Click(object sender, EventArgs e)
@@ -94,9 +96,9 @@ namespace GalneRa
         {
 
             // Copies every file in the folder tree into one flat exercisebook folder under
-            // WinLibs\TestID on the startup drive. Despite the name, source files are not deleted;
-            // only subfolders are removed, after their own contents have been processed
-            // recursively.
+            // WinLibs\TestID on the startup drive. Despite the name, top-level source files are not
+            // deleted; subfolders are removed with their contents, after their own contents have
+            // been processed recursively.
             DirectoryInfo theFolder = new DirectoryInfo(csOutputPath);//去除文件夹和子文件的只读属性  
 
             //去除文件夹的只读属性  
@@ -140,7 +142,7 @@ namespace GalneRa
 
                 // The subfolder is deleted only after the recursive call has handled its own files
                 // and subfolders.
-                thesubFolder.Delete();
+                thesubFolder.Delete(true);
 
             }
 
