@@ -201,7 +201,7 @@ namespace GalneRa
 						Localization.Messages.GetString(100562)
 					});
 					// The index is read again on every click. Any failure, such as a missing file
-					// or attribute, ends in the empty catch below.
+					// or attribute, ends in the catch below, which shows the error message.
 					XDocument document = XDocument.Load(Path.Combine(PublicCls.practiceFilePath, Localization.Messages.GetString(100576)));
 					string attributeName = Localization.Messages.GetString(100652);
 					foreach (XElement xelement in document.Element(Localization.Messages.GetString(100622)).Elements())
@@ -222,8 +222,9 @@ namespace GalneRa
 						}
 					}
 				}
-				catch
+				catch (Exception ex)
 				{
+					MessageBox.Show(ex.Message);
 				}
 			}
 		}
