@@ -309,7 +309,7 @@ namespace GalneRa
             string basicPackage = packageFolder + basicName + packageExtension;
             string internetPackage = packageFolder + internetName + packageExtension;
 
-            // The practice folder is removed here and not recreated in this method. Each copy
+            // The practice folder is removed here and then recreated empty. Each copy
             // below checks Directory.Exists first, so a copy only happens if the folder exists at
             // that moment.
             string practiceDir = startupPath + Messages.e8Z2cyNK3(99158);
@@ -317,6 +317,7 @@ namespace GalneRa
             {
                 DelDirectory(practiceDir);
             }
+            Directory.CreateDirectory(practiceDir);
 
             chapter = this.ChapetName;
             if (chapter == basicKey)
