@@ -19,7 +19,7 @@ namespace GalneRa
         /// <summary>
         /// Chooses a file by psid (4, 5 or 6, matching the Word, Excel and PowerPoint flags it
         /// sets) and sets the flag true when the last write is at least 60 seconds after creation.
-        /// That time is the span's Minutes component times 60 plus its Seconds component: 2 min 5 s
+        /// That time is the span's whole length in seconds, hours and days included: 2 min 5 s
         /// gives 125, so the flag becomes true, while 0 min 40 s gives 40 and the flag becomes
         /// false. Any other psid changes nothing.
         /// </summary>
@@ -47,7 +47,7 @@ namespace GalneRa
                     DateTime wordCreated=wordFile.CreationTime;
                     DateTime wordWritten=wordFile.LastWriteTime;
                     TestSpan=wordWritten.Subtract(wordCreated);
-                    if(Convert.ToInt32(Convert.ToInt32(TestSpan.Minutes)*60)+Convert.ToInt32(Convert.ToInt32(TestSpan.Seconds))<60)
+                    if(TestSpan.TotalSeconds<60)
                     {
                         OpenWord=false;
                     }
@@ -69,7 +69,7 @@ namespace GalneRa
                     DateTime excelCreated=excelFile.CreationTime;
                     DateTime excelWritten=excelFile.LastWriteTime;
                     ExceSpan=excelWritten.Subtract(excelCreated);
-                    if(Convert.ToInt32(Convert.ToInt32(ExceSpan.Minutes)*60)+Convert.ToInt32(Convert.ToInt32(ExceSpan.Seconds))<60)
+                    if(ExceSpan.TotalSeconds<60)
                     {
                         OpenExce=false;
                     }
@@ -91,7 +91,7 @@ namespace GalneRa
                     DateTime pptCreated=pptFile.CreationTime;
                     DateTime pptWritten=pptFile.LastWriteTime;
                     PPTSpan=pptWritten.Subtract(pptCreated);
-                    if(Convert.ToInt32(Convert.ToInt32(PPTSpan.Minutes)*60)+Convert.ToInt32(Convert.ToInt32(PPTSpan.Seconds))<60)
+                    if(PPTSpan.TotalSeconds<60)
                     {
                         OpenPPT=false;
                     }
@@ -137,13 +137,6 @@ namespace GalneRa
             label3.Left=richTextBox1.Left=button1.Left+button1.Width;
             richTextBox1.Width=this.Width-button1.Left-button1.Width-25;
             label3.Width=this.Width-button1.Left-button1.Width-20;
-            // The final layout puts label3 and richTextBox1 at button1.Left. With a form 800 wide,
-            // collapsed gives left 0, text width 800 and label width 780; expanded gives left 222,
-            // text width 578 and label width 558.
-            label3.Left=button1.Left;
-            richTextBox1.Left=button1.Left;
-            richTextBox1.Width=this.Width-button1.Left;
-            label3.Width=this.Width-button1.Left-20;
         }
         #endregion
        
