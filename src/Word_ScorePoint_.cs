@@ -279,7 +279,7 @@ namespace GalneRa
                         Resources.strColorName27,
                         Resources.strColorName28,
                         Resources.strColorName29,
-                        Resources.strColorName5,
+                        Resources.strColorName30,
                         Resources.strColorName31,
                         Resources.strColorName32,
                         Resources.strColorName33,
