@@ -164,9 +164,8 @@ namespace GalneRa
                                 // properties in the same document. A wrong element type throws
                                 // here and ends in the catch below.
                                 StyleRunProperties stylerun = (StyleRunProperties)GetStyleRunProperties(wd, ((OpenXmlComparableSimpleReference<string>)GetStringTypeValue(GetParagraphStyleId(paragraphspr))).Value);
-                                // If the named style has no run properties, this branch assigns
-                                // nothing. succ then stays false, and the run's own XML is never
-                                // tested on this path.
+                                // If the named style has no run properties, only the run's own
+                                // XML is tested, as when the paragraph names no style.
                                 if (stylerun != null)
                                 {
                                     // Both sides are normalised the same way: every occurrence of
@@ -179,6 +178,11 @@ namespace GalneRa
                                             && StringContains(ToLowerText(ReplaceText(GetInnerXml(runpr), StringResources.Texts.GetString(630), "")), ToLowerText(ReplaceText(stylenew, StringResources.Texts.GetString(630), ""))))
                                         || (StringContains(ToLowerText(ReplaceText(GetInnerXml(stylerun), StringResources.Texts.GetString(630), "")), ToLowerText(ReplaceText(strNew1, StringResources.Texts.GetString(630), "")))
                                             && StringContains(ToLowerText(ReplaceText(GetInnerXml(stylerun), StringResources.Texts.GetString(630), "")), ToLowerText(ReplaceText(stylenew, StringResources.Texts.GetString(630), ""))));
+                                }
+                                else
+                                {
+                                    succ = StringContains(ToLowerText(ReplaceText(GetInnerXml(runpr), StringResources.Texts.GetString(630), "")), ToLowerText(ReplaceText(strNew1, StringResources.Texts.GetString(630), "")))
+                                        && StringContains(ToLowerText(ReplaceText(GetInnerXml(runpr), StringResources.Texts.GetString(630), "")), ToLowerText(ReplaceText(stylenew, StringResources.Texts.GetString(630), "")));
                                 }
                             }
                             else
@@ -197,8 +201,8 @@ namespace GalneRa
                             if (GetParagraphStyleId(paragraphspr) != null)
                             {
                                 // This is the same style lookup as in the two-fragment case. It
-                                // has the same cast and the same outcome when the style carries no
-                                // run properties.
+                                // has the same cast, and a style with no run properties leaves
+                                // only the run's own XML to test.
                                 StyleRunProperties stylerun1 = (StyleRunProperties)GetStyleRunProperties(wd, ((OpenXmlComparableSimpleReference<string>)GetStringTypeValue(GetParagraphStyleId(paragraphspr))).Value);
                                 if (stylerun1 != null)
                                 {
@@ -207,6 +211,10 @@ namespace GalneRa
                                     // and either one alone passes.
                                     succ = StringContains(ToLowerText(ReplaceText(GetInnerXml(runpr), StringResources.Texts.GetString(630), "")), ToLowerText(ReplaceText(strNew1, StringResources.Texts.GetString(630), "")))
                                         || StringContains(ToLowerText(ReplaceText(GetInnerXml(stylerun1), StringResources.Texts.GetString(630), "")), ToLowerText(ReplaceText(strNew1, StringResources.Texts.GetString(630), "")));
+                                }
+                                else
+                                {
+                                    succ = StringContains(ToLowerText(ReplaceText(GetInnerXml(runpr), StringResources.Texts.GetString(630), "")), ToLowerText(ReplaceText(strNew1, StringResources.Texts.GetString(630), "")));
                                 }
                             }
                             else
@@ -230,8 +238,7 @@ namespace GalneRa
             }
 
             // This is reached only when the try block completes normally. A false succ here covers
-            // every null lookup, a style without run properties, and every failed containment
-            // test.
+            // every null lookup and every failed containment test.
             if (!succ)
             {
                 this.WriteError((string)strBackError, (string)strError);
