@@ -15,6 +15,9 @@ namespace GalneRa.Tests
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "WordGradingTests" + System.Guid.NewGuid().ToString("N"));
 
+        // Properties given to the second paragraph when set.
+        private ParagraphProperties secondProperties;
+
         // Two paragraphs, "电脑" twice, "计算机" nowhere.
         internal string MakeDocument()
         {
@@ -22,9 +25,11 @@ namespace GalneRa.Tests
             string file = Path.Combine(dir, "student.docx");
             using (WordprocessingDocument wd = WordprocessingDocument.Create(file, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
             {
+                Paragraph second = new Paragraph(new Run(new Text("电脑的发展")));
+                if (secondProperties != null) second.PrependChild(secondProperties);
                 wd.AddMainDocumentPart().Document = new Document(new Body(
                     new Paragraph(new Run(new Text("第一章 电脑基础"))),
-                    new Paragraph(new Run(new Text("电脑的发展")))));
+                    second));
             }
             return file;
         }
@@ -93,6 +98,26 @@ namespace GalneRa.Tests
         {
             Assert.Equal(0f, Grade(ErrorFile, Replace("2", "", "", "E1")));
             Assert.False(File.Exists(ErrorFile));
+        }
+
+        [Fact]
+        public void ClassWord_NonNumericTableRangeScoresZeroAndGradingGoesOn()
+        {
+            Assert.Equal(3f, Grade(ErrorFile, Point("S1182", "1-a-1", "1-1-1", "0", "电脑", "", "", "2", "E1", "电脑"), Replace("2", "", "3", "E2")));
+            Assert.Equal(new[] { "E1S608应改为：电脑" }, File.ReadAllLines(ErrorFile));
+        }
+
+        [Fact]
+        public void ClassWord_AbsentParagraphCheckPassesWhenTheParagraphIsMissing()
+        {
+            Assert.Equal(2f, Grade(ErrorFile, Point("S45142", "0", "0", "S16636", "第三章", "", "1", "2", "E1", "第三章")));
+        }
+
+        [Fact]
+        public void ClassWord_HangingIndentStoredInTwipsIsMeasured()
+        {
+            secondProperties = new ParagraphProperties(new Indentation { Hanging = "560" });
+            Assert.Equal(2f, Grade(ErrorFile, Point("S46266", "", "0", "电脑的发展", "S41008", "2S40338", "1", "2", "E1", "悬挂缩进2字符")));
         }
 
         [Fact]
