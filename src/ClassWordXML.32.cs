@@ -94,7 +94,7 @@ namespace GalneRa
                                 // shadow as on.
                                 if (StringEquals(strOld, StringResources.Texts.GetString(30096)))
                                 {
-                                    if (IsOnValue(GetBorderShadow(lpp1)))
+                                    if (GetBorderShadow(lpp1) != null && IsOnValue(GetBorderShadow(lpp1)))
                                     {
                                         WriteError(strBackError, strError);
                                         y = 0.0f;
@@ -105,7 +105,7 @@ namespace GalneRa
                                 {
                                     // This is the same shadow-must-be-off rule, reached through a
                                     // different strOld value.
-                                    if (IsOnValue(GetBorderShadow(lpp1)))
+                                    if (GetBorderShadow(lpp1) != null && IsOnValue(GetBorderShadow(lpp1)))
                                     {
                                         WriteError(strBackError, strError);
                                         y = 0.0f;
@@ -128,7 +128,7 @@ namespace GalneRa
                                 {
                                     // A third strOld value that also requires the shadow to be
                                     // off.
-                                    if (IsOnValue(GetBorderShadow(lpp1)))
+                                    if (GetBorderShadow(lpp1) != null && IsOnValue(GetBorderShadow(lpp1)))
                                     {
                                         WriteError(strBackError, strError);
                                         y = 0.0f;
