@@ -164,7 +164,7 @@ namespace GalneRa
                             if (StringEquals(strNew1, StringResources.Literals.e8Z2cyNK3(11272)))
                             {
                                 if (!StringContains(strP, StringResources.Literals.e8Z2cyNK3(57874))
-                                    || !StringContains(strS, StringResources.Literals.e8Z2cyNK3(57874)))
+                                    && !StringContains(strS, StringResources.Literals.e8Z2cyNK3(57874)))
                                 {
                                     flag = true;
                                     break;
@@ -173,7 +173,7 @@ namespace GalneRa
                             else if (StringEquals(strNew1, StringResources.Literals.e8Z2cyNK3(11280)))
                             {
                                 if (!StringContains(strP, StringResources.Literals.e8Z2cyNK3(57890))
-                                    || !StringContains(strS, StringResources.Literals.e8Z2cyNK3(57890)))
+                                    && !StringContains(strS, StringResources.Literals.e8Z2cyNK3(57890)))
                                 {
                                     flag = true;
                                     break;
@@ -182,9 +182,9 @@ namespace GalneRa
                             else if (StringEquals(strNew1, StringResources.Literals.e8Z2cyNK3(11288)))
                             {
                                 if (!StringContains(strP, StringResources.Literals.e8Z2cyNK3(57874))
-                                    || (!StringContains(strS, StringResources.Literals.e8Z2cyNK3(57874))
+                                    && (!StringContains(strS, StringResources.Literals.e8Z2cyNK3(57874))
                                         && (!StringContains(strP, StringResources.Literals.e8Z2cyNK3(57890))
-                                            || !StringContains(strS, StringResources.Literals.e8Z2cyNK3(57890)))))
+                                            && !StringContains(strS, StringResources.Literals.e8Z2cyNK3(57890)))))
                                 {
                                     flag = true;
                                     break;
