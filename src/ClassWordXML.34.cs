@@ -87,7 +87,7 @@ namespace GalneRa
             ETPosition = false;
 
             // Any exception in the scan lands in the catch below and scores zero. This includes
-            // dereferencing a missing paragraph, run or font attribute.
+            // dereferencing a missing paragraph or font attribute.
             try{
 
                 // If no table comes back, the loops are skipped and ETPosition stays false, so the
@@ -164,7 +164,7 @@ namespace GalneRa
                                 break;
                             }
 
-                            elementlist = randlist.FirstOrDefault().Elements<RunProperties>();
+                            elementlist = randlist.Take(1).SelectMany(run => run.Elements<RunProperties>());
 
                             if (elementlist == null)
                             {
@@ -354,14 +354,16 @@ namespace GalneRa
                                 if (StringNotEquals(TrimString(strNew2), ""))
                                 {
                                     // strNew1 is not required to be non-empty here; an empty
-                                    // strNew1 is compared as it stands.
+                                    // strNew1 is compared as it stands. A run without an East
+                                    // Asian font never equals strNew1.
+                                    object eastAsia = GetRunFontsEastAsia(runFonts) == null ? null : ReplaceText(TrimString(GetRunFontsEastAsia(runFonts).ToString()), blank, "");
                                     if (IndexOfText(strNew1, sep) >= 0)
                                     {
                                         startword = (string)Substring2(TrimString(strNew1), 0, IndexOfText(TrimString(strNew1), sep));
                                         eleword = (string)Substring2(TrimString(strNew1), IndexOfText(TrimString(strNew1), sep) + 1, GetStringLength(TrimString(strNew1)) - IndexOfText(TrimString(strNew1), sep) - 1);
 
-                                        if (StringEquals(ReplaceText(TrimString(GetRunFontsEastAsia(runFonts).ToString()), blank, ""), ReplaceText(startword, blank, ""))
-                                            || StringEquals(ReplaceText(TrimString(GetRunFontsEastAsia(runFonts).ToString()), blank, ""), ReplaceText(eleword, blank, ""))
+                                        if (StringEquals(eastAsia, ReplaceText(startword, blank, ""))
+                                            || StringEquals(eastAsia, ReplaceText(eleword, blank, ""))
                                             || StringEquals(ReplaceText(TrimString(GetRunFontsAscii(runFonts).ToString()), blank, ""), ReplaceText(TrimString(strNew2), blank, "")))
                                         {
                                             WriteError(strBackError, strError);
@@ -374,7 +376,7 @@ namespace GalneRa
                                     {
                                         // Without a separator, the cell fails if the East Asian
                                         // font equals strNew1 or the ASCII font equals strNew2.
-                                        if (StringEquals(ReplaceText(TrimString(GetRunFontsEastAsia(runFonts).ToString()), blank, ""), ReplaceText(TrimString(strNew1), blank, ""))
+                                        if (StringEquals(eastAsia, ReplaceText(TrimString(strNew1), blank, ""))
                                             || StringEquals(ReplaceText(TrimString(GetRunFontsAscii(runFonts).ToString()), blank, ""), ReplaceText(TrimString(strNew2), blank, "")))
                                         {
                                             WriteError(strBackError, strError);
@@ -387,8 +389,8 @@ namespace GalneRa
                                 else
                                 {
                                     // With strNew2 empty, only the East Asian font must differ
-                                    // from strNew1; a missing attribute throws and scores zero.
-                                    eastText = ((DocumentFormat.OpenXml.OpenXmlComparableSimpleReference<string>)GetRunFontsEastAsia(runFonts)).Value;
+                                    // from strNew1; a missing attribute differs from it.
+                                    eastText = ((DocumentFormat.OpenXml.OpenXmlComparableSimpleReference<string>)GetRunFontsEastAsia(runFonts))?.Value;
 
                                     if (IndexOfText(strNew1, sep) >= 0)
                                     {
@@ -407,7 +409,7 @@ namespace GalneRa
                                     {
                                         // Both sides are trimmed before this comparison, but blank
                                         // is not replaced.
-                                        if (StringEquals(TrimString(eastText), TrimString(strNew1)))
+                                        if (eastText != null && StringEquals(TrimString(eastText), TrimString(strNew1)))
                                         {
                                             WriteError(strBackError, strError);
                                             floatScore = 0.0f;
