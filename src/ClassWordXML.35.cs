@@ -104,8 +104,9 @@ namespace GalneRa
                                 break;
                             }
                             // Only the first run of the first paragraph, and its first property
-                            // set, is read. If any of them is missing, FirstOrDefault yields null,
-                            // the next member access throws, and the catch below scores 0.
+                            // set, is read. If the paragraph or run is missing, FirstOrDefault
+                            // yields null, the next member access throws, and the catch below
+                            // scores 0.
                             IEnumerable<Run> i_runs = i_paras.FirstOrDefault().Elements<Run>();
                             if (i_runs == null)
                             {
@@ -118,10 +119,12 @@ namespace GalneRa
                                 bEnd = true;
                                 break;
                             }
-                            Int32Value spacing = (Int32Value)GetSpacingValue(GetRunSpacing(i_rPrs.FirstOrDefault()));
-                            // Spacing is held in twentieths of a point and rounded to one decimal.
-                            // For example, 30 becomes 1.5 and -50 becomes -2.5.
-                            double fDou = RoundValue(ConvertIntToDouble(spacing.Value) / 20.00, 1);
+                            RunProperties rPr = i_rPrs.FirstOrDefault();
+                            Int32Value spacing = rPr == null || rPr.Spacing == null ? null : (Int32Value)GetSpacingValue(GetRunSpacing(rPr));
+                            // Spacing is held in twentieths of a point and rounded to one decimal;
+                            // a run without a spacing value has the default 0. For example, 30
+                            // becomes 1.5 and -50 becomes -2.5.
+                            double fDou = spacing == null ? 0d : RoundValue(ConvertIntToDouble(spacing.Value) / 20.00, 1);
                             String stAnswer = (string)strNew1;
                             // This branch compares the signed value, so expanded and condensed
                             // spacing of the same size count as different.
