@@ -152,7 +152,7 @@ namespace GalneRa
 							// Reads the run properties of the style with this id. The checks below
 							// repeat the run-level ones but take the spacing from the style.
 							styleRunProperties = (StyleRunProperties)GetStyleRunProperties(wd, paragraphProperties.ParagraphStyleId.Val.Value);
-							if (styleRunProperties != null)
+							if (styleRunProperties != null && GetStyleRunSpacing(styleRunProperties) != null)
 							{
 								text = (string)this.strNew3;
 								if (StringEquals(text, StringResources.Texts.e8Z2cyNK3(46634)))
