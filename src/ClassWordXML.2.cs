@@ -109,13 +109,11 @@ namespace GalneRa
                     return null;
                 }
                 List<DocumentFormat.OpenXml.OpenXmlElement> list = new List<DocumentFormat.OpenXml.OpenXmlElement>();
-                // If no elements of the resolved type are collected, stop is set and the whole
-                // search ends, not just this paragraph.
+                // A paragraph without elements of the resolved type is skipped.
                 GetAppointedSlidePartElementList(paragraph, ref list, GetTypeFromHandle(ResolveTypeHandle(16777708)));
                 if (GetElementCount(list) < 1)
                 {
-                    stop = true;
-                    return null;
+                    continue;
                 }
                 foreach (DocumentFormat.OpenXml.OpenXmlElement element in list)
                 {
