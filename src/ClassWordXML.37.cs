@@ -244,15 +244,16 @@ namespace GalneRa
 			}
 			catch
 			{
-				// Any exception in the lookups or parsing is caught here. Because flag is still
-				// false, control then continues to the zero-score path.
+				// Any exception in the lookups or parsing is caught here; it logs the error once and
+				// scores zero.
 				this.WriteError((string)this.strBackError, (string)this.strError);
+				return 0f;
 			}
 			if (flag)
 			{
 				return this.fltScor;
 			}
-			// Reached whenever flag is false, including after the catch above.
+			// Reached whenever flag is false.
 			this.WriteError((string)this.strBackError, (string)this.strError);
 			return 0f;
 		}
