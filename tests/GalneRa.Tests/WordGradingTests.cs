@@ -1,6 +1,8 @@
 /*
  * Word grading through ClassWordXML.ClassWord with a document and a teacher file made in the test.
- * Keys are the stand-in texts of ClassWord.CheckPoint's ids: S45112 Wenben_tihuan, S45142 Wenben_NeiRong.
+ * Keys are the stand-in texts of ClassWord.CheckPoint's ids: S45112 Wenben_tihuan, S45142
+ * Wenben_NeiRong, S49514 Yemian_BianKuan, S45230 Wenben_Cuti, S49024
+ * Biaoge_CellMargins.
  */
 using System.Collections.Generic;
 using System.IO;
@@ -15,21 +17,21 @@ namespace GalneRa.Tests
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "WordGradingTests" + System.Guid.NewGuid().ToString("N"));
 
-        // Properties given to the second paragraph when set.
-        private ParagraphProperties secondProperties;
-
         // Two paragraphs, "电脑" twice, "计算机" nowhere.
-        internal string MakeDocument()
+        internal string MakeDocument() => MakeDocument(new Body(
+            new Paragraph(new Run(new Text("第一章 电脑基础"))),
+            new Paragraph(new Run(new Text("电脑的发展")))));
+
+        // A document with this body and, when given, this style.
+        private string MakeDocument(Body body, Style style = null)
         {
             Directory.CreateDirectory(dir);
             string file = Path.Combine(dir, "student.docx");
             using (WordprocessingDocument wd = WordprocessingDocument.Create(file, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
             {
-                Paragraph second = new Paragraph(new Run(new Text("电脑的发展")));
-                if (secondProperties != null) second.PrependChild(secondProperties);
-                wd.AddMainDocumentPart().Document = new Document(new Body(
-                    new Paragraph(new Run(new Text("第一章 电脑基础"))),
-                    second));
+                MainDocumentPart main = wd.AddMainDocumentPart();
+                main.Document = new Document(body);
+                if (style != null) main.AddNewPart<StyleDefinitionsPart>().Styles = new Styles(style);
             }
             return file;
         }
@@ -45,10 +47,11 @@ namespace GalneRa.Tests
         // Wenben_tihuan: no "计算机" left and "电脑" found `count` times.
         internal static Word_ScorePoint Replace(string count, string star, string score, string hint) => Point("S45112", "1", "0", "计算机", "电脑", count, star, score, hint, "电脑");
 
-        private float Grade(string error, params Word_ScorePoint[] points)
+        private float Grade(string error, params Word_ScorePoint[] points) => GradeDocument(MakeDocument(), error, points);
+
+        private float GradeDocument(string student, string error, params Word_ScorePoint[] points)
         {
             string teacher = Path.Combine(dir, "teacher.xml");
-            string student = MakeDocument();
             using (FileStream fs = File.Create(teacher))
                 new XmlSerializer(typeof(List<ScorePoint>)).Serialize(fs, new List<ScorePoint>(points));
             return new ClassWordXML().ClassWord(student, teacher, error);
@@ -100,6 +103,33 @@ namespace GalneRa.Tests
             Assert.False(File.Exists(ErrorFile));
         }
 
+        // Yemian_BianKuan (S49514), rule S30096 "no shadow": a single page border without a shadow attribute passes.
+        [Fact]
+        public void ClassWord_PageBorderWithoutShadowPassesNoShadowRule()
+        {
+            Body body = new Body(new Paragraph(new Run(new Text("正文"))),
+                new SectionProperties(new PageBorders(new TopBorder { Val = BorderValues.Single, Size = 4U })));
+            Assert.Equal(2f, GradeDocument(MakeDocument(body), ErrorFile, Point("S49514", "", "", "S30096", "", "", "", "2", "E1", "无阴影")));
+        }
+
+        // Wenben_Cuti (S45230), absent mode S11272: marker S57874 in the paragraph's named style fails it.
+        [Fact]
+        public void ClassWord_AbsentFormattingFailsWhenTheStyleCarriesIt()
+        {
+            Style style = new Style(new StyleName { Val = "Body" }, new StyleRunProperties(new RunFonts { Ascii = "S57874" })) { Type = StyleValues.Paragraph, StyleId = "Body" };
+            string student = MakeDocument(new Body(new Paragraph(new Run(new Text("电脑")))), style);
+            Assert.Equal(0f, GradeDocument(student, ErrorFile, Point("S45230", "Paragraph", "Body", "0", "S11272", "电脑", "1", "2", "E1", "不加粗")));
+        }
+
+        // Biaoge_CellMargins (S49024), top margin: defaults without a top entry leave it to the cell's own 0.5 cm.
+        [Fact]
+        public void ClassWord_CellMarginFallsBackToTheCellWhenTheDefaultLacksTheSide()
+        {
+            Table table = new Table(new TableProperties(new TableCellMarginDefault(new TableCellLeftMargin { Width = 108, Type = TableWidthValues.Dxa })),
+                new TableRow(new TableCell(new TableCellProperties(new TableCellMargin(new TopMargin { Width = "284", Type = TableWidthUnitValues.Dxa })), new Paragraph())));
+            Assert.Equal(2f, GradeDocument(MakeDocument(new Body(table)), ErrorFile, Point("S49024", "0-1-1", "0-1-1", "$空$", "0.5", "", "", "2", "E1", "上边距0.5厘米")));
+        }
+
         [Fact]
         public void ClassWord_NonNumericTableRangeScoresZeroAndGradingGoesOn()
         {
@@ -116,8 +146,8 @@ namespace GalneRa.Tests
         [Fact]
         public void ClassWord_HangingIndentStoredInTwipsIsMeasured()
         {
-            secondProperties = new ParagraphProperties(new Indentation { Hanging = "560" });
-            Assert.Equal(2f, Grade(ErrorFile, Point("S46266", "", "0", "电脑的发展", "S41008", "2S40338", "1", "2", "E1", "悬挂缩进2字符")));
+            string student = MakeDocument(new Body(new Paragraph(new ParagraphProperties(new Indentation { Hanging = "560" }), new Run(new Text("电脑的发展")))));
+            Assert.Equal(2f, GradeDocument(student, ErrorFile, Point("S46266", "", "0", "电脑的发展", "S41008", "2S40338", "1", "2", "E1", "悬挂缩进2字符")));
         }
 
         [Fact]
