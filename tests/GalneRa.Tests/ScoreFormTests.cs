@@ -1,6 +1,7 @@
 // Tests of the score window: choice scoring, the full run's caps and total with its saved records and
-// a row's task text (shipped in Data/Operation) with its failed points, PowerPoint from the practice
-// window's section menu, the submit from the answer progress window, and the basic-operation grader.
+// a row's task text (shipped in Data/Operation) with its failed points, a fractional base row and the
+// failed points of two Word listings, PowerPoint from the practice window's section menu, the submit
+// from the answer progress window, and the basic-operation grader.
 using System;
 using System.IO;
 using System.Linq;
@@ -129,6 +130,43 @@ namespace GalneRa.Tests
             XElement exam = XDocument.Load(Path.Combine(PublicCls.practiceFilePath, PublicCls.ExamFileName)).Root.Elements().Single();
             Assert.Equal("S1003241", exam.Name.LocalName);
             Assert.Equal("15", exam.Element("S105154").Value);
+        }
+
+        [Fact]
+        public void FullRun_ShowsAFractionalBaseAsTotalledAndPutsEachSecondListingDetailUnderItsOwnHeading()
+        {
+            Answers(5);
+            PublicCls.PELTETIATemp = false;
+            PublicCls.PublicTopicID = 3;
+            PublicCls.StrWordPathCount = PublicCls.StrExcelPathCount = 0;
+            PublicCls.WordScore = PublicCls.ExcelScore = PublicCls.PPTScore = PublicCls.IntScore = 0f;
+            PublicCls.practiceFilePath = TempDir();
+            PublicCls.ExamFileName = "ExamRecords.xml";
+            PublicCls.practiceFileName = "p.dat";
+            File.WriteAllText(Start + "S97514", $"<ArrayOfScorePoint {Xsi}>{Point("Shanchu", "old1", "", "2.5", "H0")}</ArrayOfScorePoint>");
+            using (ScoreForm form = NewForm())
+            {
+                Load(form);
+                Assert.Equal("2.5", form.ListViewScore.Items[21].SubItems[3].Text);
+                Assert.Equal("7.5", form.ListViewScore.Items[26].SubItems[3].Text);
+
+                // A one-line first listing, then two lines in the second: the Word row of the score
+                // window and the section view of the practice window build the same tree.
+                File.WriteAllLines(Start + "S97168", new[] { "AS608a" });
+                File.WriteAllLines(Start + "S97216", new[] { "BS608b", "CS608c" });
+                form.ListViewScore.Items[22].Selected = true;
+                foreach (bool section in new[] { false, true })
+                {
+                    PublicCls.PELTETIATemp = section;
+                    PublicCls.PubSubID = 4;
+                    Handler(form, "ListViewScore_SelectedIndexChanged");
+                    Assert.Equal(new[] { "A:a", "B:b", "C:c" }, form.TrViewErr.Nodes.Cast<TreeNode>().Select(n => n.Text + ":" + string.Join(",", n.Nodes.Cast<TreeNode>().Select(d => d.Text))));
+                }
+                PublicCls.PELTETIATemp = false;
+            }
+            File.Delete(Start + "S97514");
+            File.Delete(Start + "S97168");
+            File.Delete(Start + "S97216");
         }
 
         [Fact]
