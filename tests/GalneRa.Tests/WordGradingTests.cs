@@ -23,16 +23,19 @@ namespace GalneRa.Tests
             new Paragraph(new Run(new Text("电脑的发展")))));
 
         // A document with this body and, when given, this style.
-        private string MakeDocument(Body body, Style style = null)
+        private string MakeDocument(Body body, Style style = null) => MakeDocument(main =>
+        {
+            main.Document = new Document(body);
+            if (style != null) main.AddNewPart<StyleDefinitionsPart>().Styles = new Styles(style);
+        });
+
+        // A document whose main part is filled by fill.
+        private string MakeDocument(System.Action<MainDocumentPart> fill)
         {
             Directory.CreateDirectory(dir);
             string file = Path.Combine(dir, "student.docx");
             using (WordprocessingDocument wd = WordprocessingDocument.Create(file, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
-            {
-                MainDocumentPart main = wd.AddMainDocumentPart();
-                main.Document = new Document(body);
-                if (style != null) main.AddNewPart<StyleDefinitionsPart>().Styles = new Styles(style);
-            }
+                fill(wd.AddMainDocumentPart());
             return file;
         }
 
@@ -154,6 +157,52 @@ namespace GalneRa.Tests
         public void ClassWord_UnwritableErrorFileIsIgnored()
         {
             Assert.Equal(3f, Grade(Path.Combine(dir, "missing", "error.txt"), Replace("2", "", "3", "E1"), Replace("5", "", "1", "E2")));
+        }
+
+        // Yemian_BanShiymyj (S47014): the default header of section 1 must hold strNew3.
+        [Fact]
+        public void ClassWord_HeaderPointScoresOnlyWhenTheHeaderHoldsTheText()
+        {
+            string student = MakeDocument(main =>
+            {
+                main.AddNewPart<DocumentSettingsPart>().Settings = new Settings();
+                HeaderPart header = main.AddNewPart<HeaderPart>();
+                header.Header = new Header(new Paragraph(new Run(new Text("公司简介"))));
+                main.Document = new Document(new Body(new Paragraph(new Run(new Text("正文"))),
+                    new SectionProperties(new HeaderReference { Type = HeaderFooterValues.Default, Id = main.GetIdOfPart(header) })));
+            });
+            float score = GradeDocument(student, ErrorFile,
+                Point("S47014", "", "", "", "1", "default", "公司", "2", "E1", "公司"),
+                Point("S47014", "", "", "", "1", "default", "学校", "1", "E2", "学校"));
+            Assert.Equal(2f, score);
+            Assert.Equal(new[] { "E2S608应改为：学校" }, File.ReadAllLines(ErrorFile));
+        }
+
+        // Wenben_Zhiti (S45202), both kinds (S29938): the run sets an East Asian font and no ASCII font.
+        [Fact]
+        public void ClassWord_FontPointOnRunWithoutAsciiFontIsGraded()
+        {
+            string student = MakeDocument(new Body(new Paragraph(
+                new Run(new RunProperties(new RunFonts { EastAsia = "楷体" }), new Text("电脑")))));
+            float score = GradeDocument(student, ErrorFile,
+                Point("S45202", "", "S29938", "0", "楷体", "电脑", "1", "2", "E1", "楷体"),
+                Point("S45202", "Arial", "S29938", "5", "宋体", "电脑", "1", "1", "E2", "宋体"));
+            Assert.Equal(3f, score);
+        }
+
+        // Biaoge_diwen (S46178) on paragraph marks (S29476): a paragraph without properties is skipped.
+        [Fact]
+        public void ClassWord_CellShadingPointSkipsParagraphWithoutProperties()
+        {
+            string student = MakeDocument(new Body(new Table(new TableRow(new TableCell(
+                new TableCellProperties(),
+                new Paragraph(new Run(new Text("甲"))),
+                new Paragraph(new ParagraphProperties(new ParagraphMarkRunProperties(
+                    new Shading { Val = ShadingPatternValues.Clear, Fill = "FF0000", ThemeFill = ThemeColorValues.Accent1 })),
+                    new Run(new Text("乙"))))))));
+            float score = GradeDocument(student, ErrorFile,
+                Point("S46178", "1-1-1", "1-1-1", "S29476", "", "FF0000", "", "2", "E1", "红色"));
+            Assert.Equal(2f, score);
         }
     }
 }
