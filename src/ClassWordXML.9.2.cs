@@ -134,7 +134,7 @@ namespace GalneRa
                                 return 0f;
                             }
                             matched = true;
-                            if (this.strOld != null)
+                            if (this.strOld != null && StringNotEquals(this.strOld, ""))
                             {
                                 double borderSize;
                                 if (IndexOfText(this.strOld, StringResources.Literals.GetString(40346)) < 0)
