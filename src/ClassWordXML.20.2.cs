@@ -48,7 +48,7 @@ namespace GalneRa
                             IEnumerable<DocumentFormat.OpenXml.Wordprocessing.EvenAndOddHeaders> evenOddItems = settings.Elements<DocumentFormat.OpenXml.Wordprocessing.EvenAndOddHeaders>();
                             if (null != evenOddItems)
                             {
-                                if (evenOddItems.Count<DocumentFormat.OpenXml.Wordprocessing.EvenAndOddHeaders>() > 0) { oddeven = true; }
+                                if (evenOddItems.Count<DocumentFormat.OpenXml.Wordprocessing.EvenAndOddHeaders>() > 0) { oddeven = evenOddItems.Any(e => e.Val == null || e.Val.Value); }
                             }
 
                             string[] pageTypes = ((string)strOld).Split(new char[] { '|' });
