@@ -84,11 +84,11 @@ namespace GalneRa
                                 // 判斷Word body中是否採用奇偶頁不同
                                 bool bl_WordPercentage = false;
                                 IEnumerable<EvenAndOddHeaders> oehs = settings.Elements<EvenAndOddHeaders>();
-                                // The presence of any EvenAndOddHeaders element in settings sets
-                                // the flag that the footer lookup receives.
+                                // The flag that the footer lookup receives is set when settings
+                                // hold an EvenAndOddHeaders element that is on (no value, or true).
                                 if (oehs != null && oehs.Count() > 0)
                                 {
-                                    bl_WordPercentage = true;
+                                    bl_WordPercentage = oehs.Any(e => e.Val == null || e.Val.Value);
                                 }
 
                                 // 取得相關參數將頁尾類型拆解
