@@ -40,7 +40,7 @@ namespace GalneRa
                                 IEnumerable<DocumentFormat.OpenXml.Wordprocessing.EvenAndOddHeaders> lstHAF = ((DocumentFormat.OpenXml.OpenXmlElement)documentSettings).Elements<DocumentFormat.OpenXml.Wordprocessing.EvenAndOddHeaders>();
                                 if (lstHAF != null && lstHAF.Count() > 0)
                                 {
-                                    blnIsTwoOdd = true;
+                                    blnIsTwoOdd = lstHAF.Any(e => e.Val == null || e.Val.Value);
                                 }
 
                                 string[] strKeyCon = (string[])SplitText(strOld, new char[] { '|' });
