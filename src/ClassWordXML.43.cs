@@ -312,12 +312,12 @@ namespace GalneRa
                 //----------------------------------------------------------------------------------------------
                 //判断是否存在更改奇偶页不同属性
                 bool isdiffOddEven = false;
-                // An evenAndOddHeaders element in the settings means odd and even pages use
+                // An evenAndOddHeaders element that is on (no value, or true) means odd and even pages use
                 // separate headers and footers. The flag is passed on so that a footer reference
                 // of the right type is picked from the section.
                 IEnumerable<EvenAndOddHeaders> EvenAndOddHeaders = settings.Elements<EvenAndOddHeaders>();
                 if (EvenAndOddHeaders != null && EvenAndOddHeaders.Count() > 0)
-                    isdiffOddEven = true;
+                    isdiffOddEven = EvenAndOddHeaders.Any(e => e.Val == null || e.Val.Value);
 
                 //获取制定节中适当footerreference
                 FooterReference footerReference = GetAppointedTypeFooterReferenceInAppointedSection(lstSectionProperties, int.Parse(strNew1.ToString()), strNew2, isdiffOddEven);//通过节属性获取“本节”奇偶类型footer
