@@ -82,7 +82,7 @@ namespace GalneRa
                 var tee = st.Elements<EvenAndOddHeaders>();
                 if (tee != null && tee.Count() > 0)
                 {
-                    bll = true;
+                    bll = tee.Any(e => e.Val == null || e.Val.Value);
                 }
 
                 int scoohn = Int32.Parse(strNew3);
