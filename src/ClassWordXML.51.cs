@@ -59,7 +59,7 @@ namespace GalneRa
                                 if (eles_EvenAndOdd != null && eles_EvenAndOdd.Count() > 0)
                                 {
                                     //是否区分奇偶页页眉页脚（true区分，false不区分）
-                                    IsEvenAndOddHeaders = true;
+                                    IsEvenAndOddHeaders = eles_EvenAndOdd.Any(e => e.Val == null || e.Val.Value);
                                 }
 
                                 string[] gp_HeaderRelationType = strOld.ToString().Split('|');
