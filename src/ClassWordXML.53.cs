@@ -48,7 +48,7 @@ namespace GalneRa
                     bool documentHasEvenAndOddHeaders = false;
                     var xuiodhs = settings.Elements<EvenAndOddHeaders>();
                     if (xuiodhs != null && xuiodhs.Count() > 0)
-                    { documentHasEvenAndOddHeaders = true; }
+                    { documentHasEvenAndOddHeaders = xuiodhs.Any(e => e.Val == null || e.Val.Value); }
                     //其他页眉处理 
                     foreach (var hearderTempType in (strOld.ToString()).Split('|'))
                     {
@@ -137,7 +137,7 @@ namespace GalneRa
                     bool documentHasEvenAndOddHeaders = false;
                     var xuiodhs = settings.Elements<EvenAndOddHeaders>();
                     if (xuiodhs != null && xuiodhs.Count() > 0)
-                    { documentHasEvenAndOddHeaders = true; }
+                    { documentHasEvenAndOddHeaders = xuiodhs.Any(e => e.Val == null || e.Val.Value); }
                     //其他页眉处理 
                     foreach (var hearderTempType in (strOld.ToString()).Split('|'))
                     {
