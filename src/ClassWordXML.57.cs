@@ -37,7 +37,7 @@ namespace GalneRa
                                 IEnumerable<EvenAndOddHeaders> eh = setting.Elements<EvenAndOddHeaders>();
                                 if (eh != null && eh.Count() > 0)
                                 {
-                                    isTrue = true;
+                                    isTrue = eh.Any(e => e.Val == null || e.Val.Value);
                                 }
                                 FooterReference fol = GetAppointedTypeFooterReferenceInAppointedSection(lsSectionProperties, ParseInt(strNew1), strNew2, isTrue);
                                 if (fol != null && fol.Id != null)
