@@ -77,7 +77,7 @@ namespace GalneRa
                     }
                     for (var i = doc.Paragraphs.Count; i >= Paragraphend; i--)
                     {
-                        if (doc.Paragraphs[i].Range.Text != "")
+                        if (doc.Paragraphs[i].Range.Text.Trim() != "")
                         {
                            
                             break;
@@ -98,7 +98,7 @@ namespace GalneRa
                     // and then 8.
                     for (var i = doc.Paragraphs.Count; i >= Paragraphstar; i--)
                     {
-                        if (doc.Paragraphs[i].Range.Text != "")
+                        if (doc.Paragraphs[i].Range.Text.Trim() != "")
                         {
                             break;
                         }
