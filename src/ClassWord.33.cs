@@ -69,7 +69,7 @@ namespace GalneRa
                     // four paragraphs where only the second is empty, the table is 1, 0, 2, 3.
                     for (int j = 1; j <= doc.Paragraphs.Count; j++)
                     {
-                        if (doc.Paragraphs[j].Range.Text.ToString() != "" && doc.Paragraphs[j].Range.Text != "")
+                        if (doc.Paragraphs[j].Range.Text.ToString().TrimEnd('\r', '\a') != "" && doc.Paragraphs[j].Range.Text != "")
                         {
                             array[j - 1] = num4++;
                         }
@@ -210,7 +210,7 @@ namespace GalneRa
                     }
                     for (int k = 1; k <= doc.Paragraphs.Count; k++)
                     {
-                        if (doc.Paragraphs[k].Range.Text.ToString() != "" && doc.Paragraphs[k].Range.Text != "")
+                        if (doc.Paragraphs[k].Range.Text.ToString().TrimEnd('\r', '\a') != "" && doc.Paragraphs[k].Range.Text != "")
                         {
                             array3[k - 1] = num4++;
                         }
