@@ -92,7 +92,7 @@ namespace GalneRa
                     }
                     for (int z = 1; z <= doc.Paragraphs.Count; z++)
                     {
-                        if (CharToStr(doc.Paragraphs[z].Range.Text) != "" && doc.Paragraphs[z].Range.Text != "")
+                        if (CharToStr(doc.Paragraphs[z].Range.Text) != "" && doc.Paragraphs[z].Range.Text.TrimEnd('\r', '\a') != "")
                         {
                             intPan[z - 1] = intLable++;
                         }
@@ -210,7 +210,7 @@ namespace GalneRa
                     }
                     for (int z = 1; z <= doc.Paragraphs.Count; z++)
                     {
-                        if (CharToStr(doc.Paragraphs[z].Range.Text) != "" && doc.Paragraphs[z].Range.Text != "")
+                        if (CharToStr(doc.Paragraphs[z].Range.Text) != "" && doc.Paragraphs[z].Range.Text.TrimEnd('\r', '\a') != "")
                         {
                             intPan[z - 1] = intLable++;
                         }
