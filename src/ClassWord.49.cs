@@ -59,7 +59,7 @@ namespace GalneRa
                 // paragraphs 3 and 4.
                 for (y = 1; y <= doc.Paragraphs.Count; y++)
                 {
-                    if (doc.Paragraphs[y].Range.Text != "" || doc.Paragraphs[y].Range.Text != "")
+                    if (doc.Paragraphs[y].Range.Text.TrimEnd('\r', '\a') != "")
                     {
                         isok1[y - 1] = a;
                         a++;
@@ -152,7 +152,7 @@ namespace GalneRa
                 }
                 for (y = 1; y <= doc.Paragraphs.Count; y++)
                 {
-                    if (doc.Paragraphs[y].Range.Text != "" || doc.Paragraphs[y].Range.Text != "")
+                    if (doc.Paragraphs[y].Range.Text.TrimEnd('\r', '\a') != "")
                     {
                         isok1[y - 1] = a;
                         a++;
