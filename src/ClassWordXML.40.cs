@@ -218,8 +218,8 @@ namespace GalneRa
             catch
             {
                 WriteError((string)strBackError, (string)strError);
+                return 0f;
             }
-            // A caught exception leaves flag false, so this line records the error and returns 0.
             if (flag) { return fltScor; }
             else { WriteError((string)strBackError, (string)strError); return 0f; }
         }
@@ -298,6 +298,7 @@ namespace GalneRa
             catch
             {
                 WriteError((string)strBackError, (string)strError);
+                return 0f;
             }
             // A missing drawing, a missing anchor or an unknown mode all reach this point with
             // flag false.
