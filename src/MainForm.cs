@@ -25,15 +25,21 @@ namespace GalneRa
             int[] processNameIds = { 98180, 98212, 98246, 98284, 98324, 98346, 98372, 98390, 98398, 98408 };
             foreach (int processNameId in processNameIds)
             {
-                // The try covers one name at a time, so a failed lookup or kill for one name is
-                // swallowed and the loop still goes on to the remaining names instead of aborting
-                // the whole load.
+                // The try covers one name at a time and each kill has its own, so a failed lookup
+                // or kill is swallowed and the loop still goes on to the remaining processes and
+                // names instead of aborting the whole load.
                 try
                 {
                     Process[] processes = (Process[])GetProcessesByName(Messages.GetString(processNameId));
                     for (int n = 0; n < processes.Length; n++)
                     {
-                        KillProcess(processes[n]);
+                        try
+                        {
+                            KillProcess(processes[n]);
+                        }
+                        catch
+                        {
+                        }
                     }
                 }
                 catch
@@ -522,8 +528,7 @@ namespace GalneRa
             string[] internetFiles = (string[])GetFilesInDirectory(internetFolder ?? "", Messages.GetString(109074));
             string[] outlookFiles = (string[])GetFilesInDirectory(internetFolder ?? "", Messages.GetString(109098));
 
-            // StrInterPathCount is written inside the loop, so it ends as the number of matches.
-            // When nothing matches it keeps whatever value it had before.
+            // StrInterPathCount ends as the number of matches, 0 when nothing matches.
             StrPathCount = 0;
             foreach (string file in internetFiles)
             {
@@ -531,6 +536,7 @@ namespace GalneRa
                 StrPathCount++;
                 PublicCls.StrInterPathCount = StrPathCount;
             }
+            PublicCls.StrInterPathCount = StrPathCount;
 
             StrPathCount = 0;
             // StrOutLPathCount follows the same rule for the second pattern.
@@ -540,6 +546,7 @@ namespace GalneRa
                 StrPathCount++;
                 PublicCls.StrOutLPathCount = StrPathCount;
             }
+            PublicCls.StrOutLPathCount = StrPathCount;
 
             PPTPathCount = StrPathCount;
             if (StrPathCount == 1)
