@@ -87,8 +87,9 @@ namespace GalneRa
                 Messages.e8Z2cyNK3(98346),
                 Messages.e8Z2cyNK3(98372)
             };
-            // Each name gets its own try block, so a failed lookup or Kill on one name doesn't
-            // stop the remaining names from being tried. Every failure is swallowed silently.
+            // Each name and each Kill gets its own try block, so a failed lookup or Kill doesn't
+            // stop the remaining processes and names from being tried. Every failure is swallowed
+            // silently.
             foreach (string processName in processNames)
             {
                 try
@@ -96,7 +97,13 @@ namespace GalneRa
                     Process[] processes = Process.GetProcessesByName(processName);
                     for (int i = 0; i < processes.Length; i++)
                     {
-                        processes[i].Kill();
+                        try
+                        {
+                            processes[i].Kill();
+                        }
+                        catch
+                        {
+                        }
                     }
                 }
                 catch
