@@ -15,6 +15,7 @@ namespace GalneRa {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void BasicshowExamList() {
             ClearIntList(BasicexamNumberList);
+            ClearStringList(BasicexamTitleList);
             System.Xml.Linq.XElement records = (System.Xml.Linq.XElement)GetXElement(LoadXDocument(CombinePaths(PublicCls.practiceFilePath, Localization.Messages.e8Z2cyNK3(98418) + PublicCls.BasicFileName)), (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(98466));
             BasicaddItemToList(isSimulation);
             int count = GetIntListCount(BasicexamNumberList);
@@ -71,6 +72,7 @@ namespace GalneRa {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InternetshowExamList() {
             ClearIntList(InternetexamNumberList);
+            ClearStringList(InternetexamTitleList);
             System.Xml.Linq.XElement records = (System.Xml.Linq.XElement)GetXElement(LoadXDocument(CombinePaths(PublicCls.practiceFilePath, Localization.Messages.e8Z2cyNK3(98418) + PublicCls.InternetFileName)), (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(98466));
             InternetaddItemToList(isSimulation);
             int count = GetIntListCount(InternetexamNumberList);
