@@ -30,6 +30,7 @@ namespace GalneRa
         void PPTshowExamList()
         {
             PPTexamNumberList.Clear();
+            PPTexamTitleList.Clear();
             XElement root = XDocument.Load(Path.Combine(PublicCls.practiceFilePath, Localization.Messages.e8Z2cyNK3(98418) + PublicCls.PPTFileName)).Element(Localization.Messages.e8Z2cyNK3(98466));
             PPTaddItemToList(isSimulation);
             int count = PPTexamNumberList.Count;
@@ -66,6 +67,7 @@ namespace GalneRa
         void ExcelshowExamList()
         {
             ExcelexamNumberList.Clear();
+            ExcelexamTitleList.Clear();
             XElement root = XDocument.Load(Path.Combine(PublicCls.practiceFilePath, Localization.Messages.e8Z2cyNK3(98418) + PublicCls.ExcelFileName)).Element(Localization.Messages.e8Z2cyNK3(98466));
             ExceladdItemToList(isSimulation);
             int count = ExcelexamNumberList.Count;
