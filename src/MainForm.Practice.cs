@@ -96,11 +96,19 @@ namespace GalneRa
             }
         }
 
-        /// <summary>Ends every running process with the given name.</summary>
+        /// <summary>Ends every running process with the given name; one that can't be ended is passed over.</summary>
         internal static void KillProcess(string name)
         {
             foreach (Process process in (Process[])GetProcessesByName(name))
-                KillProcess(process);
+            {
+                try
+                {
+                    KillProcess(process);
+                }
+                catch
+                {
+                }
+            }
         }
 
         /// <summary>Basic-operation section: same steps as button5-7, task text slot 0, flag BoolDTBJ[0].</summary>
