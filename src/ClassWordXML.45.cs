@@ -37,9 +37,6 @@ namespace GalneRa
 
                 // Entries are pipe separated, so "A|B" gives two items that are searched for
                 // separately.
-                if (strNew1 != null)
-                    strArrayPos = ((string)strNew1).Split('|');
-
                 if (strNew2 != null)
                     strArrayValue = ((string)strNew2).Split('|');
 
@@ -52,7 +49,6 @@ namespace GalneRa
                         Body body = document.Body as Body;
                         if (null != body)
                         {
-                            int n = 0;
                             HashSet<int> valueHits = new HashSet<int>();
                             IEnumerable<SdtBlock> sdtBlockf = body.Elements<SdtBlock>();
                             // Only the first block-level content control directly under the body
@@ -68,24 +64,6 @@ namespace GalneRa
                                 {
                                     foreach (Table table in tables)
                                     {
-                                        // A value item counts once in valueHits, however many
-                                        // tables hold it.
-                                        if (strNew1 != null && (string)strNew1 != "")
-                                        {
-                                            string[] PosArr = (string[])strArrayPos;
-                                            for (int i = 0; i < PosArr.Length; i++)
-                                            {
-                                                string item1 = PosArr[i];
-                                                // The search runs over raw markup, so text split
-                                                // across runs may not match, while tag or attribute
-                                                // text can.
-                                                if (table.InnerXml.Contains(item1))
-                                                {
-                                                    n++;
-                                                }
-                                            }
-                                        }
-
                                         if (strNew2 == null || (string)strNew2 == "")
                                             continue;
 
@@ -93,9 +71,12 @@ namespace GalneRa
                                         for (int i = 0; i < ValueArr.Length; i++)
                                         {
                                             string item2 = ValueArr[i];
+                                            // A value item counts once in valueHits, however many
+                                            // tables hold it. The search runs over raw markup, so
+                                            // text split across runs may not match, while tag or
+                                            // attribute text can.
                                             if (table.InnerXml.Contains(item2))
                                             {
-                                                n++;
                                                 valueHits.Add(i);
                                             }
                                         }
@@ -111,7 +92,6 @@ namespace GalneRa
                                         string item = ValueArr[i];
                                         if (first.InnerXml.Contains(item))
                                         {
-                                            n++;
                                             valueHits.Add(i);
                                         }
                                     }

@@ -976,15 +976,6 @@ namespace GalneRa
         }
 
         /// <summary>
-        /// Name attribute stored on the drawing's non-visual properties.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetDrawingName(object element)
-        {
-            return ((DocumentFormat.OpenXml.Drawing.NonVisualDrawingProperties)element).Name;
-        }
-
-        /// <summary>
         /// Horizontal placement of an anchored drawing: a relative-from base plus either an
         /// alignment or an offset in EMUs.
         /// </summary>

@@ -18,7 +18,6 @@ namespace GalneRa
     partial class ClassWordXML
     {
         private object strArrayValue;
-        private object strArrayPos;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string ReplaceText(object text, object oldValue, object newValue)

@@ -172,15 +172,6 @@ namespace GalneRa
 		}
 
 		/// <summary>
-		/// Uses the default banker's rounding (MidpointRounding.ToEven), so 2.5 becomes 2 and 3.5
-		/// becomes 4.
-		/// </summary>
-		internal static double RoundDouble(double c)
-		{
-			return Math.Round(c);
-		}
-
-		/// <summary>
 		/// Narrowing from double to float can lose precision beyond about seven significant digits.
 		/// </summary>
 		internal static float DoubleToSingle(double c)
