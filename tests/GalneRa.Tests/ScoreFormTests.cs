@@ -96,8 +96,8 @@ namespace GalneRa.Tests
             Assert.Equal("t", item.Element("S59796").Value);
         }
 
-        [Fact]
-        public void FullRun_CapsBaseAtTenSavesTheTotalAndShowsARowsTaskTextAndFailedPoints()
+        // The score window's run of item 3: 5 right choice answers, no Word or Excel file, fresh records.
+        static void FullRunOfItem3()
         {
             Answers(5);
             PublicCls.PELTETIATemp = false;
@@ -107,6 +107,12 @@ namespace GalneRa.Tests
             PublicCls.practiceFilePath = TempDir();
             PublicCls.ExamFileName = "ExamRecords.xml";
             PublicCls.practiceFileName = "p.dat";
+        }
+
+        [Fact]
+        public void FullRun_CapsBaseAtTenSavesTheTotalAndShowsARowsTaskTextAndFailedPoints()
+        {
+            FullRunOfItem3();
             File.WriteAllText(Start + "S97514", $"<ArrayOfScorePoint {Xsi}>{Point("Shanchu", "old1", "", "6", "H0")}{Point("Shanchu", "old2", "", "6", "H0")}{Point("Cunzai", "need.txt", "", "1", "H1")}</ArrayOfScorePoint>");
             using (ScoreForm form = NewForm())
             {
@@ -135,14 +141,7 @@ namespace GalneRa.Tests
         [Fact]
         public void FullRun_ShowsAFractionalBaseAsTotalledAndPutsEachSecondListingDetailUnderItsOwnHeading()
         {
-            Answers(5);
-            PublicCls.PELTETIATemp = false;
-            PublicCls.PublicTopicID = 3;
-            PublicCls.StrWordPathCount = PublicCls.StrExcelPathCount = 0;
-            PublicCls.WordScore = PublicCls.ExcelScore = PublicCls.PPTScore = PublicCls.IntScore = 0f;
-            PublicCls.practiceFilePath = TempDir();
-            PublicCls.ExamFileName = "ExamRecords.xml";
-            PublicCls.practiceFileName = "p.dat";
+            FullRunOfItem3();
             File.WriteAllText(Start + "S97514", $"<ArrayOfScorePoint {Xsi}>{Point("Shanchu", "old1", "", "2.5", "H0")}</ArrayOfScorePoint>");
             using (ScoreForm form = NewForm())
             {
