@@ -41,7 +41,7 @@ namespace GalneRa
                 {
                     // The first k whose check holds replaces strNew1 with strsNew[k]. If none
                     // holds, strNew1 is left as the rule gave it.
-                    if (yYe1BhcWnAfUpOWfoic(EfZHg2ceXJvhLyX8K9V(strsCHH[k]), EfZHg2ceXJvhLyX8K9V(strNew1)))
+                    if (StringEquals(EfZHg2ceXJvhLyX8K9V(strsCHH[k]), EfZHg2ceXJvhLyX8K9V(strNew1)))
                     {
                         strNew1 = strsNew[k].ToString();
                         break;
@@ -50,12 +50,12 @@ namespace GalneRa
 
                 // intNum is the occurrence to grade, counted from 1 across the whole range rather
                 // than per paragraph.
-                int intStar = qWqBwQcS5XeZ9Fj4IFa(EfZHg2ceXJvhLyX8K9V(strStar));
-                int intEnd = qWqBwQcS5XeZ9Fj4IFa(EfZHg2ceXJvhLyX8K9V(strEnd));
-                int intNum = qWqBwQcS5XeZ9Fj4IFa(EfZHg2ceXJvhLyX8K9V(strNew2));
+                int intStar = ToInt32FromString(EfZHg2ceXJvhLyX8K9V(strStar));
+                int intEnd = ToInt32FromString(EfZHg2ceXJvhLyX8K9V(strEnd));
+                int intNum = ToInt32FromString(EfZHg2ceXJvhLyX8K9V(strNew2));
                 // An end beyond the paragraph count is logged as an error, but a reversed range
                 // just below returns 0 with nothing logged.
-                if (T16VukcJ8PjTdLB7nFm(doc.Paragraphs) < intEnd)
+                if (GetParagraphCount(doc.Paragraphs) < intEnd)
                 {
                     WriteError((string)strBackError, (string)strError);
                     return 0;
@@ -67,7 +67,7 @@ namespace GalneRa
                 Microsoft.Office.Interop.Word.WdAnimation fC;
                 // The comparison of strOld with a fixed string chooses between occurrence mode
                 // (this branch) and whole-paragraph mode (the else branch).
-                if (!yYe1BhcWnAfUpOWfoic(EfZHg2ceXJvhLyX8K9V(strOld), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(60570)))
+                if (!StringEquals(EfZHg2ceXJvhLyX8K9V(strOld), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(60570)))
                 {
                     int intIndex = 1;
                     int intEndIndex = 0;
@@ -81,12 +81,12 @@ namespace GalneRa
                         // paragraphs keep 0. Example: with four paragraphs where paragraph 2 is
                         // skipped, the table is {1,0,2,3}, so a requested row 3 maps to g=3 and
                         // intRow becomes 4.
-                        int[] intsHBH = new int[T16VukcJ8PjTdLB7nFm(doc.Paragraphs)];
-                        for (int j = 1; j <= T16VukcJ8PjTdLB7nFm(doc.Paragraphs); j++)
+                        int[] intsHBH = new int[GetParagraphCount(doc.Paragraphs)];
+                        for (int j = 1; j <= GetParagraphCount(doc.Paragraphs); j++)
                         {
-                            if (yYe1BhcWnAfUpOWfoic(EfZHg2ceXJvhLyX8K9V(doc.Paragraphs[j].Range.Text), ""))
+                            if (StringEquals(EfZHg2ceXJvhLyX8K9V(doc.Paragraphs[j].Range.Text), ""))
                                 continue;
-                            if (yYe1BhcWnAfUpOWfoic(doc.Paragraphs[j].Range.Text, e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(49638)))
+                            if (StringEquals(doc.Paragraphs[j].Range.Text, e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(49638)))
                                 continue;
                             intsHBH[j - 1] = intHBH++;
                         }
@@ -100,9 +100,9 @@ namespace GalneRa
                         }
 
                         // The position is relative to the paragraph text. intEndIndex adds the
-                        // n70rlgcmP0g97DALVTM value of strOld to it.
-                        intIndex = x7IwG5cCOHiTuWxTjR9(doc.Paragraphs[intRow].Range.Text, EfZHg2ceXJvhLyX8K9V(strOld));
-                        intEndIndex = intIndex + n70rlgcmP0g97DALVTM(EfZHg2ceXJvhLyX8K9V(strOld));
+                        // GetStringLength value of strOld to it.
+                        intIndex = IndexOfString(doc.Paragraphs[intRow].Range.Text, EfZHg2ceXJvhLyX8K9V(strOld));
+                        intEndIndex = intIndex + GetStringLength(EfZHg2ceXJvhLyX8K9V(strOld));
                         // A paragraph where the search gives a negative index adds nothing to
                         // intCount.
                         if (intIndex < 0)
@@ -115,12 +115,12 @@ namespace GalneRa
                             intCount++;
                             if (intCount == intNum)
                             {
-                                // Summing the n70rlgcmP0g97DALVTM values of the texts of earlier
+                                // Summing the GetStringLength values of the texts of earlier
                                 // paragraphs turns paragraph positions into document positions.
                                 // Example: earlier paragraphs of 10 and 15 and a match at 4 give a
                                 // start of 29.
                                 for (int j = 1; j < intRow; j++)
-                                    intOffset += n70rlgcmP0g97DALVTM(doc.Paragraphs[j].Range.Text);
+                                    intOffset += GetStringLength(doc.Paragraphs[j].Range.Text);
                                 intIndex += intOffset;
                                 intEndIndex += intOffset;
 
@@ -136,22 +136,22 @@ namespace GalneRa
 
                                 // The wider ranges are checked first and the exact range last. Any
                                 // triggering check clears blHit.
-                                fC = Rb9437viVKtTSER1Ryg(rngAfter.Font);
-                                if (yYe1BhcWnAfUpOWfoic(EfZHg2ceXJvhLyX8K9V(fC.ToString()), strNew1))
+                                fC = GetFontAnimation(rngAfter.Font);
+                                if (StringEquals(EfZHg2ceXJvhLyX8K9V(fC.ToString()), strNew1))
                                 {
                                     blHit = false;
                                 }
                                 else
                                 {
-                                    fC = Rb9437viVKtTSER1Ryg(rngBefore.Font);
-                                    if (yYe1BhcWnAfUpOWfoic(EfZHg2ceXJvhLyX8K9V(fC.ToString()), strNew1))
+                                    fC = GetFontAnimation(rngBefore.Font);
+                                    if (StringEquals(EfZHg2ceXJvhLyX8K9V(fC.ToString()), strNew1))
                                     {
                                         blHit = false;
                                     }
                                     else
                                     {
-                                        fC = Rb9437viVKtTSER1Ryg(rngText.Font);
-                                        if (w1J7nAcrKKdbnlLobpI(EfZHg2ceXJvhLyX8K9V(fC.ToString()), strNew1))
+                                        fC = GetFontAnimation(rngText.Font);
+                                        if (StringNotEquals(EfZHg2ceXJvhLyX8K9V(fC.ToString()), strNew1))
                                             blHit = false;
                                     }
                                 }
@@ -162,10 +162,10 @@ namespace GalneRa
 
                             // The next search starts just past the current match, so overlapping
                             // matches are not counted twice.
-                            intIndex = UGGxREv5FeHLikALUHq(doc.Paragraphs[intRow].Range.Text, EfZHg2ceXJvhLyX8K9V(strOld), intIndex + n70rlgcmP0g97DALVTM(EfZHg2ceXJvhLyX8K9V(strOld)));
+                            intIndex = IndexOfStringFrom(doc.Paragraphs[intRow].Range.Text, EfZHg2ceXJvhLyX8K9V(strOld), intIndex + GetStringLength(EfZHg2ceXJvhLyX8K9V(strOld)));
                             if (intIndex < 0)
                                 break;
-                            intEndIndex = intIndex + n70rlgcmP0g97DALVTM(EfZHg2ceXJvhLyX8K9V(strOld));
+                            intEndIndex = intIndex + GetStringLength(EfZHg2ceXJvhLyX8K9V(strOld));
                         }
                         if (intCount == intNum)
                             break;
@@ -180,12 +180,12 @@ namespace GalneRa
                     {
                         int intRow = intReq;
                         int intHBH = 1;
-                        int[] intsHBH = new int[T16VukcJ8PjTdLB7nFm(doc.Paragraphs)];
-                        for (int j = 1; j <= T16VukcJ8PjTdLB7nFm(doc.Paragraphs); j++)
+                        int[] intsHBH = new int[GetParagraphCount(doc.Paragraphs)];
+                        for (int j = 1; j <= GetParagraphCount(doc.Paragraphs); j++)
                         {
-                            if (yYe1BhcWnAfUpOWfoic(EfZHg2ceXJvhLyX8K9V(doc.Paragraphs[j].Range.Text), ""))
+                            if (StringEquals(EfZHg2ceXJvhLyX8K9V(doc.Paragraphs[j].Range.Text), ""))
                                 continue;
-                            if (yYe1BhcWnAfUpOWfoic(doc.Paragraphs[j].Range.Text, e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(49638)))
+                            if (StringEquals(doc.Paragraphs[j].Range.Text, e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(49638)))
                                 continue;
                             intsHBH[j - 1] = intHBH++;
                         }
@@ -199,9 +199,9 @@ namespace GalneRa
                         }
 
                         // In whole-paragraph mode, the first paragraph whose animation triggers
-                        // the w1J7nAcrKKdbnlLobpI check fails the rule and stops the loop.
-                        fC = Rb9437viVKtTSER1Ryg(doc.Paragraphs[intRow].Range.Font);
-                        if (w1J7nAcrKKdbnlLobpI(fC.ToString(), strNew1))
+                        // the StringNotEquals check fails the rule and stops the loop.
+                        fC = GetFontAnimation(doc.Paragraphs[intRow].Range.Font);
+                        if (StringNotEquals(fC.ToString(), strNew1))
                         {
                             blHit = false;
                             break;
@@ -244,11 +244,11 @@ namespace GalneRa
             getruler(r);
             try
             {
-                int intStar = qWqBwQcS5XeZ9Fj4IFa(EfZHg2ceXJvhLyX8K9V(strStar));
-                int intEnd = qWqBwQcS5XeZ9Fj4IFa(EfZHg2ceXJvhLyX8K9V(strEnd));
+                int intStar = ToInt32FromString(EfZHg2ceXJvhLyX8K9V(strStar));
+                int intEnd = ToInt32FromString(EfZHg2ceXJvhLyX8K9V(strEnd));
                 // This uses the same range validation as Wenben_Wenzixg: an overflowing end is
                 // logged, and a reversed range silently scores 0.
-                if (T16VukcJ8PjTdLB7nFm(doc.Paragraphs) < intEnd)
+                if (GetParagraphCount(doc.Paragraphs) < intEnd)
                 {
                     WriteError((string)strBackError, (string)strError);
                     return 0;
@@ -262,12 +262,12 @@ namespace GalneRa
                     int intHBH = 1;
                     // The same table remaps the requested number to a document paragraph index,
                     // skipping paragraphs that fail the two text checks.
-                    int[] intsHBH = new int[T16VukcJ8PjTdLB7nFm(doc.Paragraphs)];
-                    for (int j = 1; j <= T16VukcJ8PjTdLB7nFm(doc.Paragraphs); j++)
+                    int[] intsHBH = new int[GetParagraphCount(doc.Paragraphs)];
+                    for (int j = 1; j <= GetParagraphCount(doc.Paragraphs); j++)
                     {
-                        if (yYe1BhcWnAfUpOWfoic(EfZHg2ceXJvhLyX8K9V(doc.Paragraphs[j].Range.Text), ""))
+                        if (StringEquals(EfZHg2ceXJvhLyX8K9V(doc.Paragraphs[j].Range.Text), ""))
                             continue;
-                        if (yYe1BhcWnAfUpOWfoic(doc.Paragraphs[j].Range.Text, e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(49638)))
+                        if (StringEquals(doc.Paragraphs[j].Range.Text, e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(49638)))
                             continue;
                         intsHBH[j - 1] = intHBH++;
                     }
@@ -285,26 +285,26 @@ namespace GalneRa
                     // Four fixed values of b select which of the Eom3SRvWTb9KIWukOGI and
                     // RKIcZxiespfTrDgGn1c font values must be negative. Any other b leaves blHit
                     // true, so the paragraph passes.
-                    if (yYe1BhcWnAfUpOWfoic(b, e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(6690)))
+                    if (StringEquals(b, e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(6690)))
                     {
                         // This option fails only when both values are exactly 0, so one nonzero
                         // value is enough to pass.
                         if (Eom3SRvWTb9KIWukOGI(doc.Paragraphs[intRow].Range.Font) == 0 && RKIcZxiespfTrDgGn1c(doc.Paragraphs[intRow].Range.Font) == 0)
                             blHit = false;
                     }
-                    else if (yYe1BhcWnAfUpOWfoic(b, e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(37898)))
+                    else if (StringEquals(b, e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(37898)))
                     {
                         // This option requires the RKIcZxiespfTrDgGn1c value to be negative.
                         if (RKIcZxiespfTrDgGn1c(doc.Paragraphs[intRow].Range.Font) >= 0)
                             blHit = false;
                     }
-                    else if (yYe1BhcWnAfUpOWfoic(b, e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(7238)))
+                    else if (StringEquals(b, e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(7238)))
                     {
                         // This option requires the Eom3SRvWTb9KIWukOGI value to be negative.
                         if (Eom3SRvWTb9KIWukOGI(doc.Paragraphs[intRow].Range.Font) >= 0)
                             blHit = false;
                     }
-                    else if (yYe1BhcWnAfUpOWfoic(b, e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(37906)))
+                    else if (StringEquals(b, e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(37906)))
                     {
                         // This option requires both values to be negative. If either is zero or
                         // positive, the paragraph fails.

@@ -76,7 +76,7 @@ namespace GalneRa
                     DocumentFormat.OpenXml.Office2010.Drawing.ImageEffect objImageEffect2;
                     String strEffectTypeName;
                     DocumentFormat.OpenXml.Office2010.Drawing.ArtisticTexturizer objArtisticTexturizer;
-                    // Receives the value from PKIpid6NlpICelavn8E, called on the picture's drawing
+                    // Receives the value from GetPictureDrawingPropertiesName, called on the picture's drawing
                     // properties, and is then tested against the accepted names.
                     OpenXmlComparableSimpleReference<string> objPicName;
 
@@ -139,7 +139,7 @@ namespace GalneRa
                                                 {
                                                     continue;
                                                 }
-                                                objPicName = (OpenXmlComparableSimpleReference<string>)PKIpid6NlpICelavn8E(GetPictureDrawingProperties(GetPictureNonVisualProperties(objPicture)));
+                                                objPicName = (OpenXmlComparableSimpleReference<string>)GetPictureDrawingPropertiesName(GetPictureDrawingProperties(GetPictureNonVisualProperties(objPicture)));
                                                 if (objPicName != null)
                                                 {
                                                     // intEffectChkCnt is first used as the loop counter
@@ -177,7 +177,7 @@ namespace GalneRa
                                                     // compared as decimal text. For example, a value of
                                                     // 4700 becomes "4700", which must equal strNew3
                                                     // exactly under StringEquals.
-                                                    intEffectChkCnt = ((OpenXmlSimpleValue<int>)CMg2X86VTRJKeZgmc0q(objColorBrightness)).Value;
+                                                    intEffectChkCnt = ((OpenXmlSimpleValue<int>)GetColorTemperatureValue(objColorBrightness)).Value;
                                                     // A later picture with a different temperature
                                                     // leaves an earlier match in place.
                                                     if (StringEquals(intEffectChkCnt.ToString(), strNew3))
@@ -213,7 +213,7 @@ namespace GalneRa
                                                 {
                                                     continue;
                                                 }
-                                                objPicName = (OpenXmlComparableSimpleReference<string>)PKIpid6NlpICelavn8E(GetPictureDrawingProperties(GetPictureNonVisualProperties(objPicture2)));
+                                                objPicName = (OpenXmlComparableSimpleReference<string>)GetPictureDrawingPropertiesName(GetPictureDrawingProperties(GetPictureNonVisualProperties(objPicture2)));
                                                 if (objPicName != null)
                                                 {
                                                     for (intEffectChkCnt = 0; intEffectChkCnt < strEffect.Length; intEffectChkCnt++)
@@ -289,7 +289,7 @@ namespace GalneRa
                                 && GetPictureNonVisualProperties(objPicture) != null
                                 && GetPictureDrawingProperties(GetPictureNonVisualProperties(objPicture)) != null)
                             {
-                                objPicName = (OpenXmlComparableSimpleReference<string>)PKIpid6NlpICelavn8E(GetPictureDrawingProperties(GetPictureNonVisualProperties(objPicture)));
+                                objPicName = (OpenXmlComparableSimpleReference<string>)GetPictureDrawingPropertiesName(GetPictureDrawingProperties(GetPictureNonVisualProperties(objPicture)));
                                 if (objPicName != null)
                                 {
                                     for (intEffectChkCnt = 0; intEffectChkCnt < strEffect.Length; intEffectChkCnt++)
@@ -318,7 +318,7 @@ namespace GalneRa
                                 {
                                     // This follows the same rule as in the scan: the integer
                                     // temperature is compared to strNew3 as text.
-                                    intEffectChkCnt = ((OpenXmlSimpleValue<int>)CMg2X86VTRJKeZgmc0q(objColorBrightness)).Value;
+                                    intEffectChkCnt = ((OpenXmlSimpleValue<int>)GetColorTemperatureValue(objColorBrightness)).Value;
                                     if (StringEquals(intEffectChkCnt.ToString(), strNew3))
                                     {
                                         blnEqual = true;
@@ -344,7 +344,7 @@ namespace GalneRa
                                 && GetPictureNonVisualProperties(objPicture2) != null
                                 && GetPictureDrawingProperties(GetPictureNonVisualProperties(objPicture2)) != null)
                             {
-                                objPicName = (OpenXmlComparableSimpleReference<string>)PKIpid6NlpICelavn8E(GetPictureDrawingProperties(GetPictureNonVisualProperties(objPicture2)));
+                                objPicName = (OpenXmlComparableSimpleReference<string>)GetPictureDrawingPropertiesName(GetPictureDrawingProperties(GetPictureNonVisualProperties(objPicture2)));
                                 if (objPicName != null)
                                 {
                                     for (intEffectChkCnt = 0; intEffectChkCnt < strEffect.Length; intEffectChkCnt++)

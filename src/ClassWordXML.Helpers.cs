@@ -284,13 +284,13 @@ namespace GalneRa
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object PKIpid6NlpICelavn8E(object drawingProperties)
+        internal static object GetPictureDrawingPropertiesName(object drawingProperties)
         {
             return ((DocumentFormat.OpenXml.Drawing.Pictures.NonVisualDrawingProperties)drawingProperties).Name;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object CMg2X86VTRJKeZgmc0q(object colorTemperature)
+        internal static object GetColorTemperatureValue(object colorTemperature)
         {
             return ((DocumentFormat.OpenXml.Office2010.Drawing.ColorTemperature)colorTemperature).ColorTemperatureValue;
         }

@@ -188,8 +188,6 @@ namespace GalneRa
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ConcatFour(object c, object e, object i, object m) { return string.Concat(c, e, i, m); }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GGFi6a8kWwq06LEGOCD(float c) { return Convert.ToString(c); }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ScoreToText(float c) { return Convert.ToString(c); }
     }
 }

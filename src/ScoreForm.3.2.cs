@@ -42,7 +42,7 @@ namespace GalneRa
             ListViewScore.Items[0].SubItems.Add(((float)Math.Round(PublicCls.PPTScore, 2)).ToString());
             label5.Text = "总成绩：" + ((float)Math.Round(PublicCls.PPTScore, 2)).ToString() + Localization.Messages.e8Z2cyNK3(113972);
 
-            writeScoreToFile(GGFi6a8kWwq06LEGOCD((float)Math.Round(PublicCls.PPTScore, 2)));
+            writeScoreToFile(ScoreToText((float)Math.Round(PublicCls.PPTScore, 2)));
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Initialization
         [MethodImpl(MethodImplOptions.NoInlining)]
         public InitializerStub()
         {
-            gJBATvcf2N8R7FILs8CV(this);
+            InitializeInstance(this);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -24,7 +24,7 @@ namespace Initialization
 
         /// <summary>Called by the constructor for each new instance; it has no effect.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void gJBATvcf2N8R7FILs8CV(object instance)
+        internal static void InitializeInstance(object instance)
         {
         }
     }

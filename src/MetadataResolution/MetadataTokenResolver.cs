@@ -23,7 +23,7 @@ namespace MetadataResolution
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MetadataTokenResolver()
         {
-            KB6q2BcfBLYmhElBbSpj(this);
+            InitializeInstance(this);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -64,7 +64,7 @@ namespace MetadataResolution
 
         /// <summary>Called by the constructor for each new instance; it has no effect.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void KB6q2BcfBLYmhElBbSpj(object instance)
+        internal static void InitializeInstance(object instance)
         {
         }
     }
