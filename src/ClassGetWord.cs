@@ -1,5 +1,5 @@
 /*
- * Text constants the Word grader uses when comparing header texts (ClassWordXML.43.cs).
+ * Text constants the Word grader uses when comparing header texts (ClassWordXML.HeaderFooterTextFormat.cs).
  */
 namespace GalneRa
 {

@@ -1,6 +1,6 @@
 /*
  * CommonConst.CONDITIONALFORMATTID: the conditional-format type whose rule is matched on its type
- * alone (ClassExcelXML.30.cs), Top10 as ClassExcelXML.9.cs has it.
+ * alone (ClassExcelXML.ConditionFormatColorUntyped.cs), Top10 as ClassExcelXML.ConditionFormatColor.cs has it.
  */
 using DocumentFormat.OpenXml.Spreadsheet;
 

@@ -1,5 +1,5 @@
 /*
- * Pattern texts the Word grader strips from texts before comparing them (ClassWordXML.55.cs).
+ * Pattern texts the Word grader strips from texts before comparing them (ClassWordXML.CheckAppointedTypeFooterReferenceJustification.cs).
  */
 namespace GalneRa
 {

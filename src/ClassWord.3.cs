@@ -1,6 +1,0 @@
-namespace GalneRa
-{
-  internal partial class ClassWord
-  {
-  }
-}
