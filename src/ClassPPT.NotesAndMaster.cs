@@ -33,22 +33,22 @@ namespace GalneRa
 			getruler(r);
 			try
 			{
-				// The shape loop runs only when the helper's value for the notes page is positive;
+				// The shape loop runs only when the notes page range holds a slide;
 				// otherwise found stays false and the point scores zero.
-				if (epxg9ZQ19xnH1aKDfcG(ppt.Slides[LPgFG8QIWgeHeaNU8V3(strSlider)].NotesPage) > 0)
+				if (GetSlideRangeCount(ppt.Slides[ToInt32(strSlider)].NotesPage) > 0)
 				{
 					// Interop Shapes collections are 1-based, so index runs from 1 through the
 					// count inclusive.
-					for (int index = 1; index <= y9WTqYQbVMdT3xpUXB2(ppt.Slides[LPgFG8QIWgeHeaNU8V3(strSlider)].NotesPage.Shapes); index++)
+					for (int index = 1; index <= GetShapesCount(ppt.Slides[ToInt32(strSlider)].NotesPage.Shapes); index++)
 					{
-						MsoTriState textState = zTs7imQxqU6PVN9PWQ6(ppt.Slides[LPgFG8QIWgeHeaNU8V3(strSlider)].NotesPage.Shapes[index]);
+						MsoTriState textState = zTs7imQxqU6PVN9PWQ6(ppt.Slides[ToInt32(strSlider)].NotesPage.Shapes[index]);
 						// A shape must pass the tri-state comparison before its text is compared
 						// with strNew2, and failing either test moves on to the next shape.
 						if (!XN8vlXOh7DVnpcANSZf(textState.ToString(), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(26410)))
 						{
 							found = false;
 						}
-						else if (!MkOYiPQANedSdT6bNE0(ppt.Slides[LPgFG8QIWgeHeaNU8V3(strSlider)].NotesPage.Shapes[index].TextEffect.Text.ToString(), strNew2))
+						else if (!MkOYiPQANedSdT6bNE0(ppt.Slides[ToInt32(strSlider)].NotesPage.Shapes[index].TextEffect.Text.ToString(), strNew2))
 						{
 							found = false;
 						}
@@ -101,14 +101,14 @@ namespace GalneRa
 			getruler(r);
 			try
 			{
-				string[] parts = (string[])u7baEHQ7j3rSDMdW15N(strNew1, new char[] { '~' });
+				string[] parts = (string[])SplitString(strNew1, new char[] { '~' });
 				string[] slideValues = new string[]
 				{
 					e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(9500), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(9500), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(9500), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(9500), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(9500), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(9500), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(9500),
 					e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(9500), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(9500), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(9500), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(9500), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(9500), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(9500), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(9500),
 					e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(9500), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(9500), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(9500), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(9500), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(9500), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(9500), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(9500)
 				};
-				for (int index = 1; index <= vUsoibQQwUq88WHkE4Y(ppt.Slides); index++)
+				for (int index = 1; index <= GetSlidesCount(ppt.Slides); index++)
 				{
 					if (index >= slideValues.Length)
 					{
@@ -118,57 +118,57 @@ namespace GalneRa
 				}
 				// The font check on the master shape selected by strSlider compares the helper's
 				// font value numerically against strShape.
-				if (V99EjvQTg5gtdlMksuV(strShape, "") && OZRvDVQe13IgNlTYrU9(ppt.SlideMaster.Shapes[LPgFG8QIWgeHeaNU8V3(strSlider)].TextFrame.TextRange.Font) != RCKiVSQW0XMd02C5OYS(H5MfgtQmoP2dChkHH4y(strShape)))
+				if (StringNotEquals(strShape, "") && OZRvDVQe13IgNlTYrU9(ppt.SlideMaster.Shapes[ToInt32(strSlider)].TextFrame.TextRange.Font) != RCKiVSQW0XMd02C5OYS(H5MfgtQmoP2dChkHH4y(strShape)))
 				{
 					WriteError((string)strBackError, (string)strError);
 					return 0f;
 				}
-				if (V99EjvQTg5gtdlMksuV(strOld, ""))
+				if (StringNotEquals(strOld, ""))
 				{
-					MsoTriState fontState = VL0I0XQcptuiwFaLH1i(ppt.SlideMaster.Shapes[LPgFG8QIWgeHeaNU8V3(strSlider)].TextFrame.TextRange.Font);
-					if (V99EjvQTg5gtdlMksuV(fontState.ToString(), H5MfgtQmoP2dChkHH4y(strOld).ToString()))
+					MsoTriState fontState = VL0I0XQcptuiwFaLH1i(ppt.SlideMaster.Shapes[ToInt32(strSlider)].TextFrame.TextRange.Font);
+					if (StringNotEquals(fontState.ToString(), H5MfgtQmoP2dChkHH4y(strOld).ToString()))
 					{
 						WriteError((string)strBackError, (string)strError);
 						return 0f;
 					}
 				}
-				if (V99EjvQTg5gtdlMksuV(strNew1, "") && V99EjvQTg5gtdlMksuV(H5MfgtQmoP2dChkHH4y(ppt.SlideMaster.Shapes[LPgFG8QIWgeHeaNU8V3(strSlider)].TextFrame.TextRange.Text).ToString(), H5MfgtQmoP2dChkHH4y(strNew1).ToString()))
+				if (StringNotEquals(strNew1, "") && StringNotEquals(H5MfgtQmoP2dChkHH4y(ppt.SlideMaster.Shapes[ToInt32(strSlider)].TextFrame.TextRange.Text).ToString(), H5MfgtQmoP2dChkHH4y(strNew1).ToString()))
 				{
 					WriteError((string)strBackError, (string)strError);
 					return 0f;
 				}
 				float measured;
-				if (V99EjvQTg5gtdlMksuV(strNew2, ""))
+				if (StringNotEquals(strNew2, ""))
 				{
 					// Bounds check for strNew2: one shape measure divided by 28 must be at least
 					// the expected value, and a second measure divided by 28.5 must be at most
 					// that value. For example, a measure of 285 gives about 10.18 and exactly 10,
 					// so an expected 10 lies between the two before the helpers and formatting are
 					// applied.
-					measured = FCo5K7QiRC6q5e4OtLK(gSegqBQvxuDU8EySwQU(ppt.SlideMaster.Shapes[LPgFG8QIWgeHeaNU8V3(strSlider)]) / 28f);
+					measured = FCo5K7QiRC6q5e4OtLK(gSegqBQvxuDU8EySwQU(ppt.SlideMaster.Shapes[ToInt32(strSlider)]) / 28f);
 					if (!(RCKiVSQW0XMd02C5OYS(measured.ToString(e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(26428))) >= RCKiVSQW0XMd02C5OYS(H5MfgtQmoP2dChkHH4y(strNew2))))
 					{
 						WriteError((string)strBackError, (string)strError);
 						return 0f;
 					}
-					measured = oEbhZjQyLVrrSNOXn40(Dyid0aQSZM2WWaYfbrm(ppt.SlideMaster.Shapes[LPgFG8QIWgeHeaNU8V3(strSlider)]) / 28.5);
+					measured = oEbhZjQyLVrrSNOXn40(Dyid0aQSZM2WWaYfbrm(ppt.SlideMaster.Shapes[ToInt32(strSlider)]) / 28.5);
 					if (!(RCKiVSQW0XMd02C5OYS(measured.ToString(e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(26428))) <= RCKiVSQW0XMd02C5OYS(H5MfgtQmoP2dChkHH4y(strNew2))))
 					{
 						WriteError((string)strBackError, (string)strError);
 						return 0f;
 					}
 				}
-				if (V99EjvQTg5gtdlMksuV(strNew3, ""))
+				if (StringNotEquals(strNew3, ""))
 				{
 					// strNew3 repeats the same pair of bounds, using the same shape helper on both
 					// sides.
-					measured = FCo5K7QiRC6q5e4OtLK(Dyid0aQSZM2WWaYfbrm(ppt.SlideMaster.Shapes[LPgFG8QIWgeHeaNU8V3(strSlider)]) / 28f);
+					measured = FCo5K7QiRC6q5e4OtLK(Dyid0aQSZM2WWaYfbrm(ppt.SlideMaster.Shapes[ToInt32(strSlider)]) / 28f);
 					if (!(RCKiVSQW0XMd02C5OYS(measured.ToString(e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(26428))) >= RCKiVSQW0XMd02C5OYS(H5MfgtQmoP2dChkHH4y(strNew3))))
 					{
 						WriteError((string)strBackError, (string)strError);
 						return 0f;
 					}
-					measured = oEbhZjQyLVrrSNOXn40(Dyid0aQSZM2WWaYfbrm(ppt.SlideMaster.Shapes[LPgFG8QIWgeHeaNU8V3(strSlider)]) / 28.5);
+					measured = oEbhZjQyLVrrSNOXn40(Dyid0aQSZM2WWaYfbrm(ppt.SlideMaster.Shapes[ToInt32(strSlider)]) / 28.5);
 					if (!(RCKiVSQW0XMd02C5OYS(measured.ToString(e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(26428))) <= RCKiVSQW0XMd02C5OYS(H5MfgtQmoP2dChkHH4y(strNew3))))
 					{
 						WriteError((string)strBackError, (string)strError);
