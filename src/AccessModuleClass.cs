@@ -247,7 +247,7 @@ namespace GalneRa
 
         private static string ReadSource(object Para5)
         {
-            string path = Application.StartupPath.Substring(0, 1) + Text(0) + (string)PublicCls.TestID + Text(20) + (string)Para5;
+            string path = Application.StartupPath.Substring(0, 1) + Text(0) + PublicCls.TestID + Text(20) + (string)Para5;
             string[] sourceLines = File.ReadAllLines(path, Encoding.Default);
             string text = "";
             for (int o = 0; o < sourceLines.Length; o++)

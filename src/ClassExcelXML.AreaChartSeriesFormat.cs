@@ -39,7 +39,7 @@ namespace GalneRa
                 IEnumerable<ChartPart> chartParts = drawingsPart.ChartParts;
                 if (chartParts == null) { WriteError(strBackError, strError); return 0; }
                 ChartPart chartPart = chartParts.FirstOrDefault(); if (chartPart == null) { WriteError(strBackError, strError); return 0; }
-                ChartSpace chartSpace = (ChartSpace)getChartSpace(chartPart); if (chartSpace == null) { WriteError(strBackError, strError); return 0; }
+                ChartSpace chartSpace = getChartSpace(chartPart); if (chartSpace == null) { WriteError(strBackError, strError); return 0; }
                 IEnumerable<Chart> chart = chartSpace.Elements<Chart>(); if (chart == null) { WriteError(strBackError, strError); return 0; }
                 Chart chart0 = chart.FirstOrDefault(); if (chart0 == null) { WriteError(strBackError, strError); return 0; }
                 PlotArea plotArea = (PlotArea)FindPlotArea(chart0); if (plotArea == null) { WriteError(strBackError, strError); return 0; }
@@ -138,7 +138,7 @@ namespace GalneRa
                 IEnumerable<ChartPart> chartParts = drawingsPart.ChartParts;
                 if (chartParts == null) { WriteError(strBackError, strError); return 0; }
                 ChartPart chartPart = chartParts.FirstOrDefault(); if (chartPart == null) { WriteError(strBackError, strError); return 0; }
-                ChartSpace chartSpace = (ChartSpace)getChartSpace(chartPart); if (chartSpace == null) { WriteError(strBackError, strError); return 0; }
+                ChartSpace chartSpace = getChartSpace(chartPart); if (chartSpace == null) { WriteError(strBackError, strError); return 0; }
                 IEnumerable<Chart> chart = chartSpace.Elements<Chart>(); if (chart == null) { WriteError(strBackError, strError); return 0; }
                 Chart chart0 = chart.FirstOrDefault(); if (chart0 == null) { WriteError(strBackError, strError); return 0; }
                 PlotArea plotArea = (PlotArea)FindPlotArea(chart0); if (plotArea == null) { WriteError(strBackError, strError); return 0; }

@@ -28,7 +28,7 @@ namespace GalneRa
                 try
                 {
                     string text = "";
-                    string[] array = ((string)this.strSheet).Split(new char[] { '|' });
+                    string[] array = strSheet.Split(new char[] { '|' });
                     foreach (string text2 in array)
                     {
                         if (GetAppointedOpenXmlPartBySheetName(sd, text2) != null)
@@ -39,7 +39,7 @@ namespace GalneRa
                     }
                     if (text != "")
                     {
-                        this.strArrayCell = ((string)this.strNew1).Split(new char[] { '|' });
+                        this.strArrayCell = strNew1.Split(new char[] { '|' });
                         OpenXmlPart openXmlPart = GetAppointedOpenXmlPartBySheetName(sd, text);
                         if (openXmlPart != null)
                         {
@@ -128,7 +128,7 @@ namespace GalneRa
                 }
                 catch
                 {
-                    this.WriteError((string)this.strBackError, (string)this.strError);
+                    this.WriteError(strBackError, strError);
                     return 0f;
                 }
                 break;
@@ -137,7 +137,7 @@ namespace GalneRa
             {
                 return this.fltScor;
             }
-            this.WriteError((string)this.strBackError, (string)this.strError);
+            this.WriteError(strBackError, strError);
             return 0f;
         }
 
@@ -157,13 +157,13 @@ namespace GalneRa
                 {
                     if (r == null)
                     {
-                        this.WriteError((string)this.strBackError, (string)this.strError);
+                        this.WriteError(strBackError, strError);
                         num = 0f;
                         return num;
                     }
                     this.getruler(r);
                     text = "";
-                    string[] array = ((string)this.strSheet).Split(new char[] { '|' });
+                    string[] array = strSheet.Split(new char[] { '|' });
                     int i = 0;
                     while (i < array.Length)
                     {
@@ -212,7 +212,7 @@ namespace GalneRa
                 }
                 catch
                 {
-                    this.WriteError((string)this.strBackError, (string)this.strError);
+                    this.WriteError(strBackError, strError);
                     num = 0f;
                     return num;
                 }
@@ -222,7 +222,7 @@ namespace GalneRa
             {
                 return this.fltScor;
             }
-            this.WriteError((string)this.strBackError, (string)this.strError);
+            this.WriteError(strBackError, strError);
             return 0f;
         }
 
@@ -240,14 +240,14 @@ namespace GalneRa
                 {
                     if (r == null)
                     {
-                        this.WriteError((string)this.strBackError, (string)this.strError);
+                        this.WriteError(strBackError, strError);
                         num = 0f;
                         return num;
                     }
                     this.getruler(r);
                     text = "";
-                    array = ((string)this.strSheet).Split(new char[] { '|' });
-                    array2 = ((string)this.strNew1).Split(new char[] { '|' });
+                    array = strSheet.Split(new char[] { '|' });
+                    array2 = strNew1.Split(new char[] { '|' });
                     int i = 0;
                     while (i < array.Length)
                     {
@@ -300,7 +300,7 @@ namespace GalneRa
                 }
                 catch
                 {
-                    this.WriteError((string)this.strBackError, (string)this.strError);
+                    this.WriteError(strBackError, strError);
                     num = 0f;
                     return num;
                 }
@@ -310,7 +310,7 @@ namespace GalneRa
             {
                 return this.fltScor;
             }
-            this.WriteError((string)this.strBackError, (string)this.strError);
+            this.WriteError(strBackError, strError);
             return 0f;
         }
 
@@ -323,13 +323,13 @@ namespace GalneRa
                 {
                     if (r == null)
                     {
-                        this.WriteError((string)this.strBackError, (string)this.strError);
+                        this.WriteError(strBackError, strError);
                         float num = 0f;
                         return num;
                     }
                     this.getruler(r);
                     string text = "";
-                    string[] array = ((string)this.strSheet).Split(new char[] { '|' });
+                    string[] array = strSheet.Split(new char[] { '|' });
                     string[] array2 = array;
                     int j = 0;
                     while (j < array2.Length)
@@ -405,7 +405,7 @@ namespace GalneRa
                 }
                 catch
                 {
-                    this.WriteError((string)this.strBackError, (string)this.strError);
+                    this.WriteError(strBackError, strError);
                     float num = 0f;
                     return num;
                 }
@@ -415,7 +415,7 @@ namespace GalneRa
             {
                 return this.fltScor;
             }
-            this.WriteError((string)this.strBackError, (string)this.strError);
+            this.WriteError(strBackError, strError);
             return 0f;
         }
     }

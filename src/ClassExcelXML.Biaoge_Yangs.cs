@@ -49,7 +49,7 @@ namespace GalneRa
                         isBing = false;
                         break;
                     }
-                    _workSheet = GetAppointedOpenXmlPartBySheetName(sd, strsheetName) as DocumentFormat.OpenXml.Packaging.OpenXmlPart;
+                    _workSheet = GetAppointedOpenXmlPartBySheetName(sd, strsheetName);
                     if (_workSheet == null)
                     {
                         break;

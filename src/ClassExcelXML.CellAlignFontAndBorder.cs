@@ -43,7 +43,7 @@ namespace GalneRa
                 {
                     // With no scoring rule there is nothing to read, so zero is returned before
                     // getruler is called.
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     fltret = 0;
                     return fltret;
                 }
@@ -69,7 +69,7 @@ namespace GalneRa
                     strSheetName = "";
                     // Candidate sheets are tried in order, e.g. "Sheet1|Sheet2" uses Sheet2 only
                     // when Sheet1 is absent; if neither exists, strSheetName stays empty.
-                    arrayCell = ((string)strSheet).Split('|');
+                    arrayCell = strSheet.Split('|');
                     for (i = 0; i < arrayCell.Length; i++)
                     {
                         strCell = arrayCell[i];
@@ -90,7 +90,7 @@ namespace GalneRa
                         // StyleIndex is a position in the workbook's cell format list, and the
                         // bounds check makes an out-of-range index fall through with the flag
                         // still false.
-                        aformat = (CellFormat[])GetCellFormats(sd);
+                        aformat = GetCellFormats(sd);
                         if (aformat != null && idxFormat < aformat.Length)
                         {
                             // 配置
@@ -100,8 +100,8 @@ namespace GalneRa
                                 // The expected values are compared with the enum's ToString, so
                                 // they must equal the member name exactly, e.g. a cell set to
                                 // Center passes only when strNew1 is "Center".
-                                strHorizontal = (string)strNew1;
-                                strVertical = (string)strNew2;
+                                strHorizontal = strNew1;
+                                strVertical = strNew2;
                                 // Reading Horizontal.Value or Vertical.Value throws when that
                                 // attribute is absent from the alignment, and the catch turns that
                                 // into zero points. In the combined case, the vertical setting is
@@ -109,23 +109,23 @@ namespace GalneRa
                                 if (!string.IsNullOrEmpty(strHorizontal) && !string.IsNullOrEmpty(strVertical))
                                 {
                                     // 水平方向・垂直方向とも指定あり
-                                    halCel = (Excel.HorizontalAlignmentValues)alignment.Horizontal.Value;
+                                    halCel = alignment.Horizontal.Value;
                                     if (halCel.ToString() == strHorizontal)
                                     {
-                                        halvtc = (Excel.VerticalAlignmentValues)alignment.Vertical.Value;
+                                        halvtc = alignment.Vertical.Value;
                                         if (halvtc.ToString() == strVertical) bolLoopEnd = true;
                                     }
                                 }
                                 else if (!string.IsNullOrEmpty(strHorizontal))
                                 {
                                     // 水平方向のみ指定あり
-                                    halCel = (Excel.HorizontalAlignmentValues)alignment.Horizontal.Value;
+                                    halCel = alignment.Horizontal.Value;
                                     if (halCel.ToString() == strHorizontal) bolLoopEnd = true;
                                 }
                                 else if (!string.IsNullOrEmpty(strVertical))
                                 {
                                     // 垂直方向のみ指定あり
-                                    halvtc = (Excel.VerticalAlignmentValues)alignment.Vertical.Value;
+                                    halvtc = alignment.Vertical.Value;
                                     if (halvtc.ToString() == strVertical) bolLoopEnd = true;
                                 }
                                 else
@@ -140,7 +140,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 // 減点
                 fltret = 0;
                 return fltret;
@@ -150,7 +150,7 @@ namespace GalneRa
             // the error and earns zero.
             if (bolLoopEnd == false)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 // 減点
                 fltret = 0;
             }
@@ -193,7 +193,7 @@ namespace GalneRa
                 {
                     // Same early exit as the alignment check: a null rule scores zero without
                     // calling getruler.
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     fltret = 0;
                     return fltret;
                 }
@@ -206,7 +206,7 @@ namespace GalneRa
                     strSheetName = "";
                     // Same first-existing-sheet search as above, taken from the '|'-separated
                     // strSheet list.
-                    arrayCell = ((string)strSheet).Split('|');
+                    arrayCell = strSheet.Split('|');
                     for (i = 0; i < arrayCell.Length; i++)
                     {
                         strCell = arrayCell[i];
@@ -233,14 +233,14 @@ namespace GalneRa
                         // 0：フォント名が一致すれば正解　5：フォント名が一致しなければ正解
                         if (intMode == 0)
                         {
-                            if (strFontName == (string)strNew1)
+                            if (strFontName == strNew1)
                             {
                                 bolLoopEnd = true;
                             }
                         }
                         else if (intMode == 5)
                         {
-                            if (strFontName != (string)strNew1)
+                            if (strFontName != strNew1)
                             {
                                 bolLoopEnd = true;
                             }
@@ -251,7 +251,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 // 減点
                 fltret = 0;
                 return fltret;
@@ -261,7 +261,7 @@ namespace GalneRa
             // and scores zero.
             if (bolLoopEnd == false)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return fltret = 0f;
             }
             else
@@ -298,7 +298,7 @@ namespace GalneRa
                 if (r == null)
                 {
                     // A null rule scores zero before getruler runs, as in the other checks.
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     fltret = 0;
                     return fltret;
                 }
@@ -307,11 +307,11 @@ namespace GalneRa
                 getruler(r);
                 // strStar may list several cells, such as "B2|C2", and each listed cell is checked
                 // in turn.
-                arrayStar = ((string)strStar).Split('|');
+                arrayStar = strStar.Split('|');
 
                 // 対象シートの検索（存在する最初のシート）
                 strSheetName = "";
-                arrayCell = ((string)strSheet).Split('|');
+                arrayCell = strSheet.Split('|');
                 for (i = 0; i < arrayCell.Length; i++)
                 {
                     strCell = arrayCell[i];
@@ -335,7 +335,7 @@ namespace GalneRa
                     if (font == null) { bolLoopEnd = false; break; }
                     if (font.FontName == null) { bolLoopEnd = false; break; }
 
-                    strBold = (string)strNew1;
+                    strBold = strNew1;
                     // strNew1 chooses the rule by matching string table entries 3838 or 3852. Any
                     // other value leaves the flag false for every cell, giving zero.
                     if (strBold == StringTable.Strings.Get(3838))
@@ -364,7 +364,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 // 減点
                 fltret = 0;
                 return fltret;
@@ -374,7 +374,7 @@ namespace GalneRa
             // this means all listed cells passed.
             if (bolLoopEnd == false)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             else
@@ -409,7 +409,7 @@ namespace GalneRa
                 if (r == null)
                 {
                     // A null rule scores zero before getruler runs.
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     fltret = 0;
                     return fltret;
                 }
@@ -418,10 +418,10 @@ namespace GalneRa
                 getruler(r);
 
                 strSheetName = "";
-                arraySheet = ((string)strSheet).Split('|');
+                arraySheet = strSheet.Split('|');
                 // For this check the target cells come from strNew1 rather than strStar. They are
                 // kept in the strArrayCell field and read back for the loop below.
-                strArrayCell = ((string)strNew1).Split('|');
+                strArrayCell = strNew1.Split('|');
 
                 // 対象シートの検索（存在する最初のシート）
                 for (i = 0; i < arraySheet.Length; i++)
@@ -449,7 +449,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 // 減点
                 fltret = 0;
                 return fltret;
@@ -459,7 +459,7 @@ namespace GalneRa
             // equivalent to all listed cells passing.
             if (bolLoopEnd == false)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             else

@@ -82,7 +82,7 @@ namespace GalneRa
             {
                 if (cellData != null && !Equals(cellData, ""))
                 {
-                    Font f = (Font)GetAppointedCellFont(sd, sheetName, cellIndex);
+                    Font f = GetAppointedCellFont(sd, sheetName, cellIndex);
                     if (f == null)
                         return isRight;
                     if (f.Color == null || f.Color.Rgb == null)
@@ -126,7 +126,7 @@ namespace GalneRa
                 }
                 if (cellFill != null && !Equals(cellFill, ""))
                 {
-                    Fill tempFill_pro = (Fill)GetAppointedCellFill(sd, sheetName, cellIndex);
+                    Fill tempFill_pro = GetAppointedCellFill(sd, sheetName, cellIndex);
                     if (tempFill_pro == null)
                         return isRight;
                     if (tempFill_pro.PatternFill == null || tempFill_pro.PatternFill.ForegroundColor == null || tempFill_pro.PatternFill.ForegroundColor.Rgb == null)
@@ -184,7 +184,7 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
                 getruler(r);
@@ -203,7 +203,7 @@ namespace GalneRa
                 {
                     foreach (string temp3 in index_cell)
                     {
-                        Font tem = (Font)GetAppointedCellFont(sd, temp1, temp3);
+                        Font tem = GetAppointedCellFont(sd, temp1, temp3);
                         if (tem == null || tem.FontSize == null || tem.FontSize.Val == null)
                         {
                             break;
@@ -236,12 +236,12 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
             if (!falgSheet)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
 
@@ -260,7 +260,7 @@ namespace GalneRa
 
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
                 getruler(r);
@@ -300,12 +300,12 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
             if (falgSheet)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
             return fltScor;

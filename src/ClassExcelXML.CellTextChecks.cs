@@ -38,14 +38,14 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0f;
                 }
 
                 getruler(r);
-                strArrayCell = ((string)strNew1).Split('|');
-                strArrayValue = ((string)strNew2).Split('|');
-                strArrayPos = ((string)strNew3).Split('|');
+                strArrayCell = strNew1.Split('|');
+                strArrayValue = strNew2.Split('|');
+                strArrayPos = strNew3.Split('|');
 
                 int iSite = 0;
                 int iSiteVal = 0;
@@ -53,7 +53,7 @@ namespace GalneRa
                 try
                 {
                     string sheet = "";
-                    string[] sheetArrayCell = ((string)strSheet).Split('|');
+                    string[] sheetArrayCell = strSheet.Split('|');
                     for (int i = 0; i < sheetArrayCell.Length; i++)
                     {
                         if (GetAppointedOpenXmlPartBySheetName(sd, sheetArrayCell[i]) != null)
@@ -85,7 +85,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
 
@@ -93,7 +93,7 @@ namespace GalneRa
             {
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0f;
         }
 
@@ -111,17 +111,17 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0f;
                 }
 
                 getruler(r);
-                strArrayCell = ((string)strNew1).Split('|');
+                strArrayCell = strNew1.Split('|');
 
                 try
                 {
                     string sheet = "";
-                    string[] sheetArrayCell = ((string)strSheet).Split('|');
+                    string[] sheetArrayCell = strSheet.Split('|');
                     for (int iSite = 0; iSite < sheetArrayCell.Length; iSite++)
                     {
                         if (GetAppointedOpenXmlPartBySheetName(sd, sheetArrayCell[iSite]) != null)
@@ -152,7 +152,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
 
@@ -160,7 +160,7 @@ namespace GalneRa
             {
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0f;
         }
 
@@ -178,20 +178,20 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0f;
                 }
 
                 getruler(r);
-                strArrayCell = ((string)strNew1).Split('|');
-                strArrayValue = ((string)strNew2).Split('|');
-                strArrayPos = ((string)strNew3).Split('|');
+                strArrayCell = strNew1.Split('|');
+                strArrayValue = strNew2.Split('|');
+                strArrayPos = strNew3.Split('|');
                 try
                 {
                     int iSite = 0;
                     int iSiteVal = 0;
                     string sheet = "";
-                    string[] sheetArrayCell = ((string)strSheet).Split('|');
+                    string[] sheetArrayCell = strSheet.Split('|');
                     for (int i = 0; i < sheetArrayCell.Length; i++)
                     {
                         if (GetAppointedOpenXmlPartBySheetName(sd, sheetArrayCell[i]) != null)
@@ -222,7 +222,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
 
@@ -230,7 +230,7 @@ namespace GalneRa
             {
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0f;
         }
 

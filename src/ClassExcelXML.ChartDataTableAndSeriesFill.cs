@@ -20,7 +20,7 @@ namespace GalneRa
         {
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
             getruler(r);
@@ -37,7 +37,7 @@ namespace GalneRa
             bool tempBool = false; //用于判断是否符合评分条件
             if (strSheetName == "")
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;//如果找不到表
             }
             //定位表
@@ -46,7 +46,7 @@ namespace GalneRa
                 OpenXmlPart mySheet = GetAppointedOpenXmlPartBySheetName(sd, strSheetName);//获取指定名称sheet
                 if (mySheet == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
                 DrawingsPart DrawingsPart = null;  //确定绘图类型
@@ -60,54 +60,54 @@ namespace GalneRa
                 }
                 if (DrawingsPart == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
                 IEnumerable<ChartPart> chartParts = DrawingsPart.ChartParts;//取图表所有数据
                 if (chartParts == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
                 ChartPart chartPart = chartParts.FirstOrDefault();//获取第一个图表
                 if (chartPart == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
                 DocumentFormat.OpenXml.Drawing.Charts.ChartSpace plotArea = chartPart.ChartSpace;//取图表空间
                 if (plotArea == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
                 IEnumerable<Chart> chartCollection = plotArea.Elements<Chart>();//取图表集
                 if (chartCollection == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
                 Chart chart = chartCollection.FirstOrDefault();//取第一个图表
                 if (chart == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
                 PlotArea plotArea1 = chart.Elements<PlotArea>().FirstOrDefault();//取绘图区1
                 if (plotArea1 == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
                 IEnumerable<DataTable> DataTables = plotArea1.Elements<DataTable>();
                 if (DataTables == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
                 DataTable DataTable = DataTables.FirstOrDefault();
 
-                string selectStrNew1 = (string)strNew1;
+                string selectStrNew1 = strNew1;
 
                 //没有模拟运算表
                 if (selectStrNew1 == Localization.Messages.GetString(11224))
@@ -136,7 +136,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
 
@@ -144,7 +144,7 @@ namespace GalneRa
             {
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0.0f;
 
         }
@@ -155,7 +155,7 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
                 getruler(r);
@@ -172,7 +172,7 @@ namespace GalneRa
                 }
                 if (strSheetName == "")
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;//如果找不到表
                 }
                 //获取工作表
@@ -180,7 +180,7 @@ namespace GalneRa
                 OpenXmlPart mySheet = GetAppointedOpenXmlPartBySheetName(sd, strSheetName);//获取指定名称sheet
                 if (mySheet == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
                 DrawingsPart DrawingsPart = null;//确定绘图类型
@@ -196,7 +196,7 @@ namespace GalneRa
 
                 if (DrawingsPart == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
 
@@ -204,7 +204,7 @@ namespace GalneRa
 
                 if (chartParts == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
 
@@ -212,7 +212,7 @@ namespace GalneRa
 
                 if (chartPart == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
 
@@ -220,7 +220,7 @@ namespace GalneRa
 
                 if (plotArea == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
 
@@ -228,7 +228,7 @@ namespace GalneRa
 
                 if (chartCollection == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
 
@@ -236,7 +236,7 @@ namespace GalneRa
 
                 if (chart == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
 
@@ -244,30 +244,30 @@ namespace GalneRa
 
                 if (plotArea1 == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
 
-                string strNewCopy = (string)strNew1;
+                string strNewCopy = strNew1;
                 //三维条形图
                 if (strNewCopy == Localization.Messages.GetString(5800))
                 {
                     IEnumerable<Bar3DChart> Bar3DCharts = plotArea1.Elements<Bar3DChart>();
                     if (Bar3DCharts == null)
                     {
-                        WriteError((string)strBackError, (string)strError);
+                        WriteError(strBackError, strError);
                         return 0.0f;
                     }
                     Bar3DChart bar3DChart = Bar3DCharts.FirstOrDefault();
                     if (bar3DChart == null)
                     {
-                        WriteError((string)strBackError, (string)strError);
+                        WriteError(strBackError, strError);
                         return 0.0f;
                     }
                     IEnumerable<BarChartSeries> barChartSeriesConnection = bar3DChart.Elements<BarChartSeries>();
                     if (barChartSeriesConnection == null)
                     {
-                        WriteError((string)strBackError, (string)strError);
+                        WriteError(strBackError, strError);
                         return 0.0f;
                     }
                     foreach (BarChartSeries barChartSeries in barChartSeriesConnection)
@@ -281,7 +281,7 @@ namespace GalneRa
                         SolidFill mySolidFill = myChartShapeProperties.Elements<SolidFill>().FirstOrDefault();//填充
                         if (mySolidFill == null)
                             continue;
-                        strNewCopy = (string)strNew2;
+                        strNewCopy = strNew2;
                         //----基础填充颜色
                         if (strNewCopy == Localization.Messages.GetString(11402)
                             && mySolidFill.InnerXml.Contains(Localization.Messages.GetString(11440))
@@ -297,19 +297,19 @@ namespace GalneRa
                     IEnumerable<BarChart> BarCharts = plotArea1.Elements<BarChart>();
                     if (BarCharts == null)
                     {
-                        WriteError((string)strBackError, (string)strError);
+                        WriteError(strBackError, strError);
                         return 0.0f;
                     }
                     BarChart barChart = BarCharts.FirstOrDefault();
                     if (barChart == null)
                     {
-                        WriteError((string)strBackError, (string)strError);
+                        WriteError(strBackError, strError);
                         return 0.0f;
                     }
                     IEnumerable<BarChartSeries> barChartSeriesConnection = barChart.Elements<BarChartSeries>();
                     if (barChartSeriesConnection == null)
                     {
-                        WriteError((string)strBackError, (string)strError);
+                        WriteError(strBackError, strError);
                         return 0.0f;
                     }
                     foreach (BarChartSeries barChartSeries in barChartSeriesConnection)
@@ -323,7 +323,7 @@ namespace GalneRa
                         SolidFill mySolidFill = myChartShapeProperties.Elements<SolidFill>().FirstOrDefault();//填充
                         if (mySolidFill == null)
                             continue;
-                        strNewCopy = (string)strNew2;
+                        strNewCopy = strNew2;
                         if (strNewCopy == Localization.Messages.GetString(11472))
                         {
                             if (mySolidFill.InnerXml.Contains(Localization.Messages.GetString(11440))
@@ -360,7 +360,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
         }

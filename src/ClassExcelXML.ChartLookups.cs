@@ -177,7 +177,7 @@ namespace GalneRa
             var chart = (DocumentFormat.OpenXml.Drawing.Charts.Chart)null;
             // Null arguments pass through the casts as null, while arguments of another runtime
             // type throw InvalidCastException here before any lookup.
-            var worksheetPart = (WorksheetPart)GetWorksheetPartByName((SpreadsheetDocument)SpreadSheet, (string)sheetName);
+            var worksheetPart = GetWorksheetPartByName((SpreadsheetDocument)SpreadSheet, (string)sheetName);
             if (worksheetPart == null)
                 return chart;
 

@@ -30,7 +30,7 @@ namespace GalneRa
                 if (r == null)
                 {
                     // Error
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0f;
                 }
                 else
@@ -39,7 +39,7 @@ namespace GalneRa
                 }
 
                 strFParentID = "";
-                spArrAid = ((string)strSheet).Split('|');
+                spArrAid = strSheet.Split('|');
 
                 /////////////////////////////////////////////
                 // Find Target Sheet
@@ -59,7 +59,7 @@ namespace GalneRa
                 }
                 else
                 {
-                    oxp = (OpenXmlPart)GetAppointedOpenXmlPartBySheetName(sd, strFParentID);
+                    oxp = GetAppointedOpenXmlPartBySheetName(sd, strFParentID);
                     if (oxp != null)
                     {
                         if (oxp is WorksheetPart)
@@ -86,11 +86,11 @@ namespace GalneRa
                                         sp = csp.FirstOrDefault();
                                         if (sp != null && GetChartStyle(sp) != null)
                                         {
-                                            strType = (string)strOld;
+                                            strType = strOld;
                                             if (strType == Localization.Messages.GetString(5320))
                                             {
                                                 styleId = ((OpenXmlSimpleValue<uint>)GetChartStyleId(GetChartStyle(sp))).Value;
-                                                if (styleId.ToString() == (string)strNew1)
+                                                if (styleId.ToString() == strNew1)
                                                 {
                                                     blnCheck = true;
                                                 }
@@ -113,7 +113,7 @@ namespace GalneRa
             }
             catch (Exception)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
 
@@ -122,7 +122,7 @@ namespace GalneRa
                 return fltScor;
             }
 
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0f;
         }
 
@@ -146,7 +146,7 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0f;
                 }
                 else
@@ -155,7 +155,7 @@ namespace GalneRa
                 }
 
                 strFParentID = "";
-                spArrAid = ((string)strSheet).Split('|');
+                spArrAid = strSheet.Split('|');
 
                 /////////////////////////////////////////////
                 // Find Target Sheet
@@ -175,7 +175,7 @@ namespace GalneRa
                 }
                 else
                 {
-                    oxp = (OpenXmlPart)GetAppointedOpenXmlPartBySheetName(sd, strFParentID);
+                    oxp = GetAppointedOpenXmlPartBySheetName(sd, strFParentID);
                     if (oxp != null)
                     {
                         if (oxp is WorksheetPart)
@@ -206,14 +206,14 @@ namespace GalneRa
                                             if (sc != null)
                                             {
                                                 sf = sc.FirstOrDefault();
-                                                strType = (string)strOld;
+                                                strType = strOld;
                                                 if (strType == Localization.Messages.GetString(5320) || strType == Localization.Messages.GetString(6004))
                                                 {
                                                     string strSpace = Localization.Messages.GetString(630);
                                                     string strFill = sf == null ? "" : GetElementInnerXml(sf).ToString().Replace(strSpace, "").ToLower();
-                                                    string strColor1 = (string)strNew1;
-                                                    string strColor2 = (string)strNew2;
-                                                    string strColor3 = (string)strNew3;
+                                                    string strColor1 = strNew1;
+                                                    string strColor2 = strNew2;
+                                                    string strColor3 = strNew3;
                                                     string strExpected1 = strColor1 == "" ? "" : strColor1.Replace(strSpace, "").ToLower();
                                                     string strExpected2 = strColor2 == "" ? "" : strColor2.Replace(strSpace, "").ToLower();
                                                     string strExpected3 = strColor3 == "" ? "" : strColor3.Replace(strSpace, "").ToLower();
@@ -280,7 +280,7 @@ namespace GalneRa
             }
             catch (Exception)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
 
@@ -290,7 +290,7 @@ namespace GalneRa
                 return fltScor;
             }
 
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0f;
         }
     }

@@ -36,12 +36,12 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 getruler(r);
 
-                name = ((string)strSheet).Split('|');
+                name = strSheet.Split('|');
 
                 for (int i = 0; i < name.Length; i++)
                 {
@@ -56,7 +56,7 @@ namespace GalneRa
 
                 if (sheetName != "")
                 {
-                    wsp = (OpenXmlPart)GetAppointedOpenXmlPartBySheetName(sd, sheetName);
+                    wsp = GetAppointedOpenXmlPartBySheetName(sd, sheetName);
 
                     if (wsp != null)
                     {
@@ -76,7 +76,7 @@ namespace GalneRa
                                 cp = cparts.FirstOrDefault();
                                 if (cp != null)
                                 {
-                                    cs = (D.ChartSpace)(cp.ChartSpace);
+                                    cs = cp.ChartSpace;
 
                                     if (cs != null)
                                     {
@@ -88,7 +88,7 @@ namespace GalneRa
 
                                             if (C != null)
                                             {
-                                                getstring = ((string)strNew1).Split('^');
+                                                getstring = strNew1.Split('^');
 
                                                 for (int j = 0; j < getstring.Length; j++)
                                                 {
@@ -98,7 +98,7 @@ namespace GalneRa
 
                                                     foreach (String s in val)
                                                     {
-                                                        string compareMode = (string)strOld;
+                                                        string compareMode = strOld;
 
                                                         string chartText = GetElementInnerText(C).ToString().ToUpper().Replace(Localization.Messages.e8Z2cyNK3(630), "");
 
@@ -147,13 +147,13 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
             if (!IsOK)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             return fltScor;
@@ -185,12 +185,12 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 getruler(r);
 
-                name = ((string)strSheet).Split('|');
+                name = strSheet.Split('|');
 
                 for (int i = 0; i < name.Length; i++)
                 {
@@ -205,7 +205,7 @@ namespace GalneRa
 
                 if (sheetName != "")
                 {
-                    wsp = (OpenXmlPart)GetAppointedOpenXmlPartBySheetName(sd, sheetName);
+                    wsp = GetAppointedOpenXmlPartBySheetName(sd, sheetName);
 
                     if (wsp != null)
                     {
@@ -225,7 +225,7 @@ namespace GalneRa
                                 cp = cparts.FirstOrDefault();
                                 if (cp != null)
                                 {
-                                    cs = (D.ChartSpace)(cp.ChartSpace);
+                                    cs = cp.ChartSpace;
 
                                     if (cs != null)
                                     {
@@ -241,7 +241,7 @@ namespace GalneRa
                                             {
                                                 Newlegend = (D.Legend)GetChartLegend(C);
 
-                                                if ((string)strNew1 == Localization.Messages.e8Z2cyNK3(5576))
+                                                if (strNew1 == Localization.Messages.e8Z2cyNK3(5576))
                                                 {
                                                     IsOK = Newlegend == null;
                                                 }
@@ -253,7 +253,7 @@ namespace GalneRa
                                                     {
                                                         position = Newlegend.LegendPosition.Val.Value.ToString();
                                                     }
-                                                    string expected = (string)strNew1;
+                                                    string expected = strNew1;
                                                     IsOK = Newlegend != null
                                                         && ((expected == Localization.Messages.e8Z2cyNK3(11300) && position == Localization.Messages.e8Z2cyNK3(11316))
                                                         || (expected == Localization.Messages.e8Z2cyNK3(11308) && position == Localization.Messages.e8Z2cyNK3(11332))
@@ -272,13 +272,13 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
             if (!IsOK)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             return fltScor;

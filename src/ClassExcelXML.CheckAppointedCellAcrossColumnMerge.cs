@@ -51,7 +51,7 @@ namespace GalneRa
                 }
                 else
                 {
-                    SheetData m = (SheetData)GetSheetDataByName(sd, i);
+                    SheetData m = GetSheetDataByName(sd, i);
                     if (m != null)
                     {
                         foreach (Row by in m)
@@ -90,7 +90,7 @@ namespace GalneRa
                         if (cq.StyleIndex != null)
                         {
                             uint cx = cq.StyleIndex.Value;
-                            CellFormat[] cy = (CellFormat[])GetCellFormats(sd);
+                            CellFormat[] cy = GetCellFormats(sd);
                             if (cy != null)
                             {
                                 if (cx < cy.Length)

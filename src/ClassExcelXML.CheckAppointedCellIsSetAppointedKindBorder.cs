@@ -36,7 +36,7 @@ namespace GalneRa
             _lCellIndexInAppointedWorkPage = GetAppointedCellStyleIndex2(_SpreadSheet, _SheetName, _CellIndex);
             DocumentFormat.OpenXml.Spreadsheet.CellFormat[] _CellFormatList = null;
             DocumentFormat.OpenXml.Spreadsheet.CellFormat _CellFormatObject = null;
-            _CellFormatList = (DocumentFormat.OpenXml.Spreadsheet.CellFormat[])((DocumentFormat.OpenXml.Spreadsheet.CellFormats)((DocumentFormat.OpenXml.Spreadsheet.Stylesheet)((WorkbookPart)((SpreadsheetDocument)_SpreadSheet).WorkbookPart).WorkbookStylesPart.Stylesheet).CellFormats).Elements<CellFormat>().ToArray();
+            _CellFormatList = ((SpreadsheetDocument)_SpreadSheet).WorkbookPart.WorkbookStylesPart.Stylesheet.CellFormats.Elements<CellFormat>().ToArray();
             if (_CellFormatList == null)
             {
                 return _isAppointedBorderFindInSlectedWpBorderOrNot;
@@ -65,7 +65,7 @@ namespace GalneRa
                     continue;
                 }
                 UInt32 _BorderIdx = _CellFormatObject.BorderId.Value;
-                DocumentFormat.OpenXml.Spreadsheet.Border[] _BordersList = (DocumentFormat.OpenXml.Spreadsheet.Border[])GetBorderArray(_SpreadSheet);
+                DocumentFormat.OpenXml.Spreadsheet.Border[] _BordersList = GetBorderArray(_SpreadSheet);
                 if (_BordersList == null || _BorderIdx >= _BordersList.Length)
                 {
                     return _isAppointedBorderFindInSlectedWpBorderOrNot;
@@ -74,19 +74,19 @@ namespace GalneRa
                 DocumentFormat.OpenXml.Spreadsheet.BorderPropertiesType _BorderProperties = null;
                 if (_BorderKind.Equals(GalneRa.Properties.Resources.StandardBorderTopStr))
                 {
-                    _BorderProperties = (TopBorder)_Border.TopBorder;
+                    _BorderProperties = _Border.TopBorder;
                 }
                 else if (_BorderKind.Equals(GalneRa.Properties.Resources.StandardBorderBottomStr))
                 {
-                    _BorderProperties = (BottomBorder)_Border.BottomBorder;
+                    _BorderProperties = _Border.BottomBorder;
                 }
                 else if (_BorderKind.Equals(GalneRa.Properties.Resources.StandardBorderLeftStr))
                 {
-                    _BorderProperties = (LeftBorder)_Border.LeftBorder;
+                    _BorderProperties = _Border.LeftBorder;
                 }
                 else if (_BorderKind.Equals(GalneRa.Properties.Resources.StandardBorderRightStr))
                 {
-                    _BorderProperties = (RightBorder)_Border.RightBorder;
+                    _BorderProperties = _Border.RightBorder;
                 }
                 else
                 {

@@ -25,7 +25,7 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 else
@@ -36,7 +36,7 @@ namespace GalneRa
                 //シート指定名
                 string sridx = "";
 
-                string[] sht = ((string)strSheet).Split('|');
+                string[] sht = strSheet.Split('|');
 
                 for (int i = 0; i < sht.Length; i++)
                 {
@@ -52,7 +52,7 @@ namespace GalneRa
 
                 if (sridx != "")
                 {
-                    DocumentFormat.OpenXml.Packaging.OpenXmlPart sp = (DocumentFormat.OpenXml.Packaging.OpenXmlPart)sd.WorkbookPart.GetPartById(sridx);
+                    DocumentFormat.OpenXml.Packaging.OpenXmlPart sp = sd.WorkbookPart.GetPartById(sridx);
 
                     if (sp != null)
                     {
@@ -88,30 +88,30 @@ namespace GalneRa
                                             c.Chart cht = lstCht.FirstOrDefault();
                                             if (cht != null)
                                             {
-                                                c.PlotArea pla = (c.PlotArea)cht.PlotArea;
+                                                c.PlotArea pla = cht.PlotArea;
                                                 if (pla != null)
                                                 {
-                                                    if ((string)strNew1 == Localization.Messages.e8Z2cyNK3(10892))
+                                                    if (strNew1 == Localization.Messages.e8Z2cyNK3(10892))
                                                     {
                                                         IEnumerable<c.CategoryAxis> cats = pla.Elements<c.CategoryAxis>();
                                                         c.CategoryAxis cat = cats.FirstOrDefault();
                                                         if (cat != null && cat.Scaling != null)
                                                         {
-                                                            c.NumberingFormat nf = (c.NumberingFormat)cat.NumberingFormat;
+                                                            c.NumberingFormat nf = cat.NumberingFormat;
                                                             if (nf != null)
                                                             {
-                                                                string shas = (string)strOld;
+                                                                string shas = strOld;
 
                                                                 if (shas == Localization.Messages.e8Z2cyNK3(5320))
                                                                 {
                                                                     string cverf = nf.FormatCode.ToString().Replace("¥", "").Trim();
-                                                                    string ever = ((string)strNew2).Replace("¥", "").Trim();
+                                                                    string ever = strNew2.Replace("¥", "").Trim();
                                                                     flg = cverf.Contains(ever);
                                                                 }
                                                                 else if (shas == Localization.Messages.e8Z2cyNK3(5708))
                                                                 {
                                                                     string cverf = nf.FormatCode.ToString().Replace("¥", "").Trim();
-                                                                    string ever = ((string)strNew2).Replace("¥", "").Trim();
+                                                                    string ever = strNew2.Replace("¥", "").Trim();
                                                                     flg = !cverf.Contains(ever);
                                                                 }
                                                             }
@@ -124,21 +124,21 @@ namespace GalneRa
 
                                                         if (load != null && load.Scaling != null)
                                                         {
-                                                            c.NumberingFormat nf = (c.NumberingFormat)load.NumberingFormat;
+                                                            c.NumberingFormat nf = load.NumberingFormat;
                                                             if (nf != null)
                                                             {
-                                                                string shas = (string)strOld;
+                                                                string shas = strOld;
 
                                                                 if (shas == Localization.Messages.e8Z2cyNK3(5320))
                                                                 {
                                                                     string cverf = nf.FormatCode.ToString().Replace("¥", "").Trim();
-                                                                    string ever = ((string)strNew2).Replace("¥", "").Trim();
+                                                                    string ever = strNew2.Replace("¥", "").Trim();
                                                                     flg = cverf.Contains(ever);
                                                                 }
                                                                 else if (shas == Localization.Messages.e8Z2cyNK3(5708))
                                                                 {
                                                                     string cverf = nf.FormatCode.ToString().Replace("¥", "").Trim();
-                                                                    string ever = ((string)strNew2).Replace("¥", "").Trim();
+                                                                    string ever = strNew2.Replace("¥", "").Trim();
                                                                     flg = !cverf.Contains(ever);
                                                                 }
                                                             }
@@ -156,13 +156,13 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
             if (!flg)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             return fltScor;

@@ -17,14 +17,14 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
 
                 getruler(r);
 
                 string strRelationshipId = "";
-                string[] strS = ((string)strSheet).Split('|');
+                string[] strS = strSheet.Split('|');
 
                 foreach (string strName in strS)
                 {
@@ -79,7 +79,7 @@ namespace GalneRa
 
                                                 if (p != null)
                                                 {
-                                                    if ((string)strNew1 == Localization.Messages.Get(10892))
+                                                    if (strNew1 == Localization.Messages.Get(10892))
                                                     {
                                                         IEnumerable<C.CategoryAxis> ca = p.Elements<C.CategoryAxis>();
 
@@ -95,7 +95,7 @@ namespace GalneRa
 
                                                                     if (t != null)
                                                                     {
-                                                                        string strQw = ((string)strNew2);
+                                                                        string strQw = strNew2;
 
                                                                         string strXml = t.InnerXml.Replace(Localization.Messages.Get(630), "");
 
@@ -148,7 +148,7 @@ namespace GalneRa
 
                                                                     if (t != null)
                                                                     {
-                                                                        string strQw = ((string)strNew2);
+                                                                        string strQw = strNew2;
 
                                                                         string strXml = t.InnerXml.Replace(Localization.Messages.Get(630), "");
 
@@ -197,17 +197,17 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
             if (blTrue == true)
             {
-                return (float)fltScor;
+                return fltScor;
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }

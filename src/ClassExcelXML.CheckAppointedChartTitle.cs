@@ -13,14 +13,14 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
                 getruler(r);
 
                 string str = "";
                 ///按名称判断
-                string[] names = ((string)strSheet).Split('|');
+                string[] names = strSheet.Split('|');
                 for (int n = 0; n < names.Length; n++)
                 {
                     string name = names[n];
@@ -33,14 +33,14 @@ namespace GalneRa
 
                 if (str == "")
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
 
                 DocumentFormat.OpenXml.Packaging.OpenXmlPart sheet = GetAppointedOpenXmlPartBySheetName(sd, str);
                 if (sheet == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
 
@@ -57,28 +57,28 @@ namespace GalneRa
 
                 if (drawing == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
 
                 var parts = drawing.ChartParts;
                 if (parts == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
 
                 ChartPart part = parts.FirstOrDefault();
                 if (part == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
 
                 DocumentFormat.OpenXml.Drawing.Charts.ChartSpace chart = part.ChartSpace;
                 if (chart == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
 
@@ -86,25 +86,25 @@ namespace GalneRa
                 var c = charts == null ? null : charts.FirstOrDefault();
                 if (c == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
 
                 DocumentFormat.OpenXml.Drawing.Charts.Title title = c.Title;
                 if (title == null || title.InnerText == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
 
                 DocumentFormat.OpenXml.Drawing.Charts.ChartText text = title.ChartText;
                 if (text == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
 
-                bool exact = (string)strOld == "<-_Error_!>";
+                bool exact = strOld == "<-_Error_!>";
                 if (TitleMatches(text.InnerText, exact))
                 {
                     flag = true;
@@ -121,13 +121,13 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
 
             if (!flag)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
             return fltScor;

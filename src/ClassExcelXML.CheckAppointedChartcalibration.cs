@@ -24,12 +24,12 @@ namespace GalneRa
 			{
 				if (r == null)
 				{
-					WriteError((string)strBackError, (string)strError);
+					WriteError(strBackError, strError);
 					return 0f;
 				}
 				getruler(r);
 				string sheetName = "";
-				string[] array = ((string)strSheet).Split(new char[]
+				string[] array = strSheet.Split(new char[]
 				{
 					'|'
 				});
@@ -44,13 +44,13 @@ namespace GalneRa
 				}
 				if (sheetName == "")
 				{
-					WriteError((string)strBackError, (string)strError);
+					WriteError(strBackError, strError);
 					return 0f;
 				}
-				OpenXmlPart m = (OpenXmlPart)GetAppointedOpenXmlPartBySheetName(sd, sheetName);
+				OpenXmlPart m = GetAppointedOpenXmlPartBySheetName(sd, sheetName);
 				if (m == null)
 				{
-					WriteError((string)strBackError, (string)strError);
+					WriteError(strBackError, strError);
 					return 0f;
 				}
 				DrawingsPart drawingsPart;
@@ -70,29 +70,29 @@ namespace GalneRa
 				PlotArea plotArea = (chart != null) ? chart.PlotArea : null;
 				if (plotArea == null)
 				{
-					WriteError((string)strBackError, (string)strError);
+					WriteError(strBackError, strError);
 					return 0f;
 				}
 				IEnumerable<ValueAxis> valueAxises = plotArea.Elements<ValueAxis>();
 				if (valueAxises == null)
 				{
-					WriteError((string)strBackError, (string)strError);
+					WriteError(strBackError, strError);
 					return 0f;
 				}
 				ValueAxis valueAxis;
 				Scaling scaling;
-				if ((string)strNew1 == Localization.Messages.e8Z2cyNK3(10892))
+				if (strNew1 == Localization.Messages.e8Z2cyNK3(10892))
 				{
 					valueAxis = valueAxises.FirstOrDefault<ValueAxis>();
 					if (valueAxis == null || GetValueAxisScaling(valueAxis) == null)
 					{
-						WriteError((string)strBackError, (string)strError);
+						WriteError(strBackError, strError);
 						return 0f;
 					}
 					scaling = (Scaling)GetValueAxisScaling(valueAxis);
 					if (scaling == null)
 					{
-						WriteError((string)strBackError, (string)strError);
+						WriteError(strBackError, strError);
 						return 0f;
 					}
 				}
@@ -101,13 +101,13 @@ namespace GalneRa
 					valueAxis = valueAxises.LastOrDefault<ValueAxis>();
 					if (valueAxis == null || GetValueAxisScaling(valueAxis) == null)
 					{
-						WriteError((string)strBackError, (string)strError);
+						WriteError(strBackError, strError);
 						return 0f;
 					}
 					scaling = (Scaling)GetValueAxisScaling(valueAxis);
 					if (scaling == null)
 					{
-						WriteError((string)strBackError, (string)strError);
+						WriteError(strBackError, strError);
 						return 0f;
 					}
 					if (GetMinAxisValue(scaling) == null)
@@ -115,20 +115,20 @@ namespace GalneRa
 						ValueAxis valueAxis2 = valueAxises.FirstOrDefault<ValueAxis>();
 						if (valueAxis2 == null || GetValueAxisScaling(valueAxis2) == null)
 						{
-							WriteError((string)strBackError, (string)strError);
+							WriteError(strBackError, strError);
 							return 0f;
 						}
 						Scaling scaling2 = (Scaling)GetValueAxisScaling(valueAxis2);
 						if (scaling2 == null)
 						{
-							WriteError((string)strBackError, (string)strError);
+							WriteError(strBackError, strError);
 							return 0f;
 						}
 						scaling = scaling2;
 						valueAxis = valueAxis2;
 					}
 				}
-				string strNew = (string)strNew2;
+				string strNew = strNew2;
 				if (strNew == Localization.Messages.e8Z2cyNK3(10898))
 				{
 					if (GetMinAxisValue(scaling) != null && (DoubleValue)GetDoubleValue(GetMinAxisValue(scaling)) != null)
@@ -168,12 +168,12 @@ namespace GalneRa
 			}
 			catch
 			{
-				WriteError((string)strBackError, (string)strError);
+				WriteError(strBackError, strError);
 				return 0f;
 			}
 			if (!flag)
 			{
-				WriteError((string)strBackError, (string)strError);
+				WriteError(strBackError, strError);
 				return 0f;
 			}
 			return fltScor;

@@ -21,7 +21,7 @@ namespace GalneRa
                 if (r != null)
                     getruler(r);
                 else {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
 
@@ -30,7 +30,7 @@ namespace GalneRa
                 char[] delimiters = new char[] { '|' }; //只允许1个字符作为分隔符
                 string[] tParts;
                 int q;
-                tParts = ((string)strSheet).Split(delimiters);
+                tParts = strSheet.Split(delimiters);
                 for (q = 0; q < tParts.Length; q++)
                 {
                     if (GetAppointedOpenXmlPartBySheetName(sd, tParts[q]) != null)
@@ -66,12 +66,12 @@ namespace GalneRa
                                         ChartColorStylePart colorStylePart = colorStyleParts.FirstOrDefault();
                                         if (colorStylePart != null && GetChartColorStyle(colorStylePart) != null)
                                         {
-                                            string strCompare = (string)strOld;
+                                            string strCompare = strOld;
                                             uint styleId;
                                             if (strCompare == Localization.Messages.e8Z2cyNK3(5320))
                                             {
                                                 styleId = ((OpenXmlSimpleValue<uint>)GetColorStyleId(GetChartColorStyle(colorStylePart))).Value;
-                                                if (styleId.ToString() == (string)strNew1)
+                                                if (styleId.ToString() == strNew1)
                                                     flag = true;
                                             }
                                             else if (strCompare == Localization.Messages.e8Z2cyNK3(6004))
@@ -90,14 +90,14 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (flag)
             {
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
     }

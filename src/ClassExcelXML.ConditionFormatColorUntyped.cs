@@ -26,7 +26,7 @@ namespace GalneRa
         {
             bool result = false;
             dxfId=-1;
-            OpenXmlPart wk = (OpenXmlPart)GetAppointedOpenXmlPartBySheetName(sd, sheetName);
+            OpenXmlPart wk = GetAppointedOpenXmlPartBySheetName(sd, sheetName);
             if (wk is WorksheetPart)
             {
                 Worksheet workSheet = ((WorksheetPart)wk).Worksheet;
@@ -175,7 +175,7 @@ namespace GalneRa
                             }
                             else
                             {
-                                fc = (string) font.Color.Rgb.Value.Substring(2);
+                                fc = font.Color.Rgb.Value.Substring(2);
                             }
                             if (campereKind==5)
                             {
@@ -242,7 +242,7 @@ namespace GalneRa
                                 else
                                 {
                                     c =
-                                        (string)
+
                                         ((PatternFill)
                                          fill.GetType().InvokeMember("PatternFill",
                                                                      System.Reflection.BindingFlags.GetProperty,

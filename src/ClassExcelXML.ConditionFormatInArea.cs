@@ -42,7 +42,7 @@ namespace GalneRa
             #region 取试图
             // A null part (name not found or lookup failed) and a part of another kind both end in
             // false below.
-            OpenXmlPart openXmlPart = (OpenXmlPart)ClassExcelXML.GetAppointedOpenXmlPartBySheetName(sd,sheetName);
+            OpenXmlPart openXmlPart = ClassExcelXML.GetAppointedOpenXmlPartBySheetName(sd, sheetName);
             Worksheet worksheet = null;
             // The is test is false for null, so a missing part leaves worksheet null and either of
             // the two checks below catches it.
@@ -318,7 +318,7 @@ namespace GalneRa
                             // only when operate is the very object the Operator attribute holds.
                             // Otherwise the rule needs an Operator whose ToString text equals
                             // operate.ToString(), or the next rule is tried.
-                            if ((object)conditionalFormattingRule.Operator != operate)
+                            if (conditionalFormattingRule.Operator != operate)
                             {
                                 if (conditionalFormattingRule.Operator == null)
                                     continue;

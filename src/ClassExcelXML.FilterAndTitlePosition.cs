@@ -22,7 +22,7 @@ namespace GalneRa
             bool bolRight = false;
             if (r == null)
             {
-                WriteError((string)this.strBackError, (string)this.strError);
+                WriteError(strBackError, strError);
                 return (0f);
             }
             getruler(r);
@@ -132,12 +132,12 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)this.strBackError, (string)this.strError);
+                WriteError(strBackError, strError);
                 return (0);
             }
             if (!bolRight)
             {
-                WriteError((string)this.strBackError, (string)this.strError);
+                WriteError(strBackError, strError);
                 return (0f);
             }
             return (fltScor);
@@ -164,7 +164,7 @@ namespace GalneRa
 
             if (r == null)
             {
-                WriteError((string)this.strBackError, (string)this.strError);
+                WriteError(strBackError, strError);
                 return (0f);
             }
             getruler(r);
@@ -256,13 +256,13 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)this.strBackError, (string)this.strError);
+                WriteError(strBackError, strError);
                 fltNodight = (0);
                 return (fltNodight);
             }
             if (!bolRight)
             {
-                WriteError((string)this.strBackError, (string)this.strError);
+                WriteError(strBackError, strError);
                 return (0f);
             }
             return (fltScor);

@@ -29,7 +29,7 @@ namespace GalneRa
             // Check for null reference
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             getruler(r);
@@ -52,7 +52,7 @@ namespace GalneRa
                 if (!sheetDataFinded.Equals(""))
                 {
                     // Retrieve worksheet part and tables
-                    WorksheetPart worksheetPart = (WorksheetPart)GetWorksheetPartByName(sd, sheetDataFinded);
+                    WorksheetPart worksheetPart = GetWorksheetPartByName(sd, sheetDataFinded);
                     if (worksheetPart != null)
                     {
                         IEnumerable<TableDefinitionPart> tables = worksheetPart.TableDefinitionParts;
@@ -95,14 +95,14 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
             if (!boolCheck)
             {
                 // Validation failed, deduct score
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -132,7 +132,7 @@ namespace GalneRa
                 if (r == null)
                 {
                     // Validation failed, deduct score
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 getruler(r);
@@ -159,7 +159,7 @@ namespace GalneRa
                 else
                 {
                     // Retrieve worksheet and columns
-                    WorksheetPart worksheetPart = (WorksheetPart)GetWorksheetPartByName(sd, sheetDataFinded);
+                    WorksheetPart worksheetPart = GetWorksheetPartByName(sd, sheetDataFinded);
                     if (worksheetPart != null)
                     {
                         Worksheet worksheet = worksheetPart.Worksheet;
@@ -213,14 +213,14 @@ namespace GalneRa
             catch
             {
                 // Error Message
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
             if (!boolCheck || mismatch || (Equals(strNew2, 0.ToString()) && found.Contains(false)))
             {
                 // Validation failed, deduct score
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -246,7 +246,7 @@ namespace GalneRa
                 if (r == null)
                 {
                     // Error Message
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 getruler(r);
@@ -293,14 +293,14 @@ namespace GalneRa
             catch
             {
                 // Error Message
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
             if (!boolCheck)
             {
                 // Validation Failed, Deduct Score
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 

@@ -38,7 +38,7 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
 
@@ -131,13 +131,13 @@ namespace GalneRa
             catch
             {
                 // Any exception outside the inner block scores 0 with the configured error.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
 
             if (!bEquCond)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
 
@@ -163,7 +163,7 @@ namespace GalneRa
 
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
 
@@ -228,7 +228,7 @@ namespace GalneRa
                     // the loop see the shortened value.
                     if (FindSubstringIndex(strNew3, StringTable.Strings.Get(608)) > 0)
                     {
-                        palceholder = (string)GetSubstring(strNew3, 0, FindSubstringIndex(strNew3, StringTable.Strings.Get(608)));
+                        palceholder = GetSubstring(strNew3, 0, FindSubstringIndex(strNew3, StringTable.Strings.Get(608)));
                         strNew3 = GetSubstring(strNew3, FindSubstringIndex(strNew3, StringTable.Strings.Get(608)) + 1, GetLength(strNew3) - FindSubstringIndex(strNew3, StringTable.Strings.Get(608)) - 1);
                     }
 
@@ -242,13 +242,13 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
 
             if (!bEquCond)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
 
@@ -268,7 +268,7 @@ namespace GalneRa
 
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
 
@@ -289,14 +289,14 @@ namespace GalneRa
             try
             {
                 int conditionalFormatIndex = -1;
-                if (CheckAppointedSheetContainAppointedConditionFormat(sd, strCelBak, out conditionalFormatIndex, strNew1, strNew2, strEnd, new string[] { (string)strStar }))
+                if (CheckAppointedSheetContainAppointedConditionFormat(sd, strCelBak, out conditionalFormatIndex, strNew1, strNew2, strEnd, new string[] { strStar }))
                 {
                     bEquIcon1 = true;
                 }
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
 
@@ -305,7 +305,7 @@ namespace GalneRa
                 return fltScor;
             }
 
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0.0f;
         }
     }

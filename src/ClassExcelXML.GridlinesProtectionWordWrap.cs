@@ -165,7 +165,7 @@ namespace GalneRa
                         ws = (WorksheetPart)GetAppointedOpenXmlPartBySheetName(sd, strSheetName);//取得目標工作表
                         if (ws != null)
                         {
-                            wsh = (Worksheet)ws.Worksheet;
+                            wsh = ws.Worksheet;
                             if (wsh != null)
                             {
                                 shp = wsh.Elements<SheetProtection>().FirstOrDefault();//取得指定工作表保護狀態

@@ -26,10 +26,10 @@ namespace GalneRa
             string strpos="";
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
-            getruler((Excel_ScorePoint)r);
+            getruler(r);
             try
             {
                 string[] strArray = strSheet.ToString().Split('|');
@@ -56,7 +56,7 @@ namespace GalneRa
                             if (Margin1 != null)
                             {
                                 dbl = Math.Round(Convert.ToDouble(strNew2), 3) / 2.54;
-                                strpos = (string)strNew1;
+                                strpos = strNew1;
                                 if (strpos == Localization.Messages.e8Z2cyNK3(5614))
                                 {
                                     bFind = Math.Abs(Margin1.Header.Value - dbl) < 0.01;
@@ -92,14 +92,14 @@ namespace GalneRa
                 }
                 else
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
 
             }
             catch (Exception e)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }
@@ -135,7 +135,7 @@ namespace GalneRa
                 //获取节点信息失败
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 //strSheet                 标的sheet页序列
@@ -143,7 +143,7 @@ namespace GalneRa
                 //strNew1                  重叠程度
                 //取第一个存在的sheet页中的第一个图表
 
-                getruler((Excel_ScorePoint)r);
+                getruler(r);
                 strArray = strSheet.ToString().Split('|');
                 foreach (string s in strArray)
                 {
@@ -156,7 +156,7 @@ namespace GalneRa
                 }
                 if (strName != "")
                 {
-                    part = (DocumentFormat.OpenXml.Packaging.OpenXmlPart)GetAppointedOpenXmlPartBySheetName(sd, strName);
+                    part = GetAppointedOpenXmlPartBySheetName(sd, strName);
                     if (part != null)
                     {
                         if (part is DocumentFormat.OpenXml.Packaging.WorksheetPart)
@@ -205,13 +205,13 @@ namespace GalneRa
                                                                     if (i == 0)
                                                                     {
                                                                         sb = overlap1.Val.Value;
-                                                                        if (sb.ToString() == (string)strNew1)
+                                                                        if (sb.ToString() == strNew1)
                                                                             bform = true;
                                                                     }
                                                                     else if (i == 1)
                                                                     {
                                                                         sb = overlap1.Val.Value;
-                                                                        if (sb.ToString() != (string)strNew1)
+                                                                        if (sb.ToString() != strNew1)
                                                                             bform = true;
                                                                     }
                                                                 }
@@ -230,7 +230,7 @@ namespace GalneRa
             }
             catch (Exception e)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (bform == true)
@@ -239,7 +239,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }

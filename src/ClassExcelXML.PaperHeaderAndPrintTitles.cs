@@ -20,7 +20,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
 
@@ -75,7 +75,7 @@ namespace GalneRa
                                     // Check if the paper size is in the dictionary and matches strNew1
                                     if (paperSize.Keys.Contains(appointedHPageBreakValue))
                                     {
-                                        if (paperSize[appointedHPageBreakValue] == (string)strNew1)
+                                        if (paperSize[appointedHPageBreakValue] == strNew1)
                                         {
                                             IsSetAppointedPaperToWokrSheetCorrect = true;
                                         }
@@ -90,7 +90,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
 
@@ -99,7 +99,7 @@ namespace GalneRa
                 return this.fltScor;
             }
 
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0.0f;
         }
 
@@ -118,13 +118,13 @@ namespace GalneRa
                     }
                     else
                     {
-                        WriteError((string)strBackError, (string)strError);
+                        WriteError(strBackError, strError);
                         return 0.0f;
                     }
                 }
                 catch
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
                 HeaderFooter temphf = null;
@@ -149,7 +149,7 @@ namespace GalneRa
                     }
                     if (tempTargetScheetName == string.Empty)
                     {
-                        WriteError((string)strBackError, (string)strError);
+                        WriteError(strBackError, strError);
                         return 0.0f;
                     }
                     //get OpenXmlPart from a SheetName
@@ -205,7 +205,7 @@ namespace GalneRa
                     {
                         if (Convert.ToInt32(strNew2) == 0)
                         {
-                            ohead = (OddHeader)temphf.OddHeader;
+                            ohead = temphf.OddHeader;
                             if (ohead != null)
                             {
                                 if (ohead.Text != null)
@@ -219,7 +219,7 @@ namespace GalneRa
                         }
                         else if (Convert.ToInt32(strNew2) == 1)
                         {
-                            head = (OddFooter)temphf.OddFooter;
+                            head = temphf.OddFooter;
                             
                             if (head != null)
                             {
@@ -237,7 +237,7 @@ namespace GalneRa
 
                 catch
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
 
@@ -245,10 +245,10 @@ namespace GalneRa
                 {
                     return this.fltScor;
                 }
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
-            catch { WriteError((string)strBackError, (string)strError); return 0.0f; }
+            catch { WriteError(strBackError, strError); return 0.0f; }
         }
 
         // function that check if the PrintTitles is set in specific worksheet
@@ -265,13 +265,13 @@ namespace GalneRa
                     }
                     else
                     {
-                        WriteError((string)strBackError, (string)strError);
+                        WriteError(strBackError, strError);
                         return 0.0f;
                     }
                 }
                 catch
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
                 string tempTargetSheetName = "";
@@ -305,7 +305,7 @@ namespace GalneRa
                                 {
                                     if (definedName != null)
                                     {
-                                        if (definedName.Name != null && definedName.Name.Value == (string)strNew1)
+                                        if (definedName.Name != null && definedName.Name.Value == strNew1)
                                         {
                                             if (definedName.Text != null)
                                             {
@@ -327,10 +327,10 @@ namespace GalneRa
                 {
                     return this.fltScor;
                 }
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
-            catch { WriteError((string)strBackError, (string)strError); return 0.0f; }
+            catch { WriteError(strBackError, strError); return 0.0f; }
         }
     }
 }

@@ -44,7 +44,7 @@ namespace GalneRa
             bool currPonit = false;
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             // getruler(r) runs before any rule value below is read, and the null check above keeps
@@ -57,7 +57,7 @@ namespace GalneRa
                 // strSheet may list several candidate sheet names, and the first one
                 // GetSheetDataByName resolves wins: with "Sheet1|Data", Data is used only when
                 // Sheet1 does not resolve. If none resolves, temppoint stays empty.
-                string[] strSheets = ((string)strSheet).Split('|');        //新建一个对象，把传入的选择范围分开
+                string[] strSheets = strSheet.Split('|');        //新建一个对象，把传入的选择范围分开
                 for (int x = 0; x < strSheets.Length; x++)                  //如果x小于选择范围
                 {
                     string strtemp = strSheets[x];                          //strtemp赋值为范围数组里的x
@@ -68,7 +68,7 @@ namespace GalneRa
                         break;
                     }
                 }
-                WorksheetPart wsp = (WorksheetPart)GetWorksheetPartByName(sd, temppoint);
+                WorksheetPart wsp = GetWorksheetPartByName(sd, temppoint);
 
                 // A null worksheet part skips every check, so the point is not awarded.
                 if (wsp != null)
@@ -110,16 +110,16 @@ namespace GalneRa
                                         // "A3:C10" needs strNew1 "A3" and strNew2 "C10". The
                                         // string comparisons are exact and case-sensitive, so "a3"
                                         // fails.
-                                        if ((string)strNew2 == "")
+                                        if (strNew2 == "")
                                         {
-                                            if ((string)strNew1 == strbeginref)
+                                            if (strNew1 == strbeginref)
                                             {
                                                 currPonit = true;
                                             }
                                         }
                                         else
                                         {
-                                            if ((string)strNew1 == strbeginref && (string)strNew2 == strendref)
+                                            if (strNew1 == strbeginref && strNew2 == strendref)
                                             {
                                                 currPonit = true;
                                             }
@@ -129,7 +129,7 @@ namespace GalneRa
                                     {
                                         // Mode 6 checks only the top-left corner and ignores
                                         // strNew2.
-                                        if (strbeginref == (string)strNew1)
+                                        if (strbeginref == strNew1)
                                         {
                                             currPonit = true;
                                         }
@@ -144,7 +144,7 @@ namespace GalneRa
             {
                 // Any exception while reading the document or converting values records the error
                 // and gives 0 instead of propagating.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -156,7 +156,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }
@@ -173,7 +173,7 @@ namespace GalneRa
             bool currPonit = false;
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             getruler(r);
@@ -183,8 +183,8 @@ namespace GalneRa
                 // strNew1 lists the row numbers to check, separated by '|', such as "3|7". The
                 // result is kept in the member strArrayCell, not a local. Each entry goes through
                 // Convert.ToInt32 in the loop below, so a non-numeric entry throws and scores 0.
-                strArrayCell = ((string)strNew1).Split('|');//新建一个匹配对象（行号），把传入的选择范围分开
-                string[] strSheets = ((string)strSheet).Split('|');
+                strArrayCell = strNew1.Split('|');//新建一个匹配对象（行号），把传入的选择范围分开
+                string[] strSheets = strSheet.Split('|');
                 foreach (string strtemp in strSheets)
                 {
                     if (GetSheetDataByName(sd, strtemp) != null)
@@ -195,7 +195,7 @@ namespace GalneRa
                 }
                 // The rows are the direct Row children of the element GetSheetDataByName returns
                 // for the chosen sheet.
-                var row1 = ((OpenXmlElement)GetSheetDataByName(sd, strfirst)).Elements<Row>();
+                var row1 = GetSheetDataByName(sd, strfirst).Elements<Row>();
 
                 if (row1 != null)
                 {
@@ -239,7 +239,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (currPonit == true)
@@ -248,7 +248,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }
@@ -270,7 +270,7 @@ namespace GalneRa
                 // returns 0 just as the other methods do.
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 getruler(r);
@@ -279,7 +279,7 @@ namespace GalneRa
                 HorizontalAlignmentValues Level;
                 VerticalAlignmentValues Vert;
 
-                string[] strSheets = ((string)strSheet).Split('|');
+                string[] strSheets = strSheet.Split('|');
                 for (int x = 0; x < strSheets.Length; x++)        //如果x小于选择范围
                 {
                     string strtemp = strSheets[x];                //strtemp赋值为范围数组里的x
@@ -298,7 +298,7 @@ namespace GalneRa
                     // check below skips scoring when it points past the end, as index 4 does with
                     // only three formats.
                     index = ((UInt32Value)GetCellStyleIndex(cell)).Value;          //传入cell值获取单元格索引值
-                    CellFormat[] cellFormats = (CellFormat[])GetCellFormats(sd);
+                    CellFormat[] cellFormats = GetCellFormats(sd);
                     if (cellFormats != null && index < cellFormats.Length)       //如果单元格索引值小于表格样式长度
                     {
                         alignment = cellFormats[index].Alignment;                  //对齐样式
@@ -311,22 +311,22 @@ namespace GalneRa
                             if (alignment.Horizontal != null && alignment.Vertical != null)   //如果水平和垂直对齐都设置了
                             {
                                 Level = alignment.Horizontal.Value;
-                                if (!string.IsNullOrEmpty((string)strNew1) && string.IsNullOrEmpty((string)strNew2))  //如果只填写了值1
+                                if (!string.IsNullOrEmpty(strNew1) && string.IsNullOrEmpty(strNew2))  //如果只填写了值1
                                 {
                                     // Enum values are compared through ToString with exact,
                                     // case-sensitive equality, so the expected text must match the
                                     // value name's spelling exactly.
-                                    if (Level.ToString() == (string)strNew1)          //如果水平样式对齐等于文字值1
+                                    if (Level.ToString() == strNew1)          //如果水平样式对齐等于文字值1
                                     {
                                         currPonit = true;
                                     }
                                 }
                                 else
                                 {
-                                    if (Level.ToString() == (string)strNew1)          //如果水平值=填写值1
+                                    if (Level.ToString() == strNew1)          //如果水平值=填写值1
                                     {
                                         Vert = alignment.Vertical.Value;
-                                        if (Vert.ToString() == (string)strNew2)       //如果垂直样式值=填写值2
+                                        if (Vert.ToString() == strNew2)       //如果垂直样式值=填写值2
                                         {
                                             currPonit = true;
                                         }
@@ -338,7 +338,7 @@ namespace GalneRa
                                 // With only horizontal alignment set, strNew2 is ignored even if
                                 // it is filled.
                                 Level = alignment.Horizontal.Value;
-                                if (Level.ToString() == (string)strNew1)              //如果水平样式对齐等于文字值1
+                                if (Level.ToString() == strNew1)              //如果水平样式对齐等于文字值1
                                 {
                                     currPonit = true;
                                 }
@@ -348,7 +348,7 @@ namespace GalneRa
                                 // With only vertical alignment set, strNew1 is ignored and strNew2
                                 // alone decides.
                                 Vert = alignment.Vertical.Value;
-                                if (Vert.ToString() == (string)strNew2)               //如果垂直样式值=文字值2
+                                if (Vert.ToString() == strNew2)               //如果垂直样式值=文字值2
                                 {
                                     currPonit = true;
                                 }
@@ -359,7 +359,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -371,7 +371,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }

@@ -29,7 +29,7 @@ namespace GalneRa
             // touched.
             if (r == null)
             {
-                this.WriteError((string)this.strBackError, (string)this.strError);
+                this.WriteError(strBackError, strError);
                 return 0.0f;
             }
             this.getruler(r);
@@ -40,7 +40,7 @@ namespace GalneRa
                 // strSheet holds alternative sheet names separated by '|', and the first one
                 // GetSheetByName finds wins: "Sheet1|Data" tries Sheet1, then Data. If none is
                 // found, str1 stays empty and is still passed to the lookups below.
-                string[] strArray = ((string)this.strSheet).Split('|');
+                string[] strArray = strSheet.Split('|');
                 for (int index = 0; index < strArray.Length; ++index)
                 {
                     string str2 = strArray[index];
@@ -64,7 +64,7 @@ namespace GalneRa
                     CacheField[] cacheFieldArray = (CacheField[])this.GetPivotCacheFields(sd, str1);
                     if (cacheFieldArray != null)
                     {
-                        string elementName = (string)this.strNew1;
+                        string elementName = strNew1;
                         // strNew1 is compared with four looked-up strings, and at most one area
                         // variable is set. A cast that fails throws into the catch, and a name
                         // matching none leaves all four null.
@@ -117,7 +117,7 @@ namespace GalneRa
                                 {
                                     // When strStar is non-empty, mode 0 compares against strStar
                                     // alone and ignores strNew2.
-                                    if ((string)this.strStar != "" && this.strStar != null)
+                                    if (strStar != "" && this.strStar != null)
                                     {
                                         if (NormalizeFieldName(valueFieldHeader) == NormalizeFieldName(this.strStar))
                                             flag = true;
@@ -131,7 +131,7 @@ namespace GalneRa
                                 {
                                     // In mode 6 with strStar set, the header must contain both
                                     // strNew2 and strStar.
-                                    if ((string)this.strStar != "" && this.strStar != null)
+                                    if (strStar != "" && this.strStar != null)
                                     {
                                         if (NormalizeFieldName(valueFieldHeader).Contains(NormalizeFieldName(this.strNew2))
                                             && NormalizeFieldName(valueFieldHeader).Contains(NormalizeFieldName(this.strStar)))
@@ -151,13 +151,13 @@ namespace GalneRa
             {
                 // Any exception in the lookups or comparisons ends in the same logged error and
                 // zero score.
-                this.WriteError((string)this.strBackError, (string)this.strError);
+                this.WriteError(strBackError, strError);
                 return 0.0f;
             }
             // A missing sheet, area, field, name or match all arrive here with flag false.
             if (!flag)
             {
-                this.WriteError((string)this.strBackError, (string)this.strError);
+                this.WriteError(strBackError, strError);
                 return 0.0f;
             }
             return this.fltScor;

@@ -14,14 +14,14 @@ namespace GalneRa
             bool isCorrect = false;
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             getruler(r);
             try
             {
                 string sheetName = "";
-                string[] sheetNames = ((string)strSheet).Split('|');
+                string[] sheetNames = strSheet.Split('|');
                 for (var index = 0; index < sheetNames.Length; index++)
                 {
                     var name = sheetNames[index];
@@ -37,7 +37,7 @@ namespace GalneRa
                     if (worksheetPart != null)
                     {
                         var tableParts = worksheetPart.TableDefinitionParts;
-                        if ((string)strOld == Localization.Messages.e8Z2cyNK3(5320))
+                        if (strOld == Localization.Messages.e8Z2cyNK3(5320))
                         {
                             if (tableParts == null || tableParts.Count() < 1)
                             {
@@ -50,7 +50,7 @@ namespace GalneRa
                                 {
                                     isCorrect = true;
                                 }
-                                else if (table.Reference.Value != (string)strNew2)
+                                else if (table.Reference.Value != strNew2)
                                 {
                                     isCorrect = true;
                                 }
@@ -62,11 +62,11 @@ namespace GalneRa
                             if (table != null)
                             {
                                 var styleInfo = table.TableStyleInfo;
-                                if (styleInfo != null && styleInfo.Name != null && styleInfo.Name.Value == (string)strNew1)
+                                if (styleInfo != null && styleInfo.Name != null && styleInfo.Name.Value == strNew1)
                                 {
                                     isCorrect = true;
                                 }
-                                if ((string)strNew2 != "" && strNew2 != null && table.Reference.Value == (string)strNew2)
+                                if (strNew2 != "" && strNew2 != null && table.Reference.Value == strNew2)
                                 {
                                     isCorrect = true;
                                 }
@@ -77,14 +77,14 @@ namespace GalneRa
             }
             catch (Exception)
             {
-                WriteError((string)strBackError, (string)strError); return 0;
+                WriteError(strBackError, strError); return 0;
             }
 
             if (isCorrect)
             {
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
 
@@ -93,14 +93,14 @@ namespace GalneRa
             bool isCorrect = false;
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             getruler(r);
             try
             {
                 string sheetName = "";
-                string[] sheetNames = ((string)strSheet).Split('|');
+                string[] sheetNames = strSheet.Split('|');
                 for (var index = 0; index < sheetNames.Length; index++)
                 {
                     var name = sheetNames[index];
@@ -122,7 +122,7 @@ namespace GalneRa
                             if (table != null)
                             {
                                 var styleInfo = table.TableStyleInfo;
-                                if (styleInfo != null && styleInfo.Name != null && styleInfo.Name.Value == (string)strNew1)
+                                if (styleInfo != null && styleInfo.Name != null && styleInfo.Name.Value == strNew1)
                                 {
                                     isCorrect = true;
                                 }
@@ -132,14 +132,14 @@ namespace GalneRa
                 }
                 if (!isCorrect)
                 {
-                    var fill = (Fill)GetAppointedCellFill(sd, sheetName, strNew3);
+                    var fill = GetAppointedCellFill(sd, sheetName, strNew3);
                     if (fill != null && fill.PatternFill != null && fill.PatternFill.ForegroundColor != null)
                     {
                         var color = fill.PatternFill.ForegroundColor;
                         if (color.Rgb != null)
                         {
                             string rgb = color.Rgb.Value;
-                            if ((string)strOld == Localization.Messages.e8Z2cyNK3(5320) && ContainsText(rgb, strEnd))
+                            if (strOld == Localization.Messages.e8Z2cyNK3(5320) && ContainsText(rgb, strEnd))
                             {
                                 isCorrect = true;
                             }
@@ -147,7 +147,7 @@ namespace GalneRa
                         else if (color.Theme != null)
                         {
                             string theme = color.Theme.Value.ToString();
-                            if ((string)strOld == Localization.Messages.e8Z2cyNK3(5320) && ContainsText(theme, strStar))
+                            if (strOld == Localization.Messages.e8Z2cyNK3(5320) && ContainsText(theme, strStar))
                             {
                                 isCorrect = true;
                             }
@@ -157,14 +157,14 @@ namespace GalneRa
             }
             catch (Exception)
             {
-                WriteError((string)strBackError, (string)strError); return 0;
+                WriteError(strBackError, strError); return 0;
             }
 
             if (isCorrect)
             {
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
 
@@ -173,14 +173,14 @@ namespace GalneRa
             bool isCorrect = false;
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             getruler(r);
             try
             {
                 string sheetName = "";
-                string[] sheetNames = ((string)strSheet).Split('|');
+                string[] sheetNames = strSheet.Split('|');
                 for (var index = 0; index < sheetNames.Length; index++)
                 {
                     var name = sheetNames[index];
@@ -202,7 +202,7 @@ namespace GalneRa
                             if (table != null)
                             {
                                 var autoFilter = table.AutoFilter;
-                                if (autoFilter != null && autoFilter.Reference != null && autoFilter.Reference.Value == (string)strNew1)
+                                if (autoFilter != null && autoFilter.Reference != null && autoFilter.Reference.Value == strNew1)
                                 {
                                     isCorrect = true;
                                 }
@@ -213,14 +213,14 @@ namespace GalneRa
             }
             catch (Exception)
             {
-                WriteError((string)strBackError, (string)strError); return 0;
+                WriteError(strBackError, strError); return 0;
             }
 
             if (isCorrect)
             {
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
 

@@ -16,7 +16,7 @@ namespace GalneRa
             bool flag = false;
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             getruler(r);
@@ -35,7 +35,7 @@ namespace GalneRa
                 }
                 if (sheetName != "")
                 {
-                    OpenXmlPart part = (OpenXmlPart)GetAppointedOpenXmlPartBySheetName(sd, sheetName);
+                    OpenXmlPart part = GetAppointedOpenXmlPartBySheetName(sd, sheetName);
                     if (part != null)
                     {
                         DrawingsPart partsOfPart;
@@ -91,12 +91,12 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             if (!flag)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             return fltScor;
@@ -107,7 +107,7 @@ namespace GalneRa
         {
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             getruler(r);
@@ -125,12 +125,12 @@ namespace GalneRa
             }
             if (sheetName == "")
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             try
             {
-                OpenXmlPart part = (OpenXmlPart)GetAppointedOpenXmlPartBySheetName(sd, sheetName);
+                OpenXmlPart part = GetAppointedOpenXmlPartBySheetName(sd, sheetName);
                 if (part != null)
                 {
                     DrawingsPart partsOfPart;
@@ -168,7 +168,7 @@ namespace GalneRa
                                                     LegendPosition legendPos = charts3.FirstOrDefault<LegendPosition>();
                                                     LegendPositionValues legendPosition = (legendPos != null && legendPos.Val != null) ? legendPos.Val.Value : LegendPositionValues.Right;
                                                     position = legendPosition.ToString();
-                                                    string expected = (string)strNew1;
+                                                    string expected = strNew1;
                                                     if (expected == Localization.Messages.GetString(11300))
                                                     {
                                                         if (position == Localization.Messages.GetString(11316))
@@ -209,12 +209,12 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             if (!flag)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             return fltScor;

@@ -24,7 +24,7 @@ namespace GalneRa
             // score.
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             getruler(r);
@@ -70,7 +70,7 @@ namespace GalneRa
 
                 // The lookup runs even when no listed sheet was found, but every level below is
                 // null-checked, so an absent sheet, pivot part or style element fails the check.
-                si = (WorksheetPart)GetWorksheetPartByName(sd, strSheetRange);
+                si = GetWorksheetPartByName(sd, strSheetRange);
                 if (si != null)
                 {
                     //Seçili sayfadaki pivot tablolar alınıyor
@@ -86,7 +86,7 @@ namespace GalneRa
                             {
                                 // strOption must equal one of the four table strings exactly; any
                                 // other value matches no branch and the check fails.
-                                strOption = (string)strNew1;
+                                strOption = strNew1;
                                 //İstenen stil seçeneği beklenen değerle karşılaştırılıyor
                                 if (Equals(strOption, StringTable.Strings.Get(3626)))
                                 {
@@ -144,7 +144,7 @@ namespace GalneRa
             //Denetim başarısız ise hata yazılıp puan verilmiyor
             if (b == false)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             // This is reached only when one branch set b, which returns the criterion's full

@@ -39,7 +39,7 @@ namespace GalneRa
                 // A missing scoring point records the error without calling getruler.
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
                 else
@@ -133,7 +133,7 @@ namespace GalneRa
             {
                 // Failures while parsing strOld or strNew1, locating the slide or reading the
                 // advance time all arrive here and score zero after recording the error.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
             // Every non-matching path, including an unsupported operator code, ends here and
@@ -144,7 +144,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
         }
@@ -162,7 +162,7 @@ namespace GalneRa
             bool flag = false;
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
             // Runs outside the try but after the null check, so the rule fields are filled before
@@ -200,7 +200,7 @@ namespace GalneRa
                                 double ex_Offset_y = (double) ex_Offset.Y;
                                 PresentationPart pk = pd.PresentationPart;
                                 SlideSize pg = pk?.Presentation.SlideSize;
-                                String fname = (string)strNew2;
+                                String fname = strNew2;
                                 int px;
                                 int py;
                                 
@@ -249,7 +249,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
             if (flag)
@@ -258,7 +258,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
         }

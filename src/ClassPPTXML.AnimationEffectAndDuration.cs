@@ -12,13 +12,13 @@ namespace GalneRa
             bool flag = false;
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             getruler(r);
             try
             {
-                SlidePart slidePart = (SlidePart)GetSlidePart(pd, strSlider);
+                SlidePart slidePart = GetSlidePart(pd, strSlider);
                 if (slidePart != null)
                 {
                     Slide slide = slidePart.Slide;
@@ -99,7 +99,7 @@ namespace GalneRa
 
                         if (!flag)
                         {
-                            SlideMasterPart slideMasterPart = (SlideMasterPart)GetSlideMasterPart(pd, strSlider);
+                            SlideMasterPart slideMasterPart = GetSlideMasterPart(pd, strSlider);
                             if (slideMasterPart != null)
                             {
                                 SlideMaster slideMaster = slideMasterPart.SlideMaster;
@@ -143,12 +143,12 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             if (!flag)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             return fltScor;
@@ -159,13 +159,13 @@ namespace GalneRa
             bool flag = false;
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             getruler(r);
             try
             {
-                SlidePart slidePart = (SlidePart)GetSlidePart(pd, strSlider);
+                SlidePart slidePart = GetSlidePart(pd, strSlider);
                 if (slidePart != null)
                 {
                     Slide slide = slidePart.Slide;
@@ -189,7 +189,7 @@ namespace GalneRa
                                         {
                                             break;
                                         }
-                                        string by = (string)strNew1;
+                                        string by = strNew1;
                                         object innerXml = ReplaceText(ToLowerCase(GetInnerXml(commonTimeNode).ToString()), Localization.Messages.GetString(630), "");
                                         if (AreStringsEqual(by, Localization.Messages.GetString(22856)))
                                         {
@@ -235,12 +235,12 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             if (!flag)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             return fltScor;

@@ -68,7 +68,7 @@ namespace GalneRa
                                             // another kind; reading Val below then throws and the
                                             // step scores zero.
                                             SchemeColor schemeColor1 = backgroundStyleReference1.Elements<SchemeColor>().FirstOrDefault();
-                                            string strColorMap = (string)strNew1;
+                                            string strColorMap = strNew1;
 
                                             uint expectedIndex;
                                             int schemeColorId;

@@ -38,7 +38,7 @@ namespace GalneRa
                             // 幻灯片宽度、高度以厘米比较（360000 EMU = 1 cm）
                             if (strNew3 != null)
                             {
-                                if ((string)strNew2 != "" && (string)strNew1 != "")
+                                if (strNew2 != "" && strNew1 != "")
                                 {
                                     nCompare = Convert.ToInt32(strOld);
                                     if (nCompare == 0)
@@ -48,7 +48,7 @@ namespace GalneRa
                                         {
                                             b = true;
                                         }
-                                        else if (size.Type.Value.ToString().Contains((string)strNew3))
+                                        else if (size.Type.Value.ToString().Contains(strNew3))
                                         {
                                             b = true;
                                         }
@@ -57,19 +57,19 @@ namespace GalneRa
                                     {
                                         if ((Math.Abs(Convert.ToDouble(size.Cx.Value) / 360000d - Convert.ToDouble(strNew1)) > 0.01
                                             || Math.Abs(Convert.ToDouble(size.Cy.Value) / 360000d - Convert.ToDouble(strNew2)) > 0.01)
-                                            && (size.Type == null || !size.Type.Value.ToString().Contains((string)strNew3)))
+                                            && (size.Type == null || !size.Type.Value.ToString().Contains(strNew3)))
                                         {
                                             b = true;
                                         }
                                     }
                                 }
-                                else if ((string)strNew2 == "" && (string)strNew1 != "")
+                                else if (strNew2 == "" && strNew1 != "")
                                 {
                                     nCompare = Convert.ToInt32(strOld);
                                     if (nCompare == 0)
                                     {
                                         if (Math.Abs(Convert.ToDouble(size.Cx.Value) / 360000d - Convert.ToDouble(strNew1)) < 0.01
-                                            || size.Type.Value.ToString().Contains((string)strNew3))
+                                            || size.Type.Value.ToString().Contains(strNew3))
                                         {
                                             b = true;
                                         }
@@ -77,7 +77,7 @@ namespace GalneRa
                                     else if (nCompare == 1)
                                     {
                                         if (Math.Abs(Convert.ToDouble(size.Cx.Value) / 360000d - Convert.ToDouble(strNew1)) > 0.01
-                                            && (size.Type == null || !size.Type.Value.ToString().Contains((string)strNew3)))
+                                            && (size.Type == null || !size.Type.Value.ToString().Contains(strNew3)))
                                         {
                                             b = true;
                                         }
@@ -89,7 +89,7 @@ namespace GalneRa
                                     if (nCompare == 0)
                                     {
                                         if (Math.Abs(Convert.ToDouble(size.Cy.Value) / 360000d - Convert.ToDouble(strNew2)) < 0.01
-                                            || size.Type.Value.ToString().Contains((string)strNew3))
+                                            || size.Type.Value.ToString().Contains(strNew3))
                                         {
                                             b = true;
                                         }
@@ -97,7 +97,7 @@ namespace GalneRa
                                     else if (nCompare == 1)
                                     {
                                         if (Math.Abs(Convert.ToDouble(size.Cy.Value) / 360000d - Convert.ToDouble(strNew2)) > 0.01
-                                            && (size.Type == null || !size.Type.Value.ToString().Contains((string)strNew3)))
+                                            && (size.Type == null || !size.Type.Value.ToString().Contains(strNew3)))
                                         {
                                             b = true;
                                         }
@@ -106,7 +106,7 @@ namespace GalneRa
                             }
                             else
                             {
-                                if ((string)strNew2 != "" && (string)strNew1 != "")
+                                if (strNew2 != "" && strNew1 != "")
                                 {
                                     nCompare = Convert.ToInt32(strOld);
                                     if (nCompare == 0)
@@ -126,7 +126,7 @@ namespace GalneRa
                                         }
                                     }
                                 }
-                                else if ((string)strNew2 == "" && (string)strNew1 != "")
+                                else if (strNew2 == "" && strNew1 != "")
                                 {
                                     nCompare = Convert.ToInt32(strOld);
                                     if (nCompare == 0)
@@ -169,21 +169,21 @@ namespace GalneRa
                 else
                 {
                     // 写入score.xml,事件处理结果
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0F;
                 }
             }
             catch
             {
                 // 写入score.xml,事件处理结果
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0F;
             }
 
             if (!b)
             {
                 // 写入score.xml,事件处理结果
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0F;
             }
 

@@ -14,13 +14,13 @@ namespace GalneRa
 
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             getruler(r);
             try
             {
-                SlidePart part = (SlidePart)(GetSlidePart(pd, strSlider));
+                SlidePart part = GetSlidePart(pd, strSlider);
                 Presentation.Slide slide = part == null ? null : (Presentation.Slide)(GetSlide(part));
                 Presentation.CommonSlideData data = slide == null ? null : (Presentation.CommonSlideData)(GetCommonSlideData(slide));
                 Presentation.ShapeTree shapeTree = data == null ? null : (Presentation.ShapeTree)(GetShapeTree(data));
@@ -50,13 +50,13 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
 
             if (!AudioNameLike)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
 

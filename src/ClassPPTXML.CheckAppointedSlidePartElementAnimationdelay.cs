@@ -39,7 +39,7 @@ namespace GalneRa
                 // getruler.
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
 
@@ -71,7 +71,7 @@ namespace GalneRa
                 uint uiShapeID = 10000;
                 // The chart branch takes the first graphic frame on the slide. strShape is not
                 // consulted here.
-                if ((string)strNew1 == "圖表")
+                if (strNew1 == "圖表")
                 {
                     nonVisualGraphicFrames = shapeTree.Elements<GraphicFrame>();
                     if (nonVisualGraphicFrames == null || nonVisualGraphicFrames.Count() < 1)
@@ -79,12 +79,12 @@ namespace GalneRa
                     graphicFrame = nonVisualGraphicFrames.FirstOrDefault() as GraphicFrame;
                     if (graphicFrame != null)
                     {
-                        var tNVPTemp = graphicFrame.NonVisualGraphicFrameProperties as NonVisualGraphicFrameProperties;
+                        var tNVPTemp = graphicFrame.NonVisualGraphicFrameProperties;
                         if (tNVPTemp != null)
-                            nonVisualDrawingProperties = tNVPTemp.NonVisualDrawingProperties as NonVisualDrawingProperties;
+                            nonVisualDrawingProperties = tNVPTemp.NonVisualDrawingProperties;
                     }
                 }
-                else if ((string)strNew1 == "組合")
+                else if (strNew1 == "組合")
                 {
                     // The group branch scans plain Shape elements and keeps the first one for
                     // which Equals on its non-visual drawing properties and strShape is true. If
@@ -101,12 +101,12 @@ namespace GalneRa
                     }
                     if (shape != null)
                     {
-                        var tNVSPTemp = shape.NonVisualShapeProperties as NonVisualShapeProperties;
+                        var tNVSPTemp = shape.NonVisualShapeProperties;
                         if (tNVSPTemp != null)
-                            nonVisualDrawingProperties = tNVSPTemp.NonVisualDrawingProperties as NonVisualDrawingProperties;
+                            nonVisualDrawingProperties = tNVSPTemp.NonVisualDrawingProperties;
                     }
                 }
-                else if ((string)strNew1 == "圖片")
+                else if (strNew1 == "圖片")
                 {
                     // strShape is a 1-based position among the slide's pictures. For example, "2"
                     // skips the first Picture (the counter goes from 1 to 2) and takes the second.
@@ -125,9 +125,9 @@ namespace GalneRa
                     }
                     if (picture != null)
                     {
-                        var tNVSPTemp = picture.NonVisualPictureProperties as NonVisualPictureProperties;
+                        var tNVSPTemp = picture.NonVisualPictureProperties;
                         if (tNVSPTemp != null)
-                            nonVisualDrawingProperties = tNVSPTemp.NonVisualDrawingProperties as NonVisualDrawingProperties;
+                            nonVisualDrawingProperties = tNVSPTemp.NonVisualDrawingProperties;
                     }
                 }
                 // This id is what the timing tree's shape targets are compared against.
@@ -225,7 +225,7 @@ namespace GalneRa
                             // When strNew3 equals resource text 3602, the preset class only has to
                             // be non-empty. The delay is then compared against strNew3 itself
                             // parsed and scaled by 1000, and preset id and strOld are not checked.
-                            if ((string)strNew3 == StringResources.Texts.GetString(3602))
+                            if (strNew3 == StringResources.Texts.GetString(3602))
                             {
                                 timeNodePresetClassValuesValue = item4.PresetClass.Value;
                                 if (timeNodePresetClassValuesValue.ToString() == "")
@@ -240,7 +240,7 @@ namespace GalneRa
                             // the delay must equal strOld times 1000. For example, strOld "1.5"
                             // requires a delay of 1500.
                             timeNodePresetClassValuesValue = item4.PresetClass.Value;
-                            if (timeNodePresetClassValuesValue.ToString() != (string)strNew3)
+                            if (timeNodePresetClassValuesValue.ToString() != strNew3)
                                 continue;
                             if (item4.PresetId.Value != Convert.ToInt32(strNew2))
                                 continue;
@@ -270,7 +270,7 @@ namespace GalneRa
                             // point.
                             if (ParseUIntValue(shapeTarget.ShapeId.Value) != uiShapeID)
                                 return GetScoreResult(flagValue);
-                            if ((string)strNew3 == StringResources.Texts.GetString(3602))
+                            if (strNew3 == StringResources.Texts.GetString(3602))
                             {
                                 timeNodePresetClassValuesValue = item4.PresetClass.Value;
                                 if (timeNodePresetClassValuesValue.ToString() == "")
@@ -281,7 +281,7 @@ namespace GalneRa
                                 break;
                             }
                             timeNodePresetClassValuesValue = item4.PresetClass.Value;
-                            if (timeNodePresetClassValuesValue.ToString() != (string)strNew3)
+                            if (timeNodePresetClassValuesValue.ToString() != strNew3)
                                 return GetScoreResult(flagValue);
                             if (item4.PresetId.Value != Convert.ToInt32(strNew2))
                                 return GetScoreResult(flagValue);
@@ -309,7 +309,7 @@ namespace GalneRa
         {
             if (!flagValue)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             // A match earns the checkpoint's full fltScor. There is no partial credit.

@@ -27,7 +27,7 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 getruler(r);
@@ -35,20 +35,20 @@ namespace GalneRa
                 if (p1 != null)
                 {
                     int iSlideIDIncremental = p1.FirstSlideNum != null ? p1.FirstSlideNum.Value : 1;
-                    if (iSlideIDIncremental.ToString() == (string)strNew2)
+                    if (iSlideIDIncremental.ToString() == strNew2)
                         blnSlp = true;
                 }
             }//try
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
             if (blnSlp)
                 return fltScor;
 
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
 

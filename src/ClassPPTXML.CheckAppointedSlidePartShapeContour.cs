@@ -27,7 +27,7 @@ namespace GalneRa
             // strBackError and strError held before this call.
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             else 
@@ -36,34 +36,34 @@ namespace GalneRa
             // NonVisualDrawingProperties or no Name, ends in the catch, which scores 0.
             try
             {
-                SlidePart slidePart = (SlidePart)pd.PresentationPart.GetPartById((string)strSlider); 
+                SlidePart slidePart = (SlidePart)pd.PresentationPart.GetPartById(strSlider); 
                 // The slide, its common data and its shape tree are each checked in turn. A
                 // missing level records the error and scores 0.
                 if (slidePart == null) {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
-                Slide currentSlide = (Slide)(slidePart.Slide);               
+                Slide currentSlide = slidePart.Slide;               
                 if (currentSlide == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
-                CommonSlideData slideData = (CommonSlideData)currentSlide.CommonSlideData;
+                CommonSlideData slideData = currentSlide.CommonSlideData;
                 if (slideData == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
-                ShapeTree shapeTree = (ShapeTree)slideData.ShapeTree;
+                ShapeTree shapeTree = slideData.ShapeTree;
                 if (shapeTree == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 // A non-empty strNew3 selects matching on the shape name (strNew1). Otherwise
                 // strNew1 is compared with the placeholder type.
-                if ((string)strNew3 != "" &&strNew3 != null)
+                if (strNew3 != "" &&strNew3 != null)
                 {   
                     IEnumerable<GroupShape> GroupShapes = shapeTree.Elements<GroupShape>();
                     // Top-level shapes are searched first; when none matches, shapes directly
@@ -72,14 +72,14 @@ namespace GalneRa
                         IEnumerable<DocumentFormat.OpenXml.Presentation.Shape> Shapes = shapeTree.Elements<DocumentFormat.OpenXml.Presentation.Shape>();
                         if ((Shapes == null || Shapes.Count() < 1) && GroupShapes.Count() < 1)
                         {
-                            WriteError((string)strBackError, (string)strError);
+                            WriteError(strBackError, strError);
                             return 0;
                         }
                         else
                         {
                             foreach (DocumentFormat.OpenXml.Presentation.Shape shape in Shapes)
                             {
-                                NonVisualShapeProperties nvsp = (NonVisualShapeProperties)shape.NonVisualShapeProperties;
+                                NonVisualShapeProperties nvsp = shape.NonVisualShapeProperties;
                                 // A shape is considered only when its
                                 // ApplicationNonVisualDrawingProperties element is present, even
                                 // though nothing in it is read here.
@@ -88,15 +88,15 @@ namespace GalneRa
                                     continue;
                                 }
                                 string strLayout = nvsp.NonVisualDrawingProperties.Name.Value;
-                                if (strLayout == null || strLayout != (string)strNew1)
+                                if (strLayout == null || strLayout != strNew1)
                                 {
                                     continue;
                                 }
-                                P.TextBody textBody = (P.TextBody)shape.TextBody;
+                                P.TextBody textBody = shape.TextBody;
                                 // InnerText joins the text of all runs with no separator, so
                                 // paragraphs "Hello" and "World" must match strNew2 as
                                 // "HelloWorld".
-                                if (textBody == null || textBody.InnerText == null || textBody.InnerText != (string)strNew2)
+                                if (textBody == null || textBody.InnerText == null || textBody.InnerText != strNew2)
                                 {
                                     continue;
                                 }
@@ -135,18 +135,18 @@ namespace GalneRa
                         { 
                             foreach (DocumentFormat.OpenXml.Presentation.Shape shape in gs.Elements<DocumentFormat.OpenXml.Presentation.Shape>())
                             { 
-                                P.NonVisualShapeProperties nvsp = (P.NonVisualShapeProperties)shape.NonVisualShapeProperties;
+                                P.NonVisualShapeProperties nvsp = shape.NonVisualShapeProperties;
                                 if (nvsp == null || nvsp.ApplicationNonVisualDrawingProperties == null)
                                 {
                                     continue;
                                 }
                                 string strName = nvsp.NonVisualDrawingProperties.Name.Value;
-                                if (strName == null || strName != (string)strNew1)
+                                if (strName == null || strName != strNew1)
                                 {
                                     continue;
                                 }
-                                P.TextBody txBody = (P.TextBody)shape.TextBody; 
-                                if (txBody == null || txBody.InnerText == null || txBody.InnerText != (string)strNew2)
+                                P.TextBody txBody = shape.TextBody; 
+                                if (txBody == null || txBody.InnerText == null || txBody.InnerText != strNew2)
                                 {
                                     continue;
                                 }
@@ -179,30 +179,30 @@ namespace GalneRa
                     IEnumerable<DocumentFormat.OpenXml.Presentation.Shape> Shapes = shapeTree.Elements<DocumentFormat.OpenXml.Presentation.Shape>();
                     if (Shapes == null || Shapes.Count() < 1)
                     {
-                        WriteError((string)strBackError, (string)strError);
+                        WriteError(strBackError, strError);
                         return 0;
                     }
                     foreach (DocumentFormat.OpenXml.Presentation.Shape shape in Shapes)
                     {
-                        NonVisualShapeProperties nvsp = (NonVisualShapeProperties)shape.NonVisualShapeProperties;
+                        NonVisualShapeProperties nvsp = shape.NonVisualShapeProperties;
                         if (nvsp != null && nvsp.ApplicationNonVisualDrawingProperties != null)
                         {
-                            DocumentFormat.OpenXml.Presentation.PlaceholderShape placeholderShape = ((DocumentFormat.OpenXml.Presentation.PlaceholderShape)nvsp.ApplicationNonVisualDrawingProperties.PlaceholderShape);
+                            DocumentFormat.OpenXml.Presentation.PlaceholderShape placeholderShape = nvsp.ApplicationNonVisualDrawingProperties.PlaceholderShape;
                             if (placeholderShape != null && placeholderShape.Type != null)
                             {
                                 DocumentFormat.OpenXml.Presentation.PlaceholderValues type = placeholderShape.Type.Value; 
                                 // PlaceholderValues.ToString gives the enum member name, so
                                 // strNew1 must be spelled like Title or CenteredTitle. Shapes with
                                 // no placeholder or no type attribute are skipped.
-                                if (type.ToString() == (string)strNew1)
+                                if (type.ToString() == strNew1)
                                 {
-                                    DocumentFormat.OpenXml.Presentation.TextBody txBody = (DocumentFormat.OpenXml.Presentation.TextBody)shape.TextBody;
+                                    DocumentFormat.OpenXml.Presentation.TextBody txBody = shape.TextBody;
                                     if (txBody != null && txBody.InnerText != null)
                                     {
                                         // A shape of the right type but with other text is passed
                                         // over and the search continues. The first one whose text
                                         // matches ends the loop whatever its width.
-                                        if (txBody.InnerText == (string)strNew2)
+                                        if (txBody.InnerText == strNew2)
                                         {
                                             P.ShapeProperties spPr = shape.Elements<P.ShapeProperties>().FirstOrDefault();
                                             if (spPr == null)
@@ -234,7 +234,7 @@ namespace GalneRa
             {
                 // Any exception counts as a failed step, with the same error call and score as a
                 // mismatch.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             // IsMatched is set only by an exact width match. Every other path that reaches here
@@ -243,7 +243,7 @@ namespace GalneRa
                 return fltScor;
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         } 

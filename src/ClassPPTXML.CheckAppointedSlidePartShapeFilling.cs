@@ -35,7 +35,7 @@ namespace GalneRa
             // A missing score point is logged and scores 0 without touching the document.
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             // The str* fields and fltScor are read only after this call, so it has to come first.
@@ -45,7 +45,7 @@ namespace GalneRa
                 // This is a hard cast, so a value that is not a SlidePart throws
                 // InvalidCastException and the catch returns 0. A null result falls through every
                 // check below and ends in the 0 path at the bottom.
-                var sl = (SlidePart)GetSlidePart(pd, strSlider);
+                var sl = GetSlidePart(pd, strSlider);
                 if (sl != null)
                 {
                     var sld = sl.Slide;
@@ -60,7 +60,7 @@ namespace GalneRa
                                 // A non-empty strNew3 selects matching by shape name. An empty or
                                 // null strNew3 selects matching by placeholder type in the last
                                 // branch.
-                                if (!((string)strNew3 == "" || strNew3 == null))
+                                if (!(strNew3 == "" || strNew3 == null))
                                 {
                                     // Top-level shapes are searched first; when none passes,
                                     // shapes directly inside groups are searched. Shapes in
@@ -86,7 +86,7 @@ namespace GalneRa
                                                 string id = spsd.NonVisualShapeProperties.NonVisualDrawingProperties.Name.Value;
                                                 // This is a substring test. For example, strNew1
                                                 // "Title" matches a shape named "Title 1".
-                                                if (id == null || !id.Contains((string)strNew1))
+                                                if (id == null || !id.Contains(strNew1))
                                                 {
                                                     continue;
                                                 }
@@ -94,7 +94,7 @@ namespace GalneRa
                                                 // InnerText joins the text of all runs and
                                                 // paragraphs, so the expected text can span
                                                 // formatting runs.
-                                                if (txb == null || txb.InnerText == null || !txb.InnerText.Contains((string)strNew2))
+                                                if (txb == null || txb.InnerText == null || !txb.InnerText.Contains(strNew2))
                                                 {
                                                     continue;
                                                 }
@@ -106,7 +106,7 @@ namespace GalneRa
                                                     // is no fill to check, so the search stops.
                                                     break;
                                                 }
-                                                string fill = (string)strOld;
+                                                string fill = strOld;
                                                 // strOld picks the fill kind by comparing it with
                                                 // table strings 4120 and 4112. A value equal to
                                                 // neither leaves pa false.
@@ -151,12 +151,12 @@ namespace GalneRa
                                                     continue;
                                                 }
                                                 string id = spsd.NonVisualShapeProperties.NonVisualDrawingProperties.Name.Value;
-                                                if (id == null || !id.Contains((string)strNew1))
+                                                if (id == null || !id.Contains(strNew1))
                                                 {
                                                     continue;
                                                 }
                                                 var txb = spsd.TextBody;
-                                                if (txb == null || txb.InnerText == null || !txb.InnerText.Contains((string)strNew2))
+                                                if (txb == null || txb.InnerText == null || !txb.InnerText.Contains(strNew2))
                                                 {
                                                     continue;
                                                 }
@@ -168,7 +168,7 @@ namespace GalneRa
                                                     // searched.
                                                     break;
                                                 }
-                                                string fill = (string)strOld;
+                                                string fill = strOld;
                                                 if (fill == StringTable.Strings.GetString(4120))
                                                 {
                                                     if (shapePr.Elements<DocumentFormat.OpenXml.Drawing.BlipFill>().FirstOrDefault() != null)
@@ -216,14 +216,14 @@ namespace GalneRa
                                             // case-sensitively, with strNew1. For example, a title
                                             // placeholder gives "Title".
                                             string pht_w = phsp_w.Type.Value.ToString();
-                                            if (pht_w != (string)strNew1)
+                                            if (pht_w != strNew1)
                                             {
                                                 continue;
                                             }
                                             var txb = spswd.TextBody;
                                             // Like the name branch, the shape's combined text must
                                             // contain strNew2.
-                                            if (txb == null || txb.InnerText == null || !txb.InnerText.Contains((string)strNew2))
+                                            if (txb == null || txb.InnerText == null || !txb.InnerText.Contains(strNew2))
                                             {
                                                 continue;
                                             }
@@ -235,7 +235,7 @@ namespace GalneRa
                                                 // with no score.
                                                 break;
                                             }
-                                            string fill = (string)strOld;
+                                            string fill = strOld;
                                             // The same fill-kind selection applies as in the
                                             // name-matching branches.
                                             if (fill == StringTable.Strings.GetString(4120))
@@ -267,7 +267,7 @@ namespace GalneRa
             {
                 // Any exception from the document access above, such as a failed cast or a missing
                 // Name, is logged and scores 0.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -278,7 +278,7 @@ namespace GalneRa
             }
             // Missing slide parts, no matching shape, a wrong fill or an unknown fill kind all end
             // here with a logged error and 0.
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
     }

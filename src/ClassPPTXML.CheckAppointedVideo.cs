@@ -28,7 +28,7 @@ namespace GalneRa
                     return 0;
                 }
                 getruler(r);
-                SlidePart slidePart = (SlidePart)GetSlidePart(pd, strSlider);
+                SlidePart slidePart = GetSlidePart(pd, strSlider);
                 if (slidePart == null)
                 {
                     WriteError(strBackError, strError);

@@ -13,7 +13,7 @@ namespace GalneRa
 		{
 			if (r == null)
 			{
-				this.WriteError((string)this.strBackError, (string)this.strError);
+				this.WriteError(strBackError, strError);
 				return 0f;
 			}
 			this.getruler(r);
@@ -99,12 +99,12 @@ namespace GalneRa
 			}
 			catch
 			{
-				this.WriteError((string)this.strBackError, (string)this.strError);
+				this.WriteError(strBackError, strError);
 				return 0f;
 			}
 			if (!flag)
 			{
-				this.WriteError((string)this.strBackError, (string)this.strError);
+				this.WriteError(strBackError, strError);
 				return 0f;
 			}
 			return this.fltScor;
@@ -115,7 +115,7 @@ namespace GalneRa
 		{
 			if (r == null)
 			{
-				this.WriteError((string)this.strBackError, (string)this.strError);
+				this.WriteError(strBackError, strError);
 				return 0f;
 			}
 			this.getruler(r);
@@ -183,12 +183,12 @@ namespace GalneRa
 			}
 			catch
 			{
-				this.WriteError((string)this.strBackError, (string)this.strError);
+				this.WriteError(strBackError, strError);
 				return 0f;
 			}
 			if (!flag)
 			{
-				this.WriteError((string)this.strBackError, (string)this.strError);
+				this.WriteError(strBackError, strError);
 				return 0f;
 			}
 			return this.fltScor;
@@ -199,7 +199,7 @@ namespace GalneRa
 		{
 			if (r == null)
 			{
-				this.WriteError((string)this.strBackError, (string)this.strError);
+				this.WriteError(strBackError, strError);
 				return 0f;
 			}
 			this.getruler(r);
@@ -212,7 +212,7 @@ namespace GalneRa
 				int num2 = 0;
 				foreach (string relId in appointedSlidePartDifferentTargetElementShapeIdList)
 				{
-					if (num2 == ((Array)this.strArrayValue).Length)
+					if (num2 == strArrayValue.Length)
 					{
 						break;
 					}
@@ -220,8 +220,8 @@ namespace GalneRa
 					b = (string)ResolveSlideShapeNameById(pd, this.strSlider, relId);
 					if (FindIndexOf(text, "|") > 0)
 					{
-						string text2 = (string)GetSubstring(text, 0, FindIndexOf(text, "|"));
-						text = (string)GetSubstring(text, FindIndexOf(text, "|") + 1, GetStringLength(text) - FindIndexOf(text, "|") - 1);
+						string text2 = GetSubstring(text, 0, FindIndexOf(text, "|"));
+						text = GetSubstring(text, FindIndexOf(text, "|") + 1, GetStringLength(text) - FindIndexOf(text, "|") - 1);
 						if (b != null && (ContainsText(b, text2) || ContainsText(b, text)))
 						{
 							num2++;
@@ -232,7 +232,7 @@ namespace GalneRa
 						num2++;
 					}
 				}
-				if (num2 == ((Array)this.strArrayValue).Length)
+				if (num2 == strArrayValue.Length)
 				{
 					flag = true;
 				}
@@ -243,7 +243,7 @@ namespace GalneRa
 					int num3 = 0;
 					foreach (string relId2 in appointedSlideLayoutDifferentTargetElementShapeIdList)
 					{
-						if (num3 == ((Array)this.strArrayValue).Length)
+						if (num3 == strArrayValue.Length)
 						{
 							break;
 						}
@@ -251,8 +251,8 @@ namespace GalneRa
 						b2 = (string)ResolveLayoutShapeNameById(pd, this.strSlider, relId2);
 						if (FindIndexOf(text3, "|") > 0)
 						{
-							string text4 = (string)GetSubstring(text3, 0, FindIndexOf(text3, "|"));
-							text3 = (string)GetSubstring(text3, FindIndexOf(text3, "|") + 1, GetStringLength(text3) - FindIndexOf(text3, "|") - 1);
+							string text4 = GetSubstring(text3, 0, FindIndexOf(text3, "|"));
+							text3 = GetSubstring(text3, FindIndexOf(text3, "|") + 1, GetStringLength(text3) - FindIndexOf(text3, "|") - 1);
 							if (b2 != null && (ContainsText(b2, text4) || ContainsText(b2, text3)))
 							{
 								num3++;
@@ -263,7 +263,7 @@ namespace GalneRa
 							num3++;
 						}
 					}
-					if (num3 == ((Array)this.strArrayValue).Length)
+					if (num3 == strArrayValue.Length)
 					{
 						flag = true;
 					}
@@ -275,7 +275,7 @@ namespace GalneRa
 					int num4 = 0;
 					foreach (string relId3 in appointedSlideMasterDifferentTargetElementShapeIdList)
 					{
-						if (num4 == ((Array)this.strArrayValue).Length)
+						if (num4 == strArrayValue.Length)
 						{
 							break;
 						}
@@ -283,8 +283,8 @@ namespace GalneRa
 						b3 = (string)ResolveMasterShapeNameById(pd, this.strSlider, relId3);
 						if (FindIndexOf(text5, "|") > 0)
 						{
-							string text6 = (string)GetSubstring(text5, 0, FindIndexOf(text5, "|"));
-							text5 = (string)GetSubstring(text5, FindIndexOf(text5, "|") + 1, GetStringLength(text5) - FindIndexOf(text5, "|") - 1);
+							string text6 = GetSubstring(text5, 0, FindIndexOf(text5, "|"));
+							text5 = GetSubstring(text5, FindIndexOf(text5, "|") + 1, GetStringLength(text5) - FindIndexOf(text5, "|") - 1);
 							if (b3 != null && (ContainsText(b3, text6) || ContainsText(b3, text5)))
 							{
 								num4++;
@@ -295,7 +295,7 @@ namespace GalneRa
 							num4++;
 						}
 					}
-					if (num4 == ((Array)this.strArrayValue).Length)
+					if (num4 == strArrayValue.Length)
 					{
 						flag = true;
 					}
@@ -303,12 +303,12 @@ namespace GalneRa
 			}
 			catch
 			{
-				this.WriteError((string)this.strBackError, (string)this.strError);
+				this.WriteError(strBackError, strError);
 				return 0f;
 			}
 			if (!flag)
 			{
-				this.WriteError((string)this.strBackError, (string)this.strError);
+				this.WriteError(strBackError, strError);
 				return 0f;
 			}
 			return this.fltScor;

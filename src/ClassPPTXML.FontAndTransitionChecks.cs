@@ -33,7 +33,7 @@ namespace GalneRa
             // A null score point is rejected before getruler is called.
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             getruler(r);
@@ -43,7 +43,7 @@ namespace GalneRa
                 // Every GetAppointedSlidePartElementList call below fills this one list through
                 // ref, so elements from one search remain until the list is cleared.
                 List<OpenXmlElement> list = new List<OpenXmlElement>();
-                SlideMasterPart part = (SlideMasterPart)GetSlideMasterPart(pd, strSlider);
+                SlideMasterPart part = GetSlideMasterPart(pd, strSlider);
                 // First source: the run properties returned for strSlider and strNew1. The strNew3
                 // selector decides whether their LatinFont or EastAsianFont child is read.
                 A.RunProperties rp = (A.RunProperties)GetRunProperties(pd, strSlider, strNew1);
@@ -270,14 +270,14 @@ namespace GalneRa
             {
                 // Any exception while reading the document or converting strOld ends the check
                 // with the error and a score of 0.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             if (flag)
             {
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0f;
         }
 
@@ -291,7 +291,7 @@ namespace GalneRa
             bool flag = false;
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             getruler(r);
@@ -397,14 +397,14 @@ namespace GalneRa
             {
                 // Any exception, including a failed conversion of strOld, ends the check with the
                 // error and a score of 0.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             if (flag)
             {
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0f;
         }
     }

@@ -33,22 +33,22 @@ namespace GalneRa
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         float Huandengpian_AlignPictureCenter(PresentationDocument pd, PPT_ScorePoint r)
         {
-            if (r == null) { WriteError((string)strBackError, (string)strError); return 0f; }
+            if (r == null) { WriteError(strBackError, strError); return 0f; }
             getruler(r);
             bool blnResult = false;
             try
             {
                 //幻灯片存储位置
-                string strSPPartIndex = strSlider as string;
+                string strSPPartIndex = strSlider;
                 //幻灯片Part对象
-                SlidePart SPPart = GetSlidePart(pd, strSPPartIndex) as SlidePart;
-                if (SPPart == null) { WriteError((string)strBackError, (string)strError); return 0f; }
+                SlidePart SPPart = GetSlidePart(pd, strSPPartIndex);
+                if (SPPart == null) { WriteError(strBackError, strError); return 0f; }
                 P.Slide psSlide = (P.Slide)GetSlide(SPPart);
-                if (psSlide == null) { WriteError((string)strBackError, (string)strError); return 0f; }
+                if (psSlide == null) { WriteError(strBackError, strError); return 0f; }
                 P.Picture IsSpPr = new P.Picture();
                 List<OpenXmlElement> listPicture = new List<OpenXmlElement>();
                 GetAppointedSlidePartElementListPic(psSlide, ref listPicture, IsSpPr);
-                if (listPicture.Count() < 1) { WriteError((string)strBackError, (string)strError); return 0f; }
+                if (listPicture.Count() < 1) { WriteError(strBackError, strError); return 0f; }
                 foreach (P.Picture Picturenow in listPicture)
                 {
                     //图片组件
@@ -69,8 +69,8 @@ namespace GalneRa
                             try
                             {
                                 //求出高宽                            
-                                double width = (double)TthisExtents.Cx.Value, height = (double)TthisExtents.Cy.Value;
-                                double startWidth = (double)TThisOffset.X.Value, startHeight = (double)TThisOffset.Y.Value;
+                                double width = TthisExtents.Cx.Value, height = TthisExtents.Cy.Value;
+                                double startWidth = TThisOffset.X.Value, startHeight = TThisOffset.Y.Value;
                                 double slideWidth = 0, slideHeight = 0;//幻灯片尺寸
                                 #region  判断幻灯片尺寸是宽还是高取
                                 PresentationPart PPart = (PresentationPart)GetPresentationPart(pd);
@@ -79,8 +79,8 @@ namespace GalneRa
                                     SlideSize ss = (SlideSize)GetSlideSize(GetPresentation(PPart));
                                     if (ss != null)
                                     {
-                                        slideHeight = (double)((OpenXmlSimpleValue<int>)GetSlideHeight(ss)).Value;
-                                        slideWidth = (double)((OpenXmlSimpleValue<int>)GetSlideWidth(ss)).Value;
+                                        slideHeight = ((OpenXmlSimpleValue<int>)GetSlideHeight(ss)).Value;
+                                        slideWidth = ((OpenXmlSimpleValue<int>)GetSlideWidth(ss)).Value;
                                     }
                                 }
                                 #endregion
@@ -108,10 +108,10 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError); return 0f;
+                WriteError(strBackError, strError); return 0f;
             }
             if (blnResult) { return fltScor; }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0f;
         }
         #endregion

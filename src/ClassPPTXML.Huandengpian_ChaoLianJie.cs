@@ -31,7 +31,7 @@ namespace GalneRa
             // otherwise hold nothing for this point.
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             // Must run before any of the rule fields are read below.
@@ -40,14 +40,14 @@ namespace GalneRa
             {
                 // When the slide is not found, blnTab stays false and the method falls through to
                 // the logged error and zero.
-                SlidePart sp_Current = (SlidePart)GetSlidePart(pd, strSlider);
+                SlidePart sp_Current = GetSlidePart(pd, strSlider);
                 if (sp_Current != null)
                 {
                     string g_SlideId;
                     OpenXmlPart p_SlideId = null;
                     // strOld selects the mode: "#11" searches the slide's diagram points, and any
                     // other value searches a text paragraph on the slide.
-                    if ((string)strOld == "#11")//超链接
+                    if (strOld == "#11")//超链接
                     {
                         IEnumerable<DocumentFormat.OpenXml.Drawing.Diagrams.Point> document_rsids_Exist = GetAppointedSlidePartSmartArtPointCollection(pd, strSlider);
                         // An empty or null collection leaves blnTab false.
@@ -57,7 +57,7 @@ namespace GalneRa
                             {
                                 // Only the point whose ModelId equals strNew1 is examined; every
                                 // other point is skipped.
-                                if (r_Exist.ModelId == null || r_Exist.ModelId.Value != (string)strNew1)
+                                if (r_Exist.ModelId == null || r_Exist.ModelId.Value != strNew1)
                                 {
                                     continue;
                                 }
@@ -86,7 +86,7 @@ namespace GalneRa
 
                                 // The link's Action must equal strNew3 exactly, a case-sensitive
                                 // comparison.
-                                if (urlid != (string)strNew3)
+                                if (urlid != strNew3)
                                 {
                                     continue;
                                 }
@@ -116,7 +116,7 @@ namespace GalneRa
                                 // The slide number taken from the target file name must equal
                                 // strNew2. A file name shorter than "slide" makes Substring throw,
                                 // and the catch scores that as zero.
-                                if (g_SlideId.Substring(slidestart + slide.Length + 1, slideend - (slidestart + slide.Length + 1)) == (string)strNew2)
+                                if (g_SlideId.Substring(slidestart + slide.Length + 1, slideend - (slidestart + slide.Length + 1)) == strNew2)
                                 {
                                     blnTab = true;
                                 }
@@ -142,9 +142,9 @@ namespace GalneRa
                                 {
                                     hyid = run_Exist_Hy.Id;
                                     urlid = run_Exist_Hy.Action;
-                                    if (urlid == (string)strNew3)
+                                    if (urlid == strNew3)
                                     {
-                                        p_SlideId = (OpenXmlPart)sp_Current.GetPartById(hyid);
+                                        p_SlideId = sp_Current.GetPartById(hyid);
                                         if (p_SlideId != null)
                                         {
                                             if (p_SlideId.Uri != null)
@@ -159,7 +159,7 @@ namespace GalneRa
                                                 // leaves blnTab false.
                                                 if (lastSlashIndex >= 0 && lastDotIndex >= 0 && lastDotIndex >= lastSlashIndex)
                                                 {
-                                                    if (slideid.Substring(lastSlashIndex + slide.Length + 1, lastDotIndex - (lastSlashIndex + slide.Length + 1)) == (string)strNew2)
+                                                    if (slideid.Substring(lastSlashIndex + slide.Length + 1, lastDotIndex - (lastSlashIndex + slide.Length + 1)) == strNew2)
                                                     {
                                                         blnTab = true;
                                                     }
@@ -175,7 +175,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             // The full fltScor is awarded or nothing at all; there is no partial credit.
@@ -183,7 +183,7 @@ namespace GalneRa
             {
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
 

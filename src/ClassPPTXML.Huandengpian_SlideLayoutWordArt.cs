@@ -17,7 +17,7 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0f;
                 }
                 getruler(r);
@@ -25,13 +25,13 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
 
             if (!num2)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             return fltScor;
@@ -39,7 +39,7 @@ namespace GalneRa
 
         private bool SlideLayoutWordArtMatches(PresentationDocument pd)
         {
-            SlideMasterPart slidemasterPart = (SlideMasterPart)GetSlideMasterPart(pd, strSlider);
+            SlideMasterPart slidemasterPart = GetSlideMasterPart(pd, strSlider);
             if (slidemasterPart == null)
             {
                 return false;
@@ -78,7 +78,7 @@ namespace GalneRa
                         {
                             return false;
                         }
-                        if (commonSlideData.Name.Value.ToString() != (string)strNew2)
+                        if (commonSlideData.Name.Value.ToString() != strNew2)
                         {
                             continue;
                         }
@@ -104,7 +104,7 @@ namespace GalneRa
                                 continue;
                             }
                             PlaceholderValues placeholderValues = placeholderShape.Type.Value;
-                            if (placeholderValues.ToString() != (string)strShape)
+                            if (placeholderValues.ToString() != strShape)
                             {
                                 continue;
                             }
@@ -113,7 +113,7 @@ namespace GalneRa
                             {
                                 return false;
                             }
-                            string b = (string)strSlider;
+                            string b = strSlider;
                             if (b != Localization.Messages.GetString(5708))
                             {
                                 continue;
@@ -133,7 +133,7 @@ namespace GalneRa
                             {
                                 continue;
                             }
-                            b = (string)strNew3;
+                            b = strNew3;
                             if (b == null || b.Length != 0)
                             {
                                 continue;
@@ -153,7 +153,7 @@ namespace GalneRa
                     }
                     return false;
                 case 5:
-                    return (string)strNew1 != text3;
+                    return strNew1 != text3;
                 default:
                     return false;
             }

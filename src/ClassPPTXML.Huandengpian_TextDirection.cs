@@ -16,7 +16,7 @@ namespace GalneRa
             bool StrChk = false;
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             getruler(r);
@@ -26,18 +26,18 @@ namespace GalneRa
                 bool shapeFound = false;
                 //获得当前幻灯片
 
-                SlideMasterPart smPart = (SlideMasterPart)GetSlideMasterPart(pd, strSlider);
+                SlideMasterPart smPart = GetSlideMasterPart(pd, strSlider);
 
-                SlidePart ppf = (SlidePart)GetSlidePart(pd, strSlider);
+                SlidePart ppf = GetSlidePart(pd, strSlider);
                 if (ppf != null)
                 {
-                    var currentSlide = (Slide)ppf.Slide;
+                    var currentSlide = ppf.Slide;
                     if (currentSlide != null)
                     {
-                        var slideCommonSlideData = (P.CommonSlideData)currentSlide.CommonSlideData;
+                        var slideCommonSlideData = currentSlide.CommonSlideData;
                         if (slideCommonSlideData != null)
                         {
-                            var slideShapeTree = (P.ShapeTree)slideCommonSlideData.ShapeTree;
+                            var slideShapeTree = slideCommonSlideData.ShapeTree;
                             if (slideShapeTree != null)
                             {
                                 var shapes = slideShapeTree.Elements<P.Shape>();
@@ -68,13 +68,13 @@ namespace GalneRa
 
                 if (!shapeFound && smPart != null)
                 {
-                    var master = (SlideMaster)smPart.SlideMaster;
+                    var master = smPart.SlideMaster;
                     if (master != null)
                     {
-                        var masterCommonSlideData = (P.CommonSlideData)master.CommonSlideData;
+                        var masterCommonSlideData = master.CommonSlideData;
                         if (masterCommonSlideData != null)
                         {
-                            var masterShapeTree = (P.ShapeTree)masterCommonSlideData.ShapeTree;
+                            var masterShapeTree = masterCommonSlideData.ShapeTree;
                             if (masterShapeTree != null)
                             {
                                 var shapes = masterShapeTree.Elements<P.Shape>();
@@ -110,7 +110,7 @@ namespace GalneRa
                         case 0:
                             if (FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)) > 0)
                             {
-                                string oldvalue = (string)GetSubstring(strNew2, 0, FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)));
+                                string oldvalue = GetSubstring(strNew2, 0, FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)));
                                 strNew2 = GetSubstring(strNew2, FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)) + 1, GetStringLength(strNew2) - FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)) - 1);
                                 if (AreStringsEqual(sldXXXml, strNew2) || AreStringsEqual(sldXXXml, oldvalue))
                                 {
@@ -128,7 +128,7 @@ namespace GalneRa
                         case 5:
                             if (FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)) > 0)
                             {
-                                string oldvalue = (string)GetSubstring(strNew2, 0, FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)));
+                                string oldvalue = GetSubstring(strNew2, 0, FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)));
                                 strNew2 = GetSubstring(strNew2, FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)) + 1, GetStringLength(strNew2) - FindIndexOf(strNew2, Localization.Messages.e8Z2cyNK3(608)) - 1);
                                 if (AreStringsDifferent(sldXXXml, strNew2) && AreStringsDifferent(sldXXXml, oldvalue))
                                 {
@@ -148,7 +148,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -158,7 +158,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
             }
             return 0;
         }

@@ -26,7 +26,7 @@ namespace GalneRa
             bool zhunque_ox = false;
             try
             {
-                SlidePart sldPart = (SlidePart)GetSlidePart(pd, strSlider);
+                SlidePart sldPart = GetSlidePart(pd, strSlider);
                 if (strSlider == null)
                 {
                     WriteError(strBackError, strError);
@@ -244,7 +244,7 @@ namespace GalneRa
                 {
                     //如果进入到其他的说明有三种 
                     //01 脚本文件没有Background 02脚本文件有Background 但是值为空 03脚本文件有Background 且值不为空
-                    SlidePart sldPart1 = (SlidePart)GetSlidePart(pd, strSlider);
+                    SlidePart sldPart1 = GetSlidePart(pd, strSlider);
 
                     if (null == sldPart1)
                     {
@@ -256,7 +256,7 @@ namespace GalneRa
                     SlideLayoutPart sldLayoutPart = sldPart1.SlideLayoutPart;
 
                     //获取幻灯片的主母版
-                    SlideMasterPart slideMasterPart = (SlideMasterPart)GetSlideMasterPart(pd, strSlider);
+                    SlideMasterPart slideMasterPart = GetSlideMasterPart(pd, strSlider);
 
                     if (null == slideMasterPart)
                     {

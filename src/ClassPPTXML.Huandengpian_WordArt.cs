@@ -52,7 +52,7 @@ namespace GalneRa
                 // The explicit cast throws if the part found is not a `SlidePart`, and the catch
                 // below turns that into an error and zero. A null part simply skips the scan and
                 // ends on the no-match path.
-                SlidePart sldPart2 = (SlidePart)GetSlidePart(pd, strSlider);
+                SlidePart sldPart2 = GetSlidePart(pd, strSlider);
                 if (sldPart2 != null)
                 {
                     // Each missing level (slide, common data, shape tree) skips the whole scan,
@@ -121,7 +121,7 @@ namespace GalneRa
                                             continue;
                                         }
 
-                                        val = (string)strNew2;
+                                        val = strNew2;
                                         // The paragraph text gets the same removal and trim as the
                                         // candidate test, so fragments are matched against that
                                         // normalised form.

@@ -10,7 +10,7 @@ namespace GalneRa
         {
             if (r == null)
             {
-                WriteError((string)this.strBackError, (string)this.strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             this.getruler(r);
@@ -20,14 +20,14 @@ namespace GalneRa
                 ParagraphProperties paragraphProperties = (ParagraphProperties)ResolveParagraphPropertiesByText(pd, this.strSlider, this.strNew1);
                 if (paragraphProperties != null)
                 {
-                    string text = (string)this.strOld;
-                    if ((string)this.strNew2 == Localization.Messages.e8Z2cyNK3(22788))
+                    string text = strOld;
+                    if (strNew2 == Localization.Messages.e8Z2cyNK3(22788))
                     {
                         if (text == Localization.Messages.e8Z2cyNK3(10818))
                         {
                             if (paragraphProperties.Indent != null)
                             {
-                                double num = (double)paragraphProperties.Indent.Value / 360000.0;
+                                double num = paragraphProperties.Indent.Value / 360000.0;
                                 if (num <= ParseDouble(this.strNew3))
                                 {
                                     flag = true;
@@ -38,7 +38,7 @@ namespace GalneRa
                         {
                             if (paragraphProperties.Indent != null)
                             {
-                                double num = (double)paragraphProperties.Indent.Value / 360000.0;
+                                double num = paragraphProperties.Indent.Value / 360000.0;
                                 if (num < ParseDouble(this.strNew3))
                                 {
                                     flag = true;
@@ -49,7 +49,7 @@ namespace GalneRa
                         {
                             if (paragraphProperties.Indent != null)
                             {
-                                double num = (double)paragraphProperties.Indent.Value / 360000.0;
+                                double num = paragraphProperties.Indent.Value / 360000.0;
                                 if (num > ParseDouble(this.strNew3) && num < ParseDouble(this.strShape))
                                 {
                                     flag = true;
@@ -60,7 +60,7 @@ namespace GalneRa
                         {
                             if (paragraphProperties.Indent != null)
                             {
-                                double num = (double)paragraphProperties.Indent.Value / 360000.0;
+                                double num = paragraphProperties.Indent.Value / 360000.0;
                                 if (num >= ParseDouble(this.strNew3))
                                 {
                                     flag = true;
@@ -71,7 +71,7 @@ namespace GalneRa
                         {
                             if (paragraphProperties.Indent != null)
                             {
-                                double num = (double)paragraphProperties.Indent.Value / 360000.0;
+                                double num = paragraphProperties.Indent.Value / 360000.0;
                                 if (num > ParseDouble(this.strNew3))
                                 {
                                     flag = true;
@@ -82,7 +82,7 @@ namespace GalneRa
                         {
                             if (paragraphProperties.Indent != null)
                             {
-                                double num = (double)paragraphProperties.Indent.Value / 360000.0;
+                                double num = paragraphProperties.Indent.Value / 360000.0;
                                 if (num != ParseDouble(this.strNew3))
                                 {
                                     flag = true;
@@ -93,7 +93,7 @@ namespace GalneRa
                         {
                             if (paragraphProperties.Indent != null)
                             {
-                                double num = (double)paragraphProperties.Indent.Value / 360000.0;
+                                double num = paragraphProperties.Indent.Value / 360000.0;
                                 if (Math.Abs(num - ParseDouble(this.strNew3)) < 1E-05)
                                 {
                                     flag = true;
@@ -107,7 +107,7 @@ namespace GalneRa
                         {
                             if (paragraphProperties.Indent != null)
                             {
-                                double num = (double)paragraphProperties.Indent.Value / 360000.0;
+                                double num = paragraphProperties.Indent.Value / 360000.0;
                                 if (num <= -ParseDouble(this.strNew3))
                                 {
                                     flag = true;
@@ -118,7 +118,7 @@ namespace GalneRa
                         {
                             if (paragraphProperties.Indent != null)
                             {
-                                double num = (double)paragraphProperties.Indent.Value / 360000.0;
+                                double num = paragraphProperties.Indent.Value / 360000.0;
                                 if (num < -ParseDouble(this.strNew3))
                                 {
                                     flag = true;
@@ -129,7 +129,7 @@ namespace GalneRa
                         {
                             if (paragraphProperties.Indent != null)
                             {
-                                double num = (double)paragraphProperties.Indent.Value / 360000.0;
+                                double num = paragraphProperties.Indent.Value / 360000.0;
                                 if (num < -ParseDouble(this.strNew3) && num > -ParseDouble(this.strShape))
                                 {
                                     flag = true;
@@ -140,7 +140,7 @@ namespace GalneRa
                         {
                             if (paragraphProperties.Indent != null)
                             {
-                                double num = (double)paragraphProperties.Indent.Value / 360000.0;
+                                double num = paragraphProperties.Indent.Value / 360000.0;
                                 if (num >= -ParseDouble(this.strNew3))
                                 {
                                     flag = true;
@@ -151,7 +151,7 @@ namespace GalneRa
                         {
                             if (paragraphProperties.Indent != null)
                             {
-                                double num = (double)paragraphProperties.Indent.Value / 360000.0;
+                                double num = paragraphProperties.Indent.Value / 360000.0;
                                 if (num > -ParseDouble(this.strNew3))
                                 {
                                     flag = true;
@@ -162,7 +162,7 @@ namespace GalneRa
                         {
                             if (paragraphProperties.Indent != null)
                             {
-                                double num = (double)paragraphProperties.Indent.Value / 360000.0;
+                                double num = paragraphProperties.Indent.Value / 360000.0;
                                 if (num != -ParseDouble(this.strNew3))
                                 {
                                     flag = true;
@@ -173,7 +173,7 @@ namespace GalneRa
                         {
                             if (paragraphProperties.Indent != null)
                             {
-                                double num = (double)paragraphProperties.Indent.Value / 360000.0;
+                                double num = paragraphProperties.Indent.Value / 360000.0;
                                 if (Math.Abs(num + ParseDouble(this.strNew3)) < 1E-05)
                                 {
                                     flag = true;
@@ -185,14 +185,14 @@ namespace GalneRa
             }
             catch (Exception)
             {
-                WriteError((string)this.strBackError, (string)this.strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             if (flag)
             {
                 return this.fltScor;
             }
-            WriteError((string)this.strBackError, (string)this.strError);
+            WriteError(strBackError, strError);
             return 0f;
         }
     }

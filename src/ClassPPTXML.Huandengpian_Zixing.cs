@@ -31,7 +31,7 @@ namespace GalneRa
         {
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -42,7 +42,7 @@ namespace GalneRa
                 D.RunProperties runProperties2_0 = (D.RunProperties)GetRunProperties(pd, strSlider, strNew1);
                 if (runProperties2_0 != null)
                 {
-                    string nodeName = ((string)strNew3).Trim();
+                    string nodeName = strNew3.Trim();
                     bool skip = nodeName == Localization.Messages.e8Z2cyNK3(31152) || nodeName == Localization.Messages.e8Z2cyNK3(11280);
                     if (!skip && nodeName == Localization.Messages.e8Z2cyNK3(11272))
                     {
@@ -75,7 +75,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -84,7 +84,7 @@ namespace GalneRa
                 return fltScor;
             }
 
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
 
@@ -93,7 +93,7 @@ namespace GalneRa
             bool bl2 = false;
             try
             {
-                var slidePart = (SlidePart)GetSlidePart(pd, slidePartIndex);
+                var slidePart = GetSlidePart(pd, slidePartIndex);
 
                 if (slidePart != null)
                 {
@@ -143,7 +143,7 @@ namespace GalneRa
             bool bl2 = false;
             try
             {
-                var slidePart = (SlidePart)GetSlidePart(pd, slidePartIndex);
+                var slidePart = GetSlidePart(pd, slidePartIndex);
                 if (slidePart == null)
                 {
                     return bl2;

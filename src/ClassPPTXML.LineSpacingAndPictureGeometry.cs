@@ -60,7 +60,7 @@ namespace GalneRa
                 #region Parameter Verify
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 else
@@ -72,7 +72,7 @@ namespace GalneRa
                 #endregion
 
                 #region Logic Implementation
-                Shape shape = ResolveShapeByText(pd, (string)strSlider, (string)strNew1) as Shape;
+                Shape shape = ResolveShapeByText(pd, strSlider, strNew1) as Shape;
                 if (shape != null)
                 {
                     TextBody textBody = shape.TextBody;
@@ -82,7 +82,7 @@ namespace GalneRa
                         // considered.
                         foreach (Paragraph i in textBody.Elements<Paragraph>())
                         {
-                            if (i.InnerText == null || !i.InnerText.Contains((string)strNew1))
+                            if (i.InnerText == null || !i.InnerText.Contains(strNew1))
                             {
                                 continue;
                             }
@@ -120,7 +120,7 @@ namespace GalneRa
                 return fltScor;
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             #endregion
@@ -151,7 +151,7 @@ namespace GalneRa
                 #region Parameter Verify
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 else
@@ -163,7 +163,7 @@ namespace GalneRa
                 #region Logic Implementation
                 // GetSlidePart returns a value that is cast to SlidePart. A null result skips
                 // every check, which leaves flag false.
-                slidePart = (SlidePart)GetSlidePart(pd, (string)strSlider);
+                slidePart = GetSlidePart(pd, strSlider);
                 if (slidePart != null)
                 {
                     currentSlide = slidePart.Slide;
@@ -193,7 +193,7 @@ namespace GalneRa
                                     // If the Transform2D has no Extents, reading Cx or Cy below
                                     // throws, and the catch returns zero with an error.
                                     extents = transform2d.Elements<Extents>().FirstOrDefault();
-                                    lvl = (string)strNew1;
+                                    lvl = strNew1;
                                     // When strNew1 equals the string for key 22342, the vertical
                                     // extent Cy is compared. When it equals the string for key
                                     // 23774, the horizontal extent Cx is compared. Any other
@@ -226,7 +226,7 @@ namespace GalneRa
             {
                 // Unlike the line-spacing check, an exception here records the error and returns
                 // at once.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -235,7 +235,7 @@ namespace GalneRa
                 return fltScor;
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             #endregion
@@ -266,7 +266,7 @@ namespace GalneRa
                 #region Parameter Verify
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 else
@@ -276,7 +276,7 @@ namespace GalneRa
                 #endregion
 
                 #region Logic Implementation
-                slidePart = (SlidePart)GetSlidePart(pd, (string)strSlider);
+                slidePart = GetSlidePart(pd, strSlider);
                 if (slidePart != null)
                 {
                     currentSlide = slidePart.Slide;
@@ -304,7 +304,7 @@ namespace GalneRa
                                     // A missing Offset makes the reads below throw, and the catch
                                     // turns that into an error and zero.
                                     offset = transform2d.Elements<Offset>().FirstOrDefault();
-                                    lvl = (string)strNew1;
+                                    lvl = strNew1;
                                     // The string for key 3610 selects the Y offset, and the string
                                     // for key 22334 selects the X offset. In both cases strNew2 is
                                     // the expected value.
@@ -336,7 +336,7 @@ namespace GalneRa
             }
             catch (System.Exception)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -345,7 +345,7 @@ namespace GalneRa
                 return fltScor;
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             #endregion

@@ -18,7 +18,7 @@ internal partial class ClassPPTXML
     [MethodImpl(MethodImplOptions.NoInlining)] private static  String GetAppointedElementNameInAppointedSlideMasterShapeTreeById(Object pd, Object slidePartIndex, Object id)
     {
         String elementName = null;
-        SlideMasterPart slideMasterPart = (SlideMasterPart)ClassPPTXML.GetSlideMasterPart(pd, slidePartIndex);
+        SlideMasterPart slideMasterPart = ClassPPTXML.GetSlideMasterPart(pd, slidePartIndex);
         if (slideMasterPart != null)
         {
             SlideMaster slideMaster = (SlideMaster)ClassPPTXML.GetSlideMaster(slideMasterPart);
@@ -88,7 +88,7 @@ internal partial class ClassPPTXML
 
         try
         {
-            SlidePart slidePart = (SlidePart)ClassPPTXML.GetSlidePart(pd, slidePartIndex);
+            SlidePart slidePart = ClassPPTXML.GetSlidePart(pd, slidePartIndex);
             if (slidePart != null)
             {
                 Slide slide = (Slide)ClassPPTXML.GetSlide(slidePart);
@@ -129,7 +129,7 @@ internal partial class ClassPPTXML
 		Drawing.GraphicData graphicData;
 		IEnumerable<Drawing.Table> tables;
 
-		slidePart = (SlidePart)ClassPPTXML.GetSlidePart(pd, index);
+		slidePart = ClassPPTXML.GetSlidePart(pd, index);
 		if (slidePart == null)
 		{
 			return table;

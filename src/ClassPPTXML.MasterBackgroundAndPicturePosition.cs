@@ -16,12 +16,12 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0f;
                 }
 
                 getruler(r);
-                SlideMasterPart masterPart = (SlideMasterPart)GetSlideMasterPart(pd, strSlider);
+                SlideMasterPart masterPart = GetSlideMasterPart(pd, strSlider);
                 if (masterPart != null)
                 {
                     SlideMaster master = (SlideMaster)GetSlideMaster(masterPart);
@@ -31,7 +31,7 @@ namespace GalneRa
                     OpenXmlComparableSimpleReference<string> themeName = theme == null ? null : (OpenXmlComparableSimpleReference<string>)GetThemeName(theme);
                     if ((object)themeName != null)
                     {
-                        string themeText = (string)TrimString(ReplaceCharacter(themeName.Value, '\u200B', ' '));
+                        string themeText = TrimString(ReplaceCharacter(themeName.Value, '\u200B', ' '));
                         if (ParseInt(strOld) == 0)
                         {
                             object expectedName = ReplaceText(ReplaceText(ReplaceText(ToLowerCase(strNew1.ToString()), Localization.Messages.GetString(630), ""), Localization.Messages.GetString(22518), ""), Localization.Messages.GetString(630), "");
@@ -83,13 +83,13 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
 
             if (!matched)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
 
@@ -103,12 +103,12 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0f;
                 }
 
                 getruler(r);
-                SlideMasterPart masterPart = (SlideMasterPart)GetSlideMasterPart(pd, strSlider);
+                SlideMasterPart masterPart = GetSlideMasterPart(pd, strSlider);
                 if (masterPart != null)
                 {
                     SlideMaster master = (SlideMaster)GetSlideMaster(masterPart);
@@ -118,7 +118,7 @@ namespace GalneRa
                     OpenXmlComparableSimpleReference<string> themeName = theme == null ? null : (OpenXmlComparableSimpleReference<string>)GetThemeName(theme);
                     if ((object)themeName != null)
                     {
-                        string themeText = (string)TrimString(ReplaceCharacter(themeName.Value, '\u200B', ' '));
+                        string themeText = TrimString(ReplaceCharacter(themeName.Value, '\u200B', ' '));
                         if (ParseInt(strOld) == 0)
                         {
                             object expectedName = ReplaceText(ReplaceText(ReplaceText(ToLowerCase(strNew1.ToString()), Localization.Messages.GetString(630), ""), Localization.Messages.GetString(22518), ""), Localization.Messages.GetString(630), "");
@@ -170,12 +170,12 @@ namespace GalneRa
                                             continue;
                                         }
 
-                                        string[] positions = (string[])SplitByChars(strShape, new char[] { '|' });
+                                        string[] positions = SplitByChars(strShape, new char[] { '|' });
                                         for (int index = 0; index < positions.Length; index++)
                                         {
-                                            string[] position = (string[])SplitByChars(positions[index], new char[] { '^' });
+                                            string[] position = SplitByChars(positions[index], new char[] { '^' });
                                             bool isX = AreStringsEqual(position[0], Localization.Messages.GetString(10892));
-                                            string mode = (string)strOld;
+                                            string mode = strOld;
                                             if (!AreStringsEqual(mode, Localization.Messages.GetString(5320)))
                                             {
                                                 continue;
@@ -186,7 +186,7 @@ namespace GalneRa
                                                 : ((OpenXmlSimpleValue<long>)GetPointY(offset)).Value;
                                             if (!(GetAbsoluteValue(LongToDouble(coordinate) / 360000.0 - ParseDouble(position[1])) < 0.001))
                                             {
-                                                WriteError((string)strBackError, (string)strError);
+                                                WriteError(strBackError, strError);
                                                 return 0f;
                                             }
 
@@ -229,12 +229,12 @@ namespace GalneRa
                                                     continue;
                                                 }
 
-                                                string[] positions = (string[])SplitByChars(strShape, new char[] { '|' });
+                                                string[] positions = SplitByChars(strShape, new char[] { '|' });
                                                 for (int index = 0; index < positions.Length; index++)
                                                 {
-                                                    string[] position = (string[])SplitByChars(positions[index], new char[] { '^' });
+                                                    string[] position = SplitByChars(positions[index], new char[] { '^' });
                                                     bool isX = AreStringsEqual(position[0], Localization.Messages.GetString(10892));
-                                                    string mode = (string)strOld;
+                                                    string mode = strOld;
                                                     if (!AreStringsEqual(mode, Localization.Messages.GetString(5320)))
                                                     {
                                                         continue;
@@ -245,7 +245,7 @@ namespace GalneRa
                                                         : ((OpenXmlSimpleValue<long>)GetPointY(offset)).Value;
                                                     if (!(GetAbsoluteValue(LongToDouble(coordinate) / 360000.0 - ParseDouble(position[1])) < 0.001))
                                                     {
-                                                        WriteError((string)strBackError, (string)strError);
+                                                        WriteError(strBackError, strError);
                                                         return 0f;
                                                     }
 
@@ -262,13 +262,13 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
 
             if (!matched)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
 

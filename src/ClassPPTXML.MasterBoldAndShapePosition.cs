@@ -39,13 +39,13 @@ namespace GalneRa
                 {
                     if (r == null)
                     {
-                        WriteError((string)strBackError, (string)strError);
+                        WriteError(strBackError, strError);
                         return 0;
                     }
                     getruler(r);
 
                     // 指定スライドマスターパート
-                    var SP = (SlideMasterPart)pd.PresentationPart.GetPartById((string)strSlider);
+                    var SP = (SlideMasterPart)pd.PresentationPart.GetPartById(strSlider);
 
                     if (SP == null)
                         break;
@@ -64,7 +64,7 @@ namespace GalneRa
                     var strthemeName = themes.Name.Value.Replace('\u200B', ' ').Trim();
 
                     // 判断分岐
-                    switch (int.Parse((string)strOld))
+                    switch (int.Parse(strOld))
                     {
                         // プレゼンテーション全体
                         case 0:
@@ -81,21 +81,21 @@ namespace GalneRa
                                             var TitleSlidePart = strMatchSP.Current.SlideLayout.Elements<CommonSlideData>().FirstOrDefault();
                                             if (TitleSlidePart == null)
                                             {
-                                                WriteError((string)strBackError, (string)strError);
+                                                WriteError(strBackError, strError);
                                                 return 0;
                                             }
-                                            if ((TitleSlidePart.Name).Value.ToString() == (string)strNew2)
+                                            if ((TitleSlidePart.Name).Value.ToString() == strNew2)
                                             {
                                                 var TitleShapeTree = TitleSlidePart.Elements<ShapeTree>().FirstOrDefault();
                                                 if (TitleShapeTree == null)
                                                 {
-                                                    WriteError((string)strBackError, (string)strError);
+                                                    WriteError(strBackError, strError);
                                                     return 0;
                                                 }
                                                 var slideTitle = TitleShapeTree.Elements<P.Shape>();
                                                 if (slideTitle.FirstOrDefault() == null)
                                                 {
-                                                    WriteError((string)strBackError, (string)strError);
+                                                    WriteError(strBackError, strError);
                                                     return 0;
                                                 }
                                                 using (var titleEnumerator = slideTitle.GetEnumerator())
@@ -110,7 +110,7 @@ namespace GalneRa
                                                             && CurrentTitle.NonVisualShapeProperties.ApplicationNonVisualDrawingProperties.PlaceholderShape.Type != null)
                                                         {
                                                             // プレースホルダーの種類で判定
-                                                            sPHType = ((string)strShape).Split('|');
+                                                            sPHType = strShape.Split('|');
                                                             for (j = 0; j < sPHType.Length; j++)
                                                             {
                                                                 sPHAlter = sPHType[j];
@@ -127,7 +127,7 @@ namespace GalneRa
                                                                     continue;
                                                                 }
 
-                                                                sPrintWord = (string)strSlider;
+                                                                sPrintWord = strSlider;
                                                                 if (sPrintWord != "0")
                                                                 {
                                                                     continue;
@@ -145,7 +145,7 @@ namespace GalneRa
                                                                     continue;
                                                                 }
 
-                                                                if (titelDRP.InnerXml.ToString().Replace(" ", "").ToLower().Contains((string)strNew3))
+                                                                if (titelDRP.InnerXml.ToString().Replace(" ", "").ToLower().Contains(strNew3))
                                                                 {
                                                                     blnRunf = true;
                                                                     return fltScor;
@@ -161,7 +161,7 @@ namespace GalneRa
                                                                 continue;
                                                             }
 
-                                                            sPrintWord = (string)strSlider;
+                                                            sPrintWord = strSlider;
                                                             if (sPrintWord != "0")
                                                             {
                                                                 continue;
@@ -179,7 +179,7 @@ namespace GalneRa
                                                                 continue;
                                                             }
 
-                                                            if (NewDRP.InnerXml.ToString().Replace(" ", "").ToLower().Contains((string)strNew3))
+                                                            if (NewDRP.InnerXml.ToString().Replace(" ", "").ToLower().Contains(strNew3))
                                                             {
                                                                 blnRunf = true;
                                                                 return fltScor;
@@ -199,7 +199,7 @@ namespace GalneRa
                                         var txtStyles = slideTitles.GetFirstChild<TextStyles>();
                                         if (txtStyles != null)
                                         {
-                                            sPrintWord = (string)strShape;
+                                            sPrintWord = strShape;
                                             // タイトルスタイルの場合
                                             if (sPrintWord == txtl)
                                             {
@@ -210,7 +210,7 @@ namespace GalneRa
                                                     if (ppl != null)
                                                     {
                                                         var defRunProps = ppl.Elements<Drawing.DefaultRunProperties>().FirstOrDefault();
-                                                        if (defRunProps != null && defRunProps.InnerXml.ToString().Replace(" ", "").ToLower().Contains((string)strNew3))
+                                                        if (defRunProps != null && defRunProps.InnerXml.ToString().Replace(" ", "").ToLower().Contains(strNew3))
                                                         {
                                                             blnRunf = true;
                                                         }
@@ -225,7 +225,7 @@ namespace GalneRa
 
                         case 5:
                             {
-                                if ((string)strNew1 != strthemeName)
+                                if (strNew1 != strthemeName)
                                 {
                                     blnRunf = true;
                                 }
@@ -236,7 +236,7 @@ namespace GalneRa
                 }
                 catch
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
             } while (false);
@@ -244,7 +244,7 @@ namespace GalneRa
             if (blnRunf == true)
                 return fltScor;
 
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
 
@@ -256,7 +256,7 @@ namespace GalneRa
 
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -265,7 +265,7 @@ namespace GalneRa
             try
             {
                 string shapePosition = "";
-                checkshape = ((string)strNew1).Split('|');
+                checkshape = strNew1.Split('|');
 
                 foreach (var str in checkshape)
                 {
@@ -285,7 +285,7 @@ namespace GalneRa
                                     try
                                     {
                                         // 横位置を比較する場合
-                                        if ((string)strNew2 == "=")
+                                        if (strNew2 == "=")
                                         {
                                             // 図形の位置は1つ目
                                             if (shapePosition == "")
@@ -338,14 +338,14 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
             if (boolJudge == true)
                 return fltScor;
 
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
     }

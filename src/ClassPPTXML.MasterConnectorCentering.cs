@@ -18,7 +18,7 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    this.WriteError((string)strBackError, (string)strError);
+                    this.WriteError(strBackError, strError);
                     return 0f;
                 }
                 this.getruler(r);
@@ -27,10 +27,10 @@ namespace GalneRa
                 if (slideMasterPart != null)
                 {
                     slideMasterPart.SlideMaster.SlideLayoutIdList.Count();
-                    ThemePart themePart = (ThemePart)slideMasterPart.ThemePart;
+                    ThemePart themePart = slideMasterPart.ThemePart;
                     if (themePart != null)
                     {
-                        Drawing.Theme theme = (Drawing.Theme)themePart.Theme;
+                        Drawing.Theme theme = themePart.Theme;
                         if (theme != null && theme.Name!=null)
                         {
                             var THEMENAME = theme.Name.Value.Replace('\u200b', ' ').Trim();
@@ -39,7 +39,7 @@ namespace GalneRa
                                 foreach (SlideLayoutPart slideLayoutPart in slideMasterPart.SlideLayoutParts)
                                 {
                                     CommonSlideData commonSlideData = slideLayoutPart.SlideLayout.Elements<CommonSlideData>().FirstOrDefault();
-                                    if (commonSlideData != null && commonSlideData.Name.Value.ToString() == (string)this.strNew2)
+                                    if (commonSlideData != null && commonSlideData.Name.Value.ToString() == strNew2)
                                     {
                                         ShapeTree shapeTree = commonSlideData.Elements<ShapeTree>().FirstOrDefault();
                                         if (shapeTree != null)
@@ -91,7 +91,7 @@ namespace GalneRa
 
                         else
                         {
-                            this.WriteError((string)strBackError, (string)strError);
+                            this.WriteError(strBackError, strError);
                             return 0f;
                         }
                     }
@@ -99,11 +99,11 @@ namespace GalneRa
             }
             catch
             {
-                this.WriteError((string)strBackError, (string)strError);
+                this.WriteError(strBackError, strError);
                 return 0f;
             }
 
-            this.WriteError((string)strBackError, (string)strError);
+            this.WriteError(strBackError, strError);
             return 0f;
         }
 
@@ -117,7 +117,7 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    this.WriteError((string)strBackError, (string)strError);
+                    this.WriteError(strBackError, strError);
                     return 0f; 
                 }
                 this.getruler(r);
@@ -125,10 +125,10 @@ namespace GalneRa
                 if (slideMasterPart != null)
                 {
                     slideMasterPart.SlideMaster.SlideLayoutIdList.Count();
-                    ThemePart themePart = (ThemePart)slideMasterPart.ThemePart;
+                    ThemePart themePart = slideMasterPart.ThemePart;
                     if (themePart != null)
                     {
-                        Drawing.Theme theme = (Drawing.Theme)themePart.Theme;
+                        Drawing.Theme theme = themePart.Theme;
                         if (theme != null && theme.Name != null)
                         {
                             var THEMENAME = theme.Name.Value.Replace('\u200b', ' ').Trim();
@@ -138,7 +138,7 @@ namespace GalneRa
                                 {
 
                                     CommonSlideData commonSlideData = slideLayoutPart.SlideLayout.Elements<CommonSlideData>().FirstOrDefault();
-                                    if (commonSlideData != null && commonSlideData.Name.Value.ToString() == (string)this.strNew2)
+                                    if (commonSlideData != null && commonSlideData.Name.Value.ToString() == strNew2)
                                     {
 
                                         ShapeTree shapeTree = commonSlideData.Elements<ShapeTree>().FirstOrDefault();
@@ -189,7 +189,7 @@ namespace GalneRa
 
                         else
                         {
-                            this.WriteError((string)strBackError, (string)strError);
+                            this.WriteError(strBackError, strError);
                             return 0f;
                         }
                     }
@@ -197,11 +197,11 @@ namespace GalneRa
             }
             catch
             {
-                this.WriteError((string)strBackError, (string)strError);
+                this.WriteError(strBackError, strError);
                 return 0f;
             }
 
-            this.WriteError((string)strBackError, (string)strError);
+            this.WriteError(strBackError, strError);
             return 0f;
         }
     }

@@ -22,13 +22,13 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
 
                 getruler(r);
 
-                var slideMasterPart = (SlideMasterPart)GetSlideMasterPart(pd, strSlider);
+                var slideMasterPart = GetSlideMasterPart(pd, strSlider);
                 if (slideMasterPart != null)
                 {
                     var numberoffeatures = slideMasterPart.SlideMaster.SlideLayoutIdList.Count();
@@ -51,7 +51,7 @@ namespace GalneRa
                                     var commonSlideData = layoutPart.SlideLayout.Elements<CommonSlideData>()
                                         .FirstOrDefault();
                                     if (commonSlideData != null &&
-                                        commonSlideData.Name.Value.ToString() == (string)strNew2)
+                                        commonSlideData.Name.Value.ToString() == strNew2)
                                     {
                                         var shapeTree = commonSlideData.Elements<ShapeTree>().FirstOrDefault();
                                         if (shapeTree != null)
@@ -104,13 +104,13 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
             if (!boolean)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             return fltScor;
@@ -130,13 +130,13 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
 
                 getruler(r);
 
-                var slideMasterPart = (SlideMasterPart)GetSlideMasterPart(pd, strSlider);
+                var slideMasterPart = GetSlideMasterPart(pd, strSlider);
                 if (slideMasterPart != null)
                 {
                     var numberoffeatures = slideMasterPart.SlideMaster.SlideLayoutIdList.Count();
@@ -159,7 +159,7 @@ namespace GalneRa
                                     var commonSlideData = layoutPart.SlideLayout.Elements<CommonSlideData>()
                                         .FirstOrDefault();
                                     if (commonSlideData != null &&
-                                        commonSlideData.Name.Value.ToString() == (string)strNew2)
+                                        commonSlideData.Name.Value.ToString() == strNew2)
                                     {
                                         var shapeTree = commonSlideData.Elements<ShapeTree>().FirstOrDefault();
                                         if (shapeTree != null)
@@ -216,13 +216,13 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
             if (!boolean)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             return fltScor;

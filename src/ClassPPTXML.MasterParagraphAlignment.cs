@@ -20,7 +20,7 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0f;
                 }
                 getruler(r);
@@ -28,12 +28,12 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             if (!flag)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             return fltScor;
@@ -41,7 +41,7 @@ namespace GalneRa
 
         private bool CheckSlideMasterThemeAlignment(PresentationDocument pd)
         {
-            SlideMasterPart mainPart = (SlideMasterPart)GetSlideMasterPart(pd, strSlider);
+            SlideMasterPart mainPart = GetSlideMasterPart(pd, strSlider);
             if (mainPart == null)
             {
                 return false;
@@ -58,7 +58,7 @@ namespace GalneRa
             {
                 return false;
             }
-            string rule = (string)TrimString(ReplaceCharacter(((OpenXmlComparableSimpleReference<string>)GetThemeName(theme)).Value, '\u200B', ' '));
+            string rule = TrimString(ReplaceCharacter(((OpenXmlComparableSimpleReference<string>)GetThemeName(theme)).Value, '\u200B', ' '));
             int num = ParseInt(strOld);
             switch (num)
             {
@@ -122,7 +122,7 @@ namespace GalneRa
                         Presentation.TextStyles textStyles = (Presentation.TextStyles)GetTextStyles(slidemaster);
                         if (textStyles != null)
                         {
-                            string text = (string)strShape;
+                            string text = strShape;
                             if (AreStringsEqual(text, Localization.Messages.GetString(22530)) || AreStringsEqual(text, Localization.Messages.GetString(22610)))
                             {
                                 Presentation.TitleStyle titleStyle = (Presentation.TitleStyle)GetTitleStyle(textStyles);
@@ -153,7 +153,7 @@ namespace GalneRa
                 && GetPlaceholderShape(GetApplicationNonVisualDrawingProperties(GetNonVisualShapeProperties(shape))) != null
                 && ((Presentation.PlaceholderShape)GetPlaceholderShape(GetApplicationNonVisualDrawingProperties(GetNonVisualShapeProperties(shape)))).Type != null)
             {
-                string[] array = (string[])SplitByChars(strShape, new char[] { '|' });
+                string[] array = SplitByChars(strShape, new char[] { '|' });
                 for (int index = 0; index < array.Length; index++)
                 {
                     string placeholderTypeName = array[index];
@@ -167,7 +167,7 @@ namespace GalneRa
                     {
                         continue;
                     }
-                    string text = (string)strSlider;
+                    string text = strSlider;
                     if (!AreStringsEqual(text, Localization.Messages.GetString(5708)))
                     {
                         continue;
@@ -198,7 +198,7 @@ namespace GalneRa
             {
                 return false;
             }
-            string text2 = (string)strSlider;
+            string text2 = strSlider;
             if (!AreStringsEqual(text2, Localization.Messages.GetString(5708)))
             {
                 return false;

@@ -22,13 +22,13 @@ namespace GalneRa
             {
                 if (pptScorePoint == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 else
                 {
                     getruler(pptScorePoint);
-                    slm = (DocumentFormat.OpenXml.Packaging.SlideMasterPart)GetSlideMasterPart(pd, strSlider);
+                    slm = GetSlideMasterPart(pd, strSlider);
                     if (slm != null)
                     {
                         int layoutIdCount = slm.SlideMaster.SlideLayoutIdList.Count();
@@ -69,7 +69,7 @@ namespace GalneRa
                                                                             strIdTemp = strID[i];//將陣列(第0個開始)賦值給strIDTemp
                                                                             if (sh.InnerXml.ToString().ToLowerInvariant().Replace(" ", String.Empty).Contains(strIdTemp.ToLowerInvariant().Replace(" ", String.Empty)))//判斷投影片的形狀是否包含使用者輸入的占位符
                                                                             {
-                                                                                WriteError((string)strBackError, (string)strError);
+                                                                                WriteError(strBackError, strError);
                                                                                 return 0;
                                                                             }
                                                                             blnControl = true;
@@ -84,7 +84,7 @@ namespace GalneRa
                                         break;
 
                                     case 1:
-                                        if ((string)strNew1 != themeName)
+                                        if (strNew1 != themeName)
                                         {
                                             blnControl = true;
 
@@ -100,7 +100,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (blnControl == true)
@@ -109,7 +109,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }
@@ -125,13 +125,13 @@ namespace GalneRa
             {
                 if (pptScorePoint == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 else
                 {
                     getruler(pptScorePoint);
-                    slm = (DocumentFormat.OpenXml.Packaging.SlideMasterPart)GetSlideMasterPart(pd, strSlider);
+                    slm = GetSlideMasterPart(pd, strSlider);
                     if (slm != null)
                     {
                         int layoutIdCount = slm.SlideMaster.SlideLayoutIdList.Count();
@@ -205,10 +205,10 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
     }

@@ -16,11 +16,11 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)this.strBackError, (string)this.strError);
+                    WriteError(strBackError, strError);
                     return 0f;
                 }
                 getruler(r);
-                SlideMasterPart masterpart = (SlideMasterPart)GetSlideMasterPart(pd, this.strSlider);
+                SlideMasterPart masterpart = GetSlideMasterPart(pd, this.strSlider);
                 if (masterpart != null)
                 {
                     ((IEnumerable<OpenXmlElement>)GetSlideLayoutIdList(GetSlideMaster(masterpart))).Count();
@@ -30,7 +30,7 @@ namespace GalneRa
                         D.Theme theme = (D.Theme)GetTheme(themepart);
                         if (theme != null && GetThemeName(theme) != null)
                         {
-                            string themename = (string)TrimString(ReplaceCharacter(((StringValue)GetThemeName(theme)).Value, '\u200B', ' '));
+                            string themename = TrimString(ReplaceCharacter(((StringValue)GetThemeName(theme)).Value, '\u200B', ' '));
                             int num = ParseInt(this.strOld);
                             if (num == 0 && AreStringsEqual(
                                 ReplaceText(ReplaceText(ReplaceText(ToLowerCase(this.strNew1.ToString()), Localization.Messages.e8Z2cyNK3(630), ""), Localization.Messages.e8Z2cyNK3(22518), ""), Localization.Messages.e8Z2cyNK3(630), ""),
@@ -59,7 +59,7 @@ namespace GalneRa
                                         {
                                             continue;
                                         }
-                                        string[] strArray = (string[])SplitByChars(this.strShape, new char[] { '|' });
+                                        string[] strArray = SplitByChars(this.strShape, new char[] { '|' });
                                         for (int i = 0; i < strArray.Length; i++)
                                         {
                                             string str = strArray[i];
@@ -96,10 +96,10 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)this.strBackError, (string)this.strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
-            WriteError((string)this.strBackError, (string)this.strError);
+            WriteError(strBackError, strError);
             return 0f;
         }
 
@@ -109,11 +109,11 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)this.strBackError, (string)this.strError);
+                    WriteError(strBackError, strError);
                     return 0f;
                 }
                 getruler(r);
-                SlideMasterPart masterpart = (SlideMasterPart)GetSlideMasterPart(pd, this.strSlider);
+                SlideMasterPart masterpart = GetSlideMasterPart(pd, this.strSlider);
                 if (masterpart != null)
                 {
                     ((IEnumerable<OpenXmlElement>)GetSlideLayoutIdList(GetSlideMaster(masterpart))).Count();
@@ -123,7 +123,7 @@ namespace GalneRa
                         D.Theme theme = (D.Theme)GetTheme(themepart);
                         if (theme != null && GetThemeName(theme) != null)
                         {
-                            string themename = (string)TrimString(ReplaceCharacter(((StringValue)GetThemeName(theme)).Value, '\u200B', ' '));
+                            string themename = TrimString(ReplaceCharacter(((StringValue)GetThemeName(theme)).Value, '\u200B', ' '));
                             int num = ParseInt(this.strOld);
                             if (num == 0 && AreStringsEqual(
                                 ReplaceText(ReplaceText(ReplaceText(ToLowerCase(this.strNew1.ToString()), Localization.Messages.e8Z2cyNK3(630), ""), Localization.Messages.e8Z2cyNK3(22518), ""), Localization.Messages.e8Z2cyNK3(630), ""),
@@ -152,7 +152,7 @@ namespace GalneRa
                                         {
                                             continue;
                                         }
-                                        string[] strArray = (string[])SplitByChars(this.strShape, new char[] { '|' });
+                                        string[] strArray = SplitByChars(this.strShape, new char[] { '|' });
                                         for (int i = 0; i < strArray.Length; i++)
                                         {
                                             string str = strArray[i];
@@ -189,10 +189,10 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)this.strBackError, (string)this.strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
-            WriteError((string)this.strBackError, (string)this.strError);
+            WriteError(strBackError, strError);
             return 0f;
         }
     }

@@ -25,12 +25,12 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 getruler(r);
                 PresentationPart layoutPPT = (PresentationPart)GetPresentationPart(pd);
-                SlideMasterPart layoutPPTP = (SlideMasterPart)GetSlideMasterPart(pd, strSlider);
+                SlideMasterPart layoutPPTP = GetSlideMasterPart(pd, strSlider);
                 if (layoutPPTP != null)
                 {
                     Enumerable.Count((IEnumerable<OpenXmlElement>)GetSlideLayoutIdList(GetSlideMaster(layoutPPTP)));
@@ -40,7 +40,7 @@ namespace GalneRa
                         A.Theme colorA = (A.Theme)GetTheme(themePart);
                         if (colorA != null && GetThemeName(colorA) != null)
                         {
-                            string colorNames = (string)TrimString(ReplaceCharacter(((StringValue)GetThemeName(colorA)).Value, '\u200B', ' '));
+                            string colorNames = TrimString(ReplaceCharacter(((StringValue)GetThemeName(colorA)).Value, '\u200B', ' '));
                             int flag = ParseInt(strOld);
                             if (flag == 0 && AreStringsEqual(
                                 ReplaceText(ReplaceText(ReplaceText(ToLowerCase(strNew1.ToString()), Localization.Messages.e8Z2cyNK3(630), ""), Localization.Messages.e8Z2cyNK3(22518), ""), Localization.Messages.e8Z2cyNK3(630), ""),
@@ -63,7 +63,7 @@ namespace GalneRa
                                                     {
                                                         continue;
                                                     }
-                                                    getPlaceholderXYArray = (string[])SplitByChars(strShape, new char[] { '|' });
+                                                    getPlaceholderXYArray = SplitByChars(strShape, new char[] { '|' });
                                                     for (flag = 0; flag < getPlaceholderXYArray.Length; flag++)
                                                     {
                                                         IDX = getPlaceholderXYArray[flag];
@@ -115,12 +115,12 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (!Ok)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             return fltScor;

@@ -24,7 +24,7 @@ namespace GalneRa
                 }
                 getruler(r);
 
-                SlideMasterPart smp = (SlideMasterPart)GetSlideMasterPart(pd, strSlider);
+                SlideMasterPart smp = GetSlideMasterPart(pd, strSlider);
                 if (null != smp)
                 {
                     SlideMaster sm = (SlideMaster)GetSlideMaster(smp);
@@ -36,7 +36,7 @@ namespace GalneRa
                         Drawing.Theme t = (Drawing.Theme)GetTheme(tp);
                         if ((null != t) && (null != (StringValue)GetThemeName(t)))
                         {
-                            string strCompareName = (string)TrimString(ReplaceCharacter(((StringValue)GetThemeName(t)).Value, '\u200B', ' '));
+                            string strCompareName = TrimString(ReplaceCharacter(((StringValue)GetThemeName(t)).Value, '\u200B', ' '));
                             switch (ParseInt(strOld))
                             {
                                 case 0:
@@ -90,7 +90,7 @@ namespace GalneRa
                                                     continue;
                                                 }
 
-                                                string[] strShapes = (string[])SplitByChars(strShape, new char[] { '|' });
+                                                string[] strShapes = SplitByChars(strShape, new char[] { '|' });
                                                 for (int iFor = 0; iFor < strShapes.Length; iFor++)
                                                 {
                                                     if (!AreStringsEqual(phs.Type.Value.ToString(), strShapes[iFor]))
@@ -129,7 +129,7 @@ namespace GalneRa
 
                                                     if (null != GetRgbColorModelHex(sf))
                                                     {
-                                                        string[] strNews = (string[])SplitByChars(strNew3, new char[] { '|' });
+                                                        string[] strNews = SplitByChars(strNew3, new char[] { '|' });
                                                         for (int iFor2 = 0; iFor2 < strNews.Length; iFor2++)
                                                         {
                                                             string strRgb = ((HexBinaryValue)GetRgbValue(GetRgbColorModelHex(sf))).Value.ToString();
@@ -141,7 +141,7 @@ namespace GalneRa
                                                     }
                                                     else if (null != GetSchemeColor(sf))
                                                     {
-                                                        string[] strNews = (string[])SplitByChars(strNew3, new char[] { '|' });
+                                                        string[] strNews = SplitByChars(strNew3, new char[] { '|' });
                                                         for (int iFor2 = 0; iFor2 < strNews.Length; iFor2++)
                                                         {
                                                             Drawing.SchemeColorValues sp = ((Drawing.SchemeColor)GetSchemeColor(sf)).Val.Value;
@@ -158,7 +158,7 @@ namespace GalneRa
                                             TextStyles ts = (TextStyles)GetTextStyles(sm);
                                             if (null != ts)
                                             {
-                                                string[] strStyles = (string[])SplitByChars(strShape, new char[] { '|' });
+                                                string[] strStyles = SplitByChars(strShape, new char[] { '|' });
                                                 for (int iFor = 0; iFor < strStyles.Length; iFor++)
                                                 {
                                                     string strStyle = strStyles[iFor];
@@ -185,7 +185,7 @@ namespace GalneRa
                                                         {
                                                             continue;
                                                         }
-                                                        string[] strNews = (string[])SplitByChars(strNew3, new char[] { '|' });
+                                                        string[] strNews = SplitByChars(strNew3, new char[] { '|' });
                                                         for (int iFor2 = 0; iFor2 < strNews.Length; iFor2++)
                                                         {
                                                             Drawing.SchemeColorValues sp = ((Drawing.SchemeColor)GetSchemeColor(sf2)).Val.Value;
@@ -203,7 +203,7 @@ namespace GalneRa
                                                         {
                                                             continue;
                                                         }
-                                                        string[] strNews = (string[])SplitByChars(strNew3, new char[] { '|' });
+                                                        string[] strNews = SplitByChars(strNew3, new char[] { '|' });
                                                         string strLevel = strNews[1];
 
                                                         OpenXmlElement level;

@@ -22,7 +22,7 @@ namespace GalneRa
                     return 0;
                 }
                 getruler(r);
-                SlideMasterPart spl = (SlideMasterPart)GetSlideMasterPart(pd, strSlider);
+                SlideMasterPart spl = GetSlideMasterPart(pd, strSlider);
                 if (spl != null)
                 {
                     Presentation.SlideMaster pr = spl.SlideMaster;

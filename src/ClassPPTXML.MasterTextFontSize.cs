@@ -17,11 +17,11 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0f;
                 }
                 getruler(r);
-                SlideMasterPart slideMasterPart = (SlideMasterPart)GetSlideMasterPart(pd, strSlider);
+                SlideMasterPart slideMasterPart = GetSlideMasterPart(pd, strSlider);
                 if (slideMasterPart != null)
                 {
                     P.SlideMaster slideMaster = (P.SlideMaster)GetSlideMaster(slideMasterPart);
@@ -32,7 +32,7 @@ namespace GalneRa
                         D.Theme theme = (D.Theme)GetTheme(themePart);
                         if (theme != null && (StringValue)GetThemeName(theme) != null)
                         {
-                            string text4 = (string)TrimString(ReplaceCharacter(((StringValue)GetThemeName(theme)).Value, '\u200B', ' '));
+                            string text4 = TrimString(ReplaceCharacter(((StringValue)GetThemeName(theme)).Value, '\u200B', ' '));
                             int num4 = ParseInt(strOld);
                             switch (num4)
                             {
@@ -46,7 +46,7 @@ namespace GalneRa
                                             P.CommonSlideData commonSlideData = ((OpenXmlElement)GetSlideLayout(slideLayoutPart)).Elements<P.CommonSlideData>().FirstOrDefault();
                                             if (commonSlideData == null)
                                             {
-                                                WriteError((string)strBackError, (string)strError);
+                                                WriteError(strBackError, strError);
                                                 return 0f;
                                             }
                                             if (!AreStringsEqual(((StringValue)GetSlideDataName(commonSlideData)).Value.ToString(), strNew2))
@@ -56,13 +56,13 @@ namespace GalneRa
                                             P.ShapeTree shapeTree = commonSlideData.Elements<P.ShapeTree>().FirstOrDefault();
                                             if (shapeTree == null)
                                             {
-                                                WriteError((string)strBackError, (string)strError);
+                                                WriteError(strBackError, strError);
                                                 return 0f;
                                             }
                                             IEnumerable<P.Shape> enumerable = shapeTree.Elements<P.Shape>();
                                             if (enumerable.FirstOrDefault() == null)
                                             {
-                                                WriteError((string)strBackError, (string)strError);
+                                                WriteError(strBackError, strError);
                                                 return 0f;
                                             }
                                             foreach (P.Shape shape in enumerable)
@@ -76,7 +76,7 @@ namespace GalneRa
                                                 }
                                                 if (placeholderShape != null && placeholderShape.Type != null)
                                                 {
-                                                    string[] array = (string[])SplitByChars(strShape, new char[] { '|' });
+                                                    string[] array = SplitByChars(strShape, new char[] { '|' });
                                                     for (int i = 0; i < array.Length; i++)
                                                     {
                                                         string text3 = array[i];
@@ -90,7 +90,7 @@ namespace GalneRa
                                                         {
                                                             continue;
                                                         }
-                                                        string text2 = (string)strSlider;
+                                                        string text2 = strSlider;
                                                         if (AreStringsEqual(text2, Localization.Messages.e8Z2cyNK3(5708)))
                                                         {
                                                             D.Level1ParagraphProperties level1ParagraphProperties2 = listStyle2.Elements<D.Level1ParagraphProperties>().FirstOrDefault();
@@ -110,7 +110,7 @@ namespace GalneRa
                                                 }
                                                 else if (placeholderShape != null && (UInt32Value)GetPlaceholderIndex(placeholderShape) != null)
                                                 {
-                                                    string[] array = (string[])SplitByChars(strShape, new char[] { '|' });
+                                                    string[] array = SplitByChars(strShape, new char[] { '|' });
                                                     for (int i = 0; i < array.Length; i++)
                                                     {
                                                         D.ListStyle listStyle = ((OpenXmlElement)GetTextBody(shape)).Elements<D.ListStyle>().FirstOrDefault();
@@ -118,7 +118,7 @@ namespace GalneRa
                                                         {
                                                             continue;
                                                         }
-                                                        string text2 = (string)strSlider;
+                                                        string text2 = strSlider;
                                                         if (AreStringsEqual(text2, Localization.Messages.e8Z2cyNK3(5708)))
                                                         {
                                                             D.Level1ParagraphProperties level1ParagraphProperties = listStyle.Elements<D.Level1ParagraphProperties>().FirstOrDefault();
@@ -141,7 +141,7 @@ namespace GalneRa
                                         P.TextStyles textStyles = (P.TextStyles)GetTextStyles(slideMaster);
                                         if (textStyles != null)
                                         {
-                                            string[] array = (string[])SplitByChars(strShape, new char[] { '|' });
+                                            string[] array = SplitByChars(strShape, new char[] { '|' });
                                             for (int i = 0; i < array.Length; i++)
                                             {
                                                 string text5 = array[i];
@@ -183,12 +183,12 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             if (!flag)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             return fltScor;

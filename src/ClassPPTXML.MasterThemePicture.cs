@@ -53,14 +53,14 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
 
                 getruler(r);
                 SlideMasterPart SMPart;
 
-                SMPart = (SlideMasterPart)GetSlideMasterPart(pd, strSlider);
+                SMPart = GetSlideMasterPart(pd, strSlider);
 
                 if (SMPart != null)
                 {
@@ -76,7 +76,7 @@ namespace GalneRa
                         DocumentFormat.OpenXml.Drawing.Theme afs = (DocumentFormat.OpenXml.Drawing.Theme)GetTheme(tempThemePart);
                         if (afs != null && GetThemeName(afs) != null)
                         {
-                            string s1 = (string)TrimString(ReplaceCharacter(((OpenXmlComparableSimpleReference<string>)GetThemeName(afs)).Value, (char)8203, ' '));
+                            string s1 = TrimString(ReplaceCharacter(((OpenXmlComparableSimpleReference<string>)GetThemeName(afs)).Value, (char)8203, ' '));
                             switch (ParseInt(strOld))
                             {
                                 case 0:
@@ -209,7 +209,7 @@ namespace GalneRa
 
                 if (isTarget == false)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 else
@@ -220,7 +220,7 @@ namespace GalneRa
 
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
 
                 return 0;
             }
@@ -237,14 +237,14 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
 
                 getruler(r);
                 SlideMasterPart SMPart;
 
-                SMPart = (SlideMasterPart)GetSlideMasterPart(pd, strSlider);
+                SMPart = GetSlideMasterPart(pd, strSlider);
 
                 if (SMPart != null)
                 {
@@ -260,7 +260,7 @@ namespace GalneRa
                         DocumentFormat.OpenXml.Drawing.Theme afs = (DocumentFormat.OpenXml.Drawing.Theme)GetTheme(tempThemePart);
                         if (afs != null && GetThemeName(afs) != null)
                         {
-                            string s1 = (string)TrimString(ReplaceCharacter(((OpenXmlComparableSimpleReference<string>)GetThemeName(afs)).Value, (char)8203, ' '));
+                            string s1 = TrimString(ReplaceCharacter(((OpenXmlComparableSimpleReference<string>)GetThemeName(afs)).Value, (char)8203, ' '));
                             switch (ParseInt(strOld))
                             {
                                 case 0:
@@ -389,7 +389,7 @@ namespace GalneRa
 
                 if (isTarget == false)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 else
@@ -400,7 +400,7 @@ namespace GalneRa
 
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
 
                 return 0;
             }

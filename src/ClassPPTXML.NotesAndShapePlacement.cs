@@ -24,7 +24,7 @@ namespace GalneRa
                 getruler(r);
                 try
                 {
-                    SlidePart slidePart = (SlidePart)GetSlidePart(pd, strSlider);
+                    SlidePart slidePart = GetSlidePart(pd, strSlider);
                     if (slidePart != null)
                     {
                         NotesSlidePart np = slidePart.NotesSlidePart;
@@ -270,16 +270,16 @@ namespace GalneRa
                     }
                     if (hhh == false)
                     {
-                        SlidePart slidePart = (SlidePart)GetSlidePart(pd, strSlider);
+                        SlidePart slidePart = GetSlidePart(pd, strSlider);
                         if (slidePart != null)
                         {
                             SlideLayoutPart slidelayoutPart = slidePart.SlideLayoutPart;
                             if (slidelayoutPart != null)
                             {
-                                SlideLayout sl = (SlideLayout)slidelayoutPart.SlideLayout;
+                                SlideLayout sl = slidelayoutPart.SlideLayout;
                                 if (sl != null)
                                 {
-                                    CommonSlideData cs = (CommonSlideData)sl.CommonSlideData;
+                                    CommonSlideData cs = sl.CommonSlideData;
                                     if (cs != null)
                                     {
                                         ShapeTree st = cs.ShapeTree;

@@ -66,7 +66,7 @@ namespace GalneRa
 									for (int num = 0; num < array.Length && !flag; num++)
 									{
 										string text = array[num];
-										string effect = (string)this.strNew2;
+										string effect = strNew2;
 										string xml = shapeProperties.OuterXml;
 										// The XML is lowercased and every occurrence of blank is
 										// removed. The candidate item gets the same treatment on

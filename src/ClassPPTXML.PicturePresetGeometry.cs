@@ -25,21 +25,21 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 getruler(r);//获取分数权重
                 //获取指定页
-                sp = (SlidePart)GetSlidePart(pd, strSlider);
+                sp = GetSlidePart(pd, strSlider);
                 if(sp == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 s1 = (Slide)GetSlide(sp);
                 if (s1 == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 pic = new DocumentFormat.OpenXml.Presentation.Picture();
@@ -47,26 +47,26 @@ namespace GalneRa
                 GetAppointedSlidePartElementListPic(s1, ref picList, pic);
                 if (CountOpenXmlElements(picList) < 1)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 pic = picList.FirstOrDefault() as DocumentFormat.OpenXml.Presentation.Picture;
                 if (pic == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                  s_shapPr = (DocumentFormat.OpenXml.Presentation.ShapeProperties)GetPictureShapeProperties(pic);
                 if (s_shapPr == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
               
                  s_geo = s_shapPr.Elements<PresetGeometry>();
                 if (s_geo == null || s_geo.Count() < 1)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 //此处只读取第一个预设形状几何
@@ -85,7 +85,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (blnSta)
@@ -94,7 +94,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }

@@ -31,7 +31,7 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((String)strBackError, (String)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 else
@@ -40,10 +40,10 @@ namespace GalneRa
                 ExtendedFilePropertiesPart ePart = pd.ExtendedFilePropertiesPart;
                 if (ePart != null)
                 {
-                    DocumentFormat.OpenXml.ExtendedProperties.Properties epper = (DocumentFormat.OpenXml.ExtendedProperties.Properties)ePart.Properties;
+                    DocumentFormat.OpenXml.ExtendedProperties.Properties epper = ePart.Properties;
                     if (epper != null)
                     {
-                        DocumentFormat.OpenXml.ExtendedProperties.PresentationFormat d = (DocumentFormat.OpenXml.ExtendedProperties.PresentationFormat)epper.PresentationFormat;
+                        DocumentFormat.OpenXml.ExtendedProperties.PresentationFormat d = epper.PresentationFormat;
                         if (d != null && d.InnerText != null)
                         {
                             // The same chain of Replace calls is applied to the stored format and
@@ -51,11 +51,11 @@ namespace GalneRa
                             // strings and the other fixed fragments are ignored. For example,
                             // 3 on both sides reduces to A.
                             string formatText = d.InnerText.Replace("-", "").Replace("次显示", "").Replace("全屏显示幻灯片放映（", "").Replace("4:3", "").Replace("16:9", "");
-                            string expectedText = ((string)strNew1).Replace("-", "").Replace("次显示", "").Replace("全屏显示幻灯片放映（", "").Replace("4:3", "").Replace("16:9", "");
+                            string expectedText = strNew1.Replace("-", "").Replace("次显示", "").Replace("全屏显示幻灯片放映（", "").Replace("4:3", "").Replace("16:9", "");
                             // strOld picks how the two normalised strings are compared. Custom
                             // needs them to be equal; the else branch sets the flag when they
                             // differ.
-                            if ((string)strOld == "Custom")
+                            if (strOld == "Custom")
                             {
                                 if (formatText == expectedText)
                                 {
@@ -81,7 +81,7 @@ namespace GalneRa
             {
                 return fltScor;
             }
-            WriteError((String)strBackError, (String)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
         //幻灯片的段落对齐方式
@@ -90,7 +90,7 @@ namespace GalneRa
             Boolean bWenJianMingCunZai = false;
             if (r == null)
             {
-                WriteError((String)strBackError, (String)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             else
@@ -112,7 +112,7 @@ namespace GalneRa
                         DocumentFormat.OpenXml.Drawing.TextAlignmentTypeValues tad = pp.Alignment.Value;
                         // The alignment enum is compared by member name, for example Center, so
                         // strNew2 must use that exact spelling and case.
-                        if (tad.ToString() == (string)strNew2)
+                        if (tad.ToString() == strNew2)
                         {
                             bWenJianMingCunZai = true;
 
@@ -123,7 +123,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((String)strBackError, (String)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -132,7 +132,7 @@ namespace GalneRa
             if (bWenJianMingCunZai == false)
             {
 
-                WriteError((String)strBackError, (String)strError);
+                WriteError(strBackError, strError);
                 return 0;
 
             }

@@ -109,7 +109,7 @@ namespace GalneRa
             if (lr != null)
                 strCoV = ((A.SchemeColor)GetFontReferenceSchemeColor(fr2)).Val.Value.ToString();
 
-            string strOldValue = (string)strOld;
+            string strOldValue = strOld;
 
             if (!AreStringsEqual(strOldValue, Localization.Messages.e8Z2cyNK3(23032)))
                 return false;

@@ -35,7 +35,7 @@ namespace GalneRa
                 // read for it.
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0f;
                 }
                 // getruler runs before any of strSlider, strNew1, strNew2, strNew3 or fltScor is
@@ -50,10 +50,10 @@ namespace GalneRa
                     Slide slide = (Slide)GetSlide(slidePart);
                     if (slide != null)
                     {
-                        DocumentFormat.OpenXml.Presentation.CommonSlideData slideData = (DocumentFormat.OpenXml.Presentation.CommonSlideData)slide.CommonSlideData;
+                        DocumentFormat.OpenXml.Presentation.CommonSlideData slideData = slide.CommonSlideData;
                         if (slideData != null)
                         {
-                            var shapeTree = (DocumentFormat.OpenXml.Presentation.ShapeTree)slideData.ShapeTree;
+                            var shapeTree = slideData.ShapeTree;
 
                             if (shapeTree != null)
                             {
@@ -78,7 +78,7 @@ namespace GalneRa
 
                                         // Ordinal, case-sensitive comparison: a shape named "Title
                                         // 1" does not match "title 1".
-                                        if (!string.Equals(((DocumentFormat.OpenXml.OpenXmlComparableSimpleReference<string>)shapeNow.NonVisualShapeProperties.NonVisualDrawingProperties.Name).Value, (string)strNew2))
+                                        if (!string.Equals(shapeNow.NonVisualShapeProperties.NonVisualDrawingProperties.Name.Value, strNew2))
                                             continue;
 
                                         ShapeFinded = shapeNow;
@@ -87,7 +87,7 @@ namespace GalneRa
 
                                     if (ShapeFinded != null)
                                     {
-                                        TextBody textBody = (TextBody)ShapeFinded.TextBody;
+                                        TextBody textBody = ShapeFinded.TextBody;
                                         if (textBody != null)
                                         {
                                             // InnerText joins all runs with no separators, so
@@ -112,18 +112,18 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             // The inversion is applied after the try block, so it covers every path that left
             // flgPass false, but not the catch, which has already returned 0.
-            if ((string)strNew3 == PPT_ScorePoint.pubShapeIsNotTrans)
+            if (strNew3 == PPT_ScorePoint.pubShapeIsNotTrans)
             {
                 flgPass = !flgPass;
             }
             if (!flgPass)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             return fltScor;
@@ -141,7 +141,7 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0f;
                 }
                 getruler(r);
@@ -159,7 +159,7 @@ namespace GalneRa
                         // later compared as text with each target's shape id.
                         if (shapeId != 10000u)
                         {
-                            Timing nTiming = (Timing)slide.Timing;
+                            Timing nTiming = slide.Timing;
                             if (nTiming != null)
                             {
                                 TargetElement targetElement = new TargetElement();
@@ -200,12 +200,12 @@ namespace GalneRa
                                     if (animateElementCommonTimeNode.NodeType == null)
                                         continue;
 
-                                    var nType = ((DocumentFormat.OpenXml.OpenXmlSimpleValue<DocumentFormat.OpenXml.Presentation.TimeNodeValues>)animateElementCommonTimeNode.NodeType).Value;
+                                    var nType = animateElementCommonTimeNode.NodeType.Value;
 
                                     // The enum's member name is compared, so
                                     // TimeNodeValues.ClickEffect matches only the text
                                     // "ClickEffect".
-                                    if (nType.ToString() != (string)strNew3)
+                                    if (nType.ToString() != strNew3)
                                         continue;
 
                                     // The first matching target decides the pass; further targets
@@ -220,7 +220,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
 
@@ -228,7 +228,7 @@ namespace GalneRa
             // unlike the text check there is no inversion here.
             if (!flgPass)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             return fltScor;

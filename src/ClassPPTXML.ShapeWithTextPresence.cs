@@ -32,7 +32,7 @@ namespace GalneRa
             bool flag = false;
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             // getruler runs before strSlider, strNew1, strNew2, strNew3 and strOld are read.
@@ -261,7 +261,7 @@ namespace GalneRa
             {
                 // A conversion failure of strOld, or any other exception, scores 0 with an error
                 // entry.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             // The final flag, after any inversion, decides between fltScor and the error entry
@@ -270,7 +270,7 @@ namespace GalneRa
             {
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0f;
         }
     }

@@ -31,7 +31,7 @@ namespace GalneRa
             if (r != null) getruler(r);
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
             try
@@ -53,7 +53,7 @@ namespace GalneRa
                     IEnumerable<OpenXmlLeafElement> values = null;
                     // strNew2 picks which mode element to look for; a value matching none of the
                     // three strings leaves values null and the rule fails.
-                    string val = (string)strNew2;
+                    string val = strNew2;
                     if (val == "42332委员会展示")
                     {
                         values = sp.Elements<BrowseSlideMode>();
@@ -78,13 +78,13 @@ namespace GalneRa
             catch 
             {
                 // Any exception while walking the parts is scored as a failure.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
 
                 return 0.0f;
             }
             if (!normal)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
 
@@ -100,14 +100,14 @@ namespace GalneRa
             if (r != null) getruler(r);
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
             try
             {
                 // A null slide, or a slide with no linked layout, leaves csd null and the rule
                 // fails.
-                SlidePart slidePart = (SlidePart)GetSlidePart(pd, strSlider);
+                SlidePart slidePart = GetSlidePart(pd, strSlider);
                 SlideLayoutPart slideLayoutPart = slidePart != null ? slidePart.SlideLayoutPart : null;
                 //幻灯片没有链接的版式
                 SlideLayout slideLayout = slideLayoutPart != null ? slideLayoutPart.SlideLayout : null;
@@ -118,10 +118,10 @@ namespace GalneRa
                     // strNew1, the second needs a name that differs from it, and the third needs
                     // no name at all; any other value scores zero. For example, a layout named
                     // Title Slide with strNew1 Title Slide passes only the first option.
-                    string old = (string)strOld;
+                    string old = strOld;
                     if (old == "每个")
                     {
-                        if (csd.Name != null && csd.Name.Value.ToString() == (string)strNew1)
+                        if (csd.Name != null && csd.Name.Value.ToString() == strNew1)
                         {
                             normal = true;
                         }
@@ -130,7 +130,7 @@ namespace GalneRa
                     {
                         // A layout with no name fails this option even though it does not match
                         // strNew1.
-                        if (csd.Name != null && csd.Name.Value != (string)strNew1)
+                        if (csd.Name != null && csd.Name.Value != strNew1)
                         {
                             normal = true;
                         }
@@ -146,13 +146,13 @@ namespace GalneRa
             }
             catch 
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
 
                 return 0.0f;
             }
             if (!normal)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
 
@@ -168,7 +168,7 @@ namespace GalneRa
             if (r != null) getruler(r);
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
             try
@@ -200,13 +200,13 @@ namespace GalneRa
             }
             catch 
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
 
                 return 0.0f;
             }
             if (!normal)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
 

@@ -17,7 +17,7 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 getruler(r);
@@ -34,7 +34,7 @@ namespace GalneRa
                             switch (Convert.ToInt32(strOld))
                             {
                                 case 0:
-                                    if ((string)strNew2 != "")
+                                    if (strNew2 != "")
                                     {
                                         if (iSlideCount == Convert.ToInt32(strNew1) || iSlideCount == Convert.ToInt32(strNew2))
                                         {
@@ -48,7 +48,7 @@ namespace GalneRa
                                     }
                                     break;
                                 case 1:
-                                    if ((string)strNew2 != "")
+                                    if (strNew2 != "")
                                     {
                                         if (iSlideCount > Convert.ToInt32(strNew1) || iSlideCount > Convert.ToInt32(strNew2))
                                         {
@@ -62,7 +62,7 @@ namespace GalneRa
                                     }
                                     break;
                                 case 2:
-                                    if ((string)strNew2 != "")
+                                    if (strNew2 != "")
                                     {
                                         if (iSlideCount >= Convert.ToInt32(strNew1) || iSlideCount >= Convert.ToInt32(strNew2))
                                         {
@@ -76,7 +76,7 @@ namespace GalneRa
                                     }
                                     break;
                                 case 3:
-                                    if ((string)strNew2 != "")
+                                    if (strNew2 != "")
                                     {
                                         if (iSlideCount < Convert.ToInt32(strNew1) || iSlideCount < Convert.ToInt32(strNew2))
                                         {
@@ -90,12 +90,12 @@ namespace GalneRa
                                     }
                                     break;
                             }
-                            if (isequal && (string)strNew3 != "")
+                            if (isequal && strNew3 != "")
                             {
-                                var sldpart = (SlidePart)pd.PresentationPart.GetPartById((string)strSlider);
+                                var sldpart = (SlidePart)pd.PresentationPart.GetPartById(strSlider);
                                 if (sldpart != null)
                                 {
-                                    var slide = (DocumentFormat.OpenXml.Presentation.Slide)sldpart.Slide;
+                                    var slide = sldpart.Slide;
                                     if (slide != null)
                                     {
                                         var commonSlideData = slide.CommonSlideData;
@@ -109,7 +109,7 @@ namespace GalneRa
                                                 {
                                                     foreach (var shape in shapes)
                                                     {
-                                                        if (shape.InnerText.Contains((string)strNew3))
+                                                        if (shape.InnerText.Contains(strNew3))
                                                         {
                                                             isequal = true;
                                                             break;
@@ -152,7 +152,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (isequal)
@@ -160,7 +160,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             return fltScor;
@@ -171,16 +171,16 @@ namespace GalneRa
             bool isEqual = false;
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             getruler(r);
             try
             {
-                var sldpart = (SlidePart)pd.PresentationPart.GetPartById((string)strSlider);
+                var sldpart = (SlidePart)pd.PresentationPart.GetPartById(strSlider);
                 if (sldpart != null)
                 {
-                    var slide = (DocumentFormat.OpenXml.Presentation.Slide)sldpart.Slide;
+                    var slide = sldpart.Slide;
                     if (slide != null)
                     {
                         var commonSlideData = slide.CommonSlideData;
@@ -202,11 +202,11 @@ namespace GalneRa
                                             {
                                                 foreach (var paragraph in paragraphs)
                                                 {
-                                                    if (!paragraph.InnerText.Contains((string)strNew1))
+                                                    if (!paragraph.InnerText.Contains(strNew1))
                                                     {
                                                         continue;
                                                     }
-                                                    if ((string)strNew2 == Localization.Messages.e8Z2cyNK3(5362))
+                                                    if (strNew2 == Localization.Messages.e8Z2cyNK3(5362))
                                                     {
                                                         if (paragraph.InnerXml.Replace(Localization.Messages.e8Z2cyNK3(630), "").ToLower().Contains(Localization.Messages.e8Z2cyNK3(22238)))
                                                         {
@@ -214,7 +214,7 @@ namespace GalneRa
                                                             break;
                                                         }
                                                     }
-                                                    else if (paragraph.InnerXml.Replace(Localization.Messages.e8Z2cyNK3(630), "").ToLower().Contains(((string)strNew2).Replace(Localization.Messages.e8Z2cyNK3(630), "").ToLower()))
+                                                    else if (paragraph.InnerXml.Replace(Localization.Messages.e8Z2cyNK3(630), "").ToLower().Contains(strNew2.Replace(Localization.Messages.e8Z2cyNK3(630), "").ToLower()))
                                                     {
                                                         isEqual = true;
                                                         break;
@@ -235,7 +235,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (isEqual)
@@ -243,7 +243,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 

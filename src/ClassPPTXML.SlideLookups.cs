@@ -61,13 +61,13 @@ namespace GalneRa
                 SlidePart appointedSlidePart = (SlidePart)pd.GetAppointedSlidePart(slidePartIndex);
                 if (appointedSlidePart != null)
                 {
-                    DocumentFormat.OpenXml.Presentation.Slide appointedSlide = (Slide)appointedSlidePart.Slide;
+                    DocumentFormat.OpenXml.Presentation.Slide appointedSlide = appointedSlidePart.Slide;
                     if (appointedSlide != null)
                     {
-                        DocumentFormat.OpenXml.Presentation.CommonSlideData appointedCommonSlideData = (CommonSlideData)appointedSlide.CommonSlideData;
+                        DocumentFormat.OpenXml.Presentation.CommonSlideData appointedCommonSlideData = appointedSlide.CommonSlideData;
                         if (appointedCommonSlideData != null)
                         {
-                            DocumentFormat.OpenXml.Presentation.ShapeTree appointedShapeTree = (ShapeTree)appointedCommonSlideData.ShapeTree;
+                            DocumentFormat.OpenXml.Presentation.ShapeTree appointedShapeTree = appointedCommonSlideData.ShapeTree;
                             return appointedShapeTree;
                         }
                     }
@@ -91,7 +91,7 @@ namespace GalneRa
             {
                 if (element != null && element.HasChildren == true)
                 {
-                    foreach (OpenXmlElement child in ((DocumentFormat.OpenXml.OpenXmlElementList)element.ChildElements))
+                    foreach (OpenXmlElement child in element.ChildElements)
                     {
                         GetAppointedSlidePartElementList(child, ref elementList,elementType);
                         if (child.GetType().Equals(elementType) == true)
@@ -117,10 +117,10 @@ namespace GalneRa
         {
             try
             {
-                DocumentFormat.OpenXml.Presentation.Shape appointedShape = (DocumentFormat.OpenXml.Presentation.Shape)GetAppointedShapeByTextInAppointedSlidePart(pd, slidePartIndex, text);
+                DocumentFormat.OpenXml.Presentation.Shape appointedShape = GetAppointedShapeByTextInAppointedSlidePart(pd, slidePartIndex, text);
                 if (appointedShape != null)
                 {
-                    DocumentFormat.OpenXml.Presentation.TextBody appointedTextBody = (DocumentFormat.OpenXml.Presentation.TextBody)appointedShape.TextBody;
+                    DocumentFormat.OpenXml.Presentation.TextBody appointedTextBody = appointedShape.TextBody;
                     if (appointedTextBody != null)
                     {
                         foreach (DocumentFormat.OpenXml.Drawing.Paragraph paragraph in appointedTextBody.Elements<DocumentFormat.OpenXml.Drawing.Paragraph>())
@@ -162,22 +162,22 @@ namespace GalneRa
                 {
                     return 0;
                 }
-                DocumentFormat.OpenXml.Packaging.SlideLayoutPart appointedSlideLayoutPart = (DocumentFormat.OpenXml.Packaging.SlideLayoutPart)appointedSlidePart.SlideLayoutPart;
+                DocumentFormat.OpenXml.Packaging.SlideLayoutPart appointedSlideLayoutPart = appointedSlidePart.SlideLayoutPart;
                 if (appointedSlideLayoutPart == null)
                 {
                     return 0;
                 }
-                DocumentFormat.OpenXml.Presentation.SlideLayout appointedSlideLayout = (DocumentFormat.OpenXml.Presentation.SlideLayout)appointedSlideLayoutPart.SlideLayout;
+                DocumentFormat.OpenXml.Presentation.SlideLayout appointedSlideLayout = appointedSlideLayoutPart.SlideLayout;
                 if (appointedSlideLayout == null)
                 {
                     return 0;
                 }
-                DocumentFormat.OpenXml.Presentation.CommonSlideData appointedCommonSlideData = (CommonSlideData)appointedSlideLayout.CommonSlideData;
+                DocumentFormat.OpenXml.Presentation.CommonSlideData appointedCommonSlideData = appointedSlideLayout.CommonSlideData;
                 if (appointedCommonSlideData == null)
                 {
                     return 0;
                 }
-                DocumentFormat.OpenXml.Presentation.ShapeTree appointedShapeTree = (ShapeTree)appointedCommonSlideData.ShapeTree;
+                DocumentFormat.OpenXml.Presentation.ShapeTree appointedShapeTree = appointedCommonSlideData.ShapeTree;
                 if (appointedShapeTree == null)
                 {
                     return 0;
@@ -213,45 +213,45 @@ namespace GalneRa
                 }
                 if (appointedShape != null)
                 {
-                    DocumentFormat.OpenXml.Presentation.TextBody appointedTextBody = (DocumentFormat.OpenXml.Presentation.TextBody)appointedShape.TextBody;
+                    DocumentFormat.OpenXml.Presentation.TextBody appointedTextBody = appointedShape.TextBody;
                     
                     if (appointedTextBody != null)
                     {
-                        DocumentFormat.OpenXml.Drawing.ListStyle appointedListStyle = (DocumentFormat.OpenXml.Drawing.ListStyle)appointedTextBody.ListStyle;
+                        DocumentFormat.OpenXml.Drawing.ListStyle appointedListStyle = appointedTextBody.ListStyle;
                         if (appointedListStyle != null)
                         {
                             DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType paragraphProperties = null;
                             switch (levelIndex)
                             {
                                 case 0:
-                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.Level1ParagraphProperties;
+                                    paragraphProperties = appointedListStyle.Level1ParagraphProperties;
                                     break;
                                 case 1:
-                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.Level2ParagraphProperties;
+                                    paragraphProperties = appointedListStyle.Level2ParagraphProperties;
                                     break;
                                 case 2:
-                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.Level3ParagraphProperties;
+                                    paragraphProperties = appointedListStyle.Level3ParagraphProperties;
                                     break;
                                 case 3:
-                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.Level4ParagraphProperties;
+                                    paragraphProperties = appointedListStyle.Level4ParagraphProperties;
                                     break;
                                 case 4:
-                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.Level5ParagraphProperties;
+                                    paragraphProperties = appointedListStyle.Level5ParagraphProperties;
                                     break;
                                 case 5:
-                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.Level6ParagraphProperties;
+                                    paragraphProperties = appointedListStyle.Level6ParagraphProperties;
                                     break;
                                 case 6:
-                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.Level7ParagraphProperties;
+                                    paragraphProperties = appointedListStyle.Level7ParagraphProperties;
                                     break;
                                 case 7:
-                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.Level8ParagraphProperties;
+                                    paragraphProperties = appointedListStyle.Level8ParagraphProperties;
                                     break;
                                 case 8:
-                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.Level9ParagraphProperties;
+                                    paragraphProperties = appointedListStyle.Level9ParagraphProperties;
                                     break;
                                 default:
-                                    paragraphProperties = (DocumentFormat.OpenXml.Drawing.TextParagraphPropertiesType)appointedListStyle.DefaultParagraphProperties;
+                                    paragraphProperties = appointedListStyle.DefaultParagraphProperties;
                                     break;
                             }
                             if (paragraphProperties != null)
@@ -292,15 +292,15 @@ namespace GalneRa
                 SlidePart appointedSlidePart = (SlidePart)pd.GetAppointedSlidePart(slidePartIndex);
                 if (appointedSlidePart != null)
                 {
-                    Slide appointedSlide = (Slide)appointedSlidePart.Slide;
+                    Slide appointedSlide = appointedSlidePart.Slide;
                     if (appointedSlide != null)
                     {
-                        DocumentFormat.OpenXml.Presentation.Transition appointTransition = (DocumentFormat.OpenXml.Presentation.Transition)appointedSlide.Transition;
+                        DocumentFormat.OpenXml.Presentation.Transition appointTransition = appointedSlide.Transition;
                         if (appointTransition != null)
                         {
                             if (appointTransition.FirstChild != null)
                             {
-                                return (String)appointTransition.FirstChild.LocalName;
+                                return appointTransition.FirstChild.LocalName;
                             }
                             return null;
                         }
@@ -309,13 +309,13 @@ namespace GalneRa
 
                         if (appointedAlternateContentList != null)
                         {
-                            AlternateContent appointedAlternateContent = (AlternateContent)appointedAlternateContentList.FirstOrDefault();
+                            AlternateContent appointedAlternateContent = appointedAlternateContentList.FirstOrDefault();
                             if (appointedAlternateContent != null)
                             {
                                 IEnumerable<AlternateContentChoice> appointedAlternateContentChoiceList = appointedAlternateContent.Elements<AlternateContentChoice>();
                                 if (appointedAlternateContentChoiceList != null)
                                 {
-                                    AlternateContentChoice appointedAlternateContentChoice = (AlternateContentChoice)appointedAlternateContentChoiceList.FirstOrDefault();
+                                    AlternateContentChoice appointedAlternateContentChoice = appointedAlternateContentChoiceList.FirstOrDefault();
                                     if (appointedAlternateContentChoice != null)
                                     {
                                         IEnumerable<DocumentFormat.OpenXml.Presentation.Transition> appointedTransitionList = appointedAlternateContentChoice.Elements<DocumentFormat.OpenXml.Presentation.Transition>();
@@ -326,7 +326,7 @@ namespace GalneRa
                                             {
                                                 if (appointedTransition.HasChildren == true)
                                                 {
-                                                    return (String)appointedTransition.FirstOrDefault().LocalName;
+                                                    return appointedTransition.FirstOrDefault().LocalName;
                                                 }
                                             }
                                         }
@@ -359,19 +359,19 @@ namespace GalneRa
                 SlideMasterPart appointedSlideMasterPart = (SlideMasterPart)pd.GetSlideMasterPartBySlidePartIndex(slidePartIndex);
                 if (appointedSlideMasterPart != null)
                 {
-                    ThemePart appointedThemePart = (ThemePart)appointedSlideMasterPart.ThemePart;
+                    ThemePart appointedThemePart = appointedSlideMasterPart.ThemePart;
                     if (appointedThemePart != null)
                     {
-                        DocumentFormat.OpenXml.Drawing.Theme appointedTheme = (DocumentFormat.OpenXml.Drawing.Theme)appointedThemePart.Theme;
+                        DocumentFormat.OpenXml.Drawing.Theme appointedTheme = appointedThemePart.Theme;
                         if (appointedTheme != null)
                         {
-                            DocumentFormat.OpenXml.Drawing.ThemeElements appointedThemeElements = (DocumentFormat.OpenXml.Drawing.ThemeElements)appointedTheme.ThemeElements;
+                            DocumentFormat.OpenXml.Drawing.ThemeElements appointedThemeElements = appointedTheme.ThemeElements;
                             if (appointedThemeElements != null)
                             {
-                                DocumentFormat.OpenXml.Drawing.FontScheme appointedFontScheme = (DocumentFormat.OpenXml.Drawing.FontScheme)appointedThemeElements.FontScheme;
+                                DocumentFormat.OpenXml.Drawing.FontScheme appointedFontScheme = appointedThemeElements.FontScheme;
                                 if (appointedFontScheme != null)
                                 {
-                                    DocumentFormat.OpenXml.Drawing.MajorFont appointedMajorFont = (DocumentFormat.OpenXml.Drawing.MajorFont)appointedFontScheme.MajorFont;
+                                    DocumentFormat.OpenXml.Drawing.MajorFont appointedMajorFont = appointedFontScheme.MajorFont;
                                     if (appointedMajorFont != null)
                                     {
                                         foreach (DocumentFormat.OpenXml.Drawing.SupplementalFont appointedSupplementalFont in appointedMajorFont.Elements<DocumentFormat.OpenXml.Drawing.SupplementalFont>())

@@ -46,7 +46,7 @@ namespace GalneRa
                 // whatever the members held from the previous rule.
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
 
@@ -56,7 +56,7 @@ namespace GalneRa
 
                 // A slide that cannot be found leaves boolResult false, which ends in the logged
                 // error and 0 below.
-                SlidePart slsSlide = (SlidePart)GetSlidePart(pd, strSlider);
+                SlidePart slsSlide = GetSlidePart(pd, strSlider);
                 if (slsSlide != null)
                     {
                     CommonSlideData csdSlide = slsSlide.Slide.CommonSlideData;
@@ -130,7 +130,7 @@ namespace GalneRa
             {
                 // Any exception, including parse failures and missing elements, is reported the
                 // same way as a non-match.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -140,7 +140,7 @@ namespace GalneRa
                 return fltScor;
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }
@@ -163,7 +163,7 @@ namespace GalneRa
             bool boolResult = false;
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             // This call runs before the try, so an exception thrown inside getruler is not caught
@@ -198,7 +198,7 @@ namespace GalneRa
                                 // 1800 for 18 pt. If the run properties have no size attribute,
                                 // the cast yields null and reading Value throws, which the catch
                                 // reports as 0.
-                                intCheckNumber = ((DocumentFormat.OpenXml.OpenXmlSimpleValue<int>)rProp.FontSize).Value;
+                                intCheckNumber = rProp.FontSize.Value;
                             }
                         }
                     }
@@ -252,7 +252,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -260,7 +260,7 @@ namespace GalneRa
                 return fltScor;
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -282,7 +282,7 @@ namespace GalneRa
             if (r == null)
             {
 
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -292,7 +292,7 @@ namespace GalneRa
             {
                 // A null slide part makes the property access below throw, which the catch turns
                 // into a logged 0.
-                SlidePart slsSlide = (SlidePart)GetSlidePart(pd, strSlider);
+                SlidePart slsSlide = GetSlidePart(pd, strSlider);
 
                 IEnumerable<DiagramLayoutDefinitionPart> dpiagDiagramLayoutDefinitionPart = slsSlide.DiagramLayoutDefinitionParts;
 
@@ -305,7 +305,7 @@ namespace GalneRa
                     if (ilaDiagramLayoutPart != null)
                     {
 
-                        DocumentFormat.OpenXml.Drawing.Diagrams.LayoutDefinition diaDiagramLayout = (DocumentFormat.OpenXml.Drawing.Diagrams.LayoutDefinition)ilaDiagramLayoutPart.LayoutDefinition;
+                        DocumentFormat.OpenXml.Drawing.Diagrams.LayoutDefinition diaDiagramLayout = ilaDiagramLayoutPart.LayoutDefinition;
 
                         if (diaDiagramLayout.UniqueId != null)
                         {
@@ -349,27 +349,27 @@ namespace GalneRa
                         else
                         {
 
-                            WriteError((string)strBackError, (string)strError);
+                            WriteError(strBackError, strError);
                             return 0;
                         }
                     }
                     else
                     {
 
-                        WriteError((string)strBackError, (string)strError);
+                        WriteError(strBackError, strError);
                         return 0;
                     }
                 }
                 else
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
 
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -377,7 +377,7 @@ namespace GalneRa
             // fltScor without writing anything.
             if (boolReault == false)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             else
@@ -404,7 +404,7 @@ namespace GalneRa
             if (r == null)
             {
 
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -412,7 +412,7 @@ namespace GalneRa
 
             try
             {
-                SlidePart slsSlide = (SlidePart)GetSlidePart(pd, strSlider);
+                SlidePart slsSlide = GetSlidePart(pd, strSlider);
 
                 // As in the layout check, only the first diagram style part of the slide is
                 // examined, and a null slide part ends in the catch.
@@ -425,7 +425,7 @@ namespace GalneRa
                     if (idsDiagramStylePart != null)
                     {
 
-                        DocumentFormat.OpenXml.Drawing.Diagrams.StyleDefinition diaDiagramStyle = (DocumentFormat.OpenXml.Drawing.Diagrams.StyleDefinition)idsDiagramStylePart.StyleDefinition;
+                        DocumentFormat.OpenXml.Drawing.Diagrams.StyleDefinition diaDiagramStyle = idsDiagramStylePart.StyleDefinition;
 
                         if (diaDiagramStyle.UniqueId != null)
                         {
@@ -443,7 +443,7 @@ namespace GalneRa
                                 // strNew1 lists the accepted names separated by '|', so a|b
                                 // accepts a name equal to either a or b exactly, and the loop
                                 // stops at the first equal entry.
-                                strUniqueids = ((string)strNew1).Split('|');
+                                strUniqueids = strNew1.Split('|');
                                 for (int i = 0; i < strUniqueids.Length; i++)
                                 {
                                     if (String.Equals(strUniqueid, strUniqueids[i]))
@@ -461,25 +461,25 @@ namespace GalneRa
                         else
                         {
 
-                            WriteError((string)strBackError, (string)strError);
+                            WriteError(strBackError, strError);
                             return 0;
                         }
                     }
                     else
                     {
-                        WriteError((string)strBackError, (string)strError);
+                        WriteError(strBackError, strError);
                         return 0;
                     }
                 }
                 else
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -487,7 +487,7 @@ namespace GalneRa
                 return fltScor;
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }
@@ -507,7 +507,7 @@ namespace GalneRa
 
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -541,7 +541,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -551,7 +551,7 @@ namespace GalneRa
                 return fltScor;
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }

@@ -16,7 +16,7 @@ namespace GalneRa
         {
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             else
@@ -27,7 +27,7 @@ namespace GalneRa
             bool flag = false;
             try
             {
-                SlidePart slidePart = (SlidePart)GetSlidePart(pd, strSlider);
+                SlidePart slidePart = GetSlidePart(pd, strSlider);
                 if (slidePart != null)
                 {
                     IEnumerable<DiagramDataPart> diagramDataParts = slidePart.DiagramDataParts;
@@ -65,7 +65,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -76,7 +76,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
             }
             return 0;
 
@@ -87,7 +87,7 @@ namespace GalneRa
         {
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             else
@@ -98,7 +98,7 @@ namespace GalneRa
             Boolean flag = false;
             try
             {
-                SlidePart slidePart = (SlidePart)GetSlidePart(pd, strSlider);
+                SlidePart slidePart = GetSlidePart(pd, strSlider);
                 if (slidePart != null)
                 {
                     Slide slide = (Slide)GetSlide(slidePart);
@@ -149,7 +149,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -159,7 +159,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }
@@ -169,7 +169,7 @@ namespace GalneRa
         {
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             else
@@ -181,7 +181,7 @@ namespace GalneRa
             Boolean flag = false;
             try
             {
-                string tempNew2 = (string)strNew2;
+                string tempNew2 = strNew2;
                 //艺术样式
 
                 switch (tempNew2)
@@ -201,7 +201,7 @@ namespace GalneRa
                         break;
                 }
 
-                SlidePart slidePart = (SlidePart)GetSlidePart(pd, strSlider);
+                SlidePart slidePart = GetSlidePart(pd, strSlider);
                 if (slidePart != null)
                 {
                     Slide slide = (Slide)GetSlide(slidePart);
@@ -254,7 +254,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -264,7 +264,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }
@@ -279,7 +279,7 @@ namespace GalneRa
 
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             else
@@ -295,7 +295,7 @@ namespace GalneRa
                    IEnumerable<DocumentFormat.OpenXml.Drawing.TableGrid> grid = tablegrid.Elements<DocumentFormat.OpenXml.Drawing.TableGrid>();
                    if (grid == null || grid.Count() < 1)
                    {
-                       WriteError((string)strBackError, (string)strError);
+                       WriteError(strBackError, strError);
                        return 0;
                    }
                    IEnumerable<DocumentFormat.OpenXml.Drawing.GridColumn> grids_col = grid.FirstOrDefault().Elements<DocumentFormat.OpenXml.Drawing.GridColumn>();
@@ -337,7 +337,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -346,7 +346,7 @@ namespace GalneRa
                 return fltScor;
             }
             
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
     }

@@ -18,7 +18,7 @@ namespace GalneRa
         {
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
             getruler(r);
@@ -48,13 +48,13 @@ namespace GalneRa
                     switch (Convert.ToInt32(strOld))
                     {
                         case 0:
-                            if (Res.Contains(((String)strNew3).Replace(Localization.Messages.e8Z2cyNK3(630), "").ToLower()))
+                            if (Res.Contains(strNew3.Replace(Localization.Messages.e8Z2cyNK3(630), "").ToLower()))
                             {
                                 CheckRes = true;
                             }
                             break;
                         case 1:
-                            if (!Res.Contains(((String)strNew3).Replace(Localization.Messages.e8Z2cyNK3(630), "").ToLower()))
+                            if (!Res.Contains(strNew3.Replace(Localization.Messages.e8Z2cyNK3(630), "").ToLower()))
                             {
                                 CheckRes = true;
                             }
@@ -66,7 +66,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
 
@@ -76,7 +76,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
         }
@@ -85,7 +85,7 @@ namespace GalneRa
         {
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
             getruler(r);
@@ -115,13 +115,13 @@ namespace GalneRa
                     switch (Convert.ToInt32(strOld))
                     {
                         case 0:
-                            if (Res.Contains(((String)strNew3).Replace(Localization.Messages.e8Z2cyNK3(630), "").ToLower()))
+                            if (Res.Contains(strNew3.Replace(Localization.Messages.e8Z2cyNK3(630), "").ToLower()))
                             {
                                 CheckRes = true;
                             }
                             break;
                         case 1:
-                            if (!Res.Contains(((String)strNew3).Replace(Localization.Messages.e8Z2cyNK3(630), "").ToLower()))
+                            if (!Res.Contains(strNew3.Replace(Localization.Messages.e8Z2cyNK3(630), "").ToLower()))
                             {
                                 CheckRes = true;
                             }
@@ -133,7 +133,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
 
@@ -143,7 +143,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
         }

@@ -47,7 +47,7 @@ namespace GalneRa
             {
                 // A null score point cannot be graded, so it is logged and scored zero without
                 // touching the document.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -88,7 +88,7 @@ namespace GalneRa
             {
                 // Any exception, such as a bad number in the rule fields or a failed cast, is
                 // logged the same way as a failed check and scores zero.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (result)
@@ -97,7 +97,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError); return 0;
+                WriteError(strBackError, strError); return 0;
             }
         }
         /// <summary>
@@ -119,7 +119,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -178,7 +178,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError); return 0;
+                WriteError(strBackError, strError); return 0;
             }
             if (result)
             {
@@ -186,7 +186,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError); return 0;
+                WriteError(strBackError, strError); return 0;
             }
         }
         /// <summary>
@@ -207,7 +207,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             //常规
@@ -263,7 +263,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (result)
@@ -272,7 +272,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError); return 0;
+                WriteError(strBackError, strError); return 0;
             }
         }
         /// <summary>
@@ -292,7 +292,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -353,7 +353,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (result)
@@ -362,7 +362,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError); return 0;
+                WriteError(strBackError, strError); return 0;
             }
         }
         /// <summary>
@@ -382,7 +382,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -415,7 +415,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (result)
@@ -424,7 +424,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError); return 0;
+                WriteError(strBackError, strError); return 0;
             }
         }
         /// <summary>
@@ -443,7 +443,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -468,7 +468,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             // The item's points in fltScor are awarded whole; no path returns partial credit.
@@ -478,7 +478,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError); return 0;
+                WriteError(strBackError, strError); return 0;
             }
         }
         #endregion

@@ -20,7 +20,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             try
@@ -61,7 +61,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (blnRight)
@@ -70,7 +70,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }
@@ -84,12 +84,12 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             try
             {
-                SlidePart s = (SlidePart)GetSlidePart(pd, strSlider);
+                SlidePart s = GetSlidePart(pd, strSlider);
                 if (s != null)
                 {
                     Slide s_Slider = (Slide)GetSlide(s);
@@ -115,8 +115,8 @@ namespace GalneRa
                                                 if(r1!=null&&r1.Count()>=1)
                                                 {
                                                     A.Offset of = r1.FirstOrDefault();
-                                                    string mode = (string)strOld;
-                                                    string axis = (string)strNew1;
+                                                    string mode = strOld;
+                                                    string axis = strNew1;
                                                     if (mode == Localization.Messages.e8Z2cyNK3(5320))
                                                     {
                                                         if (axis == Localization.Messages.e8Z2cyNK3(5386))
@@ -171,7 +171,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (blnRight)
@@ -180,7 +180,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }

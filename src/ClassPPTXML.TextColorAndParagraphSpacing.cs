@@ -148,7 +148,7 @@ namespace GalneRa
                             }
                             if ((strNew3.ToString()).Equals(Localization.Messages.GetString(31822)))
                             {
-                                A.SpaceBefore spaceBefore = (A.SpaceBefore)item.ParagraphProperties.SpaceBefore;
+                                A.SpaceBefore spaceBefore = item.ParagraphProperties.SpaceBefore;
                                 if (spaceBefore == null)
                                 {
                                     break;
@@ -161,7 +161,7 @@ namespace GalneRa
                                 }
                                 break;
                             }
-                            A.SpaceAfter spaceAfter = (A.SpaceAfter)item.ParagraphProperties.SpaceAfter;
+                            A.SpaceAfter spaceAfter = item.ParagraphProperties.SpaceAfter;
                             if (spaceAfter == null)
                             {
                                 break;

@@ -19,7 +19,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             try
@@ -36,7 +36,7 @@ namespace GalneRa
                             A.SolidFill xfill = xfillList.FirstOrDefault();
                             if (xfill != null)
                             {
-                                string strColor = (string)strNew2;
+                                string strColor = strNew2;
                                 if (AreStringsEqual(strColor, Localization.Messages.e8Z2cyNK3(30818)))
                                 {
                                     if (ContainsText(ReplaceText(ToLowerCase(GetInnerXml(xfill).ToString()), Localization.Messages.e8Z2cyNK3(630), ""), Localization.Messages.e8Z2cyNK3(23916))
@@ -69,13 +69,13 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
             if (!blnRes) //没通过检查那么不得分
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             return fltScor;
@@ -89,7 +89,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -131,13 +131,13 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
             if (!blnRes) //没通过检查那么不得分
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 

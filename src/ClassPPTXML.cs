@@ -41,7 +41,7 @@ namespace GalneRa
             //================================================================
             if (r == null)
             {
-                this.WriteError((string)strBackError, (string)strError);
+                this.WriteError(strBackError, strError);
                 return 0;
             }
             getruler(r);
@@ -50,16 +50,16 @@ namespace GalneRa
             {
                 // strExpected may hold two accepted names joined by the full-width dash "－";
                 // without that dash it is a single exact name.
-                string strExpected = (string)strNew2;
+                string strExpected = strNew2;
 
                 // When strNew1 is this fixed marker, masters are looked up by ids built from a
                 // counter; any other value is used directly as the id of one master.
-                if ((string)strNew1 == @"％CD￥％NCRE_Cource_Name％CD￥％ARE/ARR_0/SlideMasters.pptx")
+                if (strNew1 == @"％CD￥％NCRE_Cource_Name％CD￥％ARE/ARR_0/SlideMasters.pptx")
                 {
                     //以下代码在pptx文档的扩展属性里面读出幻灯片个数，并由此逐个检查母版的主题
                     ExtendedFilePropertiesPart eProps = pd.ExtendedFilePropertiesPart;
-                    AP.Properties i = eProps == null ? null : (AP.Properties)eProps.Properties;
-                    AP.Slides m = i == null ? null : (AP.Slides)i.Slides;
+                    AP.Properties i = eProps == null ? null : eProps.Properties;
+                    AP.Slides m = i == null ? null : i.Slides;
                     if (m != null && m.InnerText != null)
                     {
                         // The recorded slide count bounds the ids tried: a count of 3 tries ids
@@ -84,7 +84,7 @@ namespace GalneRa
                                 break;
                             }
 
-                            var theme = (A.Theme)y.Theme;
+                            var theme = y.Theme;
                             if (theme == null || theme.Name == null)
                             {
                                 break;
@@ -165,9 +165,9 @@ namespace GalneRa
                 {
                     // In this branch only the one master named by strNew1 is checked; a missing
                     // master, theme or name leaves flag false.
-                    var x = (SlideMasterPart)pd.GetPartById((string)strNew1);
+                    var x = (SlideMasterPart)pd.GetPartById(strNew1);
                     var y = x == null ? null : x.ThemePart;
-                    var theme = y == null ? null : (A.Theme)y.Theme;
+                    var theme = y == null ? null : y.Theme;
                     if (theme != null && theme.Name != null)
                     {
                         string strCompareContent =
@@ -213,7 +213,7 @@ namespace GalneRa
             {
                 // A non-numeric strOld, a failed cast or an error while reading the package all
                 // end here with zero.
-                this.WriteError((string)strBackError, (string)strError);
+                this.WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -225,7 +225,7 @@ namespace GalneRa
             }
             else
             {
-                this.WriteError((string)strBackError, (string)strError);
+                this.WriteError(strBackError, strError);
                 return 0f;
             }
         }

@@ -55,7 +55,7 @@ namespace GalneRa
                             strNew2 = StringResources.Texts.GetString(47014);
                         }
 
-                        string strRule = (string)strOld;
+                        string strRule = strOld;
                         if (StringEquals(strRule, StringResources.Texts.GetString(3590)))
                         {
                             // Both sides are lowercased and lose the resource 630 text, so "Blur"
@@ -85,13 +85,13 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
             if (blMAA != true)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             else
@@ -123,7 +123,7 @@ namespace GalneRa
                 PackageProperties packageProps = wd.PackageProperties;
                 if (packageProps != null)
                 {
-                    string strItem = (string)strNew1;
+                    string strItem = strNew1;
                     if (StringEquals(strItem, StringResources.Texts.GetString(47036)))
                     {
                         // Any strOld other than resource 3590 falls to the substring test below,
@@ -225,13 +225,13 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
             if (blMAA != true)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             else

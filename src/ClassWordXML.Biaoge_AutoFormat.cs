@@ -28,7 +28,7 @@ namespace GalneRa
             // getruler is never reached.
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             // This must run before the try block, since everything below reads only the shared
@@ -94,7 +94,7 @@ namespace GalneRa
             }
             // Reached for a missing table, missing properties or style, a style mismatch, or any
             // exception caught above.
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
     }

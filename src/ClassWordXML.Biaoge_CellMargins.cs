@@ -19,7 +19,7 @@ namespace GalneRa
             TableProperties tblProTemp;
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             else
@@ -28,7 +28,7 @@ namespace GalneRa
             }
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             getruler(r);
@@ -36,33 +36,33 @@ namespace GalneRa
             strEnd_xyz = strEnd.ToString().Split(splitchars);
             if (strStartXYZ.Length != 3)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (strEnd_xyz.Length != 3)//應為三個數字:Ｘ、Ｙ、Ｚ
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (!strStartXYZ.Concat(strEnd_xyz).All(p => int.TryParse(p, out _)))
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (Convert.ToInt32(strStartXYZ[0]) > Convert.ToInt32(strEnd_xyz[0]))
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (Convert.ToInt32(strStartXYZ[1]) > Convert.ToInt32(strEnd_xyz[1]))
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
             if (Convert.ToInt32(strStartXYZ[2]) > Convert.ToInt32(strEnd_xyz[2]))
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             blnFlag = false;
@@ -182,7 +182,7 @@ namespace GalneRa
                                         }
                                         else
                                         {
-                                            WriteError((string)strBackError, (string)strError);
+                                            WriteError(strBackError, strError);
                                             return 0;
                                         }
                                     }
@@ -197,7 +197,7 @@ namespace GalneRa
                                             }
                                             else
                                             {
-                                                WriteError((string)strBackError, (string)strError);
+                                                WriteError(strBackError, strError);
                                                 return 0;
                                             }
                                         }
@@ -212,7 +212,7 @@ namespace GalneRa
                                                 }
                                                 else
                                                 {
-                                                    WriteError((string)strBackError, (string)strError);
+                                                    WriteError(strBackError, strError);
                                                     return 0;
                                                 }
                                             }
@@ -227,7 +227,7 @@ namespace GalneRa
                                                     }
                                                     else
                                                     {
-                                                        WriteError((string)strBackError, (string)strError);
+                                                        WriteError(strBackError, strError);
                                                         return 0;
                                                     }
                                                 }
@@ -244,12 +244,12 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (blnFlag)
                 return fltScor;
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
     }

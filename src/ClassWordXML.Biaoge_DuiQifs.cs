@@ -42,7 +42,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0F;
             }
 
@@ -55,7 +55,7 @@ namespace GalneRa
 
                 // A missing table leaves isg false, so control falls through to the error at the
                 // end.
-                if ((object)table != null)
+                if (table != null)
                 {
                     IEnumerable<TableProperties> table_y = table.Elements<TableProperties>();
 
@@ -67,21 +67,21 @@ namespace GalneRa
 
                     // A present justification element selects the justification check; without
                     // one, the floating-position check in the else branch runs.
-                    if ((object)table_tablejustification != null && GetTableJustification(table_tablejustification) != null)
+                    if (table_tablejustification != null && GetTableJustification(table_tablejustification) != null)
                     {
                         if (table_y != null)
                         {
-                            string strNew = (string)strNew1;
+                            string strNew = strNew1;
                             if (strNew == StringResources.Texts.e8Z2cyNK3(29976))
                             {
-                                if ((object)table_tablejustification != null && GetTableJustification(table_tablejustification) == null)
+                                if (table_tablejustification != null && GetTableJustification(table_tablejustification) == null)
                                 {
                                     isg = true;
                                 }
                             }
                             else if (strNew == StringResources.Texts.e8Z2cyNK3(9136))
                             {
-                                if ((object)table_tablejustification != null)
+                                if (table_tablejustification != null)
                                 {
                                     // The cast expects GetTableJustification to return a
                                     // TableJustification; a failed cast lands in the catch.
@@ -93,7 +93,7 @@ namespace GalneRa
                             }
                             else if (strNew == StringResources.Texts.e8Z2cyNK3(29986))
                             {
-                                if ((object)table_tablejustification != null)
+                                if (table_tablejustification != null)
                                 {
                                     if ((string)((TableJustification)GetTableJustification(table_tablejustification)).Val == StringResources.Texts.e8Z2cyNK3(30128))
                                     {
@@ -109,9 +109,9 @@ namespace GalneRa
                         // here as TablePositionProperties.
                         TablePositionProperties tableJustification_TP = table_tablejustification.Elements<TablePositionProperties>().FirstOrDefault();
 
-                        if ((object)tableJustification_TP != null && (object)tableJustification_TP.TablePositionXAlignment != null)
+                        if (tableJustification_TP != null && tableJustification_TP.TablePositionXAlignment != null)
                         {
-                            string strNew = (string)strNew1;
+                            string strNew = strNew1;
                             if (strNew == StringResources.Texts.e8Z2cyNK3(29976))
                             {
                                 v = tableJustification_TP.TablePositionXAlignment.Value;
@@ -145,7 +145,7 @@ namespace GalneRa
             catch
             {
                 // Exceptions count as a failed item and are not passed on to the caller.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0F;
             }
 
@@ -155,7 +155,7 @@ namespace GalneRa
             }
 
             // Reached when the table is missing or no expected value matched.
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0F;
 
         }

@@ -15,7 +15,7 @@ namespace GalneRa
 		{
 			if (r == null)
 			{
-				WriteError((string)strBackError, (string)strError);
+				WriteError(strBackError, strError);
 				return 0;
 			}
 			getruler(r);
@@ -68,11 +68,11 @@ namespace GalneRa
 			}
 			catch
 			{
-				WriteError((string)strBackError, (string)strError);
+				WriteError(strBackError, strError);
 				return 0;
 			}
 			if (isRight) return fltScor;
-			WriteError((string)strBackError, (string)strError);
+			WriteError(strBackError, strError);
 			return 0;
 		}
 		#endregion

@@ -31,7 +31,7 @@ namespace GalneRa
             // A missing score point is recorded as an error before getruler runs.
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
 
@@ -115,7 +115,7 @@ namespace GalneRa
                 return fltScor;
             }
 
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0.0f;
         }
 

@@ -18,7 +18,7 @@ namespace GalneRa
         {
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             // getruler must run before strStar, strEnd, strNew1 and fltScor are read below.
@@ -29,7 +29,7 @@ namespace GalneRa
             // Each position must have exactly three numeric parts: table, row and column.
             if (strHanGao.Length != 3 || strEnds.Length != 3 || !strHanGao.Concat(strEnds).All(s => { int n; return int.TryParse(s, out n); }))
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             // No end part may be smaller than its start part. For example, a start of "1-3-1" with
@@ -38,7 +38,7 @@ namespace GalneRa
                 || ParseInt(strEnds[1]) < ParseInt(strHanGao[1])
                 || ParseInt(strEnds[2]) < ParseInt(strHanGao[2]))
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             bool Tifang = false;
@@ -83,7 +83,7 @@ namespace GalneRa
                                     break;
                                 }
                                 string strMing = "";
-                                string strWen = (string)strNew1;
+                                string strWen = strNew1;
                                 if (strWen == StringResources.Texts.e8Z2cyNK3(36908))
                                 {
                                     strWen = StringResources.Texts.e8Z2cyNK3(43020);
@@ -118,14 +118,14 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (Tifang == true)
             {
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
     }

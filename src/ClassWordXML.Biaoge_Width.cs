@@ -22,8 +22,8 @@ namespace GalneRa
             bool boo = false;
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
-                return (Single)0;
+                WriteError(strBackError, strError);
+                return 0;
             }
             getruler(r);
             tWidth = strNew2.ToString().Replace("UNIT_SUFFIX", "");
@@ -60,8 +60,8 @@ namespace GalneRa
                                 }
                                 else
                                 {
-                                    WriteError((string)strBackError, (string)strError);
-                                    return (Single)0;
+                                    WriteError(strBackError, strError);
+                                    return 0;
                                 }
                             }
                             else if (totalNum == 1)
@@ -72,8 +72,8 @@ namespace GalneRa
                                 }
                                 else
                                 {
-                                    WriteError((string)strBackError, (string)strError);
-                                    return (Single)0;
+                                    WriteError(strBackError, strError);
+                                    return 0;
                                 }
                             }
                         }
@@ -83,16 +83,16 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
-                return (Single)0;
+                WriteError(strBackError, strError);
+                return 0;
             }
 
             if (boo == true)
             {
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);
-            return (Single)0;
+            WriteError(strBackError, strError);
+            return 0;
         }
 
 

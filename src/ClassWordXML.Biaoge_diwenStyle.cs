@@ -47,7 +47,7 @@ namespace GalneRa
                 || Convert.ToInt32(arrStrEnd[1]) < Convert.ToInt32(arrStrStar[1])
                 || Convert.ToInt32(arrStrEnd[2]) < Convert.ToInt32(arrStrStar[2]))
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             // Parallel lookup arrays: the entry at index y in colorNames maps to the entry at
@@ -70,7 +70,7 @@ namespace GalneRa
             try
             {
                 //底纹
-                if ((string)strOld == "底纹前后跟踪相比颜色暂无")
+                if (strOld == "底纹前后跟踪相比颜色暂无")
                 {
                     // Takes three-digit channel fields at offsets 4, 7 and 10 of the trimmed text
                     // and packs them as red*65536 + green*256 + blue. For example, fields 255, 000
@@ -96,7 +96,7 @@ namespace GalneRa
                         }
                         // In this mode, shading is read from each paragraph's mark run properties
                         // instead of from the cell properties.
-                        if ((string)strOld == "下划线前后跟踪相比格式与暂无")
+                        if (strOld == "下划线前后跟踪相比格式与暂无")
                         {
                             var paras = CellElement.Elements<Paragraph>();
                             if (paras.Count() > 0)
@@ -123,9 +123,9 @@ namespace GalneRa
                                     // With no strNew3, only the fill is compared: against strNew2
                                     // upper-cased when it is set, otherwise against the looked-up
                                     // colour.
-                                    if (strNew3 == null || (string)strNew3 == "")
+                                    if (strNew3 == null || strNew3 == "")
                                     {
-                                        if (strNew2 == null || (string)strNew2 == "")
+                                        if (strNew2 == null || strNew2 == "")
                                         {
                                             if (strColor == strNewStr2)
                                             {
@@ -137,21 +137,21 @@ namespace GalneRa
                                             jSFlag = true;
                                         }
                                     }
-                                    else if (strNew2 == null || (string)strNew2 == "")
+                                    else if (strNew2 == null || strNew2 == "")
                                     {
                                         if (strNewStr2 != "")
                                         {
-                                            if (strColor == strNewStr2 && strThemeColor == (string)strNew3)
+                                            if (strColor == strNewStr2 && strThemeColor == strNew3)
                                             {
                                                 jSFlag = true;
                                             }
                                         }
-                                        else if (strThemeColor == (string)strNew3)
+                                        else if (strThemeColor == strNew3)
                                         {
                                             jSFlag = true;
                                         }
                                     }
-                                    else if (strColor == strNew2.ToString().ToUpper() && strThemeColor == (string)strNew3)
+                                    else if (strColor == strNew2.ToString().ToUpper() && strThemeColor == strNew3)
                                     {
                                         jSFlag = true;
                                     }
@@ -162,15 +162,15 @@ namespace GalneRa
                         {
                             // The cell's own shading fill is what every colour comparison in
                             // this branch uses as strOldStr1.
-                            Shading shading = (Shading)CellElement.TableCellProperties.Shading;
+                            Shading shading = CellElement.TableCellProperties.Shading;
                             if (shading == null || shading.Val == null) goto BreakL1;
                             strOldStr1 = shading.Fill == null ? "" : shading.Fill.Value;
                             strNewStr1 = "";
                             // With strNew1 empty, the fill value is compared with the looked-up
                             // colour, or with upper-cased strNew2 when it is set.
-                            if (strNew1 == null || (string)strNew1 == "")
+                            if (strNew1 == null || strNew1 == "")
                             {
-                                if (strNew2 == null || (string)strNew2 == "")
+                                if (strNew2 == null || strNew2 == "")
                                 {
                                     if (strOldStr1 == strNewStr2)
                                     {
@@ -185,7 +185,7 @@ namespace GalneRa
                                     }
                                 }
                             }
-                            else if (strNew2 == null || (string)strNew2 == "")
+                            else if (strNew2 == null || strNew2 == "")
                             {
                                 // When strNew3 contains the marker text, the pattern value must
                                 // equal strNew3 itself. If the lookup found a colour, the fill
@@ -196,25 +196,25 @@ namespace GalneRa
                                     {
                                         if (strOldStr1 == strNewStr2)
                                         {
-                                            if (shading.Val.Value.ToString() == (string)strNew3)
+                                            if (shading.Val.Value.ToString() == strNew3)
                                             {
                                                 jSFlag = true;
                                             }
                                         }
                                     }
-                                    else if (shading.Val.Value.ToString() == (string)strNew3)
+                                    else if (shading.Val.Value.ToString() == strNew3)
                                     {
                                         jSFlag = true;
                                     }
                                 }
                                 else if (strNewStr2 != "")
                                 {
-                                    if (strOldStr1 == strNewStr2 && strNewStr1 == (string)strNew3)
+                                    if (strOldStr1 == strNewStr2 && strNewStr1 == strNew3)
                                     {
                                         jSFlag = true;
                                     }
                                 }
-                                else if (strNewStr1 == (string)strNew3)
+                                else if (strNewStr1 == strNew3)
                                 {
                                     jSFlag = true;
                                 }
@@ -228,13 +228,13 @@ namespace GalneRa
                                 {
                                     if (strOldStr1 == strNew2.ToString().ToUpper())
                                     {
-                                        if (shading.Val.Value.ToString() == (string)strNew3)
+                                        if (shading.Val.Value.ToString() == strNew3)
                                         {
                                             jSFlag = true;
                                         }
                                     }
                                 }
-                                else if (strOldStr1 == strNew2.ToString().ToUpper() && strNewStr1 == (string)strNew3)
+                                else if (strOldStr1 == strNew2.ToString().ToUpper() && strNewStr1 == strNew3)
                                 {
                                     jSFlag = true;
                                 }
@@ -245,7 +245,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             // Reached both when the loops finish normally and through every early goto, so the
@@ -253,7 +253,7 @@ namespace GalneRa
             BreakL1:
             if (!jSFlag)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             // Returns the score point's full value; there is no partial credit.

@@ -20,7 +20,7 @@ namespace GalneRa
 
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             getruler(r);
@@ -41,7 +41,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             return fltScor;
@@ -69,7 +69,7 @@ namespace GalneRa
 
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             getruler(r);
@@ -79,24 +79,24 @@ namespace GalneRa
             s = (string[])SplitText(strEnd, c);
             if (e.Length != 3)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (s.Length != 3)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (ParseInt(s[0]) < ParseInt(e[0]) || ParseInt(s[1]) < ParseInt(e[1]) || ParseInt(s[2]) < ParseInt(e[2]))
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
             fOldOrNew = false;
             try
             {
-                Table table = (Table)GetTableInDoc(wd);
+                Table table = GetTableInDoc(wd);
                 if (table != null)
                 {
                     finished = false;
@@ -125,7 +125,7 @@ namespace GalneRa
 
                             indent = 0;
                             tableindent = 0;
-                            strtemp = (string)strNew2;
+                            strtemp = strNew2;
                             if (StringEquals(strtemp, StringTable.Strings.e8Z2cyNK3(11342)))
                             {
                                 if (GetLeftChars(GetIndentation(GetParagraphProperties(paragraphInCell))) != null)
@@ -138,7 +138,7 @@ namespace GalneRa
                             }
                             tableindent = RoundValue(indent / 100d, 1);
 
-                            strtemp = (string)strOld;
+                            strtemp = strOld;
                             cellOk = false;
                             if (StringEquals(strtemp, StringTable.Strings.e8Z2cyNK3(5320)))
                             {
@@ -174,13 +174,13 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
             if (!fOldOrNew)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             return fltScor;
@@ -210,17 +210,17 @@ namespace GalneRa
             m = (string[])SplitText(strNew1, c);
             if (e.Length != 3)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (i.Length != 3)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (ParseInt(i[0]) < ParseInt(e[0]) || ParseInt(i[1]) < ParseInt(e[1]) || ParseInt(i[2]) < ParseInt(e[2]))
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -304,13 +304,13 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
             if (!fOldOrNew)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             return fltScor;

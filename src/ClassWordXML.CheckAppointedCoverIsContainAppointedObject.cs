@@ -38,15 +38,15 @@ namespace GalneRa
                 // Entries are pipe separated, so "A|B" gives two items that are searched for
                 // separately.
                 if (strNew2 != null)
-                    strArrayValue = ((string)strNew2).Split('|');
+                    strArrayValue = strNew2.Split('|');
 
-                MainDocumentPart mainPart = wd.MainDocumentPart as MainDocumentPart;
+                MainDocumentPart mainPart = wd.MainDocumentPart;
                 if (null != mainPart)
                 {
-                    Document document = mainPart.Document as Document;
+                    Document document = mainPart.Document;
                     if (null != document)
                     {
-                        Body body = document.Body as Body;
+                        Body body = document.Body;
                         if (null != body)
                         {
                             HashSet<int> valueHits = new HashSet<int>();
@@ -64,7 +64,7 @@ namespace GalneRa
                                 {
                                     foreach (Table table in tables)
                                     {
-                                        if (strNew2 == null || (string)strNew2 == "")
+                                        if (strNew2 == null || strNew2 == "")
                                             continue;
 
                                         string[] ValueArr = (string[])strArrayValue;
@@ -117,14 +117,14 @@ namespace GalneRa
             catch
             {
                 // Any exception scores zero and records the same error as a miss.
-                this.WriteError((string)strBackError, (string)strError);
+                this.WriteError(strBackError, strError);
                 return 0;
             }
 
             if (bFind)
                 return fltScor;
 
-            this.WriteError((string)strBackError, (string)strError);
+            this.WriteError(strBackError, strError);
             return 0;
         }
 

@@ -26,7 +26,7 @@ namespace GalneRa
                     DocumentFormat.OpenXml.Drawing.Wordprocessing.Anchor anchor = drawing1.Anchor;
                     if (anchor != null)
                     {
-                        strWrapSquare = (string)strNew3;
+                        strWrapSquare = strNew3;
                         switch (strWrapSquare)
                         {
                             case "98":
@@ -93,7 +93,7 @@ namespace GalneRa
                                         {
                                             continue;
                                         }
-                                        strWrapSquare = (string)strNew3;
+                                        strWrapSquare = strNew3;
                                         switch (strWrapSquare)
                                         {
                                             case "98":
@@ -101,9 +101,9 @@ namespace GalneRa
                                             {
                                                 if (anchor.BehindDoc.Value.ToString() == "STR_11246")
                                                 {
-                                                    if ((string)strNew2 != "")
+                                                    if (strNew2 != "")
                                                     {
-                                                        if (GetAnchorText(anchor).ToString().Replace("STR_630", "").ToLower().Contains(((string)strNew2).Replace("STR_630", "").ToLower()))
+                                                        if (GetAnchorText(anchor).ToString().Replace("STR_630", "").ToLower().Contains(strNew2.Replace("STR_630", "").ToLower()))
                                                         {
                                                             c = true;
                                                         }
@@ -120,13 +120,13 @@ namespace GalneRa
                                             {
                                                 if (anchor.BehindDoc.Value.ToString() == "STR_11260")
                                                 {
-                                                    if ((string)strNew2 != "")
+                                                    if (strNew2 != "")
                                                     {
                                                         DocumentFormat.OpenXml.Drawing.Graphic graphic1 = anchor.Elements<DocumentFormat.OpenXml.Drawing.Graphic>().FirstOrDefault();
                                                         if (graphic1 != null)
                                                         {
                                                             DocumentFormat.OpenXml.Drawing.GraphicData graphicData = graphic1.Elements<DocumentFormat.OpenXml.Drawing.GraphicData>().FirstOrDefault();
-                                                            if (graphicData != null && (string)strNew1 == ".one")
+                                                            if (graphicData != null && strNew1 == ".one")
                                                             {
                                                                 DocumentFormat.OpenXml.Drawing.Pictures.Picture picture = graphicData.Elements<DocumentFormat.OpenXml.Drawing.Pictures.Picture>().FirstOrDefault();
                                                                 if (picture != null)
@@ -137,7 +137,7 @@ namespace GalneRa
                                                                         DocumentFormat.OpenXml.Drawing.Pictures.NonVisualDrawingProperties nvdp = nvpp.Elements<DocumentFormat.OpenXml.Drawing.Pictures.NonVisualDrawingProperties>().FirstOrDefault();
                                                                         if (nvdp != null)
                                                                         {
-                                                                            if (nvdp.Name.Value.ToString() == (string)strNew2)
+                                                                            if (nvdp.Name.Value.ToString() == strNew2)
                                                                             {
                                                                                 c = true;
                                                                             }
@@ -159,7 +159,7 @@ namespace GalneRa
                                             {
                                                 if (anchor.BehindDoc.Value.ToString() == "STR_11260")
                                                 {
-                                                    if ((string)strNew2 != "")
+                                                    if (strNew2 != "")
                                                     {
                                                         DocumentFormat.OpenXml.Drawing.Graphic graphic1 = anchor.Elements<DocumentFormat.OpenXml.Drawing.Graphic>().FirstOrDefault();
                                                         if (graphic1 != null)
@@ -167,7 +167,7 @@ namespace GalneRa
                                                             DocumentFormat.OpenXml.Drawing.GraphicData graphicData = graphic1.Elements<DocumentFormat.OpenXml.Drawing.GraphicData>().FirstOrDefault();
                                                             if (graphicData != null)
                                                             {
-                                                                if ((string)strNew1 == ".one")
+                                                                if (strNew1 == ".one")
                                                                 {
                                                                     DocumentFormat.OpenXml.Drawing.Pictures.Picture picture = graphicData.Elements<DocumentFormat.OpenXml.Drawing.Pictures.Picture>().FirstOrDefault();
                                                                     if (picture != null)
@@ -178,7 +178,7 @@ namespace GalneRa
                                                                             DocumentFormat.OpenXml.Drawing.Pictures.NonVisualDrawingProperties nvdp = nvpp.Elements<DocumentFormat.OpenXml.Drawing.Pictures.NonVisualDrawingProperties>().FirstOrDefault();
                                                                             if (nvdp != null)
                                                                             {
-                                                                                if (nvdp.Name.Value.ToString() == (string)strNew2)
+                                                                                if (nvdp.Name.Value.ToString() == strNew2)
                                                                                 {
                                                                                     c = true;
                                                                                 }
@@ -186,9 +186,9 @@ namespace GalneRa
                                                                         }
                                                                     }
                                                                 }
-                                                                if (!c && (string)strNew1 == "STR_58266")
+                                                                if (!c && strNew1 == "STR_58266")
                                                                 {
-                                                                    if (GetAnchorText(anchor).ToString().ToLower().Replace("STR_630", "").Contains(((string)strNew2).ToLower().Replace("STR_630", "")))
+                                                                    if (GetAnchorText(anchor).ToString().ToLower().Replace("STR_630", "").Contains(strNew2.ToLower().Replace("STR_630", "")))
                                                                     {
                                                                         c = true;
                                                                     }
@@ -222,7 +222,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (c == true)
@@ -231,7 +231,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
             }
 
             return 0f;

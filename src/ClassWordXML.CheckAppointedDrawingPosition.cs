@@ -57,7 +57,7 @@ namespace GalneRa
 
             try
             {
-                if ((string)strNew1 == "図-")
+                if (strNew1 == "図-")
                 {   //文章内の図をすべて調べる
                     mainPart = wd.MainDocumentPart;
                     document = (mainPart != null) ? mainPart.Document : null;
@@ -97,12 +97,12 @@ namespace GalneRa
                                 }
 
                                 pos = 0;
-                                if ((string)strNew2 == "Horizontal")
+                                if (strNew2 == "Horizontal")
                                 {
                                     if (hp != null && hp.PositionOffset != null)
                                         pos = Math.Round(Convert.ToDouble(hp.PositionOffset.Text) / 360000, 2);
                                 }
-                                else if ((string)strNew2 == "Vertical")
+                                else if (strNew2 == "Vertical")
                                 {
                                     if (vp != null && vp.PositionOffset != null)
                                         pos = Math.Round(Convert.ToDouble(vp.PositionOffset.Text) / 360000, 2);
@@ -157,12 +157,12 @@ namespace GalneRa
                             }
 
                             pos2 = 0;
-                            if ((string)strNew2 == "Horizontal")
+                            if (strNew2 == "Horizontal")
                             {
                                 if (hp2 != null && hp2.PositionOffset != null)
                                     pos2 = Math.Round(Convert.ToDouble(hp2.PositionOffset.Text) / 360000, 2);
                             }
-                            else if ((string)strNew2 == "Vertical")
+                            else if (strNew2 == "Vertical")
                             {
                                 if (vp2 != null && vp2.PositionOffset != null)
                                     pos2 = Math.Round(Convert.ToDouble(vp2.PositionOffset.Text) / 360000, 2);
@@ -194,13 +194,13 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
             if (!adopt)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 

@@ -82,7 +82,7 @@ private bool CheckDrawingPositionTwo(WordprocessingDocument wd)
         return false;
     }
     double contentWidth = RoundValue((((OpenXmlSimpleValue<uint>)GetPageWidth(pageSize)).Value - ConvertUInt32Value(GetPageMarginLeft(pageMargin)) - ConvertUInt32Value(GetPageMarginRight(pageMargin))) / 567d, 2);
-    double contentHeight = RoundValue(((long)((OpenXmlSimpleValue<uint>)GetPageHeight(pageSize)).Value - ConvertInt32Value(GetPageMarginTop(pageMargin)) - ConvertInt32Value(GetPageMarginBottom(pageMargin))) / 567d, 2);
+    double contentHeight = RoundValue((((OpenXmlSimpleValue<uint>)GetPageHeight(pageSize)).Value - ConvertInt32Value(GetPageMarginTop(pageMargin)) - ConvertInt32Value(GetPageMarginBottom(pageMargin))) / 567d, 2);
     double contentSize = StringEquals(strNew2, StringResources.Literals.GetString(22602)) ? contentHeight : contentWidth;
     string[] positionParts = (string[])SplitText(strEnd, new char[] { '|' });
 
@@ -102,7 +102,7 @@ private bool CheckDrawingPositionTwo(WordprocessingDocument wd)
     {
         return false;
     }
-    OpenXmlElement container = inline != null ? (OpenXmlElement)inline : anchor;
+    OpenXmlElement container = inline != null ? inline : anchor;
     return CheckPicturePositionTwo(container, contentSize, positionParts);
 }
 
@@ -143,7 +143,7 @@ private bool CheckAllDrawingsPositionTwo(WordprocessingDocument wd, double conte
         {
             return false;
         }
-        OpenXmlElement container = inline != null ? (OpenXmlElement)inline : anchor;
+        OpenXmlElement container = inline != null ? inline : anchor;
         if (CheckPicturePositionTwo(container, contentWidth, positionParts))
         {
             return true;

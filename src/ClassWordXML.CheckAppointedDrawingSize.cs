@@ -37,7 +37,7 @@ namespace GalneRa
 
             try
             {
-                if ((string)strNew1 == StringResources.Literals.e8Z2cyNK3(5320))
+                if (strNew1 == StringResources.Literals.e8Z2cyNK3(5320))
                 {
                     //检查文档中的所有图片
                     Body bd = null;
@@ -76,12 +76,12 @@ namespace GalneRa
                                     if (imgExtent != null)
                                     {
                                         double imgSize = 0;
-                                        if ((string)strNew2 == StringResources.Literals.e8Z2cyNK3(58178))
+                                        if (strNew2 == StringResources.Literals.e8Z2cyNK3(58178))
                                         {
                                             if (imgExtent.Cx != null)
                                                 imgSize = Math.Round(imgExtent.Cx.Value / 360000d, 2);
                                         }
-                                        else if ((string)strNew2 == StringResources.Literals.e8Z2cyNK3(58192))
+                                        else if (strNew2 == StringResources.Literals.e8Z2cyNK3(58192))
                                         {
                                             if (imgExtent.Cy != null)
                                                 imgSize = Math.Round(imgExtent.Cy.Value / 360000d, 2);
@@ -134,12 +134,12 @@ namespace GalneRa
                         if (imgExtent != null)
                         {
                             double imgSize = 0;
-                            if ((string)strNew2 == StringResources.Literals.e8Z2cyNK3(58178))
+                            if (strNew2 == StringResources.Literals.e8Z2cyNK3(58178))
                             {
                                 if (imgExtent.Cx != null)
                                     imgSize = Math.Round(imgExtent.Cx.Value / 360000d, 2);
                             }
-                            else if ((string)strNew2 == StringResources.Literals.e8Z2cyNK3(58192))
+                            else if (strNew2 == StringResources.Literals.e8Z2cyNK3(58192))
                             {
                                 if (imgExtent.Cy != null)
                                     imgSize = Math.Round(imgExtent.Cy.Value / 360000d, 2);
@@ -173,13 +173,13 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
             if (!bIsFinished)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 

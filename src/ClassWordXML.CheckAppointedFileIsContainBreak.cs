@@ -37,7 +37,7 @@ namespace GalneRa
         private float CheckAppointedFileIsContainBreak(WordprocessingDocument wd, Word_ScorePoint r)
         {
             if (r == null)
-            { WriteError((string)strBackError, (string)strError); return 0; }
+            { WriteError(strBackError, strError); return 0; }
             getruler(r);
             bool cnts = false;
 
@@ -49,15 +49,15 @@ namespace GalneRa
                 DocumentFormat.OpenXml.Wordprocessing.Document md;
                 Body body;
 
-                m = (MainDocumentPart)wd.MainDocumentPart;
+                m = wd.MainDocumentPart;
                 if(m==null)
-                {WriteError((string)strBackError, (string)strError);return 0; }
-                md = (DocumentFormat.OpenXml.Wordprocessing.Document)m.Document;
+                {WriteError(strBackError, strError);return 0; }
+                md = m.Document;
                 if(md==null)
-                { WriteError((string)strBackError, (string)strError); return 0; }
-                body = (Body)md.Body;
+                { WriteError(strBackError, strError); return 0; }
+                body = md.Body;
                 if (body == null)
-                { WriteError((string)strBackError, (string)strError); return 0; }
+                { WriteError(strBackError, strError); return 0; }
                 
                 foreach (Paragraph paragraph in body.Elements<Paragraph>())
                 {
@@ -84,7 +84,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError); return 0;
+                WriteError(strBackError, strError); return 0;
             }
            
 
@@ -93,7 +93,7 @@ namespace GalneRa
                 return fltScor;
             }
             else
-            { WriteError((string)strBackError, (string)strError); return 0; }
+            { WriteError(strBackError, strError); return 0; }
         }
         #endregion
     }

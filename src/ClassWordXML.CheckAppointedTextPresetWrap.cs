@@ -24,7 +24,7 @@ namespace GalneRa
 
             try
             {
-                Run run = (Run)FindRunByText(wd, strNew1, ParseInt(strNew2));
+                Run run = FindRunByText(wd, strNew1, ParseInt(strNew2));
                 string sName;
 
                 if (run!=null)
@@ -37,7 +37,7 @@ namespace GalneRa
                         fte = pr.Elements<FillTextEffect>().FirstOrDefault();
                         if (fte != null)
                         {
-                            sName = (string)strNew3;
+                            sName = strNew3;
                             if (StringEquals(sName, StringResources.Literals.GetString(24680)))
                             {
                                 object sEffect = ReplaceText(ToLowerText(GetElementXml(fte).ToString()), StringResources.Literals.GetString(630), "");
@@ -74,7 +74,7 @@ namespace GalneRa
 
                 if (!bDone)
                 {
-                    sName = (string)strNew3;
+                    sName = strNew3;
                     if (StringEquals(sName, StringResources.Literals.GetString(24680)))
                     {
                         object sRun = ReplaceText(ToLowerText(GetElementXml(run).ToString()), StringResources.Literals.GetString(630), "");
@@ -110,7 +110,7 @@ namespace GalneRa
 
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }          
           
@@ -120,7 +120,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }

@@ -49,14 +49,14 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             if (flag)
             {
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0f;
         }
 

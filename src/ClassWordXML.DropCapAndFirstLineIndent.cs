@@ -17,7 +17,7 @@ namespace GalneRa
         {
             if ((r == null))
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             getruler(r);
@@ -44,7 +44,7 @@ namespace GalneRa
                         objFra = objPr.FrameProperties;
                         if (objFra != null && objFra.DropCap != null && objFra.Lines != null)
                         {
-                            if ((string)strNew1 != "")
+                            if (strNew1 != "")
                             {
                                 strS1 = "";
                                 strS2 = "";
@@ -65,24 +65,24 @@ namespace GalneRa
                                             strPyl = objFnt.EastAsia.Value;
                                         }
                                     }
-                                    if (((string)strNew1).IndexOf(StringTable.Strings.GetString(608)) >= 0)
+                                    if (strNew1.IndexOf(StringTable.Strings.GetString(608)) >= 0)
                                     {
-                                        strTrim = ((string)strNew1).Trim();
+                                        strTrim = strNew1.Trim();
                                         strS1 = strTrim.Substring(0, strTrim.IndexOf(StringTable.Strings.GetString(608)));
                                         strS2 = strTrim.Substring(strTrim.IndexOf(StringTable.Strings.GetString(608)) + 1,
                                             strTrim.Length - strTrim.IndexOf(StringTable.Strings.GetString(608)) - 1);
                                         if (strPyl != strS1 && strPyl != strS2)
                                         {
-                                            WriteError((string)strBackError, (string)strError);
+                                            WriteError(strBackError, strError);
                                             return 0;
                                         }
                                         bolPd = true;
                                     }
                                     else
                                     {
-                                        if (strPyl != (string)strNew1)
+                                        if (strPyl != strNew1)
                                         {
-                                            WriteError((string)strBackError, (string)strError);
+                                            WriteError(strBackError, strError);
                                             return 0;
                                         }
                                         bolPd = true;
@@ -91,33 +91,33 @@ namespace GalneRa
                             }
                             strXqf = objFra.DropCap.Value.ToString();
                             intStar = objFra.Lines.Value;
-                            if ((string)strNew3 != "")
+                            if (strNew3 != "")
                             {
                                 dblJuli = 0;
-                                if (((string)strNew3).IndexOf(StringTable.Strings.GetString(40338)) > 0)
+                                if (strNew3.IndexOf(StringTable.Strings.GetString(40338)) > 0)
                                 {
-                                    strNew3 = ((string)strNew3).Replace(StringTable.Strings.GetString(40338), "");
+                                    strNew3 = strNew3.Replace(StringTable.Strings.GetString(40338), "");
                                     dblJuli = Convert.ToDouble(strNew3);
                                 }
                                 else
                                 {
-                                    strNew3 = ((string)strNew3).Replace(StringTable.Strings.GetString(40894), "");
+                                    strNew3 = strNew3.Replace(StringTable.Strings.GetString(40894), "");
                                     dblJuli = Convert.ToDouble(strNew3);
                                 }
-                                if (strXqf != (string)strEnd
+                                if (strXqf != strEnd
                                     || intStar != Convert.ToInt32(strNew2)
                                     || !(Math.Abs(Convert.ToDouble(objFra.HorizontalSpace.Value) / 567d - dblJuli) < 0.01))
                                 {
-                                    WriteError((string)strBackError, (string)strError);
+                                    WriteError(strBackError, strError);
                                     return 0;
                                 }
                                 bolPd = true;
                             }
                             else
                             {
-                                if (strXqf != (string)strEnd || intStar != Convert.ToInt32(strNew2))
+                                if (strXqf != strEnd || intStar != Convert.ToInt32(strNew2))
                                 {
-                                    WriteError((string)strBackError, (string)strError);
+                                    WriteError(strBackError, strError);
                                     return 0;
                                 }
                                 bolPd = true;
@@ -128,14 +128,14 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (bolPd)
             {
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
 
@@ -146,7 +146,7 @@ namespace GalneRa
         {
             if ((r == null))
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             getruler(r);
@@ -159,29 +159,29 @@ namespace GalneRa
                 Indentation indentation;
                 int intEnd;
                 double dblIndent;
-                strValue = ((string)strNew2).Replace(StringTable.Strings.GetString(40338), "");
-                if (strValue.Trim().Length < ((string)strNew2).Trim().Length)
+                strValue = strNew2.Replace(StringTable.Strings.GetString(40338), "");
+                if (strValue.Trim().Length < strNew2.Trim().Length)
                 {
                     strUnit = StringTable.Strings.GetString(40338);
                 }
-                if (strValue == (string)strNew2)
+                if (strValue == strNew2)
                 {
-                    strValue = ((string)strNew2).Replace(StringTable.Strings.GetString(40894), "");
-                    if (strValue.Trim().Length < ((string)strNew2).Trim().Length)
+                    strValue = strNew2.Replace(StringTable.Strings.GetString(40894), "");
+                    if (strValue.Trim().Length < strNew2.Trim().Length)
                     {
                         strUnit = StringTable.Strings.GetString(40894);
                     }
                 }
                 if (strValue == "" || strUnit == "")
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 pro = (ParagraphProperties)GetAppointedParagraphPropertyByText(wd, strOld, Convert.ToInt32(strNew3));
                 if ((pro != null))
                 {
                     indentation = pro.Indentation;
-                    if ((string)strNew1 == StringTable.Strings.GetString(41008))
+                    if (strNew1 == StringTable.Strings.GetString(41008))
                     {
                         if (strValue == StringTable.Strings.GetString(5320))
                         {
@@ -241,14 +241,14 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (bolPd)
             {
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
     }

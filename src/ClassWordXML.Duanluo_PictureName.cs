@@ -67,10 +67,10 @@ namespace GalneRa
                                     // strOld is read on each pass but never changes within the
                                     // loop, so one key governs every element. Any other key leaves
                                     // istrue false.
-                                    strTempCws = (string)strOld;
+                                    strTempCws = strOld;
                                     if (strTempCws == LanguageHelper.Get("dydy"))
                                     {
-                                        if (item.InnerText.ToLower().Replace(LanguageHelper.Get("line11"), "").Contains(((string)strNew2).ToLower().Replace(LanguageHelper.Get("line11"), "")))
+                                        if (item.InnerText.ToLower().Replace(LanguageHelper.Get("line11"), "").Contains(strNew2.ToLower().Replace(LanguageHelper.Get("line11"), "")))
                                         {
                                             istrue = true;
                                             break;
@@ -83,7 +83,7 @@ namespace GalneRa
                                         // true only when the loop ends with no match. For texts A,
                                         // B and C with strNew2 inside B, the loop stops at B with
                                         // false.
-                                        if (item.InnerText.ToLower().Replace(LanguageHelper.Get("line11"), "").Contains(((string)strNew2).ToLower().Replace(LanguageHelper.Get("line11"), "")))
+                                        if (item.InnerText.ToLower().Replace(LanguageHelper.Get("line11"), "").Contains(strNew2.ToLower().Replace(LanguageHelper.Get("line11"), "")))
                                         {
                                             istrue = false;
                                             break;
@@ -100,13 +100,13 @@ namespace GalneRa
             {
                 // As in the count check, an exception leaves istrue false and the method falls
                 // through to return 0.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
             }
             if (istrue)
             {
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
     }

@@ -28,7 +28,7 @@ namespace GalneRa
             if ((r == null))
             {
                 ////沒有描述縮排
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             // getruler runs before the strOld and strNew fields are read below.
@@ -44,20 +44,20 @@ namespace GalneRa
 
                 // Removing the firstLineChars path from strNew2 leaves the expected number in txt.
                 // For example, that path followed by "2" leaves "2".
-                txt = ((string)strNew2).Replace("/w:pPr/w:ind/@w:firstLineChars", "");
-                if (txt.Trim().Length < ((string)strNew2).Trim().Length)
+                txt = strNew2.Replace("/w:pPr/w:ind/@w:firstLineChars", "");
+                if (txt.Trim().Length < strNew2.Trim().Length)
                     strInd = "/w:pPr/w:ind/@w:firstLineChars";
                 // Only when firstLineChars is absent does the code try the leftChars path.
-                if (txt == (string)strNew2)
+                if (txt == strNew2)
                 {
-                    txt = ((string)strNew2).Replace("/w:pPr/w:ind/@w:leftChars", "");
-                    if (txt.Trim().Length < ((string)strNew2).Trim().Length)
+                    txt = strNew2.Replace("/w:pPr/w:ind/@w:leftChars", "");
+                    if (txt.Trim().Length < strNew2.Trim().Length)
                         strInd = "/w:pPr/w:ind/@w:leftChars";
                 }
                 // If neither path appears in strNew2, this writes an error and returns zero.
                 if (txt == "" || strInd == "")
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0f;
                 }
 
@@ -66,7 +66,7 @@ namespace GalneRa
                 {
                     num = 0;
                     s = 0;
-                    string str = (string)strNew1;
+                    string str = strNew1;
                     // For any other strNew1, num stays zero.
                     if (str == "/w:pPr/w:ind/@w:leftChars")
                     {
@@ -88,12 +88,12 @@ namespace GalneRa
             catch
             {
                 // Any exception, such as txt failing to parse, scores zero.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             if (!boo)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             return this.fltScor;

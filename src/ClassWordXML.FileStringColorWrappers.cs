@@ -63,7 +63,7 @@ namespace GalneRa
             // method returns null.
             try
             {
-                Paragraph[] paragraphs = (Paragraph[])GetDocParagraphs(wd);
+                Paragraph[] paragraphs = GetDocParagraphs(wd);
                 if (paragraphs == null)
                     return p;
                 // With fewer paragraphs than textIndex, the n-th match cannot exist.

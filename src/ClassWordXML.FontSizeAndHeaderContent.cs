@@ -41,7 +41,7 @@ namespace GalneRa
                 // skipped, isTrue stays false, and the point scores 0.
                 if (oRunPro != null && GetRunPropertyElement(oRunPro) != null)
                 {
-                    string sImage = (string)strNew3;
+                    string sImage = strNew3;
                     int iOption;
                     if (sImage == ("清除标记"))
                     {//清除标记
@@ -136,14 +136,14 @@ namespace GalneRa
             }
             catch
             { //发现错误
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (isTrue)
             { //使用新值
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
 
@@ -158,7 +158,7 @@ namespace GalneRa
             // Unlike ScoreFontSizeRatio, a null point is logged here before returning 0.
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             getruler(r);
@@ -252,7 +252,7 @@ namespace GalneRa
             catch
             {
                 // An exception anywhere in the lookup logs the error once and returns 0.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             // Reached when a check above failed or the header content did not match.
@@ -260,7 +260,7 @@ namespace GalneRa
             {
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
     }

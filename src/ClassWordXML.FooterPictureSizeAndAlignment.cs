@@ -32,7 +32,7 @@ namespace GalneRa
                     List<SectionProperties> lstS = GetSectionPropertiesCollectionInDoc(wd);
                     if (lstS.Count >= Convert.ToInt32(strNew3))
                     {
-                        MainDocumentPart mDP = wd.MainDocumentPart as MainDocumentPart;
+                        MainDocumentPart mDP = wd.MainDocumentPart;
                         if (mDP != null)
                         {
                             DocumentSettingsPart sdcp = mDP.DocumentSettingsPart;
@@ -48,7 +48,7 @@ namespace GalneRa
                                     {
                                         isOdEvSame = isOdEvSameColl.Any(e => e.Val == null || e.Val.Value);
                                     }
-                                    foreach (string tempHFF in ((string)strOld).Split('|'))
+                                    foreach (string tempHFF in strOld.Split('|'))
                                     {
                                         FooterReference referH = GetAppointedTypeFooterReferenceInAppointedSection(lstS, Convert.ToInt32(strNew3), tempHFF, isOdEvSame);
                                         if (referH != null && referH.Id != null)
@@ -95,13 +95,13 @@ namespace GalneRa
                                                                                 {
                                                                                     foreach (Extent coord in coordParagraphs)
                                                                                     {
-                                                                                        if ((string)strNew1 == StringTable.Strings.e8Z2cyNK3(5408))
+                                                                                        if (strNew1 == StringTable.Strings.e8Z2cyNK3(5408))
                                                                                         {
-                                                                                            if (!((string)strNew2).Contains(StringTable.Strings.e8Z2cyNK3(40338)))
+                                                                                            if (!strNew2.Contains(StringTable.Strings.e8Z2cyNK3(40338)))
                                                                                             {
                                                                                                 continue;
                                                                                             }
-                                                                                            string strSize = ((string)strNew2).Replace(StringTable.Strings.e8Z2cyNK3(40338), "");
+                                                                                            string strSize = strNew2.Replace(StringTable.Strings.e8Z2cyNK3(40338), "");
                                                                                             if (Math.Abs(Convert.ToDouble(coord.Cy.Value) / 360000d - Convert.ToDouble(strSize)) <= 0.01)
                                                                                             {
                                                                                                 iSc = true;
@@ -110,11 +110,11 @@ namespace GalneRa
                                                                                         }
                                                                                         else
                                                                                         {
-                                                                                            if (!((string)strNew2).Contains(StringTable.Strings.e8Z2cyNK3(40338)))
+                                                                                            if (!strNew2.Contains(StringTable.Strings.e8Z2cyNK3(40338)))
                                                                                             {
                                                                                                 continue;
                                                                                             }
-                                                                                            string strSize = ((string)strNew2).Replace(StringTable.Strings.e8Z2cyNK3(40338), "");
+                                                                                            string strSize = strNew2.Replace(StringTable.Strings.e8Z2cyNK3(40338), "");
                                                                                             if (Math.Abs(Convert.ToDouble(coord.Cx.Value) / 360000d - Convert.ToDouble(strSize)) <= 0.01)
                                                                                             {
                                                                                                 iSc = true;
@@ -141,7 +141,7 @@ namespace GalneRa
                 }
                 catch
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 // 遇到问题
@@ -153,13 +153,13 @@ namespace GalneRa
                 }
                 else
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }
@@ -188,7 +188,7 @@ namespace GalneRa
                     List<SectionProperties> lstS = GetSectionPropertiesCollectionInDoc(wd);
                     if (lstS.Count >= Convert.ToInt32(strNew3))
                     {
-                        MainDocumentPart mDP = wd.MainDocumentPart as MainDocumentPart;
+                        MainDocumentPart mDP = wd.MainDocumentPart;
                         if (mDP != null)
                         {
                             DocumentSettingsPart sdcp = mDP.DocumentSettingsPart;
@@ -204,7 +204,7 @@ namespace GalneRa
                                     {
                                         isOdEvSame = isOdEvSameColl.Any(e => e.Val == null || e.Val.Value);
                                     }
-                                    foreach (string tempHFF in ((string)strOld).Split('|'))
+                                    foreach (string tempHFF in strOld.Split('|'))
                                     {
                                         FooterReference referH = GetAppointedTypeFooterReferenceInAppointedSection(lstS, Convert.ToInt32(strNew3), tempHFF, isOdEvSame);
                                         if (referH != null && referH.Id != null)
@@ -246,16 +246,16 @@ namespace GalneRa
                                                                         {
                                                                             foreach (Anchor anduchor in anchorParagraphs)
                                                                             {
-                                                                                if ((string)strNew1 == StringTable.Strings.e8Z2cyNK3(45726))
+                                                                                if (strNew1 == StringTable.Strings.e8Z2cyNK3(45726))
                                                                                 {
                                                                                     // 横向
                                                                                     IEnumerable<HorizontalPosition> coordParagraphs = anduchor.Elements<HorizontalPosition>();
                                                                                     if (coordParagraphs != null && coordParagraphs.Count() > 0)
                                                                                     {
                                                                                         HorizontalPosition coordParagraph = coordParagraphs.FirstOrDefault();
-                                                                                        if (coordParagraph.OuterXml.ToLower().Replace(StringTable.Strings.e8Z2cyNK3(630), "").Contains(StringTable.Strings.e8Z2cyNK3(45738) + ((string)strStar).ToLower()))
+                                                                                        if (coordParagraph.OuterXml.ToLower().Replace(StringTable.Strings.e8Z2cyNK3(630), "").Contains(StringTable.Strings.e8Z2cyNK3(45738) + strStar.ToLower()))
                                                                                         {
-                                                                                            if (coordParagraph.InnerText.ToLower().Replace(StringTable.Strings.e8Z2cyNK3(630), "").Contains(((string)strNew2).ToLower()))
+                                                                                            if (coordParagraph.InnerText.ToLower().Replace(StringTable.Strings.e8Z2cyNK3(630), "").Contains(strNew2.ToLower()))
                                                                                             {
                                                                                                 iSc = true;
                                                                                                 continue;
@@ -270,9 +270,9 @@ namespace GalneRa
                                                                                     if (coordParagraphShu != null && coordParagraphShu.Count() > 0)
                                                                                     {
                                                                                         VerticalPosition coordParagraphs = coordParagraphShu.FirstOrDefault();
-                                                                                        if (coordParagraphs.OuterXml.ToLower().Replace(StringTable.Strings.e8Z2cyNK3(630), "").Contains(StringTable.Strings.e8Z2cyNK3(45738) + ((string)strStar).ToLower()))
+                                                                                        if (coordParagraphs.OuterXml.ToLower().Replace(StringTable.Strings.e8Z2cyNK3(630), "").Contains(StringTable.Strings.e8Z2cyNK3(45738) + strStar.ToLower()))
                                                                                         {
-                                                                                            if (coordParagraphs.InnerText.ToLower().Replace(StringTable.Strings.e8Z2cyNK3(630), "").Contains(((string)strNew2).ToLower()))
+                                                                                            if (coordParagraphs.InnerText.ToLower().Replace(StringTable.Strings.e8Z2cyNK3(630), "").Contains(strNew2.ToLower()))
                                                                                             {
                                                                                                 iSc = true;
                                                                                                 continue;
@@ -298,14 +298,14 @@ namespace GalneRa
                 }
                 catch
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 // 遇到问题
                 // 没有验证到
                 if (!iSc)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 // 验证文本
@@ -314,7 +314,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }

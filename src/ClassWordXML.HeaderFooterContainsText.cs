@@ -58,7 +58,7 @@ namespace GalneRa
 			}
 			catch (Exception)
 			{
-				WriteError((string)strBackError, (string)strError);
+				WriteError(strBackError, strError);
 				return 0;
 			}
 
@@ -68,7 +68,7 @@ namespace GalneRa
 				return fltScor;
 			}
 
-			WriteError((string)strBackError, (string)strError);
+			WriteError(strBackError, strError);
 			return 0;
 		}
 
@@ -137,7 +137,7 @@ namespace GalneRa
 			}
 			catch (Exception)
 			{
-				WriteError((string)strBackError, (string)strError);
+				WriteError(strBackError, strError);
 				return 0;
 			}
 
@@ -147,7 +147,7 @@ namespace GalneRa
 				return fltScor;
 			}
 
-			WriteError((string)strBackError, (string)strError);
+			WriteError(strBackError, strError);
 			return 0;
 		}
 

@@ -55,7 +55,7 @@ namespace GalneRa
                     {
                         continue;
                     }
-                    Header MyHeader = (Header)hdPart.Header;
+                    Header MyHeader = hdPart.Header;
                     if (MyHeader.InnerText == null)
                     {
                         continue;
@@ -122,7 +122,7 @@ namespace GalneRa
                     // The header text is compared case-insensitively after removing
                     // ClassGetWord.strBlankSpace from both the header text and the required text
                     // in strNew3.
-                    Header MyHeader = (Header)hdPart.Header;
+                    Header MyHeader = hdPart.Header;
                     //如果页眉文本满足条件,获取页眉内容
                     if (MyHeader.InnerText != null && MyHeader.InnerText.ToLower().Replace(ClassGetWord.strBlankSpace, "").Contains(strNew3.ToString().ToLower().Replace(ClassGetWord.strBlankSpace, "")))
                     {
@@ -214,7 +214,7 @@ namespace GalneRa
                     {
                         continue;
                     }
-                    Header MyHeader = (Header)hdPart.Header;
+                    Header MyHeader = hdPart.Header;
                     if (MyHeader.InnerText == null)
                     {
                         continue;
@@ -287,7 +287,7 @@ namespace GalneRa
                 }
 
                 //获取docx文档的文档主类
-                MainDocumentPart mainPart = (MainDocumentPart)wd.MainDocumentPart;
+                MainDocumentPart mainPart = wd.MainDocumentPart;
                 if (mainPart == null)
                 {
                     WriteError(strBackError.ToString(), strError.ToString());
@@ -303,7 +303,7 @@ namespace GalneRa
                     WriteError(strBackError.ToString(), strError.ToString());
                     return 0;
                 }
-                Settings settings = (Settings)settingsPart.Settings;
+                Settings settings = settingsPart.Settings;
                 if (settings == null)
                 {
                     WriteError(strBackError.ToString(), strError.ToString());
@@ -338,7 +338,7 @@ namespace GalneRa
                 // stays false and the method logs and returns 0 at the end.
                 if (footerPart != null)
                 {
-                    Footer footer = (Footer)footerPart.Footer;
+                    Footer footer = footerPart.Footer;
                     if (footer != null)
                     {
                         //搜索解析footer中的段落集合

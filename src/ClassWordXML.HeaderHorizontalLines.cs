@@ -65,7 +65,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);  //输出错误日志
+                WriteError(strBackError, strError);  //输出错误日志
                 return 0;
             }
             if (flag)
@@ -73,7 +73,7 @@ namespace GalneRa
 
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);  //记录失败输出错误日志
+            WriteError(strBackError, strError);  //记录失败输出错误日志
             return 0; //失败反回0
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -133,7 +133,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);  //输出错误日志
+                WriteError(strBackError, strError);  //输出错误日志
                 return 0;
             }
             if (flag)
@@ -141,7 +141,7 @@ namespace GalneRa
 
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError); //记录失败输出错误日志
+            WriteError(strBackError, strError); //记录失败输出错误日志
             return 0; //失败反回0
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -197,7 +197,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);  //输出错误日志
+                WriteError(strBackError, strError);  //输出错误日志
                 return 0;
             }
             if (flag)
@@ -205,7 +205,7 @@ namespace GalneRa
 
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);  //记录失败输出错误日志
+            WriteError(strBackError, strError);  //记录失败输出错误日志
             return 0; //失败反回0
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -221,11 +221,11 @@ namespace GalneRa
                     HeaderPart headerPart = (HeaderPart)FindSectionHeaderPart(wd, ParseInt(strNew1), strNewTask2[j]);
                     if (headerPart != null && headerPart.Header != null)
                     {
-                        DocumentFormat.OpenXml.Wordprocessing.Header header = (DocumentFormat.OpenXml.Wordprocessing.Header)headerPart.Header;
+                        DocumentFormat.OpenXml.Wordprocessing.Header header = headerPart.Header;
                         if (StringContains(ReplaceText(ToLowerText(GetInnerText(header)), StringResources.Literals.e8Z2cyNK3(630), ""), StringResources.Literals.e8Z2cyNK3(58932))
                             && !StringContains(ReplaceText(ToLowerText(GetInnerText(header)), StringResources.Literals.e8Z2cyNK3(630), ""), StringResources.Literals.e8Z2cyNK3(58948)))
                         {
-                            WriteError((string)strBackError, (string)strError); //记录失败输出错误日志
+                            WriteError(strBackError, strError); //记录失败输出错误日志
                             return 0;  //失败反回0
                         }
                     }
@@ -233,7 +233,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);  //输出错误日志
+                WriteError(strBackError, strError);  //输出错误日志
                 return 0;
             }
             return fltScor;

@@ -15,16 +15,16 @@ namespace GalneRa
             string nameValue = "";
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             getruler(r);
             try
             {
                 System.Collections.Generic.List<DocumentFormat.OpenXml.Wordprocessing.SectionProperties> SectionPropertiesCollection = GetSectionPropertiesCollectionInDoc(wd);
-                if (SectionPropertiesCollection.Count() >= Convert.ToInt32((string)strNew3))
+                if (SectionPropertiesCollection.Count() >= Convert.ToInt32(strNew3))
                 {
-                    DocumentFormat.OpenXml.Packaging.MainDocumentPart mainPart = (DocumentFormat.OpenXml.Packaging.MainDocumentPart)wd.MainDocumentPart;
+                    DocumentFormat.OpenXml.Packaging.MainDocumentPart mainPart = wd.MainDocumentPart;
                     if (mainPart != null)
                     {
                         DocumentFormat.OpenXml.Packaging.DocumentSettingsPart SettingsPart = mainPart.DocumentSettingsPart;
@@ -42,9 +42,9 @@ namespace GalneRa
                                         EvenAndOddHeaders = EvenAndOddHeadersElements.Any(e => e.Val == null || e.Val.Value);
                                     }
                                 }
-                                foreach (string Type_Name in ((string)strOld).Split('|'))
+                                foreach (string Type_Name in strOld.Split('|'))
                                 {
-                                    DocumentFormat.OpenXml.Wordprocessing.HeaderReference hs = GetAppointedTypeHeaderReferenceInAppointedSection(SectionPropertiesCollection, Convert.ToInt32((string)strNew3), Type_Name, EvenAndOddHeaders);
+                                    DocumentFormat.OpenXml.Wordprocessing.HeaderReference hs = GetAppointedTypeHeaderReferenceInAppointedSection(SectionPropertiesCollection, Convert.ToInt32(strNew3), Type_Name, EvenAndOddHeaders);
                                     if (hs != null && hs.Id != null)
                                     {
                                         DocumentFormat.OpenXml.Wordprocessing.Header header = null;
@@ -133,7 +133,7 @@ namespace GalneRa
                                                                                                                                                                 foreach (DocumentFormat.OpenXml.Office2010.Word.DrawingShape.ShapeProperties shapeproperty in shapeproperties)
                                                                                                                                                                 {
                                                                                                                                                                     System.Collections.Generic.IEnumerable<DocumentFormat.OpenXml.Drawing.SolidFill> SolidFills = shapeproperty.Elements<DocumentFormat.OpenXml.Drawing.SolidFill>();
-                                                                                                                                                                    if ((string)strNew1 == "无颜色")
+                                                                                                                                                                    if (strNew1 == "无颜色")
                                                                                                                                                                     {
                                                                                                                                                                         if (SolidFills == null || SolidFills.Count() <= 0)
                                                                                                                                                                         {
@@ -158,9 +158,9 @@ namespace GalneRa
                                                                                                                                                                         {
                                                                                                                                                                             foreach (DocumentFormat.OpenXml.Drawing.SolidFill SolidFill in SolidFills)
                                                                                                                                                                             {
-                                                                                                                                                                                if ((string)strNew1 != "")
+                                                                                                                                                                                if (strNew1 != "")
                                                                                                                                                                                 {
-                                                                                                                                                                                    nameValue = (string)strNew1;
+                                                                                                                                                                                    nameValue = strNew1;
                                                                                                                                                                                     if (nameValue == "无颜色")
                                                                                                                                                                                     {
                                                                                                                                                                                         if (SolidFill.ToString().Replace(@"<NoFill />", "").ToLower().Contains(""))
@@ -175,12 +175,12 @@ namespace GalneRa
                                                                                                                                                                                         }
                                                                                                                                                                                     }
                                                                                                                                                                                 }
-                                                                                                                                                                                if ((string)strNew2 != "")
+                                                                                                                                                                                if (strNew2 != "")
                                                                                                                                                                                 {
-                                                                                                                                                                                    nameValue = (string)strEnd;
+                                                                                                                                                                                    nameValue = strEnd;
                                                                                                                                                                                     if (nameValue == "rId")
                                                                                                                                                                                     {
-                                                                                                                                                                                        if (SolidFill.OuterXml.Replace(@"<NoFill />", "").ToLower().Contains(((string)strNew2).ToLower()))
+                                                                                                                                                                                        if (SolidFill.OuterXml.Replace(@"<NoFill />", "").ToLower().Contains(strNew2.ToLower()))
                                                                                                                                                                                         {
                                                                                                                                                                                             jige = true;
                                                                                                                                                                                         }
@@ -192,12 +192,12 @@ namespace GalneRa
                                                                                                                                                                                         }
                                                                                                                                                                                     }
                                                                                                                                                                                 }
-                                                                                                                                                                                if ((string)strStar != "")
+                                                                                                                                                                                if (strStar != "")
                                                                                                                                                                                 {
-                                                                                                                                                                                    nameValue = (string)strEnd;
+                                                                                                                                                                                    nameValue = strEnd;
                                                                                                                                                                                     if (nameValue == "rId")
                                                                                                                                                                                     {
-                                                                                                                                                                                        if (SolidFill.OuterXml.Replace(@"<NoFill />", "").ToLower().Contains(((string)strStar).ToLower()))
+                                                                                                                                                                                        if (SolidFill.OuterXml.Replace(@"<NoFill />", "").ToLower().Contains(strStar.ToLower()))
                                                                                                                                                                                         {
                                                                                                                                                                                             jige = true;
                                                                                                                                                                                         }
@@ -261,7 +261,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (jige)
@@ -270,7 +270,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }
@@ -289,26 +289,26 @@ namespace GalneRa
                     getruler(r);
                     DocumentFormat.OpenXml.Packaging.HeaderPart hps = null;
                     DocumentFormat.OpenXml.Wordprocessing.Header hs = null;
-                    string[] aj = ((string)strNew2).Split('|');
+                    string[] aj = strNew2.Split('|');
                     int i = 0;
                     while (i < aj.Length)
                     {
                         string alb = aj[i];
-                        hps = (DocumentFormat.OpenXml.Packaging.HeaderPart)FindSectionHeaderPart(wd, Convert.ToInt32((string)strNew1), alb);
+                        hps = (DocumentFormat.OpenXml.Packaging.HeaderPart)FindSectionHeaderPart(wd, Convert.ToInt32(strNew1), alb);
                         if (hps != null && hps.Header != null)
                         {
                             hs = hps.Header;
-                            if ((string)strNew3 != "" && (string)strNew3 != null)
+                            if (strNew3 != "" && strNew3 != null)
                             {
-                                if (hs.InnerText != null && hs.InnerText.ToLower().Replace(@"<NoFill />", "").Contains(((string)strNew3).ToLower().Replace(@"<NoFill />", "")))
+                                if (hs.InnerText != null && hs.InnerText.ToLower().Replace(@"<NoFill />", "").Contains(strNew3.ToLower().Replace(@"<NoFill />", "")))
                                 {
-                                    if (hs.InnerText.ToLower().Replace(@"<NoFill />", "").Contains(((string)strStar).ToLower().Replace(@"<NoFill />", "")))
+                                    if (hs.InnerText.ToLower().Replace(@"<NoFill />", "").Contains(strStar.ToLower().Replace(@"<NoFill />", "")))
                                     {
                                         jige = true;
                                     }
                                 }
                             }
-                            else if (hs.InnerText.ToLower().Replace(@"<NoFill />", "").Contains(((string)strStar).ToLower().Replace(@"<NoFill />", "")))
+                            else if (hs.InnerText.ToLower().Replace(@"<NoFill />", "").Contains(strStar.ToLower().Replace(@"<NoFill />", "")))
                             {
                                 jige = true;
                             }
@@ -324,7 +324,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 r1 = 0;
                 return r1;
             }
@@ -334,7 +334,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }

@@ -21,7 +21,7 @@ namespace GalneRa
         {
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             getruler(r);
@@ -59,7 +59,7 @@ namespace GalneRa
                             if ((headerReference.Id).ToString() != "rId")
                             {
                                 string rid = headerReference.Id.Value;
-                                iheader = (mainPart.GetPartById(rid) as HeaderPart).Header as Header;
+                                iheader = (mainPart.GetPartById(rid) as HeaderPart).Header;
                             }
                             else
                             { iheader = new Header(); }
@@ -77,7 +77,7 @@ namespace GalneRa
                                         { continue; }
                                         if (!((para.InnerText.ToString()).ToLower().Replace(" ", "").Contains(strStar.ToString().ToLower().Replace(" ", ""))))
                                         { continue; }
-                                        if ((string)strEnd != "" && strEnd != null)
+                                        if (strEnd != "" && strEnd != null)
                                         {
                                             if (!((para.InnerText.ToString()).ToLower().Replace(" ", "").Contains(strEnd.ToString().ToLower().Replace(" ", ""))))
                                             { continue; }
@@ -93,7 +93,7 @@ namespace GalneRa
                 }
                 catch
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
             } while (false);
@@ -101,7 +101,7 @@ namespace GalneRa
 
             if (isHave == false)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             return fltScor;
@@ -111,7 +111,7 @@ namespace GalneRa
         {
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             getruler(r);
@@ -148,7 +148,7 @@ namespace GalneRa
                             if ((headerReference.Id).ToString() != "rId")
                             {
                                 string rid = headerReference.Id.Value;
-                                iheader = (mainPart.GetPartById(rid) as HeaderPart).Header as Header;
+                                iheader = (mainPart.GetPartById(rid) as HeaderPart).Header;
                             }
                             else
                             { iheader = new Header(); }
@@ -175,13 +175,13 @@ namespace GalneRa
                 }
                 catch
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
             } while (false);
 
             if (ishave == false)
-            { WriteError((string)strBackError, (string)strError); return 0; }
+            { WriteError(strBackError, strError); return 0; }
             return fltScor;
         }
 

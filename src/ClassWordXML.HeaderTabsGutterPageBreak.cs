@@ -29,14 +29,14 @@ namespace GalneRa
             bool chkResult = false;
             // Expected header tab alignments, pipe-separated and in document order. A value with
             // one pipe yields two entries, so exactly two tabs must be found.
-            string[] strWordNumStyle = ((string)strNew3).Split(new char[] { '|' });
+            string[] strWordNumStyle = strNew3.Split(new char[] { '|' });
 
             try
             {
                 // strNew1 is a 1-based section number. A document with fewer sections than that
                 // fails at once.
                 List<SectionProperties> sectionProperties = GetSectionPropertiesCollectionInDoc(wd);
-                if (sectionProperties.Count < int.Parse((string)strNew1))
+                if (sectionProperties.Count < int.Parse(strNew1))
                 {
                     return GetScoreOrWriteError(chkResult);
                 }
@@ -76,8 +76,8 @@ namespace GalneRa
                 // in strNew2 and the even/odd flag. A null result or a missing id fails the item.
                 HeaderReference headerReference =
                     GetAppointedTypeHeaderReferenceInAppointedSection(sectionProperties,
-                                                                        int.Parse((string)strNew1),
-                                                                        (string)strNew2,
+                                                                        int.Parse(strNew1),
+                                                                        strNew2,
                                                                         evenAndOddHeaders);
 
                 if (headerReference == null || headerReference.Id == null) { return GetScoreOrWriteError(chkResult); }
@@ -141,7 +141,7 @@ namespace GalneRa
             catch
             {
                 // Any parse, cast or lookup exception scores 0 and logs the item's error text.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -160,7 +160,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
             }
 
 
@@ -199,17 +199,17 @@ namespace GalneRa
                             double Gutter = Math.Round((pgMar.Gutter.Value) / 567D, 1);//twips to cm (567 twips = 1 cm)
                             // strOld selects the comparison: 0 means equal within 1e-5 and 1 means
                             // strictly greater than strNew1. Any other mode leaves the flag false.
-                            int compareMode = int.Parse((string)strOld);
+                            int compareMode = int.Parse(strOld);
                             if (compareMode == 0)
                             {
-                                if (Math.Abs(Gutter - double.Parse((string)strNew1)) < 0.00001)
+                                if (Math.Abs(Gutter - double.Parse(strNew1)) < 0.00001)
                                 {
                                     chkResult = true;
                                 }
                             }
                             else if (compareMode == 1)
                             {
-                                if (Gutter > double.Parse((string)strNew1))
+                                if (Gutter > double.Parse(strNew1))
                                 {
                                     chkResult = true;
                                 }
@@ -220,7 +220,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -230,7 +230,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
             }
 
 
@@ -262,10 +262,10 @@ namespace GalneRa
                 }
 
                 // A null array skips the count entirely, so the item fails.
-                tlis = (Paragraph[])GetDocParagraphs(wd);
+                tlis = GetDocParagraphs(wd);
                 if (tlis != null)
                 {
-                    string strMark = (string)strNew3;
+                    string strMark = strNew3;
                     // Three alternative spellings of the mark are folded into one value. The fold
                     // overwrites the strNew3 field itself, so the later comparison and any later
                     // reader see the folded value.
@@ -283,12 +283,12 @@ namespace GalneRa
                         if (p == null) { continue; }
 
                         // Only paragraphs whose visible text contains strNew1 are candidates.
-                        if (!p.InnerText.Contains((string)strNew1)) { continue; }
+                        if (!p.InnerText.Contains(strNew1)) { continue; }
 
                         // The mark is searched for in the paragraph's raw XML after a fixed
                         // fragment is removed. It therefore matches element markup rather than
                         // visible text, and each candidate paragraph counts at most once.
-                        if (p.InnerXml.Replace(StringResources.Texts.e8Z2cyNK3(630), "").Contains((string)strNew3))
+                        if (p.InnerXml.Replace(StringResources.Texts.e8Z2cyNK3(630), "").Contains(strNew3))
                         {
                             seq++;
                         }
@@ -296,7 +296,7 @@ namespace GalneRa
 
                     // Passes only in mode 0 and only when the count equals strNew2 exactly. For
                     // example, strNew2 "2" with three marked paragraphs fails.
-                    if (int.Parse((string)strOld) == 0 && seq == int.Parse((string)strNew2))
+                    if (int.Parse(strOld) == 0 && seq == int.Parse(strNew2))
                     {
                         chkResult = true;
                     }
@@ -304,7 +304,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
 
@@ -314,7 +314,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
             }
 
 

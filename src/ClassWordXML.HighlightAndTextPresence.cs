@@ -26,7 +26,7 @@ namespace GalneRa
 
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             getruler(r);
@@ -37,7 +37,7 @@ namespace GalneRa
 
                 for (intCount = 0; intCount < 15; intCount++)
                 {
-                    if (arrColors[intCount] == ((string)strNew2).Trim())
+                    if (arrColors[intCount] == strNew2.Trim())
                     {
                         strNew2 = arrColorValues[intCount];
                         break;
@@ -45,19 +45,19 @@ namespace GalneRa
                 }
 
                 runProperties = (DocumentFormat.OpenXml.Wordprocessing.RunProperties)GetAppointedParagraphAppointedInterTextRunProperties(wd, strNew1, ParseInt(strNew3));
-                strOldBackup = (string)strOld;
+                strOldBackup = strOld;
 
                 if (strOldBackup == StringTable.Strings.Get(5320))
                 {
                     if (runProperties.Highlight == null || runProperties.Highlight.Val == null)
                     {
-                        WriteError((string)strBackError, (string)strError);
+                        WriteError(strBackError, strError);
                         return 0;
                     }
                     highlightColor = runProperties.Highlight.Val.Value;
-                    if (highlightColor.ToString() != (string)strNew2)
+                    if (highlightColor.ToString() != strNew2)
                     {
-                        WriteError((string)strBackError, (string)strError);
+                        WriteError(strBackError, strError);
                         return 0;
                     }
                     return fltScor;
@@ -66,13 +66,13 @@ namespace GalneRa
                 {
                     if (runProperties.Highlight == null || runProperties.Highlight.Val == null)
                     {
-                        WriteError((string)strBackError, (string)strError);
+                        WriteError(strBackError, strError);
                         return 0;
                     }
                     highlightColor = runProperties.Highlight.Val.Value;
-                    if (highlightColor.ToString() == (string)strNew2)
+                    if (highlightColor.ToString() == strNew2)
                     {
-                        WriteError((string)strBackError, (string)strError);
+                        WriteError(strBackError, strError);
                         return 0;
                     }
                     return fltScor;
@@ -82,13 +82,13 @@ namespace GalneRa
                     if (runProperties.Highlight == null)
                         return fltScor;
 
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -108,24 +108,24 @@ namespace GalneRa
 
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             getruler(r);
             try
             {
-                Paragraph[] p = (Paragraph[])GetDocParagraphs(wd);
+                Paragraph[] p = GetDocParagraphs(wd);
 
                 if (p == null || p.Length < 1)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
 
                 for (int j = 0; j < p.Length; j++)
                 {
                     Paragraph pg = p[j];
-                    if (pg.InnerText != null && pg.InnerText.Contains((string)strNew1))
+                    if (pg.InnerText != null && pg.InnerText.Contains(strNew1))
                     {
                         if (pg.InnerText.ToString().CompareTo(StringTable.Strings.Get(630)) >= 0)
                         {
@@ -135,7 +135,7 @@ namespace GalneRa
                     }
                 }
 
-                strOldBackup = (string)strOld;
+                strOldBackup = strOld;
                 intNumber = ParseInt(strNew2);
 
                 if (strOldBackup == StringTable.Strings.Get(5708))
@@ -171,7 +171,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -181,7 +181,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }

@@ -26,7 +26,7 @@ namespace GalneRa
                 getruler(r);
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
 
@@ -35,12 +35,12 @@ namespace GalneRa
             try
             {
                 ParagraphProperties pp = (ParagraphProperties)GetAppointedParagraphPropertyByText(wd,
-                    (string)strNew1, Convert.ToInt32((string)strNew3));
+                    strNew1, Convert.ToInt32(strNew3));
 
                 //段落属性找不到
                 if (pp == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0.0f;
                 }
 
@@ -50,7 +50,7 @@ namespace GalneRa
                     dblRate = 0.0;
 
                     //读取左侧或右侧的缩进字符数
-                    strOper = (string)strNew2;
+                    strOper = strNew2;
 
                     if (strOper == StringTable.Strings.e8Z2cyNK3(11342))
                     {
@@ -67,21 +67,21 @@ namespace GalneRa
 
                     //找到基于段首2字符自动侦测学生论文中的指定段落的缩进量（单位：字符）
 
-                    strOper = (string)strOld;
+                    strOper = strOld;
 
-                    if (strOper == StringTable.Strings.e8Z2cyNK3(5320) && (Math.Abs(Convert.ToDouble((string)strStar) - dblRate) < 0.00001))
+                    if (strOper == StringTable.Strings.e8Z2cyNK3(5320) && (Math.Abs(Convert.ToDouble(strStar) - dblRate) < 0.00001))
                     {
                         result = true;
                     }
-                    else if (strOper == StringTable.Strings.e8Z2cyNK3(5708) && (Convert.ToDouble((string)strStar) < dblRate))
+                    else if (strOper == StringTable.Strings.e8Z2cyNK3(5708) && (Convert.ToDouble(strStar) < dblRate))
                     {
                         result = true;
                     }
-                    else if (strOper == StringTable.Strings.e8Z2cyNK3(10866) && (Convert.ToDouble((string)strStar) > dblRate))
+                    else if (strOper == StringTable.Strings.e8Z2cyNK3(10866) && (Convert.ToDouble(strStar) > dblRate))
                     {
                         result = true;
                     }
-                    else if (strOper == StringTable.Strings.e8Z2cyNK3(10818) && (Convert.ToDouble((string)strStar) != dblRate))
+                    else if (strOper == StringTable.Strings.e8Z2cyNK3(10818) && (Convert.ToDouble(strStar) != dblRate))
                     {
                         result = true;
                     }
@@ -89,7 +89,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
 
@@ -99,7 +99,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
         }
@@ -118,7 +118,7 @@ namespace GalneRa
                 getruler(r);
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
 
@@ -166,7 +166,7 @@ namespace GalneRa
 
                                 }
 
-                                if (num <= Convert.ToInt32((string)strNew1))
+                                if (num <= Convert.ToInt32(strNew1))
                                     result = true;
 
                             }
@@ -185,7 +185,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
         }
@@ -205,7 +205,7 @@ namespace GalneRa
                 getruler(r);
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
 
@@ -233,7 +233,7 @@ namespace GalneRa
                                 bool blnTemp = false;
                                 foreach (Paragraph tEle2 in tbls)
                                 {
-                                    if (tEle2.InnerText.Contains((string)strNew2))
+                                    if (tEle2.InnerText.Contains(strNew2))
                                     {
                                         blnTemp = true;
                                         continue;
@@ -260,39 +260,39 @@ namespace GalneRa
                                         num++;
                                 }
 
-                                switch (Convert.ToInt32((string)strOld))
+                                switch (Convert.ToInt32(strOld))
                                 {
                                     case 0:
                                         {
-                                            if (num == Convert.ToInt32((string)strNew1))
+                                            if (num == Convert.ToInt32(strNew1))
                                                 result = true;
 
                                             break;
                                         }
                                     case 1:
                                         {
-                                            if (num < Convert.ToInt32((string)strNew1))
+                                            if (num < Convert.ToInt32(strNew1))
                                                 result = true;
 
                                             break;
                                         }
                                     case 2:
                                         {
-                                            if (num <= Convert.ToInt32((string)strNew1))
+                                            if (num <= Convert.ToInt32(strNew1))
                                                 result = true;
 
                                             break;
                                         }
                                     case 3:
                                         {
-                                            if (num > Convert.ToInt32((string)strNew1))
+                                            if (num > Convert.ToInt32(strNew1))
                                                 result = true;
 
                                             break;
                                         }
                                     case 4:
                                         {
-                                            if (num >= Convert.ToInt32((string)strNew1))
+                                            if (num >= Convert.ToInt32(strNew1))
                                                 result = true;
 
                                             break;
@@ -317,7 +317,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
         }

@@ -86,7 +86,7 @@ namespace GalneRa
                 // The bound of 16 must stay equal to the length of both arrays.
                 for (int i = 0; i < 16; i++)
                 {
-                    if (array2[i] == (string)strNew2)
+                    if (array2[i] == strNew2)
                     {
                         strNew2 = array[i];
                     }
@@ -159,7 +159,7 @@ namespace GalneRa
                                     // must match that name exactly, including case.
                                     string text = level.NumberingFormat.Val.Value.ToString();
                                     string text2 = level.LevelText.Val.Value;
-                                    string end = (string)strEnd;
+                                    string end = strEnd;
                                     string separator = StringResources.Texts.e8Z2cyNK3(608);
                                     // If strEnd contains the separator after its first character,
                                     // it holds two alternatives and the level text needs to
@@ -171,12 +171,12 @@ namespace GalneRa
                                     if (end.IndexOf(separator) > 0)
                                     {
                                         int index = end.IndexOf(separator);
-                                        if (text == (string)strNew2 && (text2.Contains(end.Substring(0, index)) || text2.Contains(end.Substring(index + 1, end.Length - index - 1))))
+                                        if (text == strNew2 && (text2.Contains(end.Substring(0, index)) || text2.Contains(end.Substring(index + 1, end.Length - index - 1))))
                                         {
                                             flag = true;
                                         }
                                     }
-                                    else if (text == (string)strNew2 && text2.Contains(end))
+                                    else if (text == strNew2 && text2.Contains(end))
                                     {
                                         flag = true;
                                     }
@@ -190,14 +190,14 @@ namespace GalneRa
             {
                 // Any exception, whether a failed conversion or a null element dereferenced along
                 // the numbering chain, scores 0.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             if (flag)
             {
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0f;
         }
 
@@ -240,7 +240,7 @@ namespace GalneRa
                             {
                                 // An strOld that matches none of the five resource strings leaves
                                 // flag false.
-                                string text = (string)strOld;
+                                string text = strOld;
                                 if (text == StringResources.Texts.e8Z2cyNK3(3590))
                                 {
                                     if (list.Count == Convert.ToInt32(strNew1))
@@ -284,7 +284,7 @@ namespace GalneRa
             catch
             {
                 // Any exception logs the error once and scores 0.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             // A pass returns the rule score without calling WriteError.
@@ -292,7 +292,7 @@ namespace GalneRa
             {
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0f;
         }
     }

@@ -36,7 +36,7 @@ namespace GalneRa
             // unlike in Wenben_GStihuan, which returns 0 without recording anything.
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -52,26 +52,26 @@ namespace GalneRa
                 DocumentBackground back = documents != null ? documents.DocumentBackground : null;
                 if (back == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
 
                 // strNew2 selects the comparison mode: this branch and the next inspect the VML
                 // fill, and any other value falls through to the colour attribute test.
-                if ((string)strNew2 == StringResources.Texts.e8Z2cyNK3(4120))
+                if (strNew2 == StringResources.Texts.e8Z2cyNK3(4120))
                 {
                     DocumentFormat.OpenXml.Vml.Background vmlBack = back.Background;
                     // Only this mode also demands a Fill title, so a fill with no title fails here
                     // even if its content would match.
                     if (vmlBack == null || vmlBack.Fill == null || vmlBack.Fill.Title == null)
                     {
-                        WriteError((string)strBackError, (string)strError);
+                        WriteError(strBackError, strError);
                         return 0;
                     }
 
                     // An exact, case-sensitive match of the fill's text is tried first, and the
                     // looser test below only runs if it fails.
-                    if (vmlBack.Fill.InnerText == (string)strNew1)
+                    if (vmlBack.Fill.InnerText == strNew1)
                     {
                         return fltScor;
                     }
@@ -84,11 +84,11 @@ namespace GalneRa
                         return fltScor;
                     }
 
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
 
-                if ((string)strNew2 == StringResources.Texts.e8Z2cyNK3(4112))
+                if (strNew2 == StringResources.Texts.e8Z2cyNK3(4112))
                 {
                     // strFillNames and strFillValues are parallel arrays of 24 entries each, so
                     // the name at index i maps to the value at the same index.
@@ -158,7 +158,7 @@ namespace GalneRa
                     DocumentFormat.OpenXml.Vml.Background vmlBack = back.Background;
                     if (vmlBack == null || vmlBack.Fill == null)
                     {
-                        WriteError((string)strBackError, (string)strError);
+                        WriteError(strBackError, strError);
                         return 0;
                     }
 
@@ -175,7 +175,7 @@ namespace GalneRa
                         return fltScor;
                     }
 
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
 
@@ -228,9 +228,9 @@ namespace GalneRa
                 // A missing Color attribute makes this line throw, which the catch turns into the
                 // usual error and 0; otherwise the comparison is exact and case-sensitive against
                 // the colour string as stored.
-                if (back.Color.Value.ToString() != (string)strNew1)
+                if (back.Color.Value.ToString() != strNew1)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 return fltScor;
@@ -239,7 +239,7 @@ namespace GalneRa
             {
                 // Any failure while reading the document becomes a failed check rather than
                 // propagating to the caller.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }
@@ -315,7 +315,7 @@ namespace GalneRa
                                         // task.
                                         if (vsz.ToString() != StringResources.Texts.e8Z2cyNK3(31398))
                                         {
-                                            WriteError((string)strBackError, (string)strError);
+                                            WriteError(strBackError, strError);
                                             return 0f;
                                         }
                                     }
@@ -327,7 +327,7 @@ namespace GalneRa
 
                 catch
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0f;
                 }
 

@@ -78,7 +78,7 @@ namespace GalneRa
                 }
                 else
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;                    //如果沒有名稱傳遞參數，丟回0
                 }
             }
@@ -86,7 +86,7 @@ namespace GalneRa
             {
                 // Every exception is swallowed here, logged the same way as a null item, and
                 // scored as zero.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             
@@ -97,7 +97,7 @@ namespace GalneRa
             }
             // Reached on any mismatch or missing element, so a wrong answer and an incomplete
             // section are logged identically.
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
 
@@ -169,13 +169,13 @@ namespace GalneRa
                 }
                 else
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;                    //如果沒有名稱傳遞參數，丟回0
                 }
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (isPass)
@@ -185,7 +185,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }
@@ -239,13 +239,13 @@ namespace GalneRa
                 }
                 else
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;                    //如果沒有名稱傳遞參數，丟回0
                 }
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             // As in the other checks, both a failed comparison and a section without properties
@@ -254,7 +254,7 @@ namespace GalneRa
             {
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
 

@@ -54,7 +54,7 @@ namespace GalneRa
                                     }
                                     if (f != null)
                                     {
-                                        if ((string)strOld != "*")
+                                        if (strOld != "*")
                                         {
                                             string strFieldText = ((string)GetInnerText(f))
                                                 .Replace(StringTable.Strings.e8Z2cyNK3(630), "")
@@ -80,8 +80,8 @@ namespace GalneRa
                                                 .Replace(StringTable.Strings.e8Z2cyNK3(22576), "")
                                                 .Replace(StringTable.Strings.e8Z2cyNK3(5326), "")
                                                 .Replace("*", "");
-                                            if (strFieldText.Contains((string)strOld) || strFieldText.Contains((string)strNew3)
-                                                || strInnerText.Contains((string)strOld) || strInnerText.Contains((string)strNew3))
+                                            if (strFieldText.Contains(strOld) || strFieldText.Contains(strNew3)
+                                                || strInnerText.Contains(strOld) || strInnerText.Contains(strNew3))
                                             {
                                                 b = true;
                                             }
@@ -89,7 +89,7 @@ namespace GalneRa
                                         else
                                         {
                                             string strTemp = f.InnerText.Replace(StringTable.Strings.e8Z2cyNK3(630), "");
-                                            if (strTemp == null || strTemp == (string)strNew3)
+                                            if (strTemp == null || strTemp == strNew3)
                                             {
                                                 b = true;
                                             }
@@ -106,7 +106,7 @@ namespace GalneRa
             }
             if (!b)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
             return fltScor;
@@ -136,21 +136,21 @@ namespace GalneRa
                         DocumentFormat.OpenXml.Vml.Background backgroud = null;
                         if (bg != null)
                         {
-                            backgroud = bg.Background as DocumentFormat.OpenXml.Vml.Background;
-                            string strType = (string)strNew2;
+                            backgroud = bg.Background;
+                            string strType = strNew2;
                             if (strType == StringTable.Strings.e8Z2cyNK3(6056))
                             {
                                 if (backgroud != null && backgroud.Fill != null && backgroud.Fill.Title != null)
                                 {
                                     string strTitle = backgroud.Fill.Title.Value;
-                                    if ((string)strStar != "" && strStar != null)
+                                    if (strStar != "" && strStar != null)
                                     {
-                                        if (strTitle == (string)strNew3 && backgroud.Prefix == (string)strStar)
+                                        if (strTitle == strNew3 && backgroud.Prefix == strStar)
                                         {
                                             b = true;
                                         }
                                     }
-                                    else if (strTitle == (string)strNew3)
+                                    else if (strTitle == strNew3)
                                     {
                                         b = true;
                                     }
@@ -161,15 +161,15 @@ namespace GalneRa
                                 if (backgroud != null && backgroud.Fill != null && backgroud.Fill.Type != null)
                                 {
                                     string strC = backgroud.Fill.Colors.Value.ToString();
-                                    if ((string)strStar != "" && strStar != null)
+                                    if (strStar != "" && strStar != null)
                                     {
-                                        if (strC.Replace(StringTable.Strings.e8Z2cyNK3(630), "") == ((string)strNew3).Replace(StringTable.Strings.e8Z2cyNK3(630), "")
-                                            && GetVmlBackgroundFillColor(backgroud).ToString() == (string)strStar)
+                                        if (strC.Replace(StringTable.Strings.e8Z2cyNK3(630), "") == strNew3.Replace(StringTable.Strings.e8Z2cyNK3(630), "")
+                                            && GetVmlBackgroundFillColor(backgroud).ToString() == strStar)
                                         {
                                             b = true;
                                         }
                                     }
-                                    else if (strC == (string)strNew3)
+                                    else if (strC == strNew3)
                                     {
                                         b = true;
                                     }
@@ -181,12 +181,12 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
             if (!b)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0.0f;
             }
             return fltScor;

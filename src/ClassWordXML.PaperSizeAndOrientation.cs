@@ -24,7 +24,7 @@ namespace GalneRa
             bool temsy = false;
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             getruler(r);
@@ -35,7 +35,7 @@ namespace GalneRa
 
                 DocumentFormat.OpenXml.Wordprocessing.SectionProperties sectPr = null;
 
-                if ((string)strStar != "")//指定页
+                if (strStar != "")//指定页
                 {
                     sectPr = wd.MainDocumentPart.Document.Body.Descendants<SectionProperties>().ElementAt(Convert.ToInt32(strStar) - 1);
                 }
@@ -69,7 +69,7 @@ namespace GalneRa
                         int fangshi = Convert.ToInt32(strOld);
                         if (fangshi == 0)//尺寸相等
                         {
-                            if (strNew1 != null && string.IsNullOrEmpty((string)strNew2))
+                            if (strNew1 != null && string.IsNullOrEmpty(strNew2))
                             {
                                 for (int i = 0; i < strNew.Length; i++)
                                 {
@@ -110,7 +110,7 @@ namespace GalneRa
                         }
                         else if (fangshi == 1)//尺寸大于
                         {
-                            if (strNew1 != null && string.IsNullOrEmpty((string)strNew2))
+                            if (strNew1 != null && string.IsNullOrEmpty(strNew2))
                             {
                                 for (int i = 0; i < strNew.Length; i++)
                                 {
@@ -145,7 +145,7 @@ namespace GalneRa
                 return fltScor;
             };
 
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
 
             return 0;
         }
@@ -160,7 +160,7 @@ namespace GalneRa
             bool temsy = false;
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             getruler(r);
@@ -173,7 +173,7 @@ namespace GalneRa
 
                 DocumentFormat.OpenXml.Wordprocessing.SectionProperties sectPr = null;
 
-                if ((string)strStar != "")//指定页
+                if (strStar != "")//指定页
                 {
                     sectPr = wd.MainDocumentPart.Document.Body.Descendants<SectionProperties>().ElementAt(Convert.ToInt32(strStar) - 1);
                 }
@@ -189,7 +189,7 @@ namespace GalneRa
                     if (pgSzCollection != null)
                     {
                         PageSize pgSz = null;
-                        if ((string)strOld == StringResources.Literals.GetString(46018))
+                        if (strOld == StringResources.Literals.GetString(46018))
                         {
                             pgSz = pgSzCollection.LastOrDefault();
                         }
@@ -206,13 +206,13 @@ namespace GalneRa
                             PageOrientationValues a = pgSz.Orient.Value;
                             fangxiang = a.ToString();
 
-                            if ((string)strNew1 != fangshiA && (string)strNew1 != fangshiB)
+                            if (strNew1 != fangshiA && strNew1 != fangshiB)
                             {
-                                WriteError((string)strBackError, (string)strError);
+                                WriteError(strBackError, strError);
                                 return sorce;
                             }
 
-                            if ((string)strNew1 == fangshiA)
+                            if (strNew1 == fangshiA)
                             {
                                 if (fangxiang == StringResources.Literals.GetString(46034) || fangxiang == StringResources.Literals.GetString(46068))
                                 {
@@ -227,7 +227,7 @@ namespace GalneRa
                                 }
                             }
                         }
-                        else if ((string)strNew1 == fangshiB)
+                        else if (strNew1 == fangshiB)
                         {
                             temsy = true;
                         }
@@ -236,7 +236,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             if (temsy)
@@ -244,7 +244,7 @@ namespace GalneRa
                 return fltScor;
             };
 
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
 
             return 0;
         }

@@ -27,20 +27,20 @@ namespace GalneRa
             else
             {
                 a = 0;
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return a;
             }
             try
             {
                 string strSkip = StringTable.Strings.e8Z2cyNK3(630);
-                Paragraph[] runProperties1 = (Paragraph[])GetDocParagraphs(wd);
+                Paragraph[] runProperties1 = GetDocParagraphs(wd);
                 if (runProperties1 != null)
                 {
                     foreach (Paragraph runProperties in runProperties1)
                     {
-                        foreach (string s1 in ((string)strNew1).Split('|'))
+                        foreach (string s1 in strNew1.Split('|'))
                         {
-                            string strType = (string)strOld;
+                            string strType = strOld;
                             if (strType == StringTable.Strings.e8Z2cyNK3(6010))
                             {
                                 if ((runProperties.InnerText != "") && (runProperties.InnerText != null) && (runProperties.InnerText.ToLower().Replace(strSkip, "") == s1.ToLower().Replace(strSkip, "")) && runProperties.InnerXml.ToLower().Replace(strSkip, "").Contains(strNew2.ToString().ToLower().Replace(strSkip, "")))
@@ -50,7 +50,7 @@ namespace GalneRa
                                     {
                                         foreach (Run run in runs)
                                         {
-                                            if (run.InnerXml.Replace(strSkip, "").ToLower().Contains((string)strStar))
+                                            if (run.InnerXml.Replace(strSkip, "").ToLower().Contains(strStar))
                                             {
                                                 flg = true;
                                                 break;
@@ -68,7 +68,7 @@ namespace GalneRa
                                     {
                                         foreach (Run run in runs)
                                         {
-                                            if (run.InnerXml.Replace(strSkip, "").ToLower().Contains((string)strStar))
+                                            if (run.InnerXml.Replace(strSkip, "").ToLower().Contains(strStar))
                                             {
                                                 flg = true;
                                                 break;
@@ -86,7 +86,7 @@ namespace GalneRa
                                     {
                                         foreach (Run run in runs)
                                         {
-                                            if (!run.InnerXml.Replace(strSkip, "").ToLower().Contains((string)strStar))
+                                            if (!run.InnerXml.Replace(strSkip, "").ToLower().Contains(strStar))
                                             {
                                                 flg = true;
                                                 break;
@@ -110,7 +110,7 @@ namespace GalneRa
             catch (Exception ex)
             {
                 a = 0;
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return a;
             }
             if (flg)
@@ -118,7 +118,7 @@ namespace GalneRa
                 return fltScor;
             }
 
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             a = 0;
             return a;
         }
@@ -139,7 +139,7 @@ namespace GalneRa
             else
             {
                 a = 0;
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return a;
             }
             try
@@ -148,7 +148,7 @@ namespace GalneRa
                 string[] newOldInfo = { StringTable.Strings.e8Z2cyNK3(54454), StringTable.Strings.e8Z2cyNK3(54492), StringTable.Strings.e8Z2cyNK3(54526), StringTable.Strings.e8Z2cyNK3(54564), StringTable.Strings.e8Z2cyNK3(54604), StringTable.Strings.e8Z2cyNK3(54644) };
                 for (int i = 0; i < 6; i++)
                 {
-                    if (mulOldInfo[i].Trim() == ((string)strNew1).Trim())
+                    if (mulOldInfo[i].Trim() == strNew1.Trim())
                     {
                         strNew1 = newOldInfo[i].ToString();
                         break;
@@ -174,14 +174,14 @@ namespace GalneRa
                         {
                             if (strStyldefault.StyleParagraphProperties != null)
                             {
-                                stylePprop = (StyleParagraphProperties)strStyldefault.StyleParagraphProperties;
+                                stylePprop = strStyldefault.StyleParagraphProperties;
                             }
                         }
                     }
 
                     if (stylePprop != null && stylePprop.SpacingBetweenLines != null)
                     {
-                        Styl = (SpacingBetweenLines)stylePprop.SpacingBetweenLines;
+                        Styl = stylePprop.SpacingBetweenLines;
                         if (Styl.Line != null)
                         {
                             try
@@ -193,7 +193,7 @@ namespace GalneRa
                                 lay = 0;
                             }
                         }
-                        else if ((string)strNew1 == StringTable.Strings.e8Z2cyNK3(54454))
+                        else if (strNew1 == StringTable.Strings.e8Z2cyNK3(54454))
                         {
                             flg = true;
                         }
@@ -202,7 +202,7 @@ namespace GalneRa
                     // 直接段落格式
                     if (para.ParagraphProperties.SpacingBetweenLines != null)
                     {
-                        Styl = (SpacingBetweenLines)para.ParagraphProperties.SpacingBetweenLines;
+                        Styl = para.ParagraphProperties.SpacingBetweenLines;
                         if (Styl.Line != null)
                         {
                             flg = false;
@@ -215,7 +215,7 @@ namespace GalneRa
                                 lay = 0;
                             }
                         } 
-                        else if ((string)strNew1 == StringTable.Strings.e8Z2cyNK3(54454))
+                        else if (strNew1 == StringTable.Strings.e8Z2cyNK3(54454))
                         {
                             flg = true;
                         }
@@ -249,7 +249,7 @@ namespace GalneRa
                 return fltScor;
             }
 
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             a = 0;
             return a;
         }
@@ -284,16 +284,16 @@ namespace GalneRa
 
                     if (paragprop.NumberingProperties != null)
                     {
-                        numberingLevelReference = (NumberingLevelReference)paragprop.NumberingProperties.NumberingLevelReference;
-                        numberingId = (NumberingId)paragprop.NumberingProperties.NumberingId;
+                        numberingLevelReference = paragprop.NumberingProperties.NumberingLevelReference;
+                        numberingId = paragprop.NumberingProperties.NumberingId;
                     }
                     else if (paragprop.ParagraphStyleId != null)
                     {
                         Style strStyl = (Style)GetStyleById(wd, paragprop.ParagraphStyleId.Val.Value);
                         if (strStyl != null && strStyl.StyleParagraphProperties != null && strStyl.StyleParagraphProperties.NumberingProperties != null)
                         {
-                            numberingId = (NumberingId)strStyl.StyleParagraphProperties.NumberingProperties.NumberingId;
-                            numberingLevelReference = (NumberingLevelReference)strStyl.StyleParagraphProperties.NumberingProperties.NumberingLevelReference;
+                            numberingId = strStyl.StyleParagraphProperties.NumberingProperties.NumberingId;
+                            numberingLevelReference = strStyl.StyleParagraphProperties.NumberingProperties.NumberingLevelReference;
                         }
                     }
                     if (numberingId != null && numberingId.Val != null)
@@ -333,16 +333,16 @@ namespace GalneRa
                                     string strTemp = (levelFitler.NumberingFormat.Val).Value.ToString();
                                     string strText = levelFitler.LevelText.Val.Value;
                                     string strSplit = StringTable.Strings.e8Z2cyNK3(608);
-                                    if (((string)strNew1).IndexOf(strSplit) > 0)
+                                    if (strNew1.IndexOf(strSplit) > 0)
                                     {
                                         //多个带格式序号随意判断
-                                        if ((strTemp == (string)strNew2) && (strText.Contains(((string)strNew1).Substring(0, ((string)strNew1).IndexOf(strSplit))) || strText.Contains(((string)strNew1).Substring(((string)strNew1).IndexOf(strSplit) + 1, ((string)strNew1).Length - ((string)strNew1).IndexOf(strSplit) - 1))))
+                                        if ((strTemp == strNew2) && (strText.Contains(strNew1.Substring(0, strNew1.IndexOf(strSplit))) || strText.Contains(strNew1.Substring(strNew1.IndexOf(strSplit) + 1, strNew1.Length - strNew1.IndexOf(strSplit) - 1))))
                                         {
                                             flg = true;
                                         }
 
                                     }
-                                    else if ((strTemp == (string)strNew2) && strText.Contains((string)strNew1))
+                                    else if ((strTemp == strNew2) && strText.Contains(strNew1))
                                     {
                                         flg = true;
                                     }
@@ -354,7 +354,7 @@ namespace GalneRa
             }
             catch (Exception ex)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 a = 0;
                 return a;
             }
@@ -363,7 +363,7 @@ namespace GalneRa
                 return fltScor;
             }
 
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             a = 0;
             return a;
         }

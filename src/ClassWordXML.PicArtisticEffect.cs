@@ -240,7 +240,7 @@ namespace GalneRa
                                                     && (objImageLayer2 = objImageProperties2.Elements<DocumentFormat.OpenXml.Office2010.Drawing.ImageLayer>().FirstOrDefault()) != null
                                                     && (objImageEffect2 = objImageLayer2.Elements<DocumentFormat.OpenXml.Office2010.Drawing.ImageEffect>().FirstOrDefault()) != null)
                                                 {
-                                                    strEffectTypeName = (string)strNew3;
+                                                    strEffectTypeName = strNew3;
                                                     // The texturizer is checked only when strNew3 equals
                                                     // this resource text. For any other strNew3, inline
                                                     // pictures never change blnEqual.
@@ -373,7 +373,7 @@ namespace GalneRa
                                     // strNew3 names the expected effect kind here, not a number.
                                     // The texturizer is examined only when it equals the resource
                                     // text on the next line.
-                                    strEffectTypeName = (string)strNew3;
+                                    strEffectTypeName = strNew3;
                                     if (StringEquals(strEffectTypeName, StringResources.Texts.e8Z2cyNK3(46964)))
                                     {
                                         objArtisticTexturizer = objImageEffect2.Elements<DocumentFormat.OpenXml.Office2010.Drawing.ArtisticTexturizer>().FirstOrDefault();

@@ -17,13 +17,13 @@ namespace GalneRa
             getruler(r);
             try
             {
-                Drawing blip = (Drawing)GetAppointedTypeDrawing(wd, strNew1);
+                Drawing blip = GetAppointedTypeDrawing(wd, strNew1);
                 if (blip != null)
                 {
                     DW.Anchor anchor = (DW.Anchor)GetDrawingAnchor(blip);
                     if (anchor != null)
                     {
-                        string str = (string)strNew3;
+                        string str = strNew3;
                         if (str == "rect" && GetElementXml(anchor).ToString().ToLower().Contains("inline"))
                         {
                             return fltScor;
@@ -32,7 +32,7 @@ namespace GalneRa
                 }
                 else
                 {
-                    Paragraph[] array = (Paragraph[])GetDocParagraphs(wd);
+                    Paragraph[] array = GetDocParagraphs(wd);
                     if (array != null)
                         foreach (Paragraph p in array)
                         {
@@ -47,7 +47,7 @@ namespace GalneRa
                                         Drawing d = rs.Current.Elements<Drawing>().FirstOrDefault();
                                         if (d == null) continue;
                                         DW.Anchor anchor = d.Elements<DW.Anchor>().FirstOrDefault();
-                                        string str = (string)strNew3;
+                                        string str = strNew3;
                                         if (anchor == null) continue;
                                         if (str == "rect")
                                         {
@@ -65,13 +65,13 @@ namespace GalneRa
                                             bool cropping = ((OpenXmlSimpleValue<bool>)IsAnchorBehindDoc(anchor)).Value;
                                             if (cropping.ToString() == StringResources.Literals.Get(11260))
                                             {
-                                                if ((string)strNew2 != "")
+                                                if (strNew2 != "")
                                                 {
                                                     DocumentFormat.OpenXml.Drawing.Graphic graphic = anchor.Elements<DocumentFormat.OpenXml.Drawing.Graphic>().FirstOrDefault();
                                                     if (graphic != null)
                                                     {
                                                         DocumentFormat.OpenXml.Drawing.GraphicData graphicData = graphic.Elements<DocumentFormat.OpenXml.Drawing.GraphicData>().FirstOrDefault();
-                                                        if (graphicData != null && (string)strNew1 == StringResources.Literals.Get(27122))
+                                                        if (graphicData != null && strNew1 == StringResources.Literals.Get(27122))
                                                         {
                                                             DocumentFormat.OpenXml.Drawing.Pictures.Picture picture = graphicData.Elements<DocumentFormat.OpenXml.Drawing.Pictures.Picture>().FirstOrDefault();
                                                             if (picture != null)
@@ -82,7 +82,7 @@ namespace GalneRa
                                                                     DocumentFormat.OpenXml.Drawing.Pictures.NonVisualDrawingProperties nvdp = nvpp.Elements<DocumentFormat.OpenXml.Drawing.Pictures.NonVisualDrawingProperties>().FirstOrDefault();
                                                                     if (nvdp != null)
                                                                     {
-                                                                        if (nvdp.Name.Value.ToString() == (string)strNew2)
+                                                                        if (nvdp.Name.Value.ToString() == strNew2)
                                                                             return fltScor;
                                                                     }
                                                                 }
@@ -101,9 +101,9 @@ namespace GalneRa
                                             bool cropping = ((OpenXmlSimpleValue<bool>)IsAnchorBehindDoc(anchor)).Value;
                                             if (cropping.ToString() == StringResources.Literals.Get(11246))
                                             {
-                                                if ((string)strNew2 != "")
+                                                if (strNew2 != "")
                                                 {
-                                                    if (GetElementXml(anchor).ToString().Replace("{", "").ToLower().Contains(((string)strNew2).Replace("{", "").ToLower()))
+                                                    if (GetElementXml(anchor).ToString().Replace("{", "").ToLower().Contains(strNew2.Replace("{", "").ToLower()))
                                                     {
                                                         return fltScor;
                                                     }
@@ -122,11 +122,11 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
 
@@ -145,7 +145,7 @@ namespace GalneRa
                     if (anchor != null)
                     {
                         int musttype;
-                        if ((string)strStar == "")
+                        if (strStar == "")
                         {
                             musttype = ParseInt(strOld);
                             switch (musttype)
@@ -157,13 +157,13 @@ namespace GalneRa
                                     }
                                     break;
                                 case 1:
-                                    if (GetInnerText(GetAnchorHorizontalPosition(anchor)).ToString().Contains((string)strNew2))
+                                    if (GetInnerText(GetAnchorHorizontalPosition(anchor)).ToString().Contains(strNew2))
                                     {
                                         lock_b = true;
                                     }
                                     break;
                                 case 2:
-                                    if (GetInnerText(GetAnchorHorizontalPosition(anchor)).ToString() != (string)strNew2)
+                                    if (GetInnerText(GetAnchorHorizontalPosition(anchor)).ToString() != strNew2)
                                     {
                                         lock_b = true;
                                     }
@@ -184,13 +184,13 @@ namespace GalneRa
                                     }
                                     break;
                                 case 1:
-                                    if (GetInnerText(GetAnchorVerticalPosition(anchor)).ToString().Contains((string)strNew2))
+                                    if (GetInnerText(GetAnchorVerticalPosition(anchor)).ToString().Contains(strNew2))
                                     {
                                         lock_b = true;
                                     }
                                     break;
                                 case 2:
-                                    if (GetInnerText(GetAnchorVerticalPosition(anchor)).ToString() != (string)strNew2)
+                                    if (GetInnerText(GetAnchorVerticalPosition(anchor)).ToString() != strNew2)
                                     {
                                         lock_b = true;
                                     }
@@ -204,7 +204,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -214,7 +214,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }

@@ -18,7 +18,7 @@ namespace GalneRa
             string[] strNew3Array = null;
             if (null == r)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             getruler(r);
@@ -64,7 +64,7 @@ namespace GalneRa
                 }
                 if (strValue == "" || messageStr == "")
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     fltDudu = 0f;
                     return fltDudu;
                 }
@@ -201,13 +201,13 @@ namespace GalneRa
             }
             catch (Exception)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 fltDudu = 0f;
                 return fltDudu;
             }
             if (!flag)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             return fltScor;

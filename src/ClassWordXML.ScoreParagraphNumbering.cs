@@ -77,7 +77,7 @@ namespace GalneRa
                         // which ends in the catch.
                         if (listAppointedParagraph == null || Convert.ToInt32(strNew3) > listAppointedParagraph.Count())
                         {
-                            WriteError((string)strBackError, (string)strError);
+                            WriteError(strBackError, strError);
                             return 0;
                         }
 
@@ -85,18 +85,18 @@ namespace GalneRa
                         // "后" splits strNew1 into a part before and a part after it, and either
                         // part is enough for a match. For example, "A后B" passes when the text
                         // contains "A" or "B". A "后" at position 0 does not count as a split.
-                        if (((string)strNew1).IndexOf("后") > 0)
+                        if (strNew1.IndexOf("后") > 0)
                         {
                             // Both sides have spaces removed and are lowercased before the
                             // containment test.
-                            if (p.InnerText.Replace(" ", "").ToLower().Contains(((string)strNew1).Remove(((string)strNew1).IndexOf("后")).Replace(" ", "").ToLower()) || p.InnerText.Replace(" ", "").ToLower().Contains(((string)strNew1).Substring(((string)strNew1).IndexOf("后") + 1, ((string)strNew1).Length - ((string)strNew1).IndexOf("后") - 1).Replace(" ", "").ToLower()))
+                            if (p.InnerText.Replace(" ", "").ToLower().Contains(strNew1.Remove(strNew1.IndexOf("后")).Replace(" ", "").ToLower()) || p.InnerText.Replace(" ", "").ToLower().Contains(strNew1.Substring(strNew1.IndexOf("后") + 1, strNew1.Length - strNew1.IndexOf("后") - 1).Replace(" ", "").ToLower()))
                             {
                                 blnStop = true;
                             }
                         }
                         else
                         {
-                            if (p.InnerText.Replace(" ", "").ToLower().Contains(((string)strNew1).Replace(" ", "").ToLower())) blnStop = true;
+                            if (p.InnerText.Replace(" ", "").ToLower().Contains(strNew1.Replace(" ", "").ToLower())) blnStop = true;
 
                         }
 
@@ -155,13 +155,13 @@ namespace GalneRa
                                         // Here strNew2 must equal the format's string form
                                         // exactly. The level text is compared case-sensitively,
                                         // with spaces kept, unlike in the literal-text path.
-                                        if (((string)strNew1).IndexOf("后") > 0)
+                                        if (strNew1.IndexOf("后") > 0)
                                         {
-                                            if (strNew2.Equals(numValue) && (strTemp.Contains(((string)strNew1).Remove(((string)strNew1).IndexOf("后"))) || strTemp.Contains(((string)strNew1).Substring(((string)strNew1).IndexOf("后") + 1, ((string)strNew1).Length - ((string)strNew1).IndexOf("后") - 1)))) blnStop = true;
+                                            if (strNew2.Equals(numValue) && (strTemp.Contains(strNew1.Remove(strNew1.IndexOf("后"))) || strTemp.Contains(strNew1.Substring(strNew1.IndexOf("后") + 1, strNew1.Length - strNew1.IndexOf("后") - 1)))) blnStop = true;
                                         }
                                         else
                                         {
-                                            if (strNew2.Equals(numValue) && strTemp.Contains((string)strNew1)) blnStop = true;
+                                            if (strNew2.Equals(numValue) && strTemp.Contains(strNew1)) blnStop = true;
                                         }
 
                                     }
@@ -174,7 +174,7 @@ namespace GalneRa
 
                 }
             }
-            catch { WriteError((string)strBackError, (string)strError); return 0; }
+            catch { WriteError(strBackError, strError); return 0; }
 
             // Only a confirmed match scores. A null pPr and every unmatched path fall through to
             // the error.
@@ -184,7 +184,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
             }
             return (0);
         }

@@ -25,7 +25,7 @@ namespace GalneRa
             // A null score point cannot be applied, so it is rejected before getruler receives it.
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
 
@@ -42,7 +42,7 @@ namespace GalneRa
                 // Up to four resource strings are removed from strNew2 in turn. A later one is
                 // tried only while value still equals strNew2, meaning no earlier removal changed
                 // it. unit records the string whose removal shortened the trimmed text.
-                value = (string)ReplaceText(strNew2, StringResources.Texts.GetString(29484), "");
+                value = ReplaceText(strNew2, StringResources.Texts.GetString(29484), "");
                 if (GetStringLength(TrimString(value)) < GetStringLength(TrimString(strNew2)))
                 {
                     unit = StringResources.Texts.GetString(29484);
@@ -50,7 +50,7 @@ namespace GalneRa
 
                 if (StringEquals(value, strNew2))
                 {
-                    value = (string)ReplaceText(strNew2, StringResources.Texts.GetString(30072), "");
+                    value = ReplaceText(strNew2, StringResources.Texts.GetString(30072), "");
                     if (GetStringLength(TrimString(value)) < GetStringLength(TrimString(strNew2)))
                     {
                         unit = StringResources.Texts.GetString(30072);
@@ -59,7 +59,7 @@ namespace GalneRa
 
                 if (StringEquals(value, strNew2))
                 {
-                    value = (string)ReplaceText(strNew2, StringResources.Texts.GetString(30180), "");
+                    value = ReplaceText(strNew2, StringResources.Texts.GetString(30180), "");
                     if (GetStringLength(TrimString(value)) < GetStringLength(TrimString(strNew2)))
                     {
                         unit = StringResources.Texts.GetString(30180);
@@ -68,7 +68,7 @@ namespace GalneRa
 
                 if (StringEquals(value, strNew2))
                 {
-                    value = (string)ReplaceText(strNew2, StringResources.Texts.GetString(29492), "");
+                    value = ReplaceText(strNew2, StringResources.Texts.GetString(29492), "");
                     if (GetStringLength(TrimString(value)) < GetStringLength(TrimString(strNew2)))
                     {
                         unit = StringResources.Texts.GetString(29492);
@@ -83,14 +83,14 @@ namespace GalneRa
                 // An expected text made up only of the unit leaves no number to compare.
                 if (StringEquals(value, ""))
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0f;
                 }
 
                 // None of the listed unit strings was found, so the expected text is not accepted.
                 if (StringEquals(unit, ""))
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0f;
                 }
 
@@ -231,7 +231,7 @@ namespace GalneRa
             {
                 // Any exception scores zero with the same error note, such as a failed parse of
                 // the expected text or spacing value, or an invalid cast.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
 
@@ -239,7 +239,7 @@ namespace GalneRa
             // value is missing.
             if (!found)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
 

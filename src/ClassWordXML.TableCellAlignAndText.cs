@@ -35,7 +35,7 @@ namespace GalneRa
             {
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 // strStar, strEnd, strNew1 and fltScor are all read only after getruler(r), so
@@ -54,7 +54,7 @@ namespace GalneRa
                 // 题目要求编辑的表格、第几行出现问题，如果不存在，则返回0；
                 if (strTemp.Length != 3 || strTemp2.Length != 3)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 else
@@ -67,7 +67,7 @@ namespace GalneRa
                         || Int32.Parse(strTemp2[1]) < Int32.Parse(strTemp[1])
                         || Int32.Parse(strTemp2[2]) < Int32.Parse(strTemp[2]))
                     {
-                        WriteError((string)strBackError, (string)strError);
+                        WriteError(strBackError, strError);
                         return 0;
                     }
 
@@ -100,14 +100,14 @@ namespace GalneRa
                 }
                 else
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
 
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 sngScore = 0;
             }
             return sngScore;
@@ -134,29 +134,29 @@ namespace GalneRa
             strTemp2 = strEnd.ToString().Split(splitSign);
             if (strTemp.Length != 3 || strTemp2.Length != 3)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             bool result = false;
             if (!strTemp.Concat(strTemp2).All(s => { int n; return Int32.TryParse(s, out n); }))
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
             if (Int32.Parse(strTemp2[0]) < Int32.Parse(strTemp[0]))
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             else if (Int32.Parse(strTemp2[1]) < Int32.Parse(strTemp[1]))
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             else if (Int32.Parse(strTemp2[2]) < Int32.Parse(strTemp[2]))
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             else {
@@ -286,14 +286,14 @@ namespace GalneRa
                     else {
                         // A missing cell counts as a wrong answer, with an error written and 0
                         // returned.
-                        WriteError((string)strBackError, (string)strError);
+                        WriteError(strBackError, strError);
                         return 0;
                     }
 
                 }
                 catch
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
             }
@@ -305,7 +305,7 @@ namespace GalneRa
                 return fltScor;
             }
             else {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }

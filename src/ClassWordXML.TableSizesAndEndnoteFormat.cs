@@ -28,7 +28,7 @@ namespace GalneRa
 			bool flag;
 			if (r == null)
 			{
-				WriteError((string)strBackError, (string)strError);
+				WriteError(strBackError, strError);
 				return 0f;
 			}
 			getruler(r);
@@ -49,7 +49,7 @@ namespace GalneRa
 				};
 				for (int i = 0; i < 13; i++)
 				{
-					if (e[i].Trim() == ((string)strNew1).Trim())
+					if (e[i].Trim() == strNew1.Trim())
 					{
 						strNew1 = array[i].ToString();
 						break;
@@ -57,7 +57,7 @@ namespace GalneRa
 				}
 				// If the document has no section properties, FirstOrDefault gives null and the
 				// call that follows throws, which the catch turns into a score of 0.
-				IEnumerable<EndnoteProperties> source = ((IEnumerable<SectionProperties>)GetSectionPropertiesCollectionInDoc(wd)).FirstOrDefault<SectionProperties>().Elements<EndnoteProperties>();
+				IEnumerable<EndnoteProperties> source = GetSectionPropertiesCollectionInDoc(wd).FirstOrDefault<SectionProperties>().Elements<EndnoteProperties>();
 				if (source != null && source.Count<EndnoteProperties>() > 0)
 				{
 					EndnoteProperties endnoteProperties = source.FirstOrDefault<EndnoteProperties>();
@@ -65,7 +65,7 @@ namespace GalneRa
 					// resource string.
 					if (endnoteProperties.NumberingFormat == null)
 					{
-						if ((string)strNew1 == StringResources.Texts.e8Z2cyNK3(30878))
+						if (strNew1 == StringResources.Texts.e8Z2cyNK3(30878))
 						{
 							flag = true;
 						}
@@ -75,7 +75,7 @@ namespace GalneRa
 						// The enum member name is compared as text, so strNew1 must spell the
 						// member name, in any case.
 						NumberFormatValues value = endnoteProperties.NumberingFormat.Val.Value;
-						if (value.ToString().ToLower() == ((string)strNew1).ToLower())
+						if (value.ToString().ToLower() == strNew1.ToLower())
 						{
 							flag = true;
 						}
@@ -84,12 +84,12 @@ namespace GalneRa
 			}
 			catch (Exception)
 			{
-				WriteError((string)strBackError, (string)strError);
+				WriteError(strBackError, strError);
 				return 0f;
 			}
 			if (!flag)
 			{
-				WriteError((string)strBackError, (string)strError);
+				WriteError(strBackError, strError);
 				return 0f;
 			}
 			return fltScor;
@@ -110,23 +110,23 @@ namespace GalneRa
 			string str;
 			if (r == null)
 			{
-				WriteError((string)strBackError, (string)strError);
+				WriteError(strBackError, strError);
 				return 0f;
 			}
 			getruler(r);
 			chArr = new[] { '-' };
 			// strStar and strEnd each hold "table-row-column", for example "1-2-1" to "1-3-2". Row
 			// and column numbers count from 1.
-			array = ((string)strStar).Split(chArr);
-			array2 = ((string)strEnd).Split(chArr);
+			array = strStar.Split(chArr);
+			array2 = strEnd.Split(chArr);
 			if (array.Length != 3)
 			{
-				WriteError((string)strBackError, (string)strError);
+				WriteError(strBackError, strError);
 				return 0f;
 			}
 			if (array2.Length != 3)
 			{
-				WriteError((string)strBackError, (string)strError);
+				WriteError(strBackError, strError);
 				return 0f;
 			}
 			// Every part must be a number, and the end must not lie before the start on any of the
@@ -136,10 +136,10 @@ namespace GalneRa
 				|| Convert.ToInt32(array2[1]) < Convert.ToInt32(array[1])
 				|| Convert.ToInt32(array2[2]) < Convert.ToInt32(array[2]))
 			{
-				WriteError((string)strBackError, (string)strError);
+				WriteError(strBackError, strError);
 				return 0f;
 			}
-			str = ((string)strNew1).Replace(StringResources.Texts.e8Z2cyNK3(29484), "");
+			str = strNew1.Replace(StringResources.Texts.e8Z2cyNK3(29484), "");
 			flag = false;
 			try
 			{
@@ -201,7 +201,7 @@ namespace GalneRa
 									}
 									else
 									{
-										WriteError((string)strBackError, (string)strError);
+										WriteError(strBackError, strError);
 										return 0f;
 									}
 								}
@@ -213,7 +213,7 @@ namespace GalneRa
 									}
 									else
 									{
-										WriteError((string)strBackError, (string)strError);
+										WriteError(strBackError, strError);
 										return 0f;
 									}
 								}
@@ -225,12 +225,12 @@ namespace GalneRa
 			}
 			catch
 			{
-				WriteError((string)strBackError, (string)strError);
+				WriteError(strBackError, strError);
 				return 0f;
 			}
 			if (!flag)
 			{
-				WriteError((string)strBackError, (string)strError);
+				WriteError(strBackError, strError);
 				return 0f;
 			}
 			return fltScor;
@@ -251,21 +251,21 @@ namespace GalneRa
 			string str;
 			if (r == null)
 			{
-				WriteError((string)strBackError, (string)strError);
+				WriteError(strBackError, strError);
 				return 0f;
 			}
 			getruler(r);
 			chArr = new[] { '-' };
-			array = ((string)strStar).Split(chArr);
-			array2 = ((string)strEnd).Split(chArr);
+			array = strStar.Split(chArr);
+			array2 = strEnd.Split(chArr);
 			if (array.Length != 3)
 			{
-				WriteError((string)strBackError, (string)strError);
+				WriteError(strBackError, strError);
 				return 0f;
 			}
 			if (array2.Length != 3)
 			{
-				WriteError((string)strBackError, (string)strError);
+				WriteError(strBackError, strError);
 				return 0f;
 			}
 			if (!array.Concat(array2).All(s => { int n; return Int32.TryParse(s, out n); })
@@ -273,10 +273,10 @@ namespace GalneRa
 				|| Convert.ToInt32(array2[1]) < Convert.ToInt32(array[1])
 				|| Convert.ToInt32(array2[2]) < Convert.ToInt32(array[2]))
 			{
-				WriteError((string)strBackError, (string)strError);
+				WriteError(strBackError, strError);
 				return 0f;
 			}
-			str = ((string)strNew1).Replace(StringResources.Texts.e8Z2cyNK3(29484), "");
+			str = strNew1.Replace(StringResources.Texts.e8Z2cyNK3(29484), "");
 			flag = false;
 			try
 			{
@@ -331,13 +331,13 @@ namespace GalneRa
 			}
 			catch
 			{
-				WriteError((string)strBackError, (string)strError);
+				WriteError(strBackError, strError);
 				return 0f;
 			}
 			// flag is still false if no row passed, or if strOld was neither 0 nor 1.
 			if (!flag)
 			{
-				WriteError((string)strBackError, (string)strError);
+				WriteError(strBackError, strError);
 				return 0f;
 			}
 			return fltScor;

@@ -12,14 +12,14 @@ namespace GalneRa
     {
         private float Biaoge_WenZhiys(WordprocessingDocument wd, Word_ScorePoint r)
         {
-            if (r == null) { WriteError((string)strBackError, (string)strError); return 0; }
+            if (r == null) { WriteError(strBackError, strError); return 0; }
             getruler(r);
 
             char[] c = { '-' }; string[] l_lineStar = strStar.ToString().Split(c); string[] l_lineEnd = strEnd.ToString().Split(c);
-            if (l_lineStar.Length != 3 || l_lineEnd.Length != 3) { WriteError((string)strBackError, (string)strError); return 0; }
-            if (Convert.ToInt32(l_lineEnd[0]) < Convert.ToInt32(l_lineStar[0])) { WriteError((string)strBackError, (string)strError); return 0; }
-            if (Convert.ToInt32(l_lineEnd[1]) < Convert.ToInt32(l_lineStar[1])) { WriteError((string)strBackError, (string)strError); return 0; }
-            if (Convert.ToInt32(l_lineEnd[2]) < Convert.ToInt32(l_lineStar[2])) { WriteError((string)strBackError, (string)strError); return 0; }
+            if (l_lineStar.Length != 3 || l_lineEnd.Length != 3) { WriteError(strBackError, strError); return 0; }
+            if (Convert.ToInt32(l_lineEnd[0]) < Convert.ToInt32(l_lineStar[0])) { WriteError(strBackError, strError); return 0; }
+            if (Convert.ToInt32(l_lineEnd[1]) < Convert.ToInt32(l_lineStar[1])) { WriteError(strBackError, strError); return 0; }
+            if (Convert.ToInt32(l_lineEnd[2]) < Convert.ToInt32(l_lineStar[2])) { WriteError(strBackError, strError); return 0; }
 
             bool l_true = false;
             try
@@ -70,7 +70,7 @@ namespace GalneRa
                         {
                             if (!string.Equals(strCurrent, strNew1))
                             {
-                                WriteError((string)strBackError, (string)strError);
+                                WriteError(strBackError, strError);
                                 return 0;
                             }
                             l_true = true;
@@ -79,7 +79,7 @@ namespace GalneRa
                         {
                             if (string.Equals(strCurrent, strNew1))
                             {
-                                WriteError((string)strBackError, (string)strError);
+                                WriteError(strBackError, strError);
                                 return 0;
                             }
                             l_true = true;
@@ -90,7 +90,7 @@ namespace GalneRa
                 }
                 if (l_true == false)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
 
@@ -98,21 +98,21 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
         }
         private float Biaoge_WenziBold(WordprocessingDocument wd, Word_ScorePoint r)
         {
-            if (r == null) { WriteError((string)strBackError, (string)strError); return 0; }
+            if (r == null) { WriteError(strBackError, strError); return 0; }
             getruler(r);
 
             char[] c = { '-' }; string[] l_lineStar = strStar.ToString().Split(c); string[] l_lineEnd = strEnd.ToString().Split(c);
-            if (l_lineStar.Length != 3 || l_lineEnd.Length != 3) { WriteError((string)strBackError, (string)strError); return 0; }
-            if (Convert.ToInt32(l_lineEnd[0]) < Convert.ToInt32(l_lineStar[0])) { WriteError((string)strBackError, (string)strError); return 0; }
-            if (Convert.ToInt32(l_lineEnd[1]) < Convert.ToInt32(l_lineStar[1])) { WriteError((string)strBackError, (string)strError); return 0; }
-            if (Convert.ToInt32(l_lineEnd[2]) < Convert.ToInt32(l_lineStar[2])) { WriteError((string)strBackError, (string)strError); return 0; }
+            if (l_lineStar.Length != 3 || l_lineEnd.Length != 3) { WriteError(strBackError, strError); return 0; }
+            if (Convert.ToInt32(l_lineEnd[0]) < Convert.ToInt32(l_lineStar[0])) { WriteError(strBackError, strError); return 0; }
+            if (Convert.ToInt32(l_lineEnd[1]) < Convert.ToInt32(l_lineStar[1])) { WriteError(strBackError, strError); return 0; }
+            if (Convert.ToInt32(l_lineEnd[2]) < Convert.ToInt32(l_lineStar[2])) { WriteError(strBackError, strError); return 0; }
 
             bool l_true = false;
             try
@@ -153,14 +153,14 @@ namespace GalneRa
                         {
                             if (l_item?.Bold == null)
                             {
-                                WriteError((string)strBackError, (string)strError);
+                                WriteError(strBackError, strError);
                                 return 0;
                             }
                             l_true = true;
                         }
                         else if (l_item?.Bold != null)
                         {
-                            WriteError((string)strBackError, (string)strError);
+                            WriteError(strBackError, strError);
                             return 0;
                         }
                         else
@@ -173,14 +173,14 @@ namespace GalneRa
                 }
                 if (l_true == false)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 return fltScor;
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }

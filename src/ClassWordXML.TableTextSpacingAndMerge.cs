@@ -55,7 +55,7 @@ namespace GalneRa
                                 try
                                 {
                                     bool blnExit = false;
-                                    Table wtable = (Table)GetTableInDoc(wd);
+                                    Table wtable = GetTableInDoc(wd);
 
                                     if (wtable != null)
                                     {

@@ -35,7 +35,7 @@ namespace GalneRa
             try
             {
                 // useMark only enables the paragraph-mark fallback further down.
-                bool useMark = (string)strStar == StringResources.Texts.GetString(29476);
+                bool useMark = strStar == StringResources.Texts.GetString(29476);
 
                 RunProperties rPr = (RunProperties)GetParagraphRunProperties(doc, strNew2, Convert.ToInt32(strNew3));
                 Paragraph p = (Paragraph)GetParagraphByText(doc, strNew2, Convert.ToInt32(strNew3));
@@ -61,12 +61,12 @@ namespace GalneRa
                     ParagraphMarkRunProperties ee = p.ParagraphProperties.Elements<ParagraphMarkRunProperties>().FirstOrDefault();
                     IEnumerable<Color> cc = ee.Elements<Color>();
 
-                    String strEnd1 = (string)strEnd;
+                    String strEnd1 = strEnd;
                     // When strEnd is set, the mark's XML, with one resource string removed, must
                     // contain it, or the point fails before any colour comparison.
                     if (strEnd1 != "" && strEnd1 != null && !ee.InnerXml.Replace(StringResources.Texts.GetString(630), "").Contains(strEnd1))
                     {
-                        WriteError((string)strBackError, (string)strError);
+                        WriteError(strBackError, strError);
                         return 0;
                     }
 
@@ -86,14 +86,14 @@ namespace GalneRa
                 int mode = Convert.ToInt32(strOld);
                 if (mode == 0)
                 {
-                    if (strColor == (string)strNew1)
+                    if (strColor == strNew1)
                     {
                         return fltScor;
                     }
                 }
                 else if (mode == 5)
                 {
-                    if (strColor != (string)strNew1)
+                    if (strColor != strNew1)
                     {
                         return fltScor;
                     }
@@ -103,11 +103,11 @@ namespace GalneRa
             {
                 // Exceptions end here with zero, including FormatException from a non-numeric
                 // strNew3 or strOld.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
 
@@ -146,7 +146,7 @@ namespace GalneRa
                 // is written back to the field, so it stays in effect after this call.
                 for (int i = 0; i <= 4; i++)
                 {
-                    if (strNames[i].Trim() == ((string)strNew1).Trim())
+                    if (strNames[i].Trim() == strNew1.Trim())
                     {
                         strNew1 = strs[i].ToString();
                         break;
@@ -178,7 +178,7 @@ namespace GalneRa
 
                     // ss starts empty, so when no justification is found anywhere, only this
                     // expected value can match.
-                    if ((string)strNew1 == StringResources.Texts.GetString(29650))
+                    if (strNew1 == StringResources.Texts.GetString(29650))
                     {
                         ss = StringResources.Texts.GetString(29650);
                     }
@@ -198,7 +198,7 @@ namespace GalneRa
                         ss = jc.Val.Value.ToString();
                     }
 
-                    if (ss == (string)strNew1)
+                    if (ss == strNew1)
                     {
                         return fltScor;
                     }
@@ -206,11 +206,11 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
     }

@@ -29,7 +29,7 @@ namespace GalneRa
                 getruler(r);
             else
             {
-                WriteError((string)strBackError, (string)strError); return 0;
+                WriteError(strBackError, strError); return 0;
             }
             bool judge = false;
             try
@@ -50,7 +50,7 @@ namespace GalneRa
                     // which resource string strOld equals.
                     if (strNew2 == null || strNew2.ToString() == "")
                     {
-                        string kind = (string)strOld;
+                        string kind = strOld;
                         if (kind == StringResources.Texts.e8Z2cyNK3(43234))
                         {
                             if (ep != null)
@@ -84,7 +84,7 @@ namespace GalneRa
                         int by = 0;
                         int cg = 0;
                         int cq = 0;
-                        Paragraph[] pp = (Paragraph[])GetDocParagraphs(wd);
+                        Paragraph[] pp = GetDocParagraphs(wd);
                         if (pp != null)
                         {
                             foreach (Paragraph p in pp)
@@ -125,11 +125,11 @@ namespace GalneRa
                 #endregion
             }
             catch
-            { WriteError((string)strBackError, (string)strError); return 0; }
+            { WriteError(strBackError, strError); return 0; }
             // Covers a too-large strNew3, a failed kind check and a wrong gap alike.
             if (!judge)
             { 
-                WriteError((string)strBackError, (string)strError); return 0; }
+                WriteError(strBackError, strError); return 0; }
             return fltScor;
 
         }
@@ -147,7 +147,7 @@ namespace GalneRa
                 getruler(r);
             else
             {
-                WriteError((string)strBackError, (string)strError); return 0;
+                WriteError(strBackError, strError); return 0;
             }
             bool judge = false;
 
@@ -272,7 +272,7 @@ namespace GalneRa
             // A missing paragraph, missing paragraph properties or an exception caught above all
             // end here as a miss.
             if (!judge)
-            { WriteError((string)strBackError, (string)strError); return 0; }
+            { WriteError(strBackError, strError); return 0; }
             return fltScor;
 
         }

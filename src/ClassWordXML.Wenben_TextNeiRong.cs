@@ -21,7 +21,7 @@ namespace GalneRa
                 string old = null;
                 if (r == null)
                 {
-                    WriteError((string)strBackError, (string)strError);
+                    WriteError(strBackError, strError);
                     return 0;
                 }
                 else
@@ -31,7 +31,7 @@ namespace GalneRa
 
             try
             {
-                tabls = (Paragraph[])GetDocParagraphs(wd);
+                tabls = GetDocParagraphs(wd);
                 if (tabls != null)
                 {
                     while (i < tabls.Length && isIncludeOldStr == false)
@@ -41,7 +41,7 @@ namespace GalneRa
                         for (int k = 0; k < rowvsarr.Length; k++)
                         {
                             string rowvs = rowvsarr[k];
-                            old = (string)strOld;
+                            old = strOld;
                             if (p.InnerText == "" || p.InnerText == null)
                             {
                                 continue;
@@ -81,7 +81,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -91,7 +91,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }

@@ -23,7 +23,7 @@ namespace GalneRa
             getruler(r);//获取标记文本
             try
             {
-                Paragraph[] paragraphs = (Paragraph[])GetDocParagraphs(wd);//获取文档所有段落集合
+                Paragraph[] paragraphs = GetDocParagraphs(wd);//获取文档所有段落集合
                 if (paragraphs != null)//段落存在
                 {
                     foreach (Paragraph paragraph in paragraphs)//循环段落

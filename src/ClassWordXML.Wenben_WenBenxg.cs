@@ -61,7 +61,7 @@ namespace GalneRa
                     {
                         // strKey keeps the original option text for every comparison in the chain,
                         // because the first matching branch overwrites strNew1 itself.
-                        string strKey = (string)strNew1;
+                        string strKey = strNew1;
 
                         // Each branch maps one option key to a fragment in strNew1 and, for most
                         // keys, a second fragment in stylenew. The chain stops at the first
@@ -232,7 +232,7 @@ namespace GalneRa
                 // Any exception thrown during the lookups, casts or comparisons logs the same
                 // error pair as an ordinary mismatch and scores zero, so the caller sees both
                 // cases the same way.
-                this.WriteError((string)strBackError, (string)strError);
+                this.WriteError(strBackError, strError);
 
                 return 0;
             }
@@ -241,7 +241,7 @@ namespace GalneRa
             // every null lookup and every failed containment test.
             if (!succ)
             {
-                this.WriteError((string)strBackError, (string)strError);
+                this.WriteError(strBackError, strError);
                 return 0;
             }
             // On success the full fltScor is returned. This method has no partial-credit path

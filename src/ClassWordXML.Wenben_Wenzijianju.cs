@@ -46,7 +46,7 @@ namespace GalneRa
 					// checked only when the run has properties but no spacing element.
 					if (GetRunSpacing(runProperties) != null)
 					{
-						text = (string)this.strNew3;
+						text = strNew3;
 						// strNew3 picks the sign of the target. This first option compares against
 						// the target in points times 20, which gives a positive value in
 						// twentieths of a point.
@@ -154,7 +154,7 @@ namespace GalneRa
 							styleRunProperties = (StyleRunProperties)GetStyleRunProperties(wd, paragraphProperties.ParagraphStyleId.Val.Value);
 							if (styleRunProperties != null && GetStyleRunSpacing(styleRunProperties) != null)
 							{
-								text = (string)this.strNew3;
+								text = strNew3;
 								if (StringEquals(text, StringResources.Texts.e8Z2cyNK3(46634)))
 								{
 									num = ParseInt(this.strOld);
@@ -246,7 +246,7 @@ namespace GalneRa
 			{
 				// Any exception in the lookups or parsing is caught here; it logs the error once and
 				// scores zero.
-				this.WriteError((string)this.strBackError, (string)this.strError);
+				this.WriteError(strBackError, strError);
 				return 0f;
 			}
 			if (flag)
@@ -254,7 +254,7 @@ namespace GalneRa
 				return this.fltScor;
 			}
 			// Reached whenever flag is false.
-			this.WriteError((string)this.strBackError, (string)this.strError);
+			this.WriteError(strBackError, strError);
 			return 0f;
 		}
 	}

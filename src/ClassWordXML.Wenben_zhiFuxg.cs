@@ -12,9 +12,9 @@ namespace GalneRa
             float fltR = 0;
             object strText1 = strNew1;
             object strText2 = strNew2;
-            string strText3 = (string)strNew3;
-            string strTipError = (string)strError;
-            string strBackError = (string)this.strBackError;
+            string strText3 = strNew3;
+            string strTipError = strError;
+            string strBackError = this.strBackError;
 
             if (r == null)
             {

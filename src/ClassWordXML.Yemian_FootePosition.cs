@@ -15,7 +15,7 @@ namespace GalneRa
         {
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             getruler(r);
@@ -37,7 +37,7 @@ namespace GalneRa
                             if (documentSettings != null)
                             {
                                 bool blnIsTwoOdd = false;
-                                IEnumerable<DocumentFormat.OpenXml.Wordprocessing.EvenAndOddHeaders> lstHAF = ((DocumentFormat.OpenXml.OpenXmlElement)documentSettings).Elements<DocumentFormat.OpenXml.Wordprocessing.EvenAndOddHeaders>();
+                                IEnumerable<DocumentFormat.OpenXml.Wordprocessing.EvenAndOddHeaders> lstHAF = documentSettings.Elements<DocumentFormat.OpenXml.Wordprocessing.EvenAndOddHeaders>();
                                 if (lstHAF != null && lstHAF.Count() > 0)
                                 {
                                     blnIsTwoOdd = lstHAF.Any(e => e.Val == null || e.Val.Value);
@@ -74,7 +74,7 @@ namespace GalneRa
                                     string CmString;
                                     if (StringNotEquals(strNew1, ""))
                                     {
-                                        CmString = (string)strNew1;
+                                        CmString = strNew1;
                                         object strFooterContent = ToLowerText(ReplaceText(GetInnerText(footer).ToString(), StringResources.Literals.GetString(630), ""));
 
                                         if (StringEquals(CmString, StringResources.Literals.GetString(45770)))
@@ -109,7 +109,7 @@ namespace GalneRa
 
                                     if (StringNotEquals(strNew2, ""))
                                     {
-                                        CmString = (string)strNew2;
+                                        CmString = strNew2;
                                         object strFooterText = ToLowerText(ReplaceText(GetInnerText(footer).ToString(), StringResources.Literals.GetString(630), ""));
 
                                         if (StringEquals(CmString, StringResources.Literals.GetString(45956)))
@@ -146,13 +146,13 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
 
             if (!blnFalg)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0f;
             }
             return fltScor;

@@ -24,7 +24,7 @@ namespace GalneRa
     {
         if (r == null)
         {
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0.0f;
         }
         getruler(r);
@@ -51,7 +51,7 @@ namespace GalneRa
                                 if (evenOddItems.Count<DocumentFormat.OpenXml.Wordprocessing.EvenAndOddHeaders>() > 0) { oddeven = evenOddItems.Any(e => e.Val == null || e.Val.Value); }
                             }
 
-                            string[] pageTypes = ((string)strOld).Split(new char[] { '|' });
+                            string[] pageTypes = strOld.Split(new char[] { '|' });
                             for (int index = 0; index < pageTypes.Length; index++)
                             {
                                 string FstPage = pageTypes[index];
@@ -76,7 +76,7 @@ namespace GalneRa
                                     continue;
                                 }
 
-                                string pageSetting = (string)strNew1;
+                                string pageSetting = strNew1;
                                 string content = GetInnerText(headerpart).ToString().Replace(StringTable.Strings.GetString(630), "").ToLower();
 
                                 if (pageSetting == StringTable.Strings.GetString(45332))
@@ -116,7 +116,7 @@ namespace GalneRa
         catch
         {
 		   /////////////////////////////////////////////////////////////////
-			   WriteError((string)strBackError,(string) strError);
+			   WriteError(strBackError, strError);
 			   /////////////////////////////////////////////////////////////////
 		           return 0.0f;
         }
@@ -124,7 +124,7 @@ namespace GalneRa
         {
             return fltScor;
         }
-        WriteError((string)strBackError, (string)strError);
+        WriteError(strBackError, strError);
         return 0.0f;
     }
     }

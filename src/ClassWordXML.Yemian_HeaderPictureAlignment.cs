@@ -52,7 +52,7 @@ namespace GalneRa
                     return 0;
                 }
 
-                MainDocumentPart mainPart = wd.MainDocumentPart as MainDocumentPart;
+                MainDocumentPart mainPart = wd.MainDocumentPart;
 
                 if (mainPart == null)
                 {
@@ -60,7 +60,7 @@ namespace GalneRa
                     return 0;
                 }
 
-                DocumentSettingsPart dsp = mainPart.DocumentSettingsPart as DocumentSettingsPart;
+                DocumentSettingsPart dsp = mainPart.DocumentSettingsPart;
 
                 if (dsp == null)
                 {
@@ -68,7 +68,7 @@ namespace GalneRa
                     return 0;
                 }
 
-                Settings st = dsp.Settings as Settings;
+                Settings st = dsp.Settings;
 
                 if (st == null)
                 {

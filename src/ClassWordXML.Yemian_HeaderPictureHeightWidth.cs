@@ -31,7 +31,7 @@ namespace GalneRa
 
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -45,13 +45,13 @@ namespace GalneRa
                 if (ls_Sections.Count >= int.Parse(strNew3.ToString()))//strNew3 sectionIndex
                 {
 
-                    pkg.MainDocumentPart mainPart = wd.MainDocumentPart as pkg.MainDocumentPart;
+                    pkg.MainDocumentPart mainPart = wd.MainDocumentPart;
                     if (mainPart != null)
                     {
-                        pkg.DocumentSettingsPart setting = mainPart.DocumentSettingsPart as pkg.DocumentSettingsPart;
+                        pkg.DocumentSettingsPart setting = mainPart.DocumentSettingsPart;
                         if (setting != null)
                         {
-                            wd.Settings Settings = setting.Settings as wd.Settings;
+                            wd.Settings Settings = setting.Settings;
                             if (Settings != null)
                             {
                                 bool IsEvenAndOddHeaders = false;
@@ -252,14 +252,14 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
             //没找到符合条件的页眉图片，则返回0
             if (!c)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 

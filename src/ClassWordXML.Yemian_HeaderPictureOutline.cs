@@ -38,17 +38,15 @@ namespace GalneRa
                     Convert.ToInt32(strNew3))
                 {
                     MainDocumentPart MainDocumentPart =
-                        (wd.MainDocumentPart as
-                        MainDocumentPart);
+                        wd.MainDocumentPart;
                     if (MainDocumentPart != null)
                     {
                         DocumentSettingsPart docSettingsPart =
-                            (MainDocumentPart.DocumentSettingsPart as
-                            DocumentSettingsPart);
+                            MainDocumentPart.DocumentSettingsPart;
                         if (docSettingsPart != null)
                         {
                             Settings settings =
-                                (docSettingsPart.Settings as Settings);
+                                docSettingsPart.Settings;
                             if (settings != null)
                             {
                                 bool isEvenAndOddHeaders = false;//为不写入EvenAndOddHeaders另一页设为false
@@ -74,8 +72,7 @@ namespace GalneRa
                                         {
                                             string headerId = hr.Id.Value;
                                             lastHeader = (MainDocumentPart.GetPartById(headerId)
-                                                as HeaderPart).Header
-                                                as Header;
+                                                as HeaderPart).Header;
                                         }
                                         else
                                         {
@@ -171,7 +168,7 @@ namespace GalneRa
                                                                                                                                         .ToLower();
                                                                                                                                     if (strNew1.ToString() != "")
                                                                                                                                     {
-                                                                                                                                        temp = (string)strNew1;
+                                                                                                                                        temp = strNew1;
                                                                                                                                         if (temp == "边应远销离近")
                                                                                                                                         {
                                                                                                                                             if (!outlineXml.Contains("<a:ln><a:noFill /></a:ln>"))
@@ -184,7 +181,7 @@ namespace GalneRa
                                                                                                                                     }
                                                                                                                                     if (strNew2.ToString() != "")
                                                                                                                                     {
-                                                                                                                                        temp = (string)strEnd;
+                                                                                                                                        temp = strEnd;
                                                                                                                                         if (temp == "页眉图片")
                                                                                                                                         {
                                                                                                                                             if (!outlineXml.Contains(strNew2.ToString()))
@@ -199,7 +196,7 @@ namespace GalneRa
                                                                                                                                     {
                                                                                                                                         continue;
                                                                                                                                     }
-                                                                                                                                    temp = (string)strEnd;
+                                                                                                                                    temp = strEnd;
                                                                                                                                     if (temp != "页眉图片")
                                                                                                                                     {
                                                                                                                                         continue;

@@ -32,7 +32,7 @@ namespace GalneRa
             // runs.
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             // getruler must run first, because every later step reads the fields it leaves behind
@@ -97,7 +97,7 @@ namespace GalneRa
                             }
                             if (!StringEquals(pt.Format.Value.ToString(), strNew1))
                             {
-                                WriteError((string)strBackError, (string)strError);
+                                WriteError(strBackError, strError);
                                 return 0;
                             }
                             // The start attribute is cast to an int value and compared as text.
@@ -105,7 +105,7 @@ namespace GalneRa
                             // exactly.
                             if (!StringEquals(((OpenXmlSimpleValue<int>)GetPageNumberStart(pt)).Value.ToString(), strNew2))
                             {
-                                WriteError((string)strBackError, (string)strError);
+                                WriteError(strBackError, strError);
                                 return 0;
                             }
                             istate = true;
@@ -117,7 +117,7 @@ namespace GalneRa
                             {
                                 if (!StringEquals(((OpenXmlSimpleValue<int>)GetPageNumberStart(pt)).Value.ToString(), strNew2))
                                 {
-                                    WriteError((string)strBackError, (string)strError);
+                                    WriteError(strBackError, strError);
                                     return 0;
                                 }
                                 istate = true;
@@ -131,7 +131,7 @@ namespace GalneRa
                             }
                             if (!StringEquals(pt.Format.Value.ToString(), strNew1))
                             {
-                                WriteError((string)strBackError, (string)strError);
+                                WriteError(strBackError, strError);
                                 return 0;
                             }
                             istate = true;
@@ -143,7 +143,7 @@ namespace GalneRa
                             // taken from the first section that has w:pgNumType.
                             if (!StringEquals(((OpenXmlSimpleValue<int>)GetPageNumberStart(pt)).Value.ToString(), strNew2))
                             {
-                                WriteError((string)strBackError, (string)strError);
+                                WriteError(strBackError, strError);
                                 return 0;
                             }
                             istate = true;
@@ -210,7 +210,7 @@ namespace GalneRa
             // or absent section, ends here with a score of 0.
             if (!istate)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             return fltScor;

@@ -35,7 +35,7 @@ namespace GalneRa
             // read.
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0F;
             }
 
@@ -155,7 +155,7 @@ namespace GalneRa
             }
             catch
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0F;
             }
 
@@ -163,7 +163,7 @@ namespace GalneRa
             // enough to score.
             if (!bl_Switch)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0F;
             }
 

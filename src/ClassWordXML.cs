@@ -37,7 +37,7 @@ namespace GalneRa
             bool bo = false;
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             // getruler runs before any rule field is read, because both lookups below take their
@@ -67,7 +67,7 @@ namespace GalneRa
             {
                 // Any exception from the lookups or casts is treated as a failed check and scores
                 // 0.
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
 
@@ -77,7 +77,7 @@ namespace GalneRa
             }
             else
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
         }
@@ -123,7 +123,7 @@ namespace GalneRa
             Paragraph[] Paragraphs;
             if (r == null)
             {
-                WriteError((string)strBackError, (string)strError);
+                WriteError(strBackError, strError);
                 return 0;
             }
             getruler(r);
@@ -133,7 +133,7 @@ namespace GalneRa
             i = 1;
             endparagra = 0;
             strInner = "";
-            Paragraphs = (Paragraph[])GetDocParagraphs(doc);
+            Paragraphs = GetDocParagraphs(doc);
             // An end of 0 makes the range run to the last paragraph.
             if (Paragraphs != null && ParseInt(strEnd) == 0)
             {
@@ -158,9 +158,9 @@ namespace GalneRa
                         {
                             if (i > ParseInt(strEnd))
                                 break;
-                            if (!pDocGet.InnerText.Contains((string)strOld))
+                            if (!pDocGet.InnerText.Contains(strOld))
                             {
-                                WriteError((string)strBackError, (string)strError);
+                                WriteError(strBackError, strError);
                                 return 0;
                             }
                         }
@@ -168,9 +168,9 @@ namespace GalneRa
                         // Counts non-overlapping matches: each pass drops the text up to and
                         // including the first match, so "abab" with "ab" counts 2 and "aaa" with
                         // "aa" counts 1.
-                        while (strInner.Contains((string)strNew1))
+                        while (strInner.Contains(strNew1))
                         {
-                            strInner = strInner.Substring(strInner.IndexOf((string)strNew1) + ((string)strNew1).Length, strInner.Length - strInner.IndexOf((string)strNew1) - ((string)strNew1).Length);
+                            strInner = strInner.Substring(strInner.IndexOf(strNew1) + strNew1.Length, strInner.Length - strInner.IndexOf(strNew1) - strNew1.Length);
                             endparagra++;
                         }
                         i++;
@@ -186,18 +186,18 @@ namespace GalneRa
                             // inverted.
                             if (i > ParseInt(strEnd))
                                 break;
-                            if (pDocOld.InnerText.Contains((string)strOld))
+                            if (pDocOld.InnerText.Contains(strOld))
                             {
-                                WriteError((string)strBackError, (string)strError);
+                                WriteError(strBackError, strError);
                                 return 0;
                             }
                         }
                         strInner = pDocOld.InnerText;
                         // Counting here works as in the other branch, so the tally is the same
                         // whichever mode is chosen.
-                        while (strInner.Contains((string)strNew1))
+                        while (strInner.Contains(strNew1))
                         {
-                            strInner = strInner.Substring(strInner.IndexOf((string)strNew1) + ((string)strNew1).Length, strInner.Length - strInner.IndexOf((string)strNew1) - ((string)strNew1).Length);
+                            strInner = strInner.Substring(strInner.IndexOf(strNew1) + strNew1.Length, strInner.Length - strInner.IndexOf(strNew1) - strNew1.Length);
                             endparagra++;
                         }
                         i++;
@@ -211,7 +211,7 @@ namespace GalneRa
             {
                 return fltScor;
             }
-            WriteError((string)strBackError, (string)strError);
+            WriteError(strBackError, strError);
             return 0;
         }
 

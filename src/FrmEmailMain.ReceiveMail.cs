@@ -114,13 +114,13 @@ namespace GalneRa
 				if (File.Exists(str))
 				{
 					long length = new FileInfo(str).Length;
-					if (length < (long)1024)
+					if (length < 1024)
 					{
 						text = length.ToString() + Localization.Messages.Get(72992);
 					}
 					else
 					{
-						float num = (float)length / 1000f;
+						float num = length / 1000f;
 						text = num.ToString(Localization.Messages.Get(72970)) + Localization.Messages.Get(72992);
 					}
 					this.LabAnnex.Text = PublicCls.StrEmailRAnName + Localization.Messages.Get(74632) + text + Localization.Messages.Get(5558);

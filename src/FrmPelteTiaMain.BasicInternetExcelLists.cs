@@ -23,10 +23,10 @@ namespace GalneRa {
             ClearListViewItems(items);
             for (int i = 0; i < count; i++) {
                 int number = i + 1;
-                AddListViewItem(items, ConcatObjects((object)number));
+                AddListViewItem(items, ConcatObjects(number));
                 object item = GetListViewItemAt(items, i);
                 AddListViewSubItem(GetListViewSubItems(item), BasicexamTitleList[i]);
-                System.Xml.Linq.XElement record = (System.Xml.Linq.XElement)GetXElement(records, (System.Xml.Linq.XName)(string)ConcatTwoObjects(Localization.Messages.e8Z2cyNK3(100324), (object)BasicexamNumberList[i]));
+                System.Xml.Linq.XElement record = (System.Xml.Linq.XElement)GetXElement(records, (System.Xml.Linq.XName)(string)ConcatTwoObjects(Localization.Messages.e8Z2cyNK3(100324), BasicexamNumberList[i]));
                 if (record != null) {
                     if (GetXElement(record, (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(59796)) != null) {
                         AddListViewSubItem(GetListViewSubItems(item), GetXElementValue(GetXElement(record, (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(59796))));
@@ -80,10 +80,10 @@ namespace GalneRa {
             ClearListViewItems(items);
             for (int i = 0; i < count; i++) {
                 int number = i + 1;
-                AddListViewItem(items, ConcatObjects((object)number));
+                AddListViewItem(items, ConcatObjects(number));
                 object item = GetListViewItemAt(items, i);
                 AddListViewSubItem(GetListViewSubItems(item), InternetexamTitleList[i]);
-                System.Xml.Linq.XElement record = (System.Xml.Linq.XElement)GetXElement(records, (System.Xml.Linq.XName)(string)ConcatTwoObjects(Localization.Messages.e8Z2cyNK3(100324), (object)InternetexamNumberList[i]));
+                System.Xml.Linq.XElement record = (System.Xml.Linq.XElement)GetXElement(records, (System.Xml.Linq.XName)(string)ConcatTwoObjects(Localization.Messages.e8Z2cyNK3(100324), InternetexamNumberList[i]));
                 if (record != null) {
                     if (GetXElement(record, (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(59796)) != null) {
                         AddListViewSubItem(GetListViewSubItems(item), GetXElementValue(GetXElement(record, (System.Xml.Linq.XName)Localization.Messages.e8Z2cyNK3(59796))));

@@ -133,7 +133,7 @@ namespace GalneRa
         }
         private void WordaddItemToList(bool isSimulation)
         {
-            IEnumerator<XElement> enumerator = ((XContainer)((XContainer)XDocument.Load(PublicCls.practiceFilePath + "\\" + PublicCls.WordExamListName).Element((XName)"practice")).Element((XName)"individuation")).Elements().GetEnumerator();
+            IEnumerator<XElement> enumerator = XDocument.Load(PublicCls.practiceFilePath + "\\" + PublicCls.WordExamListName).Element((XName)"practice").Element((XName)"individuation").Elements().GetEnumerator();
             try
             {
                 while (enumerator.MoveNext())

@@ -95,7 +95,7 @@ namespace GalneRa
         private void InitializeComponent()
         {
             this.SuspendLayout();
-            AutoScaleDimensions = new SizeF((float)6, (float)12);
+            AutoScaleDimensions = new SizeF(6, 12);
             AutoScaleMode = AutoScaleMode.Font;
             Name = "MyCheckButton";
             Size = new System.Drawing.Size(155, 37);

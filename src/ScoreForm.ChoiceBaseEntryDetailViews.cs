@@ -42,7 +42,7 @@ namespace GalneRa
                 return;
             }
 
-            ChooseQuestion c = (ChooseQuestion)((object[])PublicCls.chooseList)[questionIndex - 1];
+            ChooseQuestion c = (ChooseQuestion)PublicCls.chooseList[questionIndex - 1];
             richTextBox1.Clear();
             richTextBox1.AppendText(GetQuestionTitle(c) + "\n");
             richTextBox1.AppendText(GetOptionA(c) + "\n");

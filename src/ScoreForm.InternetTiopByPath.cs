@@ -10,7 +10,7 @@ namespace GalneRa
 		{
 			AddListViewItem(GetListViewItems(this.ListViewScore), Localization.Messages.GetString(100536));
 			var subItems = GetSubItems(GetListViewItemAt(GetListViewItems(this.ListViewScore), 0));
-			AddSubItem(subItems, ConcatObjects(Localization.Messages.GetString(45984), (object)PublicCls.PublicTopicID, Localization.Messages.GetString(100556)));
+			AddSubItem(subItems, ConcatObjects(Localization.Messages.GetString(45984), PublicCls.PublicTopicID, Localization.Messages.GetString(100556)));
 			AddSubItem(subItems, Localization.Messages.GetString(27656));
 
 			object internetResultPath = ConcatTwo(GetStartupPath(), Localization.Messages.GetString(112152));

@@ -68,7 +68,7 @@ namespace GalneRa
             }
             // Rows are 1-based against the 0-based chooseList, so row 20 reads element 19.
             if (i >= 1 && i <= 20) {
-                ChooseQuestion chooseQuestion = (ChooseQuestion)((object[])PublicCls.chooseList)[i - 1];
+                ChooseQuestion chooseQuestion = (ChooseQuestion)PublicCls.chooseList[i - 1];
                 // Hides the task widgets and moves richTextBox2 to where TrViewErr sits, so the
                 // answer box takes the tree's place.
                 SetControlVisible(this.richTextBox3, false);
