@@ -1,11 +1,10 @@
 /*
- * Two scoring checks read page-layout settings from a Word document's section properties
- * (w:sectPr) and award the score point's value when the document meets the requirement. Each check
- * first calls getruler(r), then reads the shared fields strNew1, strNew2, strNew3 and strOld, and
- * records failures through WriteError with strBackError and strError. The page-number check reads
- * either one chosen section or the first section that has a w:pgNumType element. The paper-size
- * check reads only the final section's w:pgSz and converts twips to centimetres. Either check
- * returns fltScor on success and 0 on any mismatch or exception.
+ * The page-number check reads page-layout settings from a Word document's section properties
+ * (w:sectPr) and awards the score point's value when the document meets the requirement. It first
+ * calls getruler(r), then reads the shared fields strNew1, strNew2, strNew3 and strOld, and records
+ * failures through WriteError with strBackError and strError. It reads either one chosen section or
+ * the first section that has a w:pgNumType element, and returns fltScor on success and 0 on any
+ * mismatch or exception.
  */
 using System;
 using System.Collections.Generic;
