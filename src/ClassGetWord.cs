@@ -1,5 +1,6 @@
 /*
- * Text constants the Word grader uses when comparing header texts (ClassWordXML.HeaderFooterTextFormat.cs).
+ * Text constants the Word grader uses when comparing header texts
+ * (ClassWordXML.HeaderFooterTextFormat.cs).
  */
 namespace GalneRa
 {

@@ -1,9 +1,9 @@
 /*
- * The Open XML PowerPoint grader's entry, after the COM ClassPPT (ClassPPT.cs, ClassPPT.CheckPoint.cs,
- * ClassPPT.Huandengpian_Qieh.cs, ClassPPT.SessionAndAccessors.cs): CheckPPT loads the teacher file's points, opens the student's
- * presentation read-only, deletes the old error file, hands each point to CheckPoint and applies
- * the 【算法】 group rule; getruler copies a point into the rule fields and WriteError appends one
- * error line.
+ * The Open XML PowerPoint grader's entry, after the COM ClassPPT (ClassPPT.cs,
+ * ClassPPT.CheckPoint.cs, ClassPPT.Huandengpian_Qieh.cs, ClassPPT.SessionAndAccessors.cs): CheckPPT
+ * loads the teacher file's points, opens the student's presentation read-only, deletes the old
+ * error file, hands each point to CheckPoint and applies the 【算法】 group rule; getruler copies a
+ * point into the rule fields and WriteError appends one error line.
  */
 using System;
 using System.Collections.Generic;

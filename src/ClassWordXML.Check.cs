@@ -1,9 +1,9 @@
 ﻿/*
  * Entry of the Open XML Word grader, after the COM ClassWord (ClassWord.CheckWord.cs, ClassWord.cs,
- * ClassWord.Wenben_GStihuanAndHelpers.cs): the rule fields the other files lack, ClassWord (load the points, open the
- * student's document read-only, delete the old error file, check each point with the starred-group
- * rule, return the sum), the CheckPoint dispatcher on ClassWord.CheckPoint's keys, getruler and
- * WriteError.
+ * ClassWord.Wenben_GStihuanAndHelpers.cs): the rule fields the other files lack, ClassWord (load
+ * the points, open the student's document read-only, delete the old error file, check each point
+ * with the starred-group rule, return the sum), the CheckPoint dispatcher on ClassWord.CheckPoint's
+ * keys, getruler and WriteError.
  */
 using System;
 using System.Collections.Generic;

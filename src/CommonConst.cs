@@ -1,6 +1,7 @@
 /*
  * CommonConst.CONDITIONALFORMATTID: the conditional-format type whose rule is matched on its type
- * alone (ClassExcelXML.ConditionFormatColorUntyped.cs), Top10 as ClassExcelXML.ConditionFormatColor.cs has it.
+ * alone (ClassExcelXML.ConditionFormatColorUntyped.cs), Top10 as
+ * ClassExcelXML.ConditionFormatColor.cs has it.
  */
 using DocumentFormat.OpenXml.Spreadsheet;
 

@@ -1,8 +1,8 @@
 /*
- * The simulated mail window's constructor and its handlers (but receive, in FrmEmailMain.ReceiveMail.cs): read,
- * write, reply, reply all, forward, delete, the address book and its contacts, and opening and saving
- * the received attachment. Each records what was done in PublicCls, where ScoreForm passes it to
- * ClassOutLook.
+ * The simulated mail window's constructor and its handlers (but receive, in
+ * FrmEmailMain.ReceiveMail.cs): read, write, reply, reply all, forward, delete, the address book
+ * and its contacts, and opening and saving the received attachment. Each records what was done in
+ * PublicCls, where ScoreForm passes it to ClassOutLook.
  */
 using System;
 using System.ComponentModel;

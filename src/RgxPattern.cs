@@ -1,5 +1,6 @@
 /*
- * Pattern texts the Word grader strips from texts before comparing them (ClassWordXML.CheckAppointedTypeFooterReferenceJustification.cs).
+ * Pattern texts the Word grader strips from texts before comparing them
+ * (ClassWordXML.CheckAppointedTypeFooterReferenceJustification.cs).
  */
 namespace GalneRa
 {

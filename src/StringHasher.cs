@@ -1,6 +1,7 @@
 /*
  * The string hash that compiled string switches use (32-bit FNV-1a over the UTF-16 chars); the
- * graders compare it with the case constants of their switch statements (ClassWordXML.Wenben_zhiFuxg.cs).
+ * graders compare it with the case constants of their switch statements
+ * (ClassWordXML.Wenben_zhiFuxg.cs).
  */
 namespace GalneRa
 {
