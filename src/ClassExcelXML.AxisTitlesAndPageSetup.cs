@@ -324,8 +324,7 @@ namespace GalneRa
                     if (r == null)
                     {
                         this.WriteError(strBackError, strError);
-                        float num = 0f;
-                        return num;
+                        return 0f;
                     }
                     this.getruler(r);
                     string text = "";
@@ -406,8 +405,7 @@ namespace GalneRa
                 catch
                 {
                     this.WriteError(strBackError, strError);
-                    float num = 0f;
-                    return num;
+                    return 0f;
                 }
                 break;
             }

@@ -435,8 +435,7 @@ namespace GalneRa
             }
             if (result)
             {
-                float fltTrans = fltScor;
-                return fltTrans;
+                return fltScor;
             }
             else
             {

@@ -67,8 +67,7 @@ namespace GalneRa
                         DocumentFormat.OpenXml.Presentation.CommonSlideData appointedCommonSlideData = appointedSlide.CommonSlideData;
                         if (appointedCommonSlideData != null)
                         {
-                            DocumentFormat.OpenXml.Presentation.ShapeTree appointedShapeTree = appointedCommonSlideData.ShapeTree;
-                            return appointedShapeTree;
+                            return appointedCommonSlideData.ShapeTree;
                         }
                     }
                 }
