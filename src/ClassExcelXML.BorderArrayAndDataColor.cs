@@ -106,15 +106,16 @@ namespace GalneRa
                                 if (ContainsText(h, cellData)) bret = true;
                             }
                         }
-
-                        if (!bret) return false;
                     }
+
+                    if (!bret) return false;
                 }
 
                 if (cellFill != null && cellFill != "")
                 {
                     Fill fl = GetAppointedCellFill(sd, sheetName, cellIndex);
                     if (fl == null) return bret;
+                    bret = false;
 
                     if (fl.PatternFill != null && fl.PatternFill.ForegroundColor != null && fl.PatternFill.ForegroundColor.Rgb != null)
                     {

@@ -101,7 +101,7 @@ namespace GalneRa
                         {
                             if (!ContainsText(fontTheme, Strtheme))
                             {
-                                isRight = false;
+                                isRight = true;
                             }
                         }
                     }
@@ -119,16 +119,19 @@ namespace GalneRa
                         {
                             if (!ContainsText(fontColor, cellData))
                             {
-                                isRight = false;
+                                isRight = true;
                             }
                         }
                     }
+                    if (!isRight)
+                        return false;
                 }
                 if (cellFill != null && !Equals(cellFill, ""))
                 {
                     Fill tempFill_pro = GetAppointedCellFill(sd, sheetName, cellIndex);
                     if (tempFill_pro == null)
                         return isRight;
+                    isRight = false;
                     if (tempFill_pro.PatternFill == null || tempFill_pro.PatternFill.ForegroundColor == null || tempFill_pro.PatternFill.ForegroundColor.Rgb == null)
                     {
                         if (tempFill_pro.PatternFill != null && tempFill_pro.PatternFill.ForegroundColor != null && tempFill_pro.PatternFill.ForegroundColor.Theme != null)
@@ -145,7 +148,7 @@ namespace GalneRa
                             {
                                 if (!ContainsText(colorBackground, Strtheme))
                                 {
-                                    isRight = false;
+                                    isRight = true;
                                 }
                             }
                         }
@@ -163,7 +166,7 @@ namespace GalneRa
                     {
                         if (!ContainsText(fillColor, cellFill))
                         {
-                            isRight = false;
+                            isRight = true;
                         }
                     }
                 }

@@ -93,7 +93,7 @@ namespace GalneRa
                             }
                         }
 
-                        if (StringNotEquals(strEnd, ""))
+                        if (bEquCond && StringNotEquals(strEnd, ""))
                         {
                             Arr1 = (string[])strArrayCell;
                             for (i = 0; i < Arr1.Length; i++)
@@ -120,12 +120,17 @@ namespace GalneRa
                                 {
                                     bEquCond = ContainsText(copyTemp, strEnd);
                                 }
+                                if (!bEquCond)
+                                {
+                                    break;
+                                }
                             }
                         }
                     }
                 }
                 catch
                 {
+                    bEquCond = false;
                 }
             }
             catch

@@ -141,7 +141,7 @@ namespace GalneRa
 				if (StringNotEquals(strNew2, ""))
 				{
 					// Bounds check for strNew2: one shape measure divided by 28 must be at least
-					// the expected value, and a second measure divided by 28.5 must be at most
+					// the expected value, and the same measure divided by 28.5 must be at most
 					// that value. For example, a measure of 285 gives about 10.18 and exactly 10,
 					// so an expected 10 lies between the two before the helpers and formatting are
 					// applied.
@@ -151,7 +151,7 @@ namespace GalneRa
 						WriteError((string)strBackError, (string)strError);
 						return 0f;
 					}
-					measured = oEbhZjQyLVrrSNOXn40(Dyid0aQSZM2WWaYfbrm(ppt.SlideMaster.Shapes[ToInt32(strSlider)]) / 28.5);
+					measured = oEbhZjQyLVrrSNOXn40(gSegqBQvxuDU8EySwQU(ppt.SlideMaster.Shapes[ToInt32(strSlider)]) / 28.5);
 					if (!(RCKiVSQW0XMd02C5OYS(measured.ToString(e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(26428))) <= RCKiVSQW0XMd02C5OYS(H5MfgtQmoP2dChkHH4y(strNew2))))
 					{
 						WriteError((string)strBackError, (string)strError);

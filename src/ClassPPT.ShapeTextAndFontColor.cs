@@ -95,10 +95,10 @@ namespace GalneRa
                         // An empty strShape skips the comparison and awards the points.
                         num = this.fltScor;
                     }
-                    else if (Operators.CompareString(ppt.Slides[Conversions.ToInteger(Conversions.ToString(this.strSlider))].Shapes[Conversions.ToInteger(this.strShape)].TextFrame.TextRange.Text, Conversions.ToString(this.strNew1), false) == 0)
+                    else if (Operators.CompareString(ppt.Slides[Conversions.ToInteger(Conversions.ToString(this.strSlider))].Shapes[Conversions.ToInteger(this.strShape)].TextFrame.TextRange.Text, Conversions.ToString(this.strNew1), false) != 0)
                     {
-                        // Here the points follow an exact match of the shape's text with strNew1
-                        // on slide strSlider; any other text records the error.
+                        // Here the points follow a shape text on slide strSlider that differs
+                        // from strNew1; an exact match records the error.
                         num = this.fltScor;
                     }
                     else

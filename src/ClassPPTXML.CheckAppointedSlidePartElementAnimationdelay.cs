@@ -223,14 +223,14 @@ namespace GalneRa
                             if (ParseUIntValue(shapeTarget.ShapeId.Value) != uiShapeID)
                                 continue;
                             // When strNew3 equals resource text 3602, the preset class only has to
-                            // be non-empty. The delay is then compared against strNew3 itself
-                            // parsed and scaled by 1000, and preset id and strOld are not checked.
+                            // be non-empty and the delay must equal strOld times 1000; the preset
+                            // id is not checked.
                             if (strNew3 == StringResources.Texts.GetString(3602))
                             {
                                 timeNodePresetClassValuesValue = item4.PresetClass.Value;
                                 if (timeNodePresetClassValuesValue.ToString() == "")
                                     continue;
-                                if (timeDelay != ParseDouble(strNew3) * 1000d)
+                                if (timeDelay != ParseDouble(strOld) * 1000d)
                                     continue;
                                 flagValue = true;
                                 break;
@@ -275,7 +275,7 @@ namespace GalneRa
                                 timeNodePresetClassValuesValue = item4.PresetClass.Value;
                                 if (timeNodePresetClassValuesValue.ToString() == "")
                                     return GetScoreResult(flagValue);
-                                if (timeDelay != ParseDouble(strNew3) * 1000d)
+                                if (timeDelay != ParseDouble(strOld) * 1000d)
                                     return GetScoreResult(flagValue);
                                 flagValue = true;
                                 break;

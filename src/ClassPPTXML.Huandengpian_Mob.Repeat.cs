@@ -33,7 +33,7 @@ namespace GalneRa
                             if (slides != null && GetText(slides) != null)
                             {
                                 int count = ParseInt(GetText(slides));
-                                for (int slideIndex = 1; slideIndex < count; slideIndex++)
+                                for (int slideIndex = 1; slideIndex <= count; slideIndex++)
                                 {
                                     var slideMasterPart = (SlideMasterPart)GetSlideMasterPart(pd, IntToString(slideIndex));
                                     if (slideMasterPart == null)

@@ -28,17 +28,17 @@ namespace GalneRa
             {
                 return "A很顺利24";
             }
-            if (totalrow <= rowindex)
+            if (totalrow < rowindex)
             {
                 return "A很顺利24";
             }
 
             //从 行索引开始 循环 获取有效内容的对应列单元格的内容   
-            for (int i = rowindex; i < totalrow; i++)
+            for (int i = rowindex; i <= totalrow; i++)
             {
-                // Reads rows rowindex through totalrow-1, so the last row is never read; for
-                // example, totalrow 5 and rowindex 2 read rows 2, 3 and 4. Word's end-of-cell
-                // characters \r and \a are stripped so that an empty cell equals the empty string.
+                // Reads rows rowindex through totalrow; for example, totalrow 5 and rowindex 2
+                // read rows 2 to 5. Word's end-of-cell characters \r and \a are stripped so that
+                // an empty cell equals the empty string.
                 cell = doc.Tables[tableindex].Cell(i, colindex).Range.Text.Replace("\r", "").Replace("\a", "");
                 if (cell != "")
                 {
@@ -77,9 +77,9 @@ namespace GalneRa
                     int i;
 
                     // Unlike the ref overload, no row position is handed back to the caller.
-                    if (totalrow > rowindex)
+                    if (totalrow >= rowindex)
                     {
-                        for (i = rowindex; i < totalrow; i++)
+                        for (i = rowindex; i <= totalrow; i++)
                         {
                             cell2 = doc.Tables[tableindex].Cell(i, colindex).Range.Text.Replace("\r", "").Replace("\a", "");
 

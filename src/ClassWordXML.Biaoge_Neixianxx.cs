@@ -94,7 +94,7 @@ namespace GalneRa
             }
 
             // 线宽
-            if (strNew2 != null)
+            if (strNew2 != null && StringNotEquals(strNew2, ""))
             {
                 // The unit text is removed only when IndexOfText returns a position greater than
                 // zero, which means it must follow at least one character. A unit text found at
@@ -221,8 +221,8 @@ namespace GalneRa
                                 // step fails through the catch.
                                 string strLine = rightBorder.Val.Value.ToString();
                                 // Each property is checked only when an expectation for it exists.
-                                // A null expectation means that property is not graded.
-                                if (strNew1 != null)
+                                // A null or empty expectation means that property is not graded.
+                                if (strNew1 != null && StringNotEquals(strNew1, ""))
                                 {
                                     // The first mismatch ends the method at once, so the later
                                     // properties are never compared.
@@ -238,7 +238,7 @@ namespace GalneRa
                                 // The stored size is compared with dblSize, which was converted to
                                 // eighths of a point above. An expected 1.5 passes only when the
                                 // border's size is 12.
-                                if (strNew2 != null)
+                                if (strNew2 != null && StringNotEquals(strNew2, ""))
                                 {
                                     // This is an exact numeric comparison, so the width converted
                                     // to eighths of a point must equal the stored size exactly.
@@ -298,7 +298,7 @@ namespace GalneRa
                             if (leftBorder != null)
                             {
                                 string strLine = leftBorder.Val.Value.ToString();
-                                if (strNew1 != null)
+                                if (strNew1 != null && StringNotEquals(strNew1, ""))
                                 {
                                     if (!StringEquals(strLine, strNew1))
                                     {
@@ -307,7 +307,7 @@ namespace GalneRa
                                     }
                                     bolLast = true;
                                 }
-                                if (strNew2 != null)
+                                if (strNew2 != null && StringNotEquals(strNew2, ""))
                                 {
                                     // The left border's stored size must equal dblSize exactly, in
                                     // eighths of a point.
@@ -361,7 +361,7 @@ namespace GalneRa
                             if (topBorder != null)
                             {
                                 string strLine = topBorder.Val.Value.ToString();
-                                if (strNew1 != null && StringNotEquals(strNew2, ""))
+                                if (strNew1 != null && StringNotEquals(strNew1, ""))
                                 {
                                     if (!StringEquals(strLine, strNew1))
                                     {
@@ -422,7 +422,7 @@ namespace GalneRa
                             if (bottomBorder != null)
                             {
                                 string strLine = bottomBorder.Val.Value.ToString();
-                                if (strNew1 != null && StringNotEquals(strNew2, ""))
+                                if (strNew1 != null && StringNotEquals(strNew1, ""))
                                 {
                                     if (!StringEquals(strLine, strNew1))
                                     {
@@ -483,7 +483,7 @@ namespace GalneRa
                             if (tl != null)
                             {
                                 string strLine = tl.Val.Value.ToString();
-                                if (strNew1 != null)
+                                if (strNew1 != null && StringNotEquals(strNew1, ""))
                                 {
                                     if (!StringEquals(strLine, strNew1))
                                     {
@@ -492,7 +492,7 @@ namespace GalneRa
                                     }
                                     bolLast = true;
                                 }
-                                if (strNew2 != null)
+                                if (strNew2 != null && StringNotEquals(strNew2, ""))
                                 {
                                     // The diagonal's stored size must equal dblSize exactly, in
                                     // eighths of a point.
@@ -503,7 +503,7 @@ namespace GalneRa
                                     }
                                     bolLast = true;
                                 }
-                                if (strNew3 != null)
+                                if (strNew3 != null && StringNotEquals(strNew3, ""))
                                 {
                                     if (!StringEquals(ToStringValue(GetBorderColor(tl)), strNew3))
                                     {

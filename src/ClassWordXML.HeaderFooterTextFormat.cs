@@ -267,7 +267,7 @@ namespace GalneRa
         {
             bool isMatch = false;
             //按制表符位置拆分的对齐方式文本
-            string[] tmpStringArray = strNew3.ToString().Split('|');
+            string[] tmpStringArray;
             try
             {
                 // A null point returns 0 without logging, as in the header checks.
@@ -275,6 +275,7 @@ namespace GalneRa
                     return 0;
                 //解析获取检测规则数据
                 getruler(r);
+                tmpStringArray = strNew3.ToString().Split('|');
                 //获取文档中所有节
                 List<SectionProperties> lstSectionProperties = GetSectionPropertiesCollectionInDoc(wd);
                 //判断输入的节是否存在

@@ -168,7 +168,7 @@ namespace GalneRa
                 else
                 {
                     // Mirrors the before branch. At each level it reads AfterLines first, with the
-                    // Before value as its fallback, and the paragraph's own settings again take
+                    // After value as its fallback, and the paragraph's own settings again take
                     // precedence over the style.
                     if (paragraph != null && GetParagraphProperties(paragraph) != null)
                     {
@@ -182,9 +182,9 @@ namespace GalneRa
                                 spacing = ((OpenXmlSimpleValue<int>)GetSpacingAfterLines(GetStyleSpacingBetweenLines(styleProperties))).Value;
                             }
                             else if (styleProperties != null && GetStyleSpacingBetweenLines(styleProperties) != null
-                                && (OpenXmlComparableSimpleReference<string>)GetSpacingBefore(GetStyleSpacingBetweenLines(styleProperties)) != null)
+                                && (OpenXmlComparableSimpleReference<string>)GetSpacingAfter(GetStyleSpacingBetweenLines(styleProperties)) != null)
                             {
-                                spacing = ParseInt(((OpenXmlComparableSimpleReference<string>)GetSpacingBefore(GetStyleSpacingBetweenLines(styleProperties))).Value);
+                                spacing = ParseInt(((OpenXmlComparableSimpleReference<string>)GetSpacingAfter(GetStyleSpacingBetweenLines(styleProperties))).Value);
                             }
                         }
                         else
@@ -198,9 +198,9 @@ namespace GalneRa
                                     spacing = ((OpenXmlSimpleValue<int>)GetSpacingAfterLines(GetStyleSpacingBetweenLines(GetStyleParagraphProperties(style)))).Value;
                                 }
                                 else if (GetStyleSpacingBetweenLines(GetStyleParagraphProperties(style)) != null
-                                    && (OpenXmlComparableSimpleReference<string>)GetSpacingBefore(GetStyleSpacingBetweenLines(GetStyleParagraphProperties(style))) != null)
+                                    && (OpenXmlComparableSimpleReference<string>)GetSpacingAfter(GetStyleSpacingBetweenLines(GetStyleParagraphProperties(style))) != null)
                                 {
-                                    spacing = ParseInt(((OpenXmlComparableSimpleReference<string>)GetSpacingBefore(GetStyleSpacingBetweenLines(GetStyleParagraphProperties(style)))).Value);
+                                    spacing = ParseInt(((OpenXmlComparableSimpleReference<string>)GetSpacingAfter(GetStyleSpacingBetweenLines(GetStyleParagraphProperties(style)))).Value);
                                 }
                             }
                         }
@@ -213,9 +213,9 @@ namespace GalneRa
                             spacing = ((OpenXmlSimpleValue<int>)GetSpacingAfterLines(paragraphSpacing)).Value;
                         }
                         else if (paragraphSpacing != null
-                            && (OpenXmlComparableSimpleReference<string>)GetSpacingBefore(paragraphSpacing) != null)
+                            && (OpenXmlComparableSimpleReference<string>)GetSpacingAfter(paragraphSpacing) != null)
                         {
-                            spacing = ParseInt(((OpenXmlComparableSimpleReference<string>)GetSpacingBefore(paragraphSpacing)).Value);
+                            spacing = ParseInt(((OpenXmlComparableSimpleReference<string>)GetSpacingAfter(paragraphSpacing)).Value);
                         }
 
                         // Uses the same hundredths comparison as the before branch, so AfterLines

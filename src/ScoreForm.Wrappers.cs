@@ -156,7 +156,9 @@ namespace GalneRa
 
 		/// <summary>
 		/// Returns whatever float the base checker computes from the three strings. The Word, Excel
-		/// and PowerPoint forwarders below follow the same pattern.
+		/// and PowerPoint forwarders below follow the same pattern, but give 0 when their grader
+		/// throws (a student file that is missing or can't be opened), so the later sections are
+		/// still graded.
 		/// </summary>
 		internal static float CheckBaseScore(object c, object e, object i, object m)
 		{
@@ -189,7 +191,14 @@ namespace GalneRa
 
 		internal static float CheckWordScore(object c, object e, object i, object m)
 		{
-			return ((ClassWordXML)c).ClassWord((string)e, (string)i, (string)m);
+			try
+			{
+				return ((ClassWordXML)c).ClassWord((string)e, (string)i, (string)m);
+			}
+			catch
+			{
+				return 0f;
+			}
 		}
 
 		/// <summary>
@@ -202,12 +211,26 @@ namespace GalneRa
 
 		internal static float CheckExcelScore(object c, object e, object i, object m)
 		{
-			return ((ClassExcelXML)c).CheckExcel((string)e, (string)i, (string)m);
+			try
+			{
+				return ((ClassExcelXML)c).CheckExcel((string)e, (string)i, (string)m);
+			}
+			catch
+			{
+				return 0f;
+			}
 		}
 
 		internal static float CheckPptScore(object c, object e, object i, object m)
 		{
-			return ((ClassPPTXML)c).CheckPPT((string)e, (string)i, (string)m);
+			try
+			{
+				return ((ClassPPTXML)c).CheckPPT((string)e, (string)i, (string)m);
+			}
+			catch
+			{
+				return 0f;
+			}
 		}
 
 		internal static void CheckInternet2(object c, object e, object i)

@@ -3,6 +3,7 @@
  */
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Xml.Serialization;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
@@ -46,10 +47,23 @@ namespace GalneRa.Tests
             return Grade(new ClassExcelXML(), points);
         }
 
-        private float Grade(ClassExcelXML grader, params Excel_ScorePoint[] points)
+        private float Grade(ClassExcelXML grader, params Excel_ScorePoint[] points) => GradeWorkbook(grader, MakeWorkbook(), points);
+
+        // The workbook of MakeWorkbook with a blue font and the formula SUM(B1) in A1.
+        private string MakeFormattedWorkbook()
+        {
+            string file = MakeWorkbook();
+            using (SpreadsheetDocument sd = SpreadsheetDocument.Open(file, true))
+            {
+                sd.WorkbookPart.WorkbookStylesPart.Stylesheet.Fonts.GetFirstChild<Font>().PrependChild(new Color { Rgb = "FF0000FF" });
+                sd.WorkbookPart.WorksheetParts.First().Worksheet.Descendants<Cell>().First().PrependChild(new CellFormula("SUM(B1)"));
+            }
+            return file;
+        }
+
+        private float GradeWorkbook(ClassExcelXML grader, string student, params Excel_ScorePoint[] points)
         {
             string teacher = Path.Combine(dir, "teacher.xml");
-            string student = MakeWorkbook();
             using (FileStream fs = File.Create(teacher))
                 new XmlSerializer(typeof(List<ScorePoint>)).Serialize(fs, new List<ScorePoint>(points));
             return grader.CheckExcel(student, teacher, Path.Combine(dir, "error.txt"));
@@ -90,6 +104,28 @@ namespace GalneRa.Tests
                 Point("Biaoge_wenzi", "Sheet1", "False", "", "0", "A1", "Sales", "System.Double", "2", "E1", "Group 1"));
             Assert.Equal(0f, first);
             Assert.Equal(2f, second);
+        }
+
+        // Danyuange_diwenYans, precision 1: the font colour must differ from the one named.
+        [Fact]
+        public void CheckExcel_ColourRuleOfPrecisionOnePassesADifferentColour()
+        {
+            float score = GradeWorkbook(new ClassExcelXML(), MakeFormattedWorkbook(),
+                Point("Danyuange_diwenYans", "Sheet1", "False", "", "1", "A1", "FFFF0000", "", "2", "E1", "Not red"));
+            Assert.Equal(2f, score);
+        }
+
+        // AssembleRule (Biaoge_Tongji): a formula that matches does not outweigh a wrong value, and a
+        // value list shorter than the cell list fails the point.
+        [Fact]
+        public void CheckExcel_FormulaRuleFailsOnAWrongValueOrAShortValueList()
+        {
+            float score = GradeWorkbook(new ClassExcelXML(), MakeFormattedWorkbook(),
+                Point("AssembleRule", "Sheet1", "False", "SUM", "0", "A1", "Profit", "", "3", "E1", "Profit"),
+                Point("AssembleRule", "Sheet1", "False", "", "0", "A1|A1", "Sales", "", "4", "E2", "Sales"),
+                Point("AssembleRule", "Sheet1", "False", "SUM", "0", "A1", "Sales", "", "1", "E3", "Sum"));
+            Assert.Equal(1f, score);
+            Assert.Equal(new[] { "E1S608Profit", "E2S608Sales" }, ErrorLines());
         }
     }
 }

@@ -118,6 +118,9 @@ namespace GalneRa.Tests
             {
                 Load(form);
                 Assert.Equal("10", form.ListViewScore.Items[21].SubItems[3].Text);
+                // No presentation was handed in: PowerPoint scores 0 and the internet row after it is graded.
+                Assert.Equal("0", form.ListViewScore.Items[24].SubItems[3].Text);
+                Assert.Equal("0", form.ListViewScore.Items[25].SubItems[3].Text);
                 Assert.Equal("15", form.ListViewScore.Items[26].SubItems[3].Text);
                 Assert.Equal("S9913415S99128", form.label5.Text);
 

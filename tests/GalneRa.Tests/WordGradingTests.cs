@@ -204,5 +204,19 @@ namespace GalneRa.Tests
                 Point("S46178", "1-1-1", "1-1-1", "S29476", "", "FF0000", "", "2", "E1", "红色"));
             Assert.Equal(2f, score);
         }
+
+        // Biaoge_Neixianxx (S47734), top border (S32780): the line style is graded with no width given.
+        [Fact]
+        public void ClassWord_TopBorderStyleIsGradedWithoutAWidth()
+        {
+            string student = MakeDocument(new Body(new Table(new TableRow(new TableCell(
+                new TableCellProperties(new TableCellBorders(new TopBorder { Val = BorderValues.Single, Color = "FF0000" })),
+                new Paragraph(new Run(new Text("甲"))))))));
+            float score = GradeDocument(student, ErrorFile,
+                Point("S47734", "1-1-1", "1-1-1", "S32780", "Single", "", "", "2", "E1", "单线"),
+                Point("S47734", "1-1-1", "1-1-1", "S32780", "Double", "", "FF0000", "1", "E2", "双线"));
+            Assert.Equal(2f, score);
+            Assert.Equal(new[] { "E2S608应改为：双线" }, File.ReadAllLines(ErrorFile));
+        }
     }
 }
