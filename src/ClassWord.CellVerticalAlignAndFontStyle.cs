@@ -73,9 +73,9 @@ namespace GalneRa
 
                 bool bjy = true;    //标志所选单元格是否全部符合要求
                 string getstr;   //要求的垂直对齐方式
-                if ((string)strNew1 == "1") getstr = "编制人";
-                else if ((string)strNew1 == "1.1") getstr = "编制人";
-                else getstr = "编制人";
+                if ((string)strNew1 == "1") getstr = "wdCellAlignVerticalTop";
+                else if ((string)strNew1 == "1.1") getstr = "wdCellAlignVerticalCenter";
+                else getstr = "wdCellAlignVerticalBottom";
                 if (getstr != "")
                 {
                     try
