@@ -74,7 +74,7 @@ namespace GalneRa
                             string strNew = strNew1;
                             if (strNew == StringResources.Texts.e8Z2cyNK3(29976))
                             {
-                                if (table_tablejustification != null && GetTableJustification(table_tablejustification) == null)
+                                if (table_tablejustification != null && ((TableJustification)GetTableJustification(table_tablejustification)).Val.Value == TableRowAlignmentValues.Left)
                                 {
                                     isg = true;
                                 }

@@ -36,7 +36,7 @@ namespace GalneRa
 							}
 							else
 							{
-								strNew1 = Convert.ToString(Convert.ToDouble(strNew1) * 567);
+								strNew1 = Convert.ToString(Convert.ToDouble(strNew1));
 							}
 							if (strOld.ToString() == "0")
 							{

@@ -185,15 +185,15 @@ namespace GalneRa
                                     if (shadings.Count() <= 0)
                                         continue;
                                     Shading o_shading = shadings.FirstOrDefault();
-                                    // This path needs both a fill and a theme fill. A shading that
-                                    // has only a plain fill stops the whole scan.
-                                    if (o_shading == null || o_shading.Fill == null || o_shading.ThemeFill == null)
+                                    // This path needs a fill. A shading without one stops the
+                                    // whole scan, and a missing theme fill is read as null.
+                                    if (o_shading == null || o_shading.Fill == null)
                                     {
                                         stopScan = true;
                                         break;
                                     }
                                     string o_color = o_shading.Fill.Value;
-                                    string n_color = o_shading.ThemeFill.Value.ToString();
+                                    string n_color = o_shading.ThemeFill?.Value.ToString();
                                     // With no strNew3, only the fill is compared: against strNew2
                                     // upper-cased when it is given, otherwise against the colour
                                     // looked up from strNew1.

@@ -71,7 +71,7 @@ namespace GalneRa
                         {
                             continue;
                         }
-                        else if (paragraph.OuterXml.ToLower().Contains("w:br"))
+                        else if (run.Elements<DocumentFormat.OpenXml.Wordprocessing.Break>().All(b => b.Type == null || b.Type.Value != DocumentFormat.OpenXml.Wordprocessing.BreakValues.Page))
                         {
                             continue;
                         }

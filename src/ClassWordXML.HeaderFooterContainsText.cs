@@ -80,8 +80,8 @@ namespace GalneRa
 			string[] strArrayOld = default;
 			string[] strArrayNew = default;
 			string[] strChilds = default;
-			DocumentFormat.OpenXml.Packaging.HeaderPart prpReference = default;
-			DocumentFormat.OpenXml.Wordprocessing.Header prpFirstHeader = default;
+			DocumentFormat.OpenXml.Packaging.FooterPart prpReference = default;
+			DocumentFormat.OpenXml.Wordprocessing.Footer prpFirstHeader = default;
 
 			try
 			{
@@ -97,14 +97,14 @@ namespace GalneRa
 
 				foreach (string item in strArrayOld)
 				{
-					prpReference = (DocumentFormat.OpenXml.Packaging.HeaderPart)FindSectionHeaderPart(wd, ParseInt(strNew1), item);
+					prpReference = (DocumentFormat.OpenXml.Packaging.FooterPart)FindSectionFooterPart(wd, ParseInt(strNew1), item);
 
-					if (prpReference == null || GetHeader(prpReference) == null)
+					if (prpReference == null || GetFooter(prpReference) == null)
 					{
 						continue;
 					}
 
-					prpFirstHeader = (DocumentFormat.OpenXml.Wordprocessing.Header)GetHeader(prpReference);
+					prpFirstHeader = (DocumentFormat.OpenXml.Wordprocessing.Footer)GetFooter(prpReference);
 
 					foreach (string item2 in strArrayNew)
 					{

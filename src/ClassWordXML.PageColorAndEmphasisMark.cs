@@ -256,6 +256,7 @@ namespace GalneRa
                 return 0f;
             }
             getruler(r);
+            bool matched = false;
                 try
                 {
                         // Both bounds are parsed from the fields after trimming, and a non-numeric
@@ -318,6 +319,7 @@ namespace GalneRa
                                             WriteError(strBackError, strError);
                                             return 0f;
                                         }
+                                        matched = true;
                                     }
                                 }
                             }
@@ -331,9 +333,11 @@ namespace GalneRa
                     return 0f;
                 }
 
-            // Reached when every run containing strOld passed, including when no run contains it
-            // at all, so the absence of the text still scores.
-            return fltScor;
+            // Reached when every run containing strOld passed; the task scores only when at least
+            // one such run was found.
+            if (matched) return fltScor;
+            WriteError(strBackError, strError);
+            return 0f;
         }
     }
 }

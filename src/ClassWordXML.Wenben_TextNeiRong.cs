@@ -70,13 +70,15 @@ namespace GalneRa
                                 if (!StringContains(ReplaceText(ToLowerText(p.InnerText.ToString()), "", ""), ReplaceText(ToLowerText(rowvs.ToString()), "", ""))
                                     && !StringContains(ReplaceText(ToLowerText(GetElementXml(p).ToString()), "", ""), ReplaceText(ToLowerText(strNew2.ToString()), "", "")))
                                 {
-                                    isIncludeOldStr = true;
-                                    break;
+                                    continue;
                                 }
+                                WriteError(strBackError, strError);
+                                return 0;
                             }
                         }
                         i++;
                     }
+                    if (strOld == StringResources.Literals.GetString(22218)) isIncludeOldStr = true;
                 }
             }
             catch

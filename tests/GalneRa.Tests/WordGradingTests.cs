@@ -205,6 +205,34 @@ namespace GalneRa.Tests
             Assert.Equal(2f, score);
         }
 
+        // Biaoge_diwen (S46178) on paragraph marks (S29476): a plain fill without a theme fill is compared.
+        [Fact]
+        public void ClassWord_CellShadingPointAcceptsFillWithoutThemeFill()
+        {
+            string student = MakeDocument(new Body(new Table(new TableRow(new TableCell(
+                new TableCellProperties(),
+                new Paragraph(new ParagraphProperties(new ParagraphMarkRunProperties(
+                    new Shading { Val = ShadingPatternValues.Clear, Fill = "FF0000" })),
+                    new Run(new Text("乙"))))))));
+            Assert.Equal(2f, GradeDocument(student, ErrorFile, Point("S46178", "1-1-1", "1-1-1", "S29476", "", "FF0000", "", "2", "E1", "红色")));
+        }
+
+        // Biaoge_DuiQifs (S47980), left (S29976): a table justified left scores.
+        [Fact]
+        public void ClassWord_TableJustifiedLeftPassesLeftAlignmentPoint()
+        {
+            string student = MakeDocument(new Body(new Table(new TableProperties(new TableJustification { Val = TableRowAlignmentValues.Left }),
+                new TableRow(new TableCell(new Paragraph(new Run(new Text("甲"))))))));
+            Assert.Equal(2f, GradeDocument(student, ErrorFile, Point("S47980", "1", "", "", "S29976", "", "", "2", "E1", "左对齐")));
+        }
+
+        // Wenben_GStihuan (S49064): text found in no run leaves no emphasis mark checked, so it fails.
+        [Fact]
+        public void ClassWord_EmphasisMarkPointFailsWhenTheTextIsMissing()
+        {
+            Assert.Equal(0f, Grade(ErrorFile, Point("S49064", "1", "0", "计算机", "", "", "", "2", "E1", "着重号")));
+        }
+
         // Biaoge_Neixianxx (S47734), top border (S32780): the line style is graded with no width given.
         [Fact]
         public void ClassWord_TopBorderStyleIsGradedWithoutAWidth()
