@@ -216,16 +216,16 @@ namespace GalneRa
                         switch (precision)
                         {
                             case 0:
-                                falgSheet = doubleTem == Convert.ToInt32(strNew1);
+                                falgSheet = doubleTem == Convert.ToDouble(strNew1);
                                 break;
                             case 1:
-                                falgSheet = doubleTem > Convert.ToInt32(strNew1);
+                                falgSheet = doubleTem > Convert.ToDouble(strNew1);
                                 break;
                             case 2:
-                                falgSheet = doubleTem >= Convert.ToInt32(strNew1);
+                                falgSheet = doubleTem >= Convert.ToDouble(strNew1);
                                 break;
                             case 5:
-                                falgSheet = doubleTem != Convert.ToInt32(strNew1);
+                                falgSheet = doubleTem != Convert.ToDouble(strNew1);
                                 break;
                             default:
                                 continue;

@@ -111,8 +111,8 @@ namespace GalneRa
                                             string formula2Str = "";
 
                                             // Formulas are paired with the arguments by position,
-                                            // and a match on any one of them returns true at once
-                                            // without checking the rest.
+                                            // and all of them must match; the first mismatch moves
+                                            // on to the next rule.
                                             foreach (var f in formulaObject)
                                             {
                                                 // A colon at position 0 or no colon at all means the
@@ -120,10 +120,9 @@ namespace GalneRa
                                                 // further in splits it into alternatives.
                                                 if (formula[index].IndexOf(":") <= 0)
                                                 {
-                                                    if (f.Text == formula[index])
+                                                    if (f.Text != formula[index])
                                                     {
-                                                        matchResult = true;
-                                                        return matchResult;
+                                                        break;
                                                     }
                                                 }
                                                 else
@@ -134,14 +133,19 @@ namespace GalneRa
                                                     formula1Str = formula[index].Substring(0, formula[index].IndexOf(":"));
                                                     formula2Str = formula[index].Substring(formula[index].IndexOf(":") + 1, formula[index].Length - formula[index].IndexOf(":") - 1);
 
-                                                    if (f.Text == formula1Str || f.Text == formula2Str)
+                                                    if (f.Text != formula1Str && f.Text != formula2Str)
                                                     {
-                                                        matchResult = true;
-                                                        return matchResult;
+                                                        break;
                                                     }
                                                 }
 
                                                 index++;
+                                            }
+
+                                            if (index > 0 && index == formula.Length)
+                                            {
+                                                matchResult = true;
+                                                return matchResult;
                                             }
                                         }
                                     }
@@ -152,7 +156,7 @@ namespace GalneRa
                 }
             }
 
-            // Reached only when no formula matched, or through the Top10 branch.
+            // Reached only when no rule matched all its formulas, or through the Top10 branch.
             return matchResult;
         }
 

@@ -226,20 +226,19 @@ namespace GalneRa
                     }
 
                     palceholder = "";
+                    string fillColour = strNew3;
                     // When table string 608 occurs past index 0 in strNew3, the text before it
-                    // becomes palceholder and the text after it replaces strNew3. For a
-                    // 10-character value with it at index 3, palceholder gets 3 characters and
-                    // strNew3 keeps the last 6. Because the field is overwritten, later cells in
-                    // the loop see the shortened value.
+                    // becomes palceholder and the text after it becomes fillColour; strNew3 itself
+                    // is kept whole for the later cells in the loop.
                     if (FindSubstringIndex(strNew3, StringTable.Strings.Get(608)) > 0)
                     {
                         palceholder = GetSubstring(strNew3, 0, FindSubstringIndex(strNew3, StringTable.Strings.Get(608)));
-                        strNew3 = GetSubstring(strNew3, FindSubstringIndex(strNew3, StringTable.Strings.Get(608)) + 1, GetLength(strNew3) - FindSubstringIndex(strNew3, StringTable.Strings.Get(608)) - 1);
+                        fillColour = GetSubstring(strNew3, FindSubstringIndex(strNew3, StringTable.Strings.Get(608)) + GetLength(StringTable.Strings.Get(608)), GetLength(strNew3) - FindSubstringIndex(strNew3, StringTable.Strings.Get(608)) - GetLength(StringTable.Strings.Get(608)));
                     }
 
                     // The colour is checked within the conditional format whose index the lookup
                     // above returned, with strOld passed as an integer.
-                    if (CheckSheetConditionalFormatFontColor(sd, conditionalFormatIndex, palceholder, strNew3, ToInt(strOld)))
+                    if (CheckSheetConditionalFormatFontColor(sd, conditionalFormatIndex, palceholder, fillColour, ToInt(strOld)))
                     {
                         bEquCond = true;
                     }

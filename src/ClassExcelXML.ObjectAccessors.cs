@@ -213,9 +213,10 @@ namespace GalneRa {
         }
 
         internal static bool CheckSheetConditionalFormatFontColor(object source, int dxfId, object color, object range, int campereKind) {
-            // Forwards to CheckAppointedSheetConditionalFormatingFontColor; dxfId is passed as is
-            // and names an entry in the stylesheet's differential formats.
-            return CheckAppointedSheetConditionalFormatingFontColor(source, dxfId, color, range, campereKind);
+            // Forwards to the SpreadsheetDocument overload of
+            // CheckAppointedSheetConditionalFormatingFontColor; dxfId is passed as is and names an
+            // entry in the stylesheet's differential formats.
+            return CheckAppointedSheetConditionalFormatingFontColor((DocumentFormat.OpenXml.Packaging.SpreadsheetDocument)source, dxfId, color, range, campereKind);
         }
 
         /// <summary>-------------equal to (Excel.WorksheetPart).Worksheet--------------</summary>

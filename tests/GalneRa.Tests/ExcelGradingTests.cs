@@ -115,6 +115,36 @@ namespace GalneRa.Tests
             Assert.Equal(2f, score);
         }
 
+        // danyuange_Zih, precision 0: a half-point font size is matched as given.
+        [Fact]
+        public void CheckExcel_FontSizeRuleMatchesAHalfPointSize()
+        {
+            string file = MakeWorkbook();
+            using (SpreadsheetDocument sd = SpreadsheetDocument.Open(file, true))
+                sd.WorkbookPart.WorkbookStylesPart.Stylesheet.Fonts.GetFirstChild<Font>().PrependChild(new FontSize { Val = 10.5 });
+            float score = GradeWorkbook(new ClassExcelXML(), file,
+                Point("danyuange_Zih", "Sheet1", "A1", "", "0", "10.5", "", "", "2", "E1", "Size"));
+            Assert.Equal(2f, score);
+        }
+
+        // Biaoge_CondiFormatColor: a CellIs rule above 10 on A1:A5 whose format has a red font and a
+        // yellow fill meets the font colour given before the separator and the fill colour after it.
+        [Fact]
+        public void CheckExcel_ConditionalFormatColourRuleMatchesTheFontColour()
+        {
+            string file = MakeWorkbook();
+            using (SpreadsheetDocument sd = SpreadsheetDocument.Open(file, true))
+            {
+                sd.WorkbookPart.WorkbookStylesPart.Stylesheet.Append(new DifferentialFormats(new DifferentialFormat(new Font(new Color { Rgb = "FFFF0000" }), new Fill(new PatternFill(new BackgroundColor { Rgb = "FFFFFF00" })))) { Count = 1 });
+                sd.WorkbookPart.WorksheetParts.First().Worksheet.InsertAfter(new ConditionalFormatting(new ConditionalFormattingRule(new Formula("10"))
+                { Type = ConditionalFormatValues.CellIs, Operator = ConditionalFormattingOperatorValues.GreaterThan, FormatId = 0, Priority = 1 })
+                { SequenceOfReferences = new ListValue<StringValue> { InnerText = "A1:A5" } }, sd.WorkbookPart.WorksheetParts.First().Worksheet.GetFirstChild<SheetData>());
+            }
+            float score = GradeWorkbook(new ClassExcelXML(), file,
+                Point("Biaoge_CondiFormatColor", "Sheet1", "10", "A1:A5", "0", "CellIs", "GreaterThan", "FF0000S608FFFF00", "2", "E1", "Red"));
+            Assert.Equal(2f, score);
+        }
+
         // AssembleRule (Biaoge_Tongji): a formula that matches does not outweigh a wrong value, and a
         // value list shorter than the cell list fails the point.
         [Fact]
