@@ -251,12 +251,12 @@ namespace GalneRa
                         }
                         else
                         {
-                            // Effects without a set behaviour must carry a rotation animation.
-                            // Here every mismatch returns immediately with the current flag
-                            // instead of moving on to the next effect.
+                            // Effects without a set behaviour are checked only if they carry a
+                            // rotation animation of the target shape; past that, every mismatch
+                            // returns immediately with the current flag.
                             var item8 = item5.Elements<AnimateRotation>().FirstOrDefault();
                             if (item8 == null)
-                                return GetScoreResult(flagValue);
+                                continue;
                             var item6 = item8.Elements<CommonBehavior>().FirstOrDefault();
                             if (item6 == null)
                                 return GetScoreResult(flagValue);
@@ -266,10 +266,9 @@ namespace GalneRa
                             var shapeTarget = mainPresentationTargetElement.ShapeTarget;
                             if (shapeTarget == null)
                                 return GetScoreResult(flagValue);
-                            // A target that is a different shape ends the whole search at this
-                            // point.
+                            // A target that is a different shape only skips to the next effect.
                             if (ParseUIntValue(shapeTarget.ShapeId.Value) != uiShapeID)
-                                return GetScoreResult(flagValue);
+                                continue;
                             if (strNew3 == StringResources.Texts.GetString(3602))
                             {
                                 timeNodePresetClassValuesValue = item4.PresetClass.Value;
@@ -285,9 +284,8 @@ namespace GalneRa
                                 return GetScoreResult(flagValue);
                             if (item4.PresetId.Value != Convert.ToInt32(strNew2))
                                 return GetScoreResult(flagValue);
-                            // strOld is parsed as an integer here, so text such as "1.5" throws
-                            // into the catch. A value of "2" requires a delay of 2000.
-                            if (timeDelay != Convert.ToInt32(strOld) * 1000)
+                            // strOld "1.5" requires a delay of 1500, as in the set branch.
+                            if (timeDelay != ParseDouble(strOld) * 1000d)
                                 return GetScoreResult(flagValue);
                             flagValue = true;
                             break;

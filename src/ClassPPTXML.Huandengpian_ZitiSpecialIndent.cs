@@ -108,7 +108,7 @@ namespace GalneRa
                             if (paragraphProperties.Indent != null)
                             {
                                 double num = paragraphProperties.Indent.Value / 360000.0;
-                                if (num <= -ParseDouble(this.strNew3))
+                                if (num >= -ParseDouble(this.strNew3))
                                 {
                                     flag = true;
                                 }
@@ -119,7 +119,7 @@ namespace GalneRa
                             if (paragraphProperties.Indent != null)
                             {
                                 double num = paragraphProperties.Indent.Value / 360000.0;
-                                if (num < -ParseDouble(this.strNew3))
+                                if (num > -ParseDouble(this.strNew3))
                                 {
                                     flag = true;
                                 }
@@ -141,7 +141,7 @@ namespace GalneRa
                             if (paragraphProperties.Indent != null)
                             {
                                 double num = paragraphProperties.Indent.Value / 360000.0;
-                                if (num >= -ParseDouble(this.strNew3))
+                                if (num <= -ParseDouble(this.strNew3))
                                 {
                                     flag = true;
                                 }
@@ -152,7 +152,7 @@ namespace GalneRa
                             if (paragraphProperties.Indent != null)
                             {
                                 double num = paragraphProperties.Indent.Value / 360000.0;
-                                if (num > -ParseDouble(this.strNew3))
+                                if (num < -ParseDouble(this.strNew3))
                                 {
                                     flag = true;
                                 }

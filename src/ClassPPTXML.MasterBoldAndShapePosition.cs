@@ -127,7 +127,7 @@ namespace GalneRa
                                                                     continue;
                                                                 }
 
-                                                                sPrintWord = strSlider;
+                                                                sPrintWord = strOld;
                                                                 if (sPrintWord != "0")
                                                                 {
                                                                     continue;
@@ -161,7 +161,7 @@ namespace GalneRa
                                                                 continue;
                                                             }
 
-                                                            sPrintWord = strSlider;
+                                                            sPrintWord = strOld;
                                                             if (sPrintWord != "0")
                                                             {
                                                                 continue;
