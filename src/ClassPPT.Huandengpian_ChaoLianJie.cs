@@ -239,7 +239,7 @@ namespace GalneRa
                     }
                 }
                 // The mode string in strNew1 picks how num is compared with strNew2: strictly
-                // greater, at least, strictly less, at most, or otherwise equal. Trace with
+                // greater, at least, strictly greater, at most, or otherwise equal. Trace with
                 // strNew2 "3" and num 3: the first and third modes fail, the second and fourth
                 // pass, and the default equality passes.
                 if (Equals(strNew1, "多个超链接(需注意冒号空格)"))
@@ -268,9 +268,9 @@ namespace GalneRa
                 }
                 else if (Equals(strNew1, "超链接大于"))
                 {
-                    // This mode passes only when num is below strNew2, for example num 2 against
+                    // This mode passes only when num is above strNew2, for example num 4 against
                     // "3".
-                    if (num < Convert.ToInt32(strNew2))
+                    if (num > Convert.ToInt32(strNew2))
                     {
                         return fltScor;
                     }

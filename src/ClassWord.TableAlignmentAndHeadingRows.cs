@@ -44,11 +44,10 @@ namespace GalneRa
                 {
                     if (rowindex < totalrow)
                     {
-                        // rowindex moves forward by exactly one, not to the row after the match,
-                        // so after skipped empty rows the next call restarts inside the range
-                        // already scanned. If every cell is empty, rowindex is unchanged and the
-                        // empty string is returned.
-                        rowindex++;
+                        // rowindex moves to the row after the match, at most to the last row, so
+                        // the next call starts below it. If every cell is empty, rowindex is
+                        // unchanged and the empty string is returned.
+                        rowindex = Math.Min(i + 1, totalrow);
                     }
                     break;
                 }

@@ -386,10 +386,7 @@ namespace GalneRa
                 StrPathCount++;
             }
             PPTPathCount = StrPathCount;
-            if (StrPathCount == 1)
-            {
-                PPT1.Visible = true;
-            }
+            PPT1.Visible = StrPathCount == 1;
 
             // When NoteExeBoTwo is set, BoolMNLXNCRE turns on every subject and places the
             // controls at fixed positions. Otherwise PubSubID leaves exactly one subject's menu

@@ -650,7 +650,7 @@ namespace GalneRa
                 SetToolItemVisible(EXCEL2, true);
             }
 
-            // Only a single PowerPoint file reveals PPT1; other counts leave it as it was.
+            // Only a single PowerPoint file shows PPT1; other counts hide it.
             string[] pptFiles = (string[])GetFilesInDirectory(pptFolder ?? "", Messages.GetString(109266));
             StrPathCount = 0;
             foreach (string file in pptFiles)
@@ -659,10 +659,7 @@ namespace GalneRa
                 StrPathCount++;
             }
             PPTPathCount = StrPathCount;
-            if (StrPathCount == 1)
-            {
-                SetToolItemVisible(PPT1, true);
-            }
+            SetToolItemVisible(PPT1, StrPathCount == 1);
 
             // When NoteExeBoTwo is false, the basic section's text is shown in every mode and
             // PubSubID is forced to 1. Because of that, none of the later branches apply.
