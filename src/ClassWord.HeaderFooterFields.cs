@@ -163,8 +163,8 @@ namespace GalneRa
                 //判断页眉域是否为空 测试数据当前页眉无自动页码
                 if (((doc.ActiveWindow.Selection.Text).Replace(" ", "")) == "")
                 {
-                    // An empty or all-space header returns full marks before any field is counted.
-                    return fltScor;
+                    // An empty or all-space header holds no field and scores zero, as in the footer.
+                    return 0;
                 }
                 // Field checks run only when at least one field is selected. Otherwise the item
                 // scores zero.

@@ -4,7 +4,7 @@
  * getruler, the method reads its range and targets from instance fields and validates the two
  * dash-separated corners. It resolves a colour name through a small lookup pair and, in one mode,
  * turns RGB text into hex. Depending on the strOld mode text, it then compares either each
- * paragraph's mark shading (fill and theme fill) or the cell's own shading fill and pattern. Every
+ * paragraph's mark shading (fill and theme fill) or the cell's own shading fill, theme fill and pattern. Every
  * failure path calls WriteError with strBackError and strError and returns 0; a pass returns
  * fltScor.
  */
@@ -165,7 +165,7 @@ namespace GalneRa
                             Shading shading = CellElement.TableCellProperties.Shading;
                             if (shading == null || shading.Val == null) goto BreakL1;
                             strOldStr1 = shading.Fill == null ? "" : shading.Fill.Value;
-                            strNewStr1 = "";
+                            strNewStr1 = shading.ThemeFill == null ? "" : shading.ThemeFill.Value.ToString();
                             // With strNew1 empty, the fill value is compared with the looked-up
                             // colour, or with upper-cased strNew2 when it is set.
                             if (strNew1 == null || strNew1 == "")

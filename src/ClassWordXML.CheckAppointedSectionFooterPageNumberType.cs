@@ -92,6 +92,7 @@ namespace GalneRa
                             if (indexEachPageNumberFormat.ToString().ToLower() == strStar.ToLower())
                             {
                                 isHaveAppointedPageNumberType = true;
+                                break;
                             }
                         }
                         else
